@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace RapidsBiznesPersonelModule
+{
+    static class Program
+    {
+        /// <summary>
+        /// Punkt wejścia dla aplikacji.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Must run before any window is created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+        }
+    }
+}
