@@ -14,6 +14,7 @@ namespace RapidsBiznesPersonelModule
             // Must run before any window is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(RapidsBiznes.App.OknoGlowne);
         }
     }
 }

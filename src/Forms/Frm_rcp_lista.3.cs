@@ -292,7 +292,7 @@ namespace RapidsBiznesPersonelModule.Forms
                         // The remote-work options are loaded when the menu opens. If loading
                         // fails, only a debug entry is written and the menu is shown without the
                         // submenu.
-                        DataTable dt1 = RapidsBiznes.SQL.App.pAppCombo(App.SQLConnection, null, Name, "praca_zdalna", PS_Usr.UsrId);
+                        DataTable dt1 = RapidsBiznes.App.pAppCombo(App.SQLConnection, null, Name, "praca_zdalna", PS_Usr.UsrId);
                         EventHandler handler;
                         handler = (ss, ee) =>
                         {

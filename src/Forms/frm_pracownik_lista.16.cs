@@ -728,7 +728,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 // The municipality list comes from the shared combo source registered for the
                 // address editor's cmb_gmina, filtered by the current user's id. On error,
                 // DataSource is left unset.
-                e.DataSource = RapidsBiznes.SQL.App.pAppCombo(App.SQLConnection, null, "frm_pracownik_adres_edit", "cmb_gmina", PS_Usr.UsrId);
+                e.DataSource = RapidsBiznes.App.pAppCombo(App.SQLConnection, null, "frm_pracownik_adres_edit", "cmb_gmina", PS_Usr.UsrId);
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -744,7 +744,7 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
                 // The country list comes from the same shared source using the key cmb_kraj.
-                e.DataSource = RapidsBiznes.SQL.App.pAppCombo(App.SQLConnection, null, "frm_pracownik_adres_edit", "cmb_kraj", PS_Usr.UsrId);
+                e.DataSource = RapidsBiznes.App.pAppCombo(App.SQLConnection, null, "frm_pracownik_adres_edit", "cmb_kraj", PS_Usr.UsrId);
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)

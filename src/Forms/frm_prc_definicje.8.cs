@@ -434,7 +434,7 @@ namespace RapidsBiznesPersonelModule.Forms
 
                 // Items are the first column of every row returned for this form, this combo and
                 // the current user.
-                foreach (DataRow row in RapidsBiznes.SQL.App.pAppCombo(App.SQLConnection, null, Name, cmb_paski_proc.Name, PS_Usr.UsrId).Rows)
+                foreach (DataRow row in RapidsBiznes.App.pAppCombo(App.SQLConnection, null, Name, cmb_paski_proc.Name, PS_Usr.UsrId).Rows)
                     cmb_paski_proc.Items.Add(row[0].ToString());
 
                 Cursor = Cursors.Default;

@@ -141,21 +141,6 @@ namespace RapidsBiznesPersonelModule.Forms
 
         #region Windows Form Designer generated code
 
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            // Components are disposed only on an explicit Dispose, not when called from a
-            // finalizer.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #endregion
     }
 }

@@ -1,6 +1,4 @@
 using RapidsBiznes.SQL;
-using RapidsBiznes.SQL.Layers;
-using RapidsBiznes.SQL.Strukt;
 using RapidsBiznes.SQL.Typy;
 using SoftinControls;
 using System;

@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using RalberiaControls;
-using RapidsBiznes.Dane;
-using RapidsBiznes.Dane.ModelDanychRapidsBiznesDB;
 using RapidsBiznes.SQL;
 using RapidsBiznes.SQL.Typy;
-using SqlTools = RapidsBiznes.SQL.SqlTools;
 
 namespace RapidsBiznesPersonelModule.SQL { 
 	/// <summary>

@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using Microsoft.SqlServer.Server;
 using System.Data.SqlClient;
 using SoftinControls;
-using sBiznes.SQL;
 namespace RapidsBiznesPersonelModule.SQL
 {
     /// <summary>

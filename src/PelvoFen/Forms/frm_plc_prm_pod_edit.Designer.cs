@@ -1,4 +1,4 @@
-namespace PelvoFen.Forms
+namespace RapidsBiznesPersonelModule.Forms
 {
     partial class frm_plc_prm_pod_edit
     {
@@ -22,7 +22,7 @@ namespace PelvoFen.Forms
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
-            SytaVo.VisualSettings.VisualColors visualColors1 = new SytaVo.VisualSettings.VisualColors();
+            RapidsBiznes.VisualSettings.VisualColors visualColors1 = new RapidsBiznes.VisualSettings.VisualColors();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.txt_rok = new System.Windows.Forms.TextBox();

@@ -6,15 +6,15 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SytaVo;
-using SytaVo.Controls;
-using SytaVo.Functions;
-using SytaVo.SQL.Typy;
-using PelvoFen.SQL;
+using RapidsBiznes;
+using RapidsBiznes.Controls;
+using RapidsBiznes.Functions;
+using RapidsBiznes.SQL.Typy;
+using RapidsBiznesPersonelModule.SQL;
 
 #endregion
 
-namespace PelvoFen.Forms
+namespace RapidsBiznesPersonelModule.Forms
 {
     public partial class frm_plc_prm_pod_edit : BaseForm
     {

@@ -4,12 +4,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using SytaVo;
-using SytaVo.Controls;
-using PelvoFen.SQL;
+using RapidsBiznes;
+using RapidsBiznes.Controls;
+using RapidsBiznesPersonelModule.SQL;
 #endregion
 
-namespace PelvoFen.Forms
+namespace RapidsBiznesPersonelModule.Forms
 {
   public partial class frm_prc_definicje : BaseForm
   {

@@ -1,8 +1,8 @@
-using SytaVo;
+using RapidsBiznes;
 
-namespace PelvoFen.Forms
+namespace RapidsBiznesPersonelModule.Forms
 {
-    public partial class frm_prc_definicje : SytaVo.Controls.BaseForm
+    public partial class frm_prc_definicje : RapidsBiznes.Controls.BaseForm
     {
         /// <summary>
         /// Asks for confirmation, then deletes the occupation in the given row in a database
@@ -31,7 +31,7 @@ namespace PelvoFen.Forms
                     {
                         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                         sqlTransaction = App.SQLConnection.BeginTransaction();
-                        PelvoFen.SQL.PrcSlo.pPrcSloZawod_del(App.SQLConnection, sqlTransaction, (long)row.Cells[this.tgv_zawody_zawod_id.Index].Value, (string)row.Cells[this.tgv_zawody_nazwa.Index].Value, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
+                        RapidsBiznesPersonelModule.SQL.PrcSlo.pPrcSloZawod_del(App.SQLConnection, sqlTransaction, (long)row.Cells[this.tgv_zawody_zawod_id.Index].Value, (string)row.Cells[this.tgv_zawody_nazwa.Index].Value, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
                         this.Cursor = System.Windows.Forms.Cursors.Default;
 
                         // The result code is read in bands. Anything at or below -255 is an
@@ -131,7 +131,7 @@ namespace PelvoFen.Forms
                     {
                         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                         sqlTransaction = App.SQLConnection.BeginTransaction();
-                        PelvoFen.SQL.PlcPrmZmi.pPlcPrmZmi_del(App.SQLConnection, sqlTransaction, (long)row.Cells[dtg_ogolne_poz_dane_id.Index].Value, (string)dtg_ogolne.SelectedRows[0].Cells[dtg_ogolne_nazwa.Index].Value, PS_Usr.UsrId, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
+                        RapidsBiznesPersonelModule.SQL.PlcPrmZmi.pPlcPrmZmi_del(App.SQLConnection, sqlTransaction, (long)row.Cells[dtg_ogolne_poz_dane_id.Index].Value, (string)dtg_ogolne.SelectedRows[0].Cells[dtg_ogolne_nazwa.Index].Value, PS_Usr.UsrId, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
                         this.Cursor = System.Windows.Forms.Cursors.Default;
 
                         if (wynik <= -255)
@@ -347,7 +347,7 @@ namespace PelvoFen.Forms
                     {
                         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                         sqlTransaction = App.SQLConnection.BeginTransaction();
-                        PelvoFen.SQL.RCPKlawFun.pPrcRCPKlawFun_del(App.SQLConnection, sqlTransaction, klawfun_id, PS_Usr.UsrId, ref wynik, ref wynik_opis);
+                        RapidsBiznesPersonelModule.SQL.RCPKlawFun.pPrcRCPKlawFun_del(App.SQLConnection, sqlTransaction, klawfun_id, PS_Usr.UsrId, ref wynik, ref wynik_opis);
                         this.Cursor = System.Windows.Forms.Cursors.Default;
 
                         if (wynik <= -255)
@@ -388,7 +388,7 @@ namespace PelvoFen.Forms
                             dtg_klawfun_load(klawfun_id);
                             // Refreshes the module's function-key data, which ProcessCmdKey reads
                             // through KlawFun.
-                            SytaVoPersonelModul.ReloadKlawFun();
+                            RapidsBiznesPersonelModul.ReloadKlawFun();
                         }
                     }
                     while (pokazuj_komunikaty != 0);
@@ -431,7 +431,7 @@ namespace PelvoFen.Forms
                         // The first pass sends 0. A repeat pass sends the warning code the user
                         // just confirmed, so the procedure receives the confirmed code on the
                         // repeat call.
-                        PelvoFen.SQL.PrcRCPKalendarz.pPrcRCPKalendarz_del(App.SQLConnection, sqlTransaction, pokazuj_komunikaty, kalendarz_id, row.Cells[dtg_kalendarz_nazwa.Index].Value.ToString(), PS_Usr.UsrId, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
+                        RapidsBiznesPersonelModule.SQL.PrcRCPKalendarz.pPrcRCPKalendarz_del(App.SQLConnection, sqlTransaction, pokazuj_komunikaty, kalendarz_id, row.Cells[dtg_kalendarz_nazwa.Index].Value.ToString(), PS_Usr.UsrId, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
                         this.Cursor = System.Windows.Forms.Cursors.Default;
                         if (wynik <= -255)
                         {
@@ -508,7 +508,7 @@ namespace PelvoFen.Forms
         {
             if (dtg_kalendarz_poz.SelectedRows.Count > 0)
             {
-                long klawfun = SytaVoPersonelModul.KlawFun(keyData);
+                long klawfun = RapidsBiznesPersonelModul.KlawFun(keyData);
 
                 // A value of 0 or less means the key has no function assigned, so it passes
                 // through unchanged.
@@ -525,7 +525,7 @@ namespace PelvoFen.Forms
                         // selection holds no rows when the loop runs.
                         long kalendarz_id = 0;
 
-                        SytaVo.SQL.Typy.DDane kalendarz_poz_id = new SytaVo.SQL.Typy.DDane();
+                        RapidsBiznes.SQL.Typy.DDane kalendarz_poz_id = new RapidsBiznes.SQL.Typy.DDane();
                         foreach (System.Windows.Forms.DataGridViewRow row in dtg_kalendarz_poz.SelectedRows)
                         {
                             kalendarz_poz_id.Add((long)row.Cells[dtg_kalendarz_poz_kalendarz_poz_id.Index].Value);
@@ -535,7 +535,7 @@ namespace PelvoFen.Forms
                         // Every selected day goes to the procedure in one call and one
                         // transaction, so they are committed or rolled back together. The date
                         // passed is today's, and the period is the current one.
-                        PelvoFen.SQL.PrcRCP.pPrcRCPZb(App.SQLConnection, sqlTransaction, PS_Usr.UsrId, App.OkresBierzacy.Okres_id, System.DateTime.Today, klawfun, kalendarz_poz_id, kalendarz_id, ref wynik, ref wynik_opis);
+                        RapidsBiznesPersonelModule.SQL.PrcRCP.pPrcRCPZb(App.SQLConnection, sqlTransaction, PS_Usr.UsrId, App.OkresBierzacy.Okres_id, System.DateTime.Today, klawfun, kalendarz_poz_id, kalendarz_id, ref wynik, ref wynik_opis);
                         // There is no warning band here. Any code at or below -100, including -255
                         // to -200, rolls back and shows an error.
                         if (wynik <= -100)
@@ -609,7 +609,7 @@ namespace PelvoFen.Forms
                         sqlTransaction = App.SQLConnection.BeginTransaction();
                         // Like the calendar delete, this sends 0 on the first pass and the
                         // confirmed warning code on a repeat pass.
-                        PelvoFen.SQL.PlcListaSkl.pPlcListaSkl_del(App.SQLConnection, sqlTransaction, pokazuj_komunikaty, (long)row.Cells[dtg_PlcListaSkl_skladnik_id.Index].Value, row.Cells[dtg_PlcListaSkl_nazwa.Index].Value.ToString(), PS_Usr.Nazwa, ref wynik, ref wynik_opis);
+                        RapidsBiznesPersonelModule.SQL.PlcListaSkl.pPlcListaSkl_del(App.SQLConnection, sqlTransaction, pokazuj_komunikaty, (long)row.Cells[dtg_PlcListaSkl_skladnik_id.Index].Value, row.Cells[dtg_PlcListaSkl_nazwa.Index].Value.ToString(), PS_Usr.Nazwa, ref wynik, ref wynik_opis);
                         this.Cursor = System.Windows.Forms.Cursors.Default;
 
                         if (wynik <= -255)
@@ -683,7 +683,7 @@ namespace PelvoFen.Forms
                     short wynik = -255;
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     sqlTransaction = App.SQLConnection.BeginTransaction();
-                    PelvoFen.SQL.PlcListaSklKwo.pPlcListaSklKwo_del(App.SQLConnection, sqlTransaction, (long)row.Cells[dtg_PlcListaSklKwo_skladnik_kwo_id.Index].Value, row.Cells[dtg_PlcListaSklKwo_nazwa.Index].Value.ToString(), PS_Usr.Nazwa, ref wynik, ref wynik_opis);
+                    RapidsBiznesPersonelModule.SQL.PlcListaSklKwo.pPlcListaSklKwo_del(App.SQLConnection, sqlTransaction, (long)row.Cells[dtg_PlcListaSklKwo_skladnik_kwo_id.Index].Value, row.Cells[dtg_PlcListaSklKwo_nazwa.Index].Value.ToString(), PS_Usr.Nazwa, ref wynik, ref wynik_opis);
                     this.Cursor = System.Windows.Forms.Cursors.Default;
 
                     if (wynik <= -255)
@@ -744,7 +744,7 @@ namespace PelvoFen.Forms
                     short wynik = -255;
                     this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     sqlTransaction = App.SQLConnection.BeginTransaction();
-                    PelvoFen.SQL.PrcRCPKod.pPrcRCPKod_del(App.SQLConnection, sqlTransaction, (long)row.Cells[dtg_rcp_kod_kod_id.Index].Value, row.Cells[dtg_rcp_kod_nazwa.Index].Value.ToString(), PS_Usr.UsrId, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
+                    RapidsBiznesPersonelModule.SQL.PrcRCPKod.pPrcRCPKod_del(App.SQLConnection, sqlTransaction, (long)row.Cells[dtg_rcp_kod_kod_id.Index].Value, row.Cells[dtg_rcp_kod_nazwa.Index].Value.ToString(), PS_Usr.UsrId, PS_Usr.Nazwa, ref wynik, ref wynik_opis);
                     this.Cursor = System.Windows.Forms.Cursors.Default;
                     if (wynik <= -255)
                     {

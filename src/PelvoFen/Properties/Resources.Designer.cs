@@ -1,4 +1,4 @@
-namespace PelvoFen.Properties {
+namespace RapidsBiznesPersonelModule.Properties {
     /// <summary>
     ///   Klasa zasobu wymagająca zadeklarowania typów, w której przechowywane są zlokalizowane ciągi itp.
     /// </summary>
@@ -26,7 +26,7 @@ namespace PelvoFen.Properties {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("PelvoFen.Properties.Resources", typeof(Resources).Assembly);
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("RapidsBiznesPersonelModule.Properties.Resources", typeof(Resources).Assembly);
                     resourceMan = temp;
                 }
                 return resourceMan;

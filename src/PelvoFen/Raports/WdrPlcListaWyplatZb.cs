@@ -1,15 +1,15 @@
-using SytaVo.Controls;
-using PelvoFen.SQL;
+using RapidsBiznes.Controls;
+using RapidsBiznesPersonelModule.SQL;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.SQL.Typy;
-using SytaVo.Items.Params;
-using SytaVo.SQL;
-using SytaVo.Items;
-using PelvoFen.Forms;
-using SytaVo;
-namespace PelvoFen.Raports
+using RapidsBiznes.SQL.Typy;
+using RapidsBiznes.Items.Params;
+using RapidsBiznes.SQL;
+using RapidsBiznes.Items;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznes;
+namespace RapidsBiznesPersonelModule.Raports
 {
     /// <summary>
     /// Builds the combined payroll summary for the lists collected in Lista_id, with six subreports
@@ -80,7 +80,7 @@ namespace PelvoFen.Raports
             {
                 // The question is asked only when the module parameter enables it; otherwise
                 // corrections are never treated as differences.
-                if (SytaVoPersonelModul.Parametry.Plc_wdr_zb_lpkor_rozn)
+                if (RapidsBiznesPersonelModul.Parametry.Plc_wdr_zb_lpkor_rozn)
                 {
                     _czy_lpkor_rozn = MessageBox.Show("Czy pobrane do zbiorówki korekty list wypłat uwzgledniać różnicowo?", "Zbiorówka z list płac", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                 }

@@ -1,13 +1,13 @@
-using SytaVo.Controls;
-using PelvoFen.SQL;
+using RapidsBiznes.Controls;
+using RapidsBiznesPersonelModule.SQL;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.Items;
-using PelvoFen.Forms;
-using SytaVo;
+using RapidsBiznes.Items;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznes;
 
-namespace PelvoFen.Raports
+namespace RapidsBiznesPersonelModule.Raports
 {
     /// <summary>
     /// Prints civil-law contract documents; the type chosen in the constructor fixes both the name
@@ -33,7 +33,7 @@ namespace PelvoFen.Raports
         private long _pracownik_id = 0;
         private long _umowa_id = 0;
         private long _umowa_roz_id;
-        private SytaVo.SQL.Typy.DDane _umowaRoz;
+        private RapidsBiznes.SQL.Typy.DDane _umowaRoz;
         private WdrTyp _typ = WdrTyp.UmowaDane;
         private bool _cancel=false;
 
@@ -57,9 +57,9 @@ namespace PelvoFen.Raports
 
         public override string Wersja { get { return "0"; } }
 
-        public override SytaVo.SQL.Obiekt Obiekt
+        public override RapidsBiznes.SQL.Obiekt Obiekt
         {
-            get { return SytaVo.SQL.Obiekt.rap_ucp; }
+            get { return RapidsBiznes.SQL.Obiekt.rap_ucp; }
         }
 
         public override TypEnum Typ
@@ -80,7 +80,7 @@ namespace PelvoFen.Raports
         /// <summary>
         /// An undefined WdrTyp value throws here, before any data is loaded.
         /// </summary>
-        public WdrPrcUCP(Form okno, long pracownik_id, long umowa_id, long umowa_roz_id, WdrTyp typ, SytaVo.SQL.Typy.DDane umowaRoz) : base(okno)
+        public WdrPrcUCP(Form okno, long pracownik_id, long umowa_id, long umowa_roz_id, WdrTyp typ, RapidsBiznes.SQL.Typy.DDane umowaRoz) : base(okno)
         {
             _pracownik_id = pracownik_id;
             _umowa_id = umowa_id;
@@ -124,11 +124,11 @@ namespace PelvoFen.Raports
                     case WdrTyp.Rozliczenie:
                         // Every type except Rachunek loads through the same call, and the layout
                         // alone tells them apart.
-                        PelvoFen.SQL.PrcUmowaUPR.rPrcUmowaUCP(App.SQLConnection, null, _pracownik_id, _umowa_id, _umowaRoz , this.DataSet);
+                        RapidsBiznesPersonelModule.SQL.PrcUmowaUPR.rPrcUmowaUCP(App.SQLConnection, null, _pracownik_id, _umowa_id, _umowaRoz , this.DataSet);
                         break;
                     case WdrTyp.Rachunek:
                         {
-                            DataSet ds=PelvoFen.SQL.PrcUmowaUPR.rPrcUmowaUCPRach(App.SQLConnection, null, _pracownik_id, _umowa_id, _umowa_roz_id);
+                            DataSet ds=RapidsBiznesPersonelModule.SQL.PrcUmowaUPR.rPrcUmowaUCPRach(App.SQLConnection, null, _pracownik_id, _umowa_id, _umowa_roz_id);
                             ds_umowy result = (this.DataSet as ds_umowy);
                             // Ignore drops result columns missing from the typed tables, so extra
                             // query columns cannot break the merge.

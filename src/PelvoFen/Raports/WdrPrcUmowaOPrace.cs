@@ -1,12 +1,12 @@
-using SytaVo.Controls;
-using PelvoFen.SQL;
+using RapidsBiznes.Controls;
+using RapidsBiznesPersonelModule.SQL;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using SytaVo.Items;
-using PelvoFen.Forms;
-using SytaVo;
-namespace PelvoFen.Raports
+using RapidsBiznes.Items;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznes;
+namespace RapidsBiznesPersonelModule.Raports
 {
     /// <summary>
     /// Prints employment-contract documents; _czy_osoba decides whether a signing person is asked
@@ -46,9 +46,9 @@ namespace PelvoFen.Raports
 
         public override string Wersja { get { return "0"; } }
 
-        public override SytaVo.SQL.Obiekt Obiekt
+        public override RapidsBiznes.SQL.Obiekt Obiekt
         {
-            get { return SytaVo.SQL.Obiekt.rap_umowa_o_prace; }
+            get { return RapidsBiznes.SQL.Obiekt.rap_umowa_o_prace; }
         }
 
         public override TypEnum Typ
@@ -102,7 +102,7 @@ namespace PelvoFen.Raports
                 _okno.Cursor = Cursors.WaitCursor;
                 // The merge uses Add, unlike the bill merge, so columns absent from the typed
                 // tables are added instead of dropped.
-                DataSet ds = PelvoFen.SQL.PrcUmowaUPR.rPrcUmowaUPR(App.SQLConnection, null, _pracownik_id, _umowa_id);
+                DataSet ds = RapidsBiznesPersonelModule.SQL.PrcUmowaUPR.rPrcUmowaUPR(App.SQLConnection, null, _pracownik_id, _umowa_id);
                 (this.DataSet as ds_umowy).dane.Merge(ds.Tables[0], false, MissingSchemaAction.Add);
                 (this.DataSet as ds_umowy).skladniki.Merge(ds.Tables[1], false, MissingSchemaAction.Add);
                 _okno.Cursor = Cursors.Default;

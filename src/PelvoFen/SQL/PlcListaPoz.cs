@@ -1,10 +1,10 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using SytaVo.SQL.Typy;
+using RapidsBiznes.SQL.Typy;
 using SoftinControls;
 
-namespace PelvoFen.SQL
+namespace RapidsBiznesPersonelModule.SQL
 {
     /// <summary>
     /// Static wrappers over the payroll list entry procedures and queries. Every method runs on the
