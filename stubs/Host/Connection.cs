@@ -27,9 +27,14 @@ namespace RalberiaControls
     {
         public RalberiaSQLConnection(string connectionString) : base(connectionString) { }
 
+        /// <summary>The connection string from App.config; PERSONEL_TDS_PORT, when set, moves it to that port of this machine.</summary>
         public static RalberiaSQLConnection FromSettings()
         {
-            return new RalberiaSQLConnection(ConfigurationManager.ConnectionStrings["Personel"].ConnectionString);
+            var builder = new System.Data.SqlClient.SqlConnectionStringBuilder(ConfigurationManager.ConnectionStrings["Personel"].ConnectionString);
+            string port = System.Environment.GetEnvironmentVariable("PERSONEL_TDS_PORT");
+            if (!string.IsNullOrEmpty(port))
+                builder.DataSource = "127.0.0.1," + port;
+            return new RalberiaSQLConnection(builder.ConnectionString);
         }
     }
 }
