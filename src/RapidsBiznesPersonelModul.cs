@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using RapidsBiznes;
-using RapidsBiznes.Modules;
-using pl.gov.crd.xml_schematy.dist.DeklaracjeTypy.Eds_1_2;
 using RapidsBiznes.Classes;
 using RapidsBiznesPersonelModule.SQL;
 using RapidsBiznesPersonelModule.Forms;

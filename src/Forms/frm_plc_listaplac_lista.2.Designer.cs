@@ -1,4 +1,4 @@
-using RapidsBiznes.VisualSettings;
+using static RapidsBiznes.VisualSettings;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

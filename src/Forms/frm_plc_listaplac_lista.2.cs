@@ -7,14 +7,12 @@ using RapidsBiznes.Controls;
 using RapidsBiznes.SQL;
 using RapidsBiznes.SQL.User;
 using RapidsBiznes.Dekrety;
-using RapidsBiznes.Finanse;
 using RapidsBiznes.SQL.Typy;
 
 using IReports;
 
 using SoftinControls;
 
-using RapidsBiznesPersonelModule.Dict;
 using RapidsBiznesPersonelModule.SQL;
 
 namespace RapidsBiznesPersonelModule.Forms

@@ -7,7 +7,6 @@ using RapidsBiznes;
 using RapidsBiznes.Controls;
 using RapidsBiznes.SQL;
 
-using Ionic.Zip;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

@@ -2,17 +2,12 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RapidsBiznesPersonelModule.Reports;
 
-using RalberiaControls.Controls;
 
 using Microsoft.Win32;
 
-using sBiznes.Items;
 using RapidsBiznes.Controls;
-using sBiznes.Reports;
 using IReports;
-using RapidsBiznesPersonelModule.xml;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

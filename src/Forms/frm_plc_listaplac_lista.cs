@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using IReports;
 using System.Drawing.Drawing2D;
 using System.IO.Compression;
-using KonfiguratorControls;
 using SoftinControls;
-using RapidsBiznesPersonelModule.Items;
 using RapidsBiznes.Items;
 
 namespace RapidsBiznesPersonelModule.Forms

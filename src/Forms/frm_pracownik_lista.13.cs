@@ -7,7 +7,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
-using RapidsBiznes.Contractor;
 using RapidsBiznesPersonelModule.SQL;
 
 namespace RapidsBiznesPersonelModule.Forms

@@ -8,7 +8,6 @@ using RapidsBiznes.Controls;
 using RapidsBiznes.SQL.User;
 using RapidsBiznes.Classes;
 
-using RapidsBiznesPersonelModule.Models;
 using RapidsBiznesPersonelModule.SQL;
 using System.Data.SqlClient;
 

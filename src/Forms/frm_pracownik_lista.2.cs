@@ -6,7 +6,6 @@ namespace RapidsBiznesPersonelModule.Forms
     using RapidsBiznes;
     using RapidsBiznes.Controls;
     using RapidsBiznes.SQL;
-    using RapidsBiznes.SQL.Sql;
     using RapidsBiznes.SQL.User;
     using SoftinControls;
 

@@ -4,15 +4,8 @@ using RapidsBiznes;
 using RapidsBiznes.Controls;
 using RapidsBiznes.SQL;
 using SoftinControls;
-using pl.gov.crd.uzd;
 using System.Security.Cryptography.X509Certificates;
 
-using Skladniki;
-using RapidsBiznes.Controls.Draw;
-using Kadry;
-using KadryControls;
-using IllnessModule.Controls;
-using sBiznes.Items;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

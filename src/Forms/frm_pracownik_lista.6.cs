@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using RapidsBiznes.Controls;
-using RapidsBiznesPersonelModule.Controls;
 using RapidsBiznes;
 using IReports;
 using RapidsBiznesPersonelModule.SQL;

@@ -1,7 +1,6 @@
 using IReports;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
-using RapidsBiznes.RapidsBiznesPersonelModule.Reports;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,18 +10,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using RapidsBiznesPersonelModule.SQL;
-using RapidsBiznes.Baza;
 using RapidsBiznesPersonelModule.Forms;
 using Cursors = System.Windows.Forms.Cursors;
-using RapidsBiznes.Reports;
-using MapInfo;
 using sBiznes.Controls;
 using sBiznes;
 using System.Reflection;
-using sBiznesPersonel.Forms;
-using sBiznes.Items;
-using pl.gov.crd.upo;
-using RapidsBiznesPersonelModul.Zusy.ZwolnienieZbiorcze.Scenariusz;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

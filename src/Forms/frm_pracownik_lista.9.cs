@@ -7,22 +7,13 @@ using System.Data;
 using System.Data.SqlClient;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
-using RapidsBiznes.SQL.CRUD;
 using RapidsBiznesPersonelModule.SQL;
 using RapidsBiznes.SQL.User;
-using RapidsBiznes.Run;
-using Ralberia.Controls.Enums;
 using RapidsBiznes.SQL;
 using RapidsBiznes.Forms;
-using RapidsBiznes.Forms.Dictionaries;
 
 using RapidsBiznes.SQL.Typy;
-using RapidsBiznes.SQL.Table;
-using RapidsBiznes.SQL.ProcWork;
-using RapidsBiznes.SQL.Dic;
-using RapidsBiznes.SQL.Procedura;
 using pl.gov.ZUS;
-using sBiznes.Interface.Messages;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

@@ -1,6 +1,5 @@
 using RapidsBiznes;
 using RapidsBiznes.Controls;
-using RapidsBiznes.VisualSettings;
 using RapidsBiznesPersonelModule.SQL;
 using SoftinControls;
 using System;

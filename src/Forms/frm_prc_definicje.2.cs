@@ -1,11 +1,8 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using sBiznes.Data.SQL;
 using SoftinControls;
 using RapidsBiznes.Forms;
-using Brirelia.Interfaces;
-using sBiznesItems;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

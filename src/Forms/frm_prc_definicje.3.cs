@@ -7,9 +7,6 @@ using RapidsBiznes;
 using RapidsBiznes.Controls;
 using IReports;
 
-using RapidsBiznesPersonelModule.Reports;
-using PrComFunctions;
-using RapidsBiznesPersonelModule.Controls;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

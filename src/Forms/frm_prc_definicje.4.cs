@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
 using SoftinControls;
-using KonfiguratorControls;
 using RapidsBiznesPersonelModule.SQL;
 
 namespace RapidsBiznesPersonelModule.Forms

@@ -9,7 +9,6 @@ using RapidsBiznes;
 using RapidsBiznes.SQL;
 using RapidsBiznesPersonelModule.SQL;
 using RapidsBiznes.Controls;
-using RapidsBiznesItemModule.About;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

@@ -10,11 +10,9 @@ using System.IO;
 using System.Drawing.Printing;
 using System.Net.Mail;
 
-using pl.gov.crd.schemat.teo.v1_0;
 
 using RapidsBiznes;
 using RapidsBiznes.Controls;
-using RapidsBiznes.Extensions;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

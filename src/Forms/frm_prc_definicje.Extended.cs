@@ -1,10 +1,7 @@
 using RapidsBiznes;
 using RapidsBiznes.Controls;
-using RapidsBiznes.PlugIns;
 using RapidsBiznes.SQL;
-using RapidsBiznes.SQL.CtlAkMDIWycinekCont;
 using RapidsBiznesPersonelModule.SQL;
-using RapidsBiznesPersonelModule.SQL.PitVu;
 using RalberiaControls;
 using System;
 using System.Collections.Generic;

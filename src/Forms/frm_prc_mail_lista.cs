@@ -1,4 +1,3 @@
-using Ionic.Zip;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
 using RapidsBiznes.Forms;

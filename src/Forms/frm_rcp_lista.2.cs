@@ -4,7 +4,6 @@ namespace RapidsBiznesPersonelModule.Forms
     using RapidsBiznes.Controls;
     using RapidsBiznes.Forms;
     using RapidsBiznes.SQL.Typy;
-    using RapidsBiznesPersonelModule.Forms.Walidatory;
     using RapidsBiznesPersonelModule.SQL;
     using System;
     using System.Collections.Generic;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
 using RapidsBiznesPersonelModule.SQL;
-using pl.gov.eDeklaracje;
 using RapidsBiznes.SQL.Typy;
 using pl.gov.crd.PIT;
 

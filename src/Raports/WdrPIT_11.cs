@@ -8,7 +8,6 @@ using RapidsBiznes.SQL;
 using RapidsBiznes.SQL.Typy;
 
 using RapidsBiznesPersonelModule.SQL;
-using pl.gov.eDeklaracje;
 
 namespace RapidsBiznesPersonelModule.Raports
 {

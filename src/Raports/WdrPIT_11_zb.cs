@@ -8,7 +8,6 @@ using RapidsBiznes.SQL;
 using RapidsBiznes.SQL.Typy;
 
 using RapidsBiznesPersonelModule.SQL;
-using pl.gov.eDeklaracje;
 using System.Data.SqlClient;
 using System.Data;
 using System;

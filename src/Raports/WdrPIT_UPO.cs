@@ -11,7 +11,7 @@ namespace RapidsBiznesPersonelModule.Raports
     /// Prints the filing receipts for the listed declarations. Only positions whose receipt XML is
     /// non-empty add a row.
     /// </summary>
-    public class WdrPIT_UPO : eDeklaracje.WdrUPO
+    public class WdrPIT_UPO : RapidsBiznes.eDeklaracje.WdrUPO
     {
         private RapidsBiznes.SQL.Typy.DDane _pit_ids;
 

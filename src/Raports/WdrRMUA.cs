@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using RapidsBiznes.Controls;
-using RapidsBiznesPersonelModule.Items;
 
 namespace RapidsBiznesPersonelModule.Raports
    {

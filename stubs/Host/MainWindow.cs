@@ -79,6 +79,13 @@ namespace RapidsBiznes
             RalberiaMenu.Add(new RalberiaControls.RalberiaMenuItem { Name = "mi_personel", Text = "Personel", TextDescription = "Kadry i płace" });
         }
 
+        /// <summary>Places a form at a screen point (its top-left corner).</summary>
+        public void UstawForme(Form form, Point punkt)
+        {
+            form.StartPosition = FormStartPosition.Manual;
+            form.Location = form.MdiParent == this ? PointToClient(punkt) : punkt;
+        }
+
         /// <summary>Shows the form as an MDI child of this window and returns it.</summary>
         public T ShowMdiChildForm<T>(T form, Form owner = null) where T : Form
         {

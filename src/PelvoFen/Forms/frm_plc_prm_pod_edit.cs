@@ -8,7 +8,6 @@ using System.Linq;
 using System.Windows.Forms;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
-using RapidsBiznes.Functions;
 using RapidsBiznes.SQL.Typy;
 using RapidsBiznesPersonelModule.SQL;
 

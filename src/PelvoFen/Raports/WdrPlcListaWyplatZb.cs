@@ -4,7 +4,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using RapidsBiznes.SQL.Typy;
-using RapidsBiznes.Items.Params;
 using RapidsBiznes.SQL;
 using RapidsBiznes.Items;
 using RapidsBiznesPersonelModule.Forms;
