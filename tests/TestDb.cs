@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using RapidsBiznes;
+
+namespace Personel.Tests
+{
+    /// <summary>Test data made through the host's connection, and answers to modal dialogs.</summary>
+    static class TestDb
+    {
+        /// <summary>Runs a parameterised text command; args are name/value pairs ("@x", 1, ...).</summary>
+        public static DataTable Sql(string sql, params object[] args)
+        {
+            using (SqlCommand cmd = App.SQLConnection.CreateCommand())
+            {
+                cmd.CommandText = sql;
+                for (int i = 0; i < args.Length; i += 2)
+                    cmd.Parameters.AddWithValue((string)args[i], args[i + 1] ?? DBNull.Value);
+                DataTable dt = new DataTable();
+                using (SqlDataAdapter da = new SqlDataAdapter(cmd))
+                    da.Fill(dt);
+                return dt;
+            }
+        }
+
+        /// <summary>Adds an employee and returns his id.</summary>
+        public static long NowyPracownik(string nazwisko, string imie = "Jan", string pesel = "")
+        {
+            Sql("INSERT INTO dbo.Pracownik (nazwisko, imie, pesel, data_zatr) VALUES (@n, @i, @p, '2020-01-01')", "@n", nazwisko, "@i", imie, "@p", pesel);
+            return Convert.ToInt64(Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+        }
+
+        /// <summary>
+        /// Answers the next form of type T that opens (e.g. a modal dialog or message box shown by
+        /// the action): polls the open forms on a timer and hands the form to the answer. Mono's
+        /// message box is a form too: Odpowiedz&lt;Form&gt; with a condition on f.GetType().Name.
+        /// </summary>
+        public static void Odpowiedz<T>(Action<T> odpowiedz, Action akcja, Func<T, bool> warunek = null) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (warunek == null || warunek(f)));
+                if (okno == null) return;
+                timer.Stop();
+                odpowiedz(okno);
+            };
+            timer.Start();
+            try { akcja(); } finally { timer.Stop(); timer.Dispose(); }
+        }
+    }
+}
