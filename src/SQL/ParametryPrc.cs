@@ -234,7 +234,7 @@ namespace RapidsBiznes.SQL
             long ppk_tfi_id,
             string ppk_tfi_kontakt,
             string ppk_umowa,
-            DateTime ppk_umowa_data,
+            DateTime? ppk_umowa_data,
             string ppk_pelnomocnik,
             string ppk_konto,
             bool ppk_czy_id_kadry,
@@ -347,7 +347,7 @@ namespace RapidsBiznes.SQL
                 command.Parameters.AddWithValue("@ppk_tfi_id", ppk_tfi_id);
                 command.Parameters.AddWithValue("@ppk_tfi_kontakt", ppk_tfi_kontakt);
                 command.Parameters.AddWithValue("@ppk_umowa", ppk_umowa);
-                command.Parameters.AddWithValue("@ppk_umowa_data", ppk_umowa_data);
+                command.Parameters.AddWithValue("@ppk_umowa_data", (object)ppk_umowa_data ?? DBNull.Value);
                 command.Parameters.AddWithValue("@ppk_pelnomocnik", ppk_pelnomocnik);
                 command.Parameters.AddWithValue("@ppk_konto", ppk_konto);
                 command.Parameters.AddWithValue("@ppk_czy_id_kadry", ppk_czy_id_kadry);
