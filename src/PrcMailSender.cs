@@ -2,7 +2,6 @@ using System;
 using RapidsBiznes;
 using System.Data.SqlClient;
 using System.Data;
-using SoftinControls;
 using System.Threading;
 using System.IO;
 using System.Net.Mail;

@@ -8,7 +8,6 @@ using System.Data.SqlClient;
 
 using RapidsBiznes;
 using RapidsBiznes.SQL.Typy;
-using RapidsBiznesPersonelModule.SQL;
 using RapidsBiznes.Controls;
 
 

@@ -1,10 +1,7 @@
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using IReports;
-using RapidsBiznes.Classes;
 using RapidsBiznes.Controls;
-using RalberiaControls;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

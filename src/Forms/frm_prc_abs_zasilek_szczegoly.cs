@@ -1,7 +1,6 @@
 using RapidsBiznes;
 using RapidsBiznes.Controls;
 using RapidsBiznesPersonelModule.SQL;
-using SoftinControls;
 using System;
 using System.Data;
 using System.Windows.Forms;

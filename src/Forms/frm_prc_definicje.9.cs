@@ -1,12 +1,7 @@
 using System;
-using RapidsBiznes.SQL;
 using System.Data.SqlClient;
 using System.Xml.Linq;
 using System.Windows.Forms;
-using RapidsBiznes;
-using RapidsBiznes.Classes;
-using RapidsBiznes.Properties;
-using RapidsBiznes.Forms;
 using System.Data.SqlTypes;
 using RapidsBiznes.Controls;
 using System.Xml.Serialization;

@@ -6,7 +6,6 @@ using System.Data;
 using RapidsBiznes;
 using RapidsBiznes.Controls;
 
-using SoftinControls;
 
 namespace RapidsBiznesPersonelModule.Forms
 {

@@ -4,7 +4,6 @@ using System.Data;
 
 using RapidsBiznes;
 using RapidsBiznesPersonelModule.SQL;
-using RapidsBiznes.Exporty;
 
 namespace RapidsBiznesPersonelModule.Raports
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using RapidsBiznes;
 using RapidsBiznesPersonelModule.SQL;
-using pl.gov;
 
 namespace RapidsBiznesPersonelModule.Raports
 {

@@ -1,4 +1,3 @@
-using RapidsBiznes.SQL;
 using RapidsBiznes.SQL.Typy;
 using SoftinControls;
 using System;

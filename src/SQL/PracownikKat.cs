@@ -1,4 +1,3 @@
-using RapidsBiznes.SQL.Typy;
 using RalberiaControls;
 using System;
 using System.Data;

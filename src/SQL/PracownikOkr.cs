@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using SoftinControls;
-using RapidsBiznes.SQL.Typy;
 
 namespace RapidsBiznesPersonelModule.SQL
 {

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using RalberiaControls;
-using RapidsBiznes.SQL;
-using RapidsBiznes.SQL.Typy;
 
 namespace RapidsBiznesPersonelModule.SQL { 
 	/// <summary>

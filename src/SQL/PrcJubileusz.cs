@@ -4,9 +4,7 @@ using System.Data.SqlClient;
 using RalberiaControls;
 
 //RapidsBiznes - dodaj referencję [RB.SQL.Integracja], [RB.SQL.Typy]
-using RapidsBiznes.SQL.Typy;
 
-using RapidsBiznes.SQL;
 
 namespace RapidsBiznesPersonelModule.SQL
 {

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using System.Data;
 using System.Data.SqlClient;
-using RapidsBiznes.SQL.Typy;
 namespace RapidsBiznesPersonelModule.SQL {
     /// <summary>
     /// The employee statement report.

@@ -2,7 +2,6 @@ using System;
 using System.ServiceModel;
 using System.Data;
 using System.Data.SqlClient;
-using RapidsBiznes.SQL.Typy;
 namespace RapidsBiznesPersonelModule.SQL {
 
 

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using SoftinControls;
-using RapidsBiznes.SQL.Typy;
 
 namespace RapidsBiznesPersonelModule.SQL
 {

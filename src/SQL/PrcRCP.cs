@@ -1,9 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using RapidsBiznes;
-using RapidsBiznes.SQL.Typy;
-using SoftinControls;
 
 namespace RapidsBiznesPersonelModule.SQL
 {

@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using SoftinControls;
-using RapidsBiznes.SQL.Typy;
 
 namespace RapidsBiznesPersonelModule.SQL
 {

@@ -5,9 +5,7 @@ using System.Data.SqlClient;
 using RalberiaControls;
 
 //RapidsBiznes - dodaj referencję [RB.SQL.Integracja]
-using RapidsBiznes.SQL.Typy;
 
-using RapidsBiznes.SQL;
 
 namespace RapidsBiznesPersonelModule.SQL
 {

@@ -7,7 +7,6 @@ using RalberiaControls;
 //RapidsBiznes - dodaj referencję [RB.SQL.Integracja], [RB.SQL.Typy]
 using RapidsBiznes.SQL.Typy;
 
-using RapidsBiznes.SQL;
 
 namespace RapidsBiznesPersonelModule.SQL
 {

@@ -1,8 +1,6 @@
 using System.Data;
 using System.Data.SqlClient;
 using RalberiaControls;
-using RapidsBiznes.SQL;
-using RapidsBiznes.SQL.Typy;
 
 namespace RapidsBiznesPersonelModule.SQL { 
 	/// <summary>

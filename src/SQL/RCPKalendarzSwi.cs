@@ -1,8 +1,5 @@
 using System;
-using RapidsBiznes;
-using RapidsBiznes.SQL.Typy;
 using System.Data;
-using SoftinControls;
 using System.Data.SqlClient;
 
 namespace RapidsBiznesPersonelModule.SQL
