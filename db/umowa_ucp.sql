@@ -81,19 +81,26 @@ CREATE TABLE PrcUmowaUCPRozDek (
   usr_ins varchar(100) NOT NULL DEFAULT ''
 );
 
+-- Kinds of civil contracts: 201 a mandate contract, 202 a contract for a specific work.
+CREATE TABLE PrcUmowaUCPTyp (
+  umowa_typ_id bigint NOT NULL PRIMARY KEY,
+  nazwa varchar(50) NOT NULL
+);
+INSERT INTO PrcUmowaUCPTyp VALUES (201, 'Umowa zlecenie'), (202, 'Umowa o dzieło');
+
 -- Combos of the UCP forms.
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_umowa_ucp_lista', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
   ('frm_umowa_ucp_edit', 'cmb_pracownik', 'SELECT p.pracownik_id, CONCAT(p.nazwisko, '' '', p.imie) AS pracownik FROM Pracownik p ORDER BY p.nazwisko, p.imie'),
-  ('frm_umowa_ucp_edit', 'cmb_umowa_typ', 'SELECT CAST(201 AS signed) AS umowa_typ_id, ''Umowa zlecenie'' AS nazwa UNION ALL SELECT CAST(202 AS signed), ''Umowa o dzieło'''),
+  ('frm_umowa_ucp_edit', 'cmb_umowa_typ', 'SELECT t.umowa_typ_id, t.nazwa FROM PrcUmowaUCPTyp t ORDER BY t.umowa_typ_id'),
   ('frm_umowa_ucp_roz_edit', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
   ('frm_umowa_ucp_roz_edit', 'cmb_okres_wyp', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id');
 
 DELIMITER $$
 
--- Contract kind by its type id: 202 is a contract for a specific work, every other a mandate contract.
-CREATE FUNCTION fPrcUmowaUCPTyp(umowa_typ_id bigint) RETURNS varchar(50) DETERMINISTIC
-  RETURN IF(umowa_typ_id = 202, 'Umowa o dzieło', 'Umowa zlecenie')$$
+-- The name of a contract kind.
+CREATE FUNCTION fPrcUmowaUCPTyp(umowa_typ_id bigint) RETURNS varchar(50) READS SQL DATA
+  RETURN (SELECT t.nazwa FROM PrcUmowaUCPTyp t WHERE t.umowa_typ_id = umowa_typ_id)$$
 
 -- Checks shared by add and edit: an employee, a start date not after the end date.
 CREATE PROCEDURE pPrcUmowaUCPSprawdz(pracownik_id bigint, umowa_od datetime, umowa_do datetime,

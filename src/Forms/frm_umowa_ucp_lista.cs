@@ -155,52 +155,54 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             get
             {
-                if (dtg_ucp.Focused && dtg_ucp.SelectedRows.Count == 1)
-                {
+                if ((dtg_ucp.Focused || dtg_rozliczenia.Focused) && dtg_ucp.SelectedRows.Count == 1)
                     return (sender, e) =>
                     {
-                        long pracownik_id = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_pracownik_id.Index].Value;
-                        long umowa_id = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_umowa_id.Index].Value;
-                        ContextMenuStrip menu = new ContextMenuStrip();
-                        menu.Items.Add("Dane umowy cywilno-prawnej", Images.Print, (ss, ee) =>
-                        {
-                            Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, 0, WdrPrcUCP.WdrTyp.UmowaDane, WybraneRozliczenia()));
-                        });
-                        menu.Items.Add("Umowa cywilno-prawna", Images.Print, (ss, ee) =>
-                        {
-                            // Contract type 202 is a contract for a specific work, any other a mandate contract.
-                            var typ = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_umowa_typ_id.Index].Value == 202 ? WdrPrcUCP.WdrTyp.UmowaODzielo : WdrPrcUCP.WdrTyp.UmowaZlecenie;
-                            Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, 0, typ, WybraneRozliczenia()));
-                        });
+                        ContextMenuStrip menu = PrintMenu();
                         menu.Show(GetPrintContextMenuShowPoint(sender, menu));
                     };
-                }
-                if (dtg_rozliczenia.Focused && dtg_ucp.SelectedRows.Count == 1)
-                {
-                    return (sender, e) =>
-                    {
-                        long pracownik_id = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_pracownik_id.Index].Value;
-                        long umowa_id = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_umowa_id.Index].Value;
-                        ContextMenuStrip menu = new ContextMenuStrip();
-                        menu.Items.Add("Rozliczenie", Images.Print, (ss, ee) =>
-                        {
-                            Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, 0, WdrPrcUCP.WdrTyp.Rozliczenie, WybraneRozliczenia()));
-                        });
-                        // A bill is printed for one settlement.
-                        if (dtg_rozliczenia.SelectedRows.Count == 1)
-                        {
-                            long umowa_roz_id = (long)dtg_rozliczenia.SelectedRows[0].Cells[dtg_rozliczenia_umowa_roz_id.Index].Value;
-                            menu.Items.Add("Rachunek", Images.Print, (ss, ee) =>
-                            {
-                                Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, umowa_roz_id, WdrPrcUCP.WdrTyp.Rachunek, WybraneRozliczenia()));
-                                dtg_rozliczenia_load(0, umowa_roz_id);
-                            });
-                        }
-                        menu.Show(GetPrintContextMenuShowPoint(sender, menu));
-                    };
-                }
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The printouts of the selected contract (contract grid focused) or of its selected
+        /// settlements (settlement grid focused).
+        /// </summary>
+        private ContextMenuStrip PrintMenu()
+        {
+            long pracownik_id = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_pracownik_id.Index].Value;
+            long umowa_id = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_umowa_id.Index].Value;
+            ContextMenuStrip menu = new ContextMenuStrip();
+            if (!dtg_rozliczenia.Focused)
+            {
+                menu.Items.Add("Dane umowy cywilno-prawnej", Images.Print, (ss, ee) =>
+                {
+                    Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, 0, WdrPrcUCP.WdrTyp.UmowaDane, WybraneRozliczenia()));
+                });
+                menu.Items.Add("Umowa cywilno-prawna", Images.Print, (ss, ee) =>
+                {
+                    // Contract type 202 is a contract for a specific work, any other a mandate contract.
+                    var typ = (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_umowa_typ_id.Index].Value == 202 ? WdrPrcUCP.WdrTyp.UmowaODzielo : WdrPrcUCP.WdrTyp.UmowaZlecenie;
+                    Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, 0, typ, WybraneRozliczenia()));
+                });
+                return menu;
+            }
+            menu.Items.Add("Rozliczenie", Images.Print, (ss, ee) =>
+            {
+                Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, 0, WdrPrcUCP.WdrTyp.Rozliczenie, WybraneRozliczenia()));
+            });
+            // A bill is printed for one settlement; printing it stamps the settlement's print date.
+            if (dtg_rozliczenia.SelectedRows.Count == 1)
+            {
+                long umowa_roz_id = (long)dtg_rozliczenia.SelectedRows[0].Cells[dtg_rozliczenia_umowa_roz_id.Index].Value;
+                menu.Items.Add("Rachunek", Images.Print, (ss, ee) =>
+                {
+                    Drukuj(ss, ee, new WdrPrcUCP(this, pracownik_id, umowa_id, umowa_roz_id, WdrPrcUCP.WdrTyp.Rachunek, WybraneRozliczenia()));
+                    dtg_rozliczenia_load(0, umowa_roz_id);
+                });
+            }
+            return menu;
         }
 
         private DDane WybraneRozliczenia()

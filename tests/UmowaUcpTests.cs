@@ -1,0 +1,277 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RapidsBiznes;
+using RapidsBiznes.Controls;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznesPersonelModule.SQL;
+using Xunit;
+
+namespace Personel.Tests
+{
+    /// <summary>The civil contracts register (frm_umowa_ucp_lista) and the UCP settlement rule.</summary>
+    public class UmowaUcpTests
+    {
+        static T Pole<T>(object o, string nazwa)
+        {
+            return (T)o.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        static object Wywolaj(object o, string metoda, params object[] args)
+        {
+            return o.GetType().GetMethod(metoda, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>The caption and every text a message box holds (Mono keeps the message in a field).</summary>
+        static string Tresc(Form f)
+        {
+            return f.Text + " " + string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(p => p.FieldType == typeof(string)).Select(p => (string)p.GetValue(f)));
+        }
+
+        /// <summary>Answers the next message box titled tytul with the given button (and hands over its text).</summary>
+        static void Komunikat(string tytul, DialogResult odpowiedz, Action akcja, Action<string> tresc = null)
+        {
+            TestDb.Odpowiedz<Form>(f => { tresc?.Invoke(Tresc(f)); f.DialogResult = odpowiedz; }, akcja,
+                f => f.GetType().Name.Contains("MessageBox") && f.Text == tytul);
+        }
+
+        static frm_umowa_ucp_lista Lista()
+        {
+            App.OknoGlowne.Show();
+            var f = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_lista());
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Focuses the grid and selects the row whose id column holds id.</summary>
+        static void Wybierz(Form f, string grid, string kolumna, long id)
+        {
+            var g = Pole<DataGridView>(f, grid);
+            g.Focus();
+            var row = g.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[kolumna].Value == id);
+            g.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            g.ClearSelection();
+            row.Selected = true;
+            Application.DoEvents();
+        }
+
+        static long Umowa(long pracownik_id, bool czy_ubspol, decimal stawka, decimal kwota)
+        {
+            long id = 0; short blad = 0; string info = null;
+            PrcUmowaUcp.pPrcUmowaUCP_add(App.SQLConnection, null, 0, ref id, 0, pracownik_id, 201, "", DateTime.Today, new DateTime(2049, 1, 1), null,
+                new DateTime(2049, 1, 1), null, null, "", 0, czy_ubspol, "", 14, 0, stawka, 0, kwota, 0, 0, 0, "prace", "", "", "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            return id;
+        }
+
+        static long Rozliczenie(long umowa_id, long okres_id, decimal kwota, decimal ilgodzin)
+        {
+            long id = 0; short blad = 0; string info = null;
+            PrcUmowaUcpRoz.pPrcUmowaUCPRoz(App.SQLConnection, null, 0, ref id, umowa_id, true, "", "", 0, okres_id, okres_id, kwota, 20, ilgodzin, 0, 0, 0, "", null, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            return id;
+        }
+
+        static DataRow Roz(long umowa_roz_id)
+        {
+            return PrcUmowaUcpRoz.pPrcUmowaUCPRoz_lst(App.SQLConnection, null, umowa_roz_id, 0).Rows[0];
+        }
+
+        [Fact]
+        public void ContractAddedEditedAndDeletedThroughTheRegister()
+        {
+            long p = TestDb.NowyPracownik("Zleceniobiorca");
+            var f = Lista();
+            Pole<DataGridView>(f, "dtg_ucp").Focus();
+            f.AddItemClick(f, EventArgs.Empty);
+            var e = Application.OpenForms.OfType<frm_umowa_ucp_edit>().Single();
+            Pole<ComboBox>(e, "cmb_pracownik").SelectedValue = p;
+            Pole<ComboBox>(e, "cmb_umowa_typ").SelectedValue = 202L;
+            Pole<NumericUpDown>(e, "num_kwota").Value = 3000m;
+            Pole<Button>(e, "btn_ok").PerformClick();
+
+            DataRow u = PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, 0, p, 0, 0).Rows.Cast<DataRow>().Single();
+            long id = (long)u["umowa_id"];
+            Assert.Equal(202L, u["umowa_typ_id"]);
+            Assert.Equal("Umowa o dzieło", u["umowa"]);
+            Assert.StartsWith("UCP/", (string)u["symbol"]);
+            Assert.True(f.Enabled);
+
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            f.EditItemClick(f, EventArgs.Empty);
+            e = Application.OpenForms.OfType<frm_umowa_ucp_edit>().Single();
+            Assert.Equal(3000m, Pole<NumericUpDown>(e, "num_kwota").Value);
+            Pole<NumericUpDown>(e, "num_kwota").Value = 3500m;
+            Pole<Button>(e, "btn_ok").PerformClick();
+            Assert.Equal(3500m, PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, id, 0, 0, 0).Rows[0]["kwota"]);
+
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            Komunikat("Usuń", DialogResult.Yes, () => f.DellItemClick(f, EventArgs.Empty));
+            Assert.Equal(0, PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, id, 0, 0, 0).Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void ContractWithSettlementsIsNotDeleted()
+        {
+            long p = TestDb.NowyPracownik("Rozliczony");
+            long id = Umowa(p, false, 0, 1000);
+            Rozliczenie(id, 204901, 1000, 0);
+            var f = Lista();
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            string blad = null;
+            Komunikat("Usuń", DialogResult.Yes, () => Komunikat("Błąd", DialogResult.OK, () => f.DellItemClick(f, EventArgs.Empty), t => blad = t));
+            Assert.Contains("posiada rozliczenia", blad);
+            Assert.Equal(1, PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, id, 0, 0, 0).Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void SettlementComputedPreviewedAndDeleted()
+        {
+            long p = TestDb.NowyPracownik("Rachunkowy");
+            long id = Umowa(p, true, 0, 5000);
+            var f = Lista();
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            Pole<DataGridView>(f, "dtg_rozliczenia").Focus();
+            f.AddItemClick(f, EventArgs.Empty);
+            var e = Application.OpenForms.OfType<frm_umowa_ucp_roz_edit>().Single();
+            Assert.Equal(5000m, Pole<NumericUpDown>(e, "num_kwota").Value);
+            Pole<Button>(e, "btn_egzekucje").PerformClick();
+            Assert.Equal(1756.10m, Pole<NumericUpDown>(e, "num_egzekucje").Value);
+            Pole<Button>(e, "btn_ok").PerformClick();
+
+            DataRow r = PrcUmowaUcpRoz.pPrcUmowaUCPRoz_lst(App.SQLConnection, null, 0, id).Rows.Cast<DataRow>().Single();
+            long roz = (long)r["umowa_roz_id"];
+            Assert.Equal(App.OkresBierzacy.Okres_id, r["okres_id"]);
+            Assert.Equal(685.50m, (decimal)r["podeme"] + (decimal)r["podren"] + (decimal)r["podcho"]);
+            Assert.Equal(388.31m, r["podzdr"]);
+            Assert.Equal(862.90m, r["koszty"]);
+            Assert.Equal(414m, r["podatek"]);
+            Assert.Equal(3512.19m, r["netto"]);
+            Assert.Equal(1756.09m, r["wyplata"]);
+
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", roz);
+            string tekst = null;
+            var podglad = ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Podgląd rozliczenia");
+            TestDb.Odpowiedz<frm_tekst>(t => { tekst = t.Tekst; t.Close(); }, () => podglad.PerformClick());
+            Assert.Contains("Do wypłaty", tekst);
+            Assert.Contains("1,756.09", tekst);
+
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", roz);
+            Komunikat("Usuń", DialogResult.Yes, () => f.DellItemClick(f, EventArgs.Empty));
+            Assert.Equal(0, PrcUmowaUcpRoz.pPrcUmowaUCPRoz_lst(App.SQLConnection, null, 0, id).Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void RateTimesHoursWithoutInsurance()
+        {
+            long id = Umowa(TestDb.NowyPracownik("Godzinowy"), false, 50, 0);
+            DataRow r = Roz(Rozliczenie(id, 204902, 0, 100));
+            Assert.Equal(5000m, r["brutto"]);
+            Assert.Equal(0m, (decimal)r["podeme"] + (decimal)r["podren"] + (decimal)r["podcho"] + (decimal)r["podzdr"]);
+            Assert.Equal(1000m, r["koszty"]);
+            Assert.Equal(4000m, r["podstawa"]);
+            Assert.Equal(480m, r["podatek"]);
+            Assert.Equal(4520m, r["netto"]);
+        }
+
+        [Fact]
+        public void PeriodSettlementsClosedAndNumbered()
+        {
+            long p = TestDb.NowyPracownik("Zamykany");
+            long id = Umowa(p, false, 0, 1000), inna = Umowa(p, false, 0, 1000);
+            long r1 = Rozliczenie(id, 204812, 1000, 0), r2 = Rozliczenie(id, 204812, 2000, 0), r3 = Rozliczenie(inna, 204812, 1000, 0);
+            var f = Lista();
+            Pole<ComboBox>(f, "cmb_okres").SelectedValue = 204812L;
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            string info = null;
+            Komunikat("Zamknięcie rozliczeń", DialogResult.Yes, () => Komunikat("Info", DialogResult.OK, () => f.CloseItemClick(f, EventArgs.Empty), t => info = t));
+            Assert.Contains("Zamknięto rozliczeń: 2", info);
+            Assert.False((bool)Roz(r1)["czy_roboczy"]);
+            Assert.Equal("1/2048", Roz(r1)["rachunek"]);
+            Assert.Equal(2, Roz(r2)["numer"]);
+            Assert.True((bool)Roz(r3)["czy_roboczy"]);
+            f.Close();
+        }
+
+        [Fact]
+        public void BillPrintStampsThePrintDate()
+        {
+            long p = TestDb.NowyPracownik("Drukowany");
+            long id = Umowa(p, true, 0, 1000);
+            long roz = Rozliczenie(id, 204903, 1000, 0);
+            var f = Lista();
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", roz);
+            var rachunek = ((ContextMenuStrip)Wywolaj(f, "PrintMenu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Rachunek");
+            TestDb.Odpowiedz<frm_rap_sw_pracy>(d =>
+            {
+                Pole<System.Windows.Forms.DateTimePicker>(d, "dtp_data").Value = new DateTime(2049, 3, 31);
+                Pole<Button>(d, "btn_ok").PerformClick();
+            }, () => rachunek.PerformClick());
+            Assert.Equal(new DateTime(2049, 3, 31), Roz(roz)["data_wdr"]);
+
+            var podglad = Application.OpenForms.OfType<RaportPodglad>().Last();
+            DataRow r = podglad.DataSet.Tables["UCPRach"].Rows[0];
+            Assert.Equal(new DateTime(2049, 3, 31), r["data"]);
+            Assert.Equal(Roz(roz)["wyplata"], r["rwyplata"]);
+            Assert.False(string.IsNullOrEmpty(r["rwyplata_slownie"] as string));
+            podglad.Close();
+            f.Close();
+        }
+
+        [Fact]
+        public void PostingCopiedToAnotherSettlementAndLineDeleted()
+        {
+            long id = Umowa(TestDb.NowyPracownik("Dekretowany"), false, 0, 1000);
+            long r1 = Rozliczenie(id, 204904, 1000, 0), r2 = Rozliczenie(id, 204905, 1000, 0);
+            foreach (string konto in new[] { "402-1", "402-2" })
+            {
+                long dek = 0; short blad = 0; string info = null;
+                PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek(App.SQLConnection, null, ref dek, r1, id, 1, false, "Koszty", 0, 0, 0, "brutto", 1, konto, "231", null, null, "test", ref blad, ref info);
+            }
+            var f = Lista();
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", r1);
+            ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Kopiuj dekretację").PerformClick();
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", r2);
+            var wklej = ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Wklej dekretację");
+            Komunikat("Dekretacja", DialogResult.Yes, () => wklej.PerformClick());
+
+            DataTable dek2 = PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, r2).Tables[2];
+            Assert.Equal(new[] { "402-1 / 231", "402-2 / 231" }, dek2.Rows.Cast<DataRow>().Select(d => (string)d["pozycja"]));
+
+            Wybierz(f, "dtg_ucp_roz_dek", "dtg_ucp_roz_dek_umowa_roz_dek_id", (long)dek2.Rows[0]["umowa_roz_dek_id"]);
+            Komunikat("Usuń", DialogResult.Yes, () => f.DellItemClick(f, EventArgs.Empty));
+            Assert.Equal(1, PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, r2).Tables[2].Rows.Count);
+            Assert.Equal(2, PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, r1).Tables[2].Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void SettlementPrintoutShowsTheComputedAmounts()
+        {
+            long p = TestDb.NowyPracownik("Zgłaszany");
+            long id = Umowa(p, true, 0, 2000);
+            long roz = Rozliczenie(id, 204906, 2000, 0);
+            Rozliczenie(id, 204907, 500, 0);
+            var f = Lista();
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", roz);
+            ((ContextMenuStrip)Wywolaj(f, "PrintMenu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Rozliczenie").PerformClick();
+            var podglad = Application.OpenForms.OfType<RaportPodglad>().Last();
+            Assert.Equal("Rozliczenie", podglad.Text);
+            DataRow r = podglad.DataSet.Tables["UCP_rozliczenie"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(Roz(roz)["netto"], r["netto"]);
+            Assert.Equal("Zgłaszany Jan", podglad.DataSet.Tables["UCP_naglowek"].Rows[0]["pracownik"]);
+            podglad.Close();
+
+            f.Close();
+        }
+    }
+}
