@@ -467,3 +467,20 @@ BEGIN
 END$$
 
 DELIMITER ;
+
+DELIMITER $$
+
+-- The bank transfers of a document: for a UCP bill (przelew_typ 0) one transfer of its payout
+-- (wyplata) to the account of the contract's person, titled with the bill and the contract.
+CREATE PROCEDURE pPlcListaPrzelew_lst(przelew_typ smallint, dok_id bigint)
+BEGIN
+  SELECT CONCAT(p.nazwisko, ' ', p.imie) AS odbiorca, p.nr_konta, p.bank, r.wyplata AS kwota,
+    CONCAT('Rachunek ', IF(r.rachunek = '', CONCAT('za ', w.nazwa), r.rachunek), ' do umowy ', u.symbol) AS tytul
+  FROM PrcUmowaUCPRoz r
+    JOIN PrcUmowaUCP u ON u.umowa_id = r.umowa_id
+    JOIN Pracownik p ON p.pracownik_id = u.pracownik_id
+    JOIN Okres w ON w.okres_id = r.okres_id
+  WHERE przelew_typ = 0 AND r.umowa_roz_id = dok_id;
+END$$
+
+DELIMITER ;

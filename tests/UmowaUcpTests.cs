@@ -254,7 +254,7 @@ namespace Personel.Tests
         }
 
         [Fact]
-        public void SettlementPrintoutShowsTheComputedAmounts()
+        public void SettlementPrintoutAndTransferOfTheBill()
         {
             long p = TestDb.NowyPracownik("Zgłaszany");
             long id = Umowa(p, true, 0, 2000);
@@ -271,6 +271,26 @@ namespace Personel.Tests
             Assert.Equal("Zgłaszany Jan", podglad.DataSet.Tables["UCP_naglowek"].Rows[0]["pracownik"]);
             podglad.Close();
 
+            // The transfer: refused without the person's account number, then written to the file the user names.
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", roz);
+            var przelew = ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Generuj przelew");
+            string blad = null, plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "przelew_" + roz + ".csv");
+            TestDb.Odpowiedz<frm_plc_lista_przelew>(d =>
+            {
+                Komunikat("Przelew", DialogResult.OK, () => Pole<Button>(d, "btn_ok").PerformClick(), t => blad = t);
+                d.Close();
+            }, () => przelew.PerformClick());
+            Assert.Contains("Brak numeru konta: Zgłaszany Jan", blad);
+
+            TestDb.Sql("UPDATE dbo.Pracownik SET nr_konta = '61109010140000071219812874' WHERE pracownik_id = @p", "@p", p);
+            TestDb.Odpowiedz<frm_plc_lista_przelew>(d => TestDb.Odpowiedz<Form>(x =>
+            {
+                x.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                x.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            }, () => Pole<Button>(d, "btn_ok").PerformClick(), x => x.Text == "Save As"), () => przelew.PerformClick());
+            string[] linie = System.IO.File.ReadAllLines(plik);
+            Assert.Equal("Zgłaszany Jan;61109010140000071219812874;" + ((decimal)Roz(roz)["wyplata"]).ToString("N2") + ";Rachunek za 2049-06 do umowy "
+                + PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, id, 0, 0, 0).Rows[0]["symbol"], linie[1]);
             f.Close();
         }
     }

@@ -491,7 +491,7 @@ namespace RapidsBiznesPersonelModule.Forms
             }
         }
 
-        /// <summary>The context menu of the settlements: bill preview, posting copy/paste/delete, bill number.</summary>
+        /// <summary>The context menu of the settlements: bill preview, posting copy/paste/delete, bill number, transfer.</summary>
         private ContextMenuStrip dtg_rozliczenia_menu()
         {
             var Conmenu = PrepareContextMenu();
@@ -547,6 +547,14 @@ namespace RapidsBiznesPersonelModule.Forms
                     }
                 });
             }
+            Conmenu.Items.Add(new ToolStripSeparator());
+            Conmenu.Items.Add("Generuj przelew", RapidsBiznes.Properties.Resources.przelew, (ss, ee) =>
+            {
+                using (frm_plc_lista_przelew frm = new frm_plc_lista_przelew(frm_plc_lista_przelew.PrzelewTyp.RachunekUCP, umowa_roz_id, null))
+                {
+                    frm.ShowDialog(this);
+                }
+            });
             return Conmenu;
         }
 
