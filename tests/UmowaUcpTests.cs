@@ -254,7 +254,7 @@ namespace Personel.Tests
         }
 
         [Fact]
-        public void SettlementPrintoutAndTransferOfTheBill()
+        public void PrintoutTransferAndInsuranceRegistrationOfAContract()
         {
             long p = TestDb.NowyPracownik("Zgłaszany");
             long id = Umowa(p, true, 0, 2000);
@@ -274,7 +274,7 @@ namespace Personel.Tests
             // The transfer: refused without the person's account number, then written to the file the user names.
             Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", roz);
             var przelew = ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Generuj przelew");
-            string blad = null, plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "przelew_" + roz + ".csv");
+            string blad = null, plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "przelew_" + Guid.NewGuid() + ".csv");
             TestDb.Odpowiedz<frm_plc_lista_przelew>(d =>
             {
                 Komunikat("Przelew", DialogResult.OK, () => Pole<Button>(d, "btn_ok").PerformClick(), t => blad = t);
@@ -289,8 +289,19 @@ namespace Personel.Tests
                 x.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
             }, () => Pole<Button>(d, "btn_ok").PerformClick(), x => x.Text == "Save As"), () => przelew.PerformClick());
             string[] linie = System.IO.File.ReadAllLines(plik);
+            System.IO.File.Delete(plik);
             Assert.Equal("Zgłaszany Jan;61109010140000071219812874;" + ((decimal)Roz(roz)["wyplata"]).ToString("N2") + ";Rachunek za 2049-06 do umowy "
                 + PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, id, 0, 0, 0).Rows[0]["symbol"], linie[1]);
+
+            // The registration editor's lists, as the ZUS registration area defines them.
+            foreach (string combo in new[] { "cmb_identyfikator", "cmb_nfz", "cmb_tytub", "cmb_tytubp", "cmb_tytubn", "cmb_zawod", "cmb_warunki", "cmb_zwua_kod", "cmb_zwua_tryb", "cmb_zwua_tryb_pp", "cmb_zwua_strona" })
+                TestDb.Sql("INSERT IGNORE INTO dbo.AppCombo VALUES ('frm_zus_zua_edit', @c, 'SELECT ''P'' AS symbol, ''PESEL'' AS nazwa')", "@c", combo);
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            Wywolaj(f, "dtg_ucp_zua", Pole<DataGridView>(f, "dtg_ucp").SelectedRows[0]);
+            var zua = Application.OpenForms.OfType<frm_zus_zua_edit>().Single();
+            Assert.Equal(p, zua.Pracownik_id);
+            Assert.Contains((string)PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, id, 0, 0, 0).Rows[0]["symbol"], zua.Text);
+            zua.Close();
             f.Close();
         }
     }
