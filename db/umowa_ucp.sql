@@ -94,7 +94,10 @@ INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_umowa_ucp_edit', 'cmb_pracownik', 'SELECT p.pracownik_id, CONCAT(p.nazwisko, '' '', p.imie) AS pracownik FROM Pracownik p ORDER BY p.nazwisko, p.imie'),
   ('frm_umowa_ucp_edit', 'cmb_umowa_typ', 'SELECT t.umowa_typ_id, t.nazwa FROM PrcUmowaUCPTyp t ORDER BY t.umowa_typ_id'),
   ('frm_umowa_ucp_roz_edit', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
-  ('frm_umowa_ucp_roz_edit', 'cmb_okres_wyp', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id');
+  ('frm_umowa_ucp_roz_edit', 'cmb_okres_wyp', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
+  ('frm_umowa_ucp_roz_dek_edit', 'cmb_zmienna', 'SELECT ''brutto'' AS zmienna, ''Kwota brutto'' AS nazwa UNION ALL SELECT ''koszty'', ''Koszty uzyskania''
+    UNION ALL SELECT ''skladki'', ''Składki społeczne'' UNION ALL SELECT ''podzdr'', ''Składka zdrowotna'' UNION ALL SELECT ''podatek'', ''Zaliczka na podatek''
+    UNION ALL SELECT ''egzekucje'', ''Egzekucje'' UNION ALL SELECT ''wyplata'', ''Do wypłaty''');
 
 DELIMITER $$
 

@@ -181,7 +181,7 @@ namespace Personel.Tests
         }
 
         [Fact]
-        public void PeriodSettlementsClosedAndNumbered()
+        public void PeriodSettlementsClosedAndNumberedAndNumberEdited()
         {
             long p = TestDb.NowyPracownik("Zamykany");
             long id = Umowa(p, false, 0, 1000), inna = Umowa(p, false, 0, 1000);
@@ -196,6 +196,12 @@ namespace Personel.Tests
             Assert.Equal("1/2048", Roz(r1)["rachunek"]);
             Assert.Equal(2, Roz(r2)["numer"]);
             Assert.True((bool)Roz(r3)["czy_roboczy"]);
+
+            Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
+            Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", r2);
+            var numer = ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Edytuj numer rachunku");
+            TestDb.Odpowiedz<frm_dokNR>(d => { d.Numer = 15; ((Button)d.AcceptButton).PerformClick(); }, () => numer.PerformClick());
+            Assert.Equal("15/2048", Roz(r2)["rachunek"]);
             f.Close();
         }
 
@@ -226,18 +232,24 @@ namespace Personel.Tests
         }
 
         [Fact]
-        public void PostingCopiedToAnotherSettlementAndLineDeleted()
+        public void PostingAddedCopiedToAnotherSettlementAndLineDeleted()
         {
             long id = Umowa(TestDb.NowyPracownik("Dekretowany"), false, 0, 1000);
             long r1 = Rozliczenie(id, 204904, 1000, 0), r2 = Rozliczenie(id, 204905, 1000, 0);
-            foreach (string konto in new[] { "402-1", "402-2" })
-            {
-                long dek = 0; short blad = 0; string info = null;
-                PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek(App.SQLConnection, null, ref dek, r1, id, 1, false, "Koszty", 0, 0, 0, "brutto", 1, konto, "231", null, null, "test", ref blad, ref info);
-            }
             var f = Lista();
             Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", id);
             Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", r1);
+            foreach (string konto in new[] { "402-1", "402-2" })
+            {
+                Pole<DataGridView>(f, "dtg_ucp_roz_dek").Focus();
+                f.AddItemClick(f, EventArgs.Empty);
+                var e = Application.OpenForms.OfType<frm_umowa_ucp_roz_dek_edit>().Single();
+                Pole<ComboBox>(e, "cmb_zmienna").SelectedValue = "brutto";
+                Pole<TextBox>(e, "txt_konto_wn").Text = konto;
+                Pole<TextBox>(e, "txt_konto_ma").Text = "231";
+                Pole<Button>(e, "btn_ok").PerformClick();
+            }
+            Assert.Equal(new[] { "brutto", "brutto" }, PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, r1).Tables[2].Rows.Cast<DataRow>().Select(d => (string)d["zmienna"]));
             ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Kopiuj dekretację").PerformClick();
             Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", r2);
             var wklej = ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Wklej dekretację");

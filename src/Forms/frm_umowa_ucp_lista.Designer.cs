@@ -452,6 +452,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_ucp_roz_dek.Enter += new System.EventHandler(this.dtg_Enter);
             this.dtg_ucp_roz_dek.RowPrePaint += new System.Windows.Forms.DataGridViewRowPrePaintEventHandler(this.dtg_RowPrePaint);
             this.dtg_ucp_roz_dek.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dtg_ucp_roz_dek_MouseClick);
+            this.dtg_ucp_roz_dek.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dtg_ucp_roz_dek_CellDoubleClick);
             // 
             // dtg_ucp_roz_dek_umowa_roz_dek_id
             // 

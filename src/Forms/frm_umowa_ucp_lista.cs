@@ -58,6 +58,8 @@ namespace RapidsBiznesPersonelModule.Forms
                     };
                 if (dtg_rozliczenia.Focused && dtg_ucp.SelectedRows.Count == 1)
                     return delegate { EdytujUmowaUCPRoz(null, false); };
+                if (dtg_ucp_roz_dek.Focused && dtg_rozliczenia.SelectedRows.Count == 1)
+                    return delegate { dtg_ucp_roz_dek_edit(null); };
                 return null;
             }
         }
@@ -70,6 +72,8 @@ namespace RapidsBiznesPersonelModule.Forms
                     return delegate { EdytujUmowaUCPRoz(dtg_rozliczenia.SelectedRows[0], false); };
                 if (dtg_ucp.Focused && dtg_ucp.SelectedRows.Count == 1)
                     return delegate { EdytujUmowaUCP(dtg_ucp.SelectedRows[0], (long)dtg_ucp.SelectedRows[0].Cells[dtg_ucp_pracownik_id.Index].Value, false); };
+                if (dtg_ucp_roz_dek.Focused && dtg_ucp_roz_dek.SelectedRows.Count == 1 && dtg_rozliczenia.SelectedRows.Count == 1)
+                    return delegate { dtg_ucp_roz_dek_edit(dtg_ucp_roz_dek.SelectedRows[0]); };
                 return null;
             }
         }
@@ -627,6 +631,21 @@ namespace RapidsBiznesPersonelModule.Forms
             }
         }
 
+        /// <summary>A null row adds a posting line in a new group of the selected settlement.</summary>
+        private void dtg_ucp_roz_dek_edit(DataGridViewRow row)
+        {
+            long umowa_roz_id = (long)dtg_rozliczenia.SelectedRows[0].Cells[dtg_rozliczenia_umowa_roz_id.Index].Value;
+            var oknoEdit = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_roz_dek_edit(umowa_roz_id, (long)dtg_rozliczenia.SelectedRows[0].Cells[dtg_rozliczenia_umowa_id.Index].Value,
+                row == null ? 0 : (long)row.Cells[dtg_ucp_roz_dek_umowa_roz_dek_id.Index].Value, row == null ? 0 : (long)row.Cells[dtg_ucp_roz_dek_grupa_id.Index].Value), this);
+            oknoEdit.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && oknoEdit.DialogResult == DialogResult.OK)
+                    dtg_ucp_roz_dek_load(oknoEdit.Umowa_roz_id);
+            };
+            Enabled = false;
+        }
+
         private void dtg_ucp_roz_dek_dell(DataGridViewRow row)
         {
             if (MessageBox.Show(this, "Czy usunąć definicję " + row.Cells[dtg_ucp_roz_dek_pozycja.Index].Value + " ? ", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -671,6 +690,15 @@ namespace RapidsBiznesPersonelModule.Forms
         private void dtg_ucp_roz_dek_MouseClick(object sender, MouseEventArgs e)
         {
             dtg_ucp_roz_dek.Focus();
+            if (e.Button == MouseButtons.Right && e.Clicks == 1)
+                ShowContextMenu(dtg_ucp_roz_dek, e.Location);
+        }
+
+        private void dtg_ucp_roz_dek_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            dtg_ucp_roz_dek.Focus();
+            if (EditItemClick != null)
+                EditItemClick(sender, e);
         }
 
         #endregion
