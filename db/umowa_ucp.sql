@@ -55,7 +55,6 @@ CREATE TABLE PrcUmowaUCPRoz (
   podatek decimal(18,2) NOT NULL DEFAULT 0,
   netto decimal(18,2) NOT NULL DEFAULT 0,
   wyplata decimal(18,2) NOT NULL DEFAULT 0,
-  plan_id bigint NULL,
   wyplata_id bigint NULL,
   komorka_id bigint NULL,
   opis varchar(250) NOT NULL DEFAULT '',
@@ -259,10 +258,11 @@ BEGIN
   END IF;
 END$$
 
--- umowa_roz_id 0 lists every settlement of the contract umowa_id.
+-- umowa_roz_id 0 lists every settlement of the contract umowa_id; its posting uses the plan of
+-- accounts of its payout year (plan_id = that year).
 CREATE PROCEDURE pPrcUmowaUCPRoz_lst(umowa_roz_id bigint, umowa_id bigint)
 BEGIN
-  SELECT r.umowa_roz_id, r.umowa_id, r.plan_id, r.czy_roboczy AS czy_edit, r.czy_roboczy, r.rachunek,
+  SELECT r.umowa_roz_id, r.umowa_id, CAST(w.rok AS signed) AS plan_id, r.czy_roboczy AS czy_edit, r.czy_roboczy, r.rachunek,
     r.maska, r.numer, r.okres_id, o.nazwa AS okres, r.okres_id_wyp, w.nazwa AS okres_wyp, r.kwota, r.kosztyp, r.ilgodzin,
     r.egzekucje, r.brutto, r.podeme, r.podren, r.podcho, r.podzdr, r.koszty, r.podstawa, r.podatek, r.netto, r.wyplata,
     r.wyplata_id, r.komorka_id, r.opis, r.data_wdr
@@ -389,7 +389,7 @@ BEGIN
   SELECT d.umowa_roz_id, d.grupa_id, MIN(d.nazwa) AS nazwa, CAST(COUNT(*) AS signed) AS ilosc
   FROM PrcUmowaUCPRozDek d WHERE d.umowa_roz_id = umowa_roz_id GROUP BY d.umowa_roz_id, d.grupa_id ORDER BY d.grupa_id;
   SELECT d.umowa_roz_dek_id, d.umowa_roz_id, d.grupa_id, CONCAT(d.konto_wn, ' / ', d.konto_ma) AS pozycja, d.nazwa,
-    d.zmienna, d.konto_wn, d.konto_ma
+    d.plan_id, d.zmienna, d.konto_wn, d.konto_ma
   FROM PrcUmowaUCPRozDek d
   WHERE d.umowa_roz_id = umowa_roz_id AND (umowa_roz_dek_id = 0 OR d.umowa_roz_dek_id = umowa_roz_dek_id)
   ORDER BY d.grupa_id, d.umowa_roz_dek_id;

@@ -249,7 +249,8 @@ namespace Personel.Tests
                 Pole<TextBox>(e, "txt_konto_ma").Text = "231";
                 Pole<Button>(e, "btn_ok").PerformClick();
             }
-            Assert.Equal(new[] { "brutto", "brutto" }, PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, r1).Tables[2].Rows.Cast<DataRow>().Select(d => (string)d["zmienna"]));
+            Assert.Equal(new[] { "brutto/2049", "brutto/2049" }, PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, r1).Tables[2].Rows.Cast<DataRow>()
+                .Select(d => d["zmienna"] + "/" + d["plan_id"]));
             ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Kopiuj dekretację").PerformClick();
             Wybierz(f, "dtg_rozliczenia", "dtg_rozliczenia_umowa_roz_id", r2);
             var wklej = ((ContextMenuStrip)Wywolaj(f, "dtg_rozliczenia_menu")).Items.Cast<ToolStripItem>().Single(i => i.Text == "Wklej dekretację");

@@ -636,7 +636,8 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             long umowa_roz_id = (long)dtg_rozliczenia.SelectedRows[0].Cells[dtg_rozliczenia_umowa_roz_id.Index].Value;
             var oknoEdit = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_roz_dek_edit(umowa_roz_id, (long)dtg_rozliczenia.SelectedRows[0].Cells[dtg_rozliczenia_umowa_id.Index].Value,
-                row == null ? 0 : (long)row.Cells[dtg_ucp_roz_dek_umowa_roz_dek_id.Index].Value, row == null ? 0 : (long)row.Cells[dtg_ucp_roz_dek_grupa_id.Index].Value), this);
+                (long)dtg_rozliczenia.SelectedRows[0].Cells[dtg_rozliczenia_plan_id.Index].Value, row == null ? 0 : (long)row.Cells[dtg_ucp_roz_dek_grupa_id.Index].Value,
+                row == null ? 0 : (long)row.Cells[dtg_ucp_roz_dek_umowa_roz_dek_id.Index].Value), this);
             oknoEdit.FormClosed += (sender, e) =>
             {
                 Enabled = true;

@@ -5,25 +5,27 @@ using System.Windows.Forms;
 namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
-    /// Edits one posting line of a UCP settlement: the amount it posts (zmienna) and its accounts;
-    /// grupa_id 0 puts a new line into a new group.
+    /// Edits one posting line of a UCP settlement: the amount it posts (zmienna) and its accounts
+    /// of the plan plan_id; grupa_id 0 puts a new line into a new group.
     /// </summary>
     public partial class frm_umowa_ucp_roz_dek_edit : RapidsBiznes.Controls.BaseForm
     {
         private Int64 _umowa_roz_id;
         private Int64 _umowa_id;
-        private Int64 _umowa_roz_dek_id;
+        private Int64 _plan_id;
         private Int64 _grupa_id;
+        private Int64 _umowa_roz_dek_id;
 
         public Int64 Umowa_roz_id { get { return _umowa_roz_id; } }
 
-        public frm_umowa_ucp_roz_dek_edit(Int64 umowa_roz_id, Int64 umowa_id, Int64 umowa_roz_dek_id, Int64 grupa_id)
+        public frm_umowa_ucp_roz_dek_edit(Int64 umowa_roz_id, Int64 umowa_id, Int64 plan_id, Int64 grupa_id, Int64 umowa_roz_dek_id)
         {
             InitializeComponent();
             _umowa_roz_id = umowa_roz_id;
             _umowa_id = umowa_id;
-            _umowa_roz_dek_id = umowa_roz_dek_id;
+            _plan_id = plan_id;
             _grupa_id = grupa_id;
+            _umowa_roz_dek_id = umowa_roz_dek_id;
             this.Text = _umowa_roz_dek_id > 0 ? "Dekretacja rozliczenia - edycja" : "Dekretacja rozliczenia - nowa";
         }
 
@@ -85,7 +87,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
 
                 RapidsBiznesPersonelModule.SQL.PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek(RapidsBiznes.App.SQLConnection, transaction, ref umowa_roz_dek_id, _umowa_roz_id, _umowa_id,
-                    _grupa_id, false, txt_nazwa.Text, 0, 0, 0, cmb_zmienna.SelectedValue is string ? (string)cmb_zmienna.SelectedValue : "", 0,
+                    _grupa_id, false, txt_nazwa.Text, _plan_id, 0, 0, cmb_zmienna.SelectedValue is string ? (string)cmb_zmienna.SelectedValue : "", 0,
                     txt_konto_wn.Text, txt_konto_ma.Text, null, null, RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
 
                 if (blad_wynik <= -100)
