@@ -3,11 +3,12 @@ using System.Windows.Forms;
 
 namespace RapidsBiznesPersonelModule.Forms
 {
-    /// <summary>Asks for the parameters of a printout: the date put on the document.</summary>
+    /// <summary>
+    /// Asks for the parameters of a printout: the date put on the document (with czy_osoba false,
+    /// no signing person is asked for).
+    /// </summary>
     public partial class frm_rap_sw_pracy : Form
     {
-        private bool _czy_osoba;
-
         public DateTime Data { get { return dtp_data.Value.Date; } }
 
         public frm_rap_sw_pracy(string tytul, DateTime data, bool czy_osoba)
@@ -15,7 +16,6 @@ namespace RapidsBiznesPersonelModule.Forms
             InitializeComponent();
             Text = tytul;
             dtp_data.Value = data;
-            _czy_osoba = czy_osoba;
         }
 
         private void btn_ok_Click(object sender, EventArgs e)
