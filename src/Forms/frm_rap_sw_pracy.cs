@@ -15,7 +15,7 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             InitializeComponent();
             Text = tytul;
-            dtp_data.Value = data;
+            dtp_data.Value = data.Date;
         }
 
         private void btn_ok_Click(object sender, EventArgs e)

@@ -121,12 +121,12 @@ namespace RapidsBiznesPersonelModule.Forms
 
                 if (umowa_id > 0)
                     RapidsBiznesPersonelModule.SQL.PrcUmowaUcp.pPrcUmowaUCP_edit(RapidsBiznes.App.SQLConnection, transaction, 0, umowa_id, 0, pracownik_id, umowa_typ_id,
-                        txt_symbol.Text, dtp_data.Value, dtp_umowa_od.Value, dtp_umowa_do.Value, dtp_umowa_od.Value, null, null, txt_podpisal.Text, 0,
+                        txt_symbol.Text, dtp_data.Value.Date, dtp_umowa_od.Value.Date, dtp_umowa_do.Value?.Date, dtp_umowa_od.Value.Date, null, null, txt_podpisal.Text, 0,
                         chb_czy_ubspol.Checked, "", (short)num_platnosc_dni.Value, 0, num_stawka.Value, 0, num_kwota.Value, 0, 0, 0, txt_opis.Text, txt_uwagi.Text, "",
                         RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
                 else
                     RapidsBiznesPersonelModule.SQL.PrcUmowaUcp.pPrcUmowaUCP_add(RapidsBiznes.App.SQLConnection, transaction, 0, ref umowa_id, 0, pracownik_id, umowa_typ_id,
-                        txt_symbol.Text, dtp_data.Value, dtp_umowa_od.Value, dtp_umowa_do.Value, dtp_umowa_od.Value, null, null, txt_podpisal.Text, 0,
+                        txt_symbol.Text, dtp_data.Value.Date, dtp_umowa_od.Value.Date, dtp_umowa_do.Value?.Date, dtp_umowa_od.Value.Date, null, null, txt_podpisal.Text, 0,
                         chb_czy_ubspol.Checked, "", (short)num_platnosc_dni.Value, 0, num_stawka.Value, 0, num_kwota.Value, 0, 0, 0, txt_opis.Text, txt_uwagi.Text, "",
                         RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
 

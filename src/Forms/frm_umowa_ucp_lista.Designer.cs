@@ -34,6 +34,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_ucp_umowa_do = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_ucp_stawka = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_ucp_kwota = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dtg_ucp_czy_ubspol = new System.Windows.Forms.DataGridViewCheckBoxColumn();
             this.dtg_ucp_opis = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_ucp_wyplata_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.dtg_ucp_komorka_id = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -150,6 +151,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_ucp_umowa_do,
             this.dtg_ucp_stawka,
             this.dtg_ucp_kwota,
+            this.dtg_ucp_czy_ubspol,
             this.dtg_ucp_opis,
             this.dtg_ucp_wyplata_id,
             this.dtg_ucp_komorka_id});
@@ -247,6 +249,14 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_ucp_kwota.Name = "dtg_ucp_kwota";
             this.dtg_ucp_kwota.ReadOnly = true;
             this.dtg_ucp_kwota.Width = 90;
+            // 
+            // dtg_ucp_czy_ubspol
+            // 
+            this.dtg_ucp_czy_ubspol.DataPropertyName = "czy_ubspol";
+            this.dtg_ucp_czy_ubspol.HeaderText = "czy_ubspol";
+            this.dtg_ucp_czy_ubspol.Name = "dtg_ucp_czy_ubspol";
+            this.dtg_ucp_czy_ubspol.ReadOnly = true;
+            this.dtg_ucp_czy_ubspol.Visible = false;
             // 
             // dtg_ucp_opis
             // 
@@ -537,6 +547,7 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_ucp_umowa_do;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_ucp_stawka;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_ucp_kwota;
+        private System.Windows.Forms.DataGridViewCheckBoxColumn dtg_ucp_czy_ubspol;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_ucp_opis;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_ucp_wyplata_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_ucp_komorka_id;

@@ -343,11 +343,14 @@ namespace RapidsBiznesPersonelModule.Forms
             }
         }
 
-        /// <summary>Registers the contract's person for insurance under this contract.</summary>
+        /// <summary>
+        /// Registers the contract's person for insurance under this contract, with the insurances
+        /// checked when the contract carries social insurance.
+        /// </summary>
         private void dtg_ucp_zua(DataGridViewRow row)
         {
             var okno = new frm_zus_zua_edit((long)row.Cells[dtg_ucp_pracownik_id.Index].Value, row.Cells[dtg_ucp_pracownik.Index].Value.ToString(),
-                (long)row.Cells[dtg_ucp_umowa_id.Index].Value, row.Cells[dtg_ucp_symbol.Index].Value.ToString(), 0, true,
+                (long)row.Cells[dtg_ucp_umowa_id.Index].Value, row.Cells[dtg_ucp_symbol.Index].Value.ToString(), 0, (bool)row.Cells[dtg_ucp_czy_ubspol.Index].Value,
                 (DateTime)row.Cells[dtg_ucp_umowa_od.Index].Value);
             App.OknoGlowne.ShowMdiChildForm(okno, this);
         }
