@@ -313,6 +313,7 @@ namespace Personel.Tests
             Wywolaj(f, "dtg_ucp_zua", Pole<DataGridView>(f, "dtg_ucp").SelectedRows[0]);
             var zua = Application.OpenForms.OfType<frm_zus_zua_edit>().Single();
             Assert.Equal(p, zua.Pracownik_id);
+            Assert.True(Pole<CheckBox>(zua, "chb_czy_ubeme").Checked);
             Assert.Contains((string)PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, id, 0, 0, 0).Rows[0]["symbol"], zua.Text);
             zua.Close();
             f.Close();
