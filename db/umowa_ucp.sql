@@ -179,7 +179,8 @@ BEGIN
   SELECT u.umowa_id, u.pracownik_id, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, u.symbol, u.umowa_typ_id,
     fPrcUmowaUCPTyp(u.umowa_typ_id) AS umowa, u.data, u.umowa_od, u.umowa_do, u.data_od, u.data_zak, u.data_wdr, u.podpisal,
     u.czy_ubspol, u.platnosc_dni, u.stawka_typ_id, u.stawka, u.liczba, u.kwota, u.kwota_roz, u.wyplata_id, u.komorka_id,
-    u.opis, u.uwagi, u.info_dod
+    u.opis, u.uwagi, u.info_dod, CONCAT(DATE_FORMAT(u.umowa_od, '%Y-%m-%d'), ' - ', IFNULL(DATE_FORMAT(u.umowa_do, '%Y-%m-%d'), '')) AS umowa_okres,
+    u.usr_ins, u.data_ins
   FROM PrcUmowaUCP u JOIN Pracownik p ON p.pracownik_id = u.pracownik_id
   WHERE (umowa_id = 0 OR u.umowa_id = umowa_id)
     AND (umowa_id <> 0 OR pracownik_id = 0 OR u.pracownik_id = pracownik_id)
