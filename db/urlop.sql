@@ -83,8 +83,10 @@ CREATE TABLE PrcAbsUrlopRoz (
   usr_ins varchar(100) NOT NULL DEFAULT ''
 );
 
+-- The kinds of absence form a one-level tree: every code hangs under the root 0 (a bigint, as
+-- the editor takes only an item whose parent is one).
 INSERT INTO AppCombo VALUES
-  ('frm_prc_abs_urlop_edit', 'cmb_abs', 'SELECT a.abs_id, CONCAT(a.kod, '' - '', a.nazwa) AS nazwa, CAST(0 AS SIGNED) AS nad_id FROM PrcRCPAbs a ORDER BY a.kod'),
+  ('frm_prc_abs_urlop_edit', 'cmb_abs', 'SELECT a.abs_id, CONCAT(a.kod, '' - '', a.nazwa) AS nazwa, a.abs_id * 0 AS nad_id FROM PrcRCPAbs a ORDER BY a.kod'),
   ('frm_prc_abs_urlop_edit_roz', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id');
 
 DELIMITER $$

@@ -100,6 +100,7 @@ namespace RapidsBiznesPersonelModule
                             _mainMenuItem.Submenu.Add(_standardTopMenuItemIUsrLista);
                             _mainMenuItem.Submenu.Add(_standardTopMenuItemI_Umowy);
                             _mainMenuItem.Submenu.Add(_standardTopMenuItemI_Ewidencja);
+                            _mainMenuItem.Submenu.Add(_standardTopMenuItemI_Urlop);
                             _mainMenuItem.Submenu.Add(_standardTopMenuItemI_ListaW);
                             _mainMenuItem.Submenu.Add(_standardTopMenuItemI_ZasilekPrzerwa);
                             // e-ZLA, PPK and e-mail entries appear only when their own licence

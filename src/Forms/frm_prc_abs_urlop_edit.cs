@@ -228,10 +228,10 @@ namespace RapidsBiznesPersonelModule.Forms
             frm.FormClosed += (sender, e) =>
             {
                 Enabled = true;
-                frm_prc_abs_przerwa_edit_roz fromx = sender as frm_prc_abs_przerwa_edit_roz;
+                frm_prc_abs_urlop_edit_roz fromx = sender as frm_prc_abs_urlop_edit_roz;
                 if (!IsDisposed && fromx != null && fromx.DialogResult == DialogResult.OK)
                 {
-                    dtg_roz_load(fromx.Przerwa_roz_id);
+                    dtg_roz_load(fromx.Urlop_roz_id);
                 }
             };
             Enabled = false;
