@@ -12,16 +12,31 @@ using Xunit;
 namespace Personel.Tests
 {
     /// <summary>Leave cards: the list, the leave editor with its settlements and the leave card printout.</summary>
-    public class UrlopTests
+    public class UrlopTests : IDisposable
     {
         // 2030-01-28 is a Monday: Jan 28-31 has 4 working days, Feb 1-8 has 6.
         static readonly DateTime Od = new DateTime(2030, 1, 28), Do = new DateTime(2030, 2, 8);
 
+        readonly Timer _odpowiedzi = new Timer { Interval = 100 };
+        static readonly List<string> Komunikaty = new List<string>();
+
+        /// <summary>Every message box that opens during a test is answered: Yes to a question, OK otherwise.</summary>
         public UrlopTests()
         {
-            Timer t = new Timer { Interval = 1000 };
-            t.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) if (f.GetType().Name.Contains("MessageBox") && f.Visible) { Console.Error.WriteLine("DEBUGBOX: " + string.Join(" | ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic).Where(x => x.FieldType == typeof(string)).Select(x => x.Name + "=" + x.GetValue(f)))); f.DialogResult = DialogResult.Cancel; } };
-            t.Start();
+            _odpowiedzi.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name.Contains("MessageBox"));
+                if (f == null) return;
+                Komunikaty.Add(Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f)));
+                f.DialogResult = f.Controls.OfType<Button>().Any(b => b.Text == "Yes") ? DialogResult.Yes : DialogResult.OK;
+            };
+            _odpowiedzi.Start();
+        }
+
+        public void Dispose()
+        {
+            _odpowiedzi.Stop();
+            _odpowiedzi.Dispose();
         }
 
         static T K<T>(Control f, string nazwa) where T : Control { return (T)f.Controls.Find(nazwa, true).Single(); }
@@ -46,13 +61,13 @@ namespace Personel.Tests
 
         static T Okno<T>() where T : Form { Pompuj(); return Application.OpenForms.OfType<T>().Last(); }
 
-        /// <summary>Answers the next message box: Yes for a question, OK otherwise; returns its text.</summary>
-        static string Odpowiedz(Action akcja)
+        /// <summary>The texts of the message boxes the action showed.</summary>
+        static List<string> Odpowiedz(Action akcja)
         {
-            string tekst = null;
-            TestDb.Odpowiedz<Form>(f => { tekst = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)); f.DialogResult = DialogResult.Yes; },
-                akcja, f => f.GetType().Name.Contains("MessageBox"));
-            return tekst;
+            Komunikaty.Clear();
+            akcja();
+            Pompuj();
+            return Komunikaty.ToList();
         }
 
         /// <summary>Clicks the item of the context menu on screen (the toolkit keeps the tool strips it made).</summary>
@@ -119,6 +134,36 @@ namespace Personel.Tests
             return Rozlicz(Pokaz(new frm_prc_abs_urlop_edit(0, 0)), pracownik_id, abs_id);
         }
 
+        static DataGridViewRow Wiersz(DataGridView grid, string kolumna, long id)
+        {
+            return grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[kolumna].Value == id);
+        }
+
+        static long Roz(long urlop_id, long okres_id, string warunek = "czy_skoryg = 0")
+        {
+            return (long)TestDb.Sql("SELECT urlop_roz_id FROM dbo.PrcAbsUrlopRoz WHERE urlop_id = @u AND okres_id = @o AND " + warunek, "@u", urlop_id, "@o", okres_id).Rows[0][0];
+        }
+
+        /// <summary>Selects the settlement in the editor's grid, as a click on its row does.</summary>
+        static DataGridView Zaznacz(frm_prc_abs_urlop_edit edycja, long urlop_roz_id)
+        {
+            DataGridView grid = K<DataGridView>(edycja, "dtg_roz");
+            grid.ClearSelection();
+            Wiersz(grid, "dtg_roz_urlop_roz_id", urlop_roz_id).Selected = true;
+            return grid;
+        }
+
+        /// <summary>Right-clicks the settlement in the editor's grid and picks the context menu item.</summary>
+        static void PrawyKlik(frm_prc_abs_urlop_edit edycja, long urlop_roz_id, string pozycja)
+        {
+            DataGridView grid = Zaznacz(edycja, urlop_roz_id);
+            System.Drawing.Rectangle r = grid.GetRowDisplayRectangle(Wiersz(grid, "dtg_roz_urlop_roz_id", urlop_roz_id).Index, false);
+            typeof(frm_prc_abs_urlop_edit).GetMethod("dtg_roz_MouseClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(edycja, new object[] { grid, new MouseEventArgs(MouseButtons.Right, 1, r.X + 20, r.Y + r.Height / 2, 0) });
+            Menu(pozycja);
+            Pompuj();
+        }
+
         [Fact]
         public void ListAddsLeaveThroughEditorAndSettlesItByMonth()
         {
@@ -143,6 +188,143 @@ namespace Personel.Tests
             DataGridViewRow wiersz = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["dtg_lista_urlop_id"].Value == edycja.Urlop_id);
             Assert.Equal("UW/1/2030", wiersz.Cells["dtg_lista_symbol"].Value);
             lista.Close();
+        }
+
+        [Fact]
+        public void SettlementEditedInItsDialogIsReloadedAndRecounted()
+        {
+            long abs_id, prc = Pracownik("Edytowany", out abs_id);
+            frm_prc_abs_urlop_edit edycja = NowyRozliczony(prc, abs_id);
+            long luty = Roz(edycja.Urlop_id, 203002);
+            Zaznacz(edycja, luty);
+            edycja.EditItemClick(edycja, EventArgs.Empty);
+            frm_prc_abs_urlop_edit_roz roz = Okno<frm_prc_abs_urlop_edit_roz>();
+            K<DateTimePicker>(roz, "dtp_urlop_do").Value = new DateTime(2030, 2, 5);
+            K<Button>(roz, "btn_ok").PerformClick();
+            Pompuj();
+
+            Assert.Equal(new DateTime(2030, 2, 5), Wiersz(K<DataGridView>(edycja, "dtg_roz"), "dtg_roz_urlop_roz_id", luty).Cells["dtg_roz_urlop_do"].Value);
+            Assert.Equal((short)3, PrcAbsUrlop.pPrcAbsUrlopRoz_lst(App.SQLConnection, null, luty, 0, 0, 0).Rows[0]["urlop_dni_rob"]);
+            Assert.Equal(7, Dni(prc).Rows.Count);
+            Assert.Equal(7, Wykorzystany(prc));
+            edycja.Close();
+        }
+
+        [Fact]
+        public void PaidSettlementsAreCorrectedCancelledAndTheCancellationUndone()
+        {
+            long abs_id, prc = Pracownik("Korygowany", out abs_id);
+            long urlop_id = NowyRozliczony(prc, abs_id).Urlop_id;
+            TestDb.Sql("UPDATE dbo.PrcAbsUrlopRoz SET lista_id = 1 WHERE urlop_id = @u", "@u", urlop_id);
+            frm_prc_abs_urlop_edit edycja = Pokaz(new frm_prc_abs_urlop_edit(urlop_id, prc));
+            long styczen = Roz(urlop_id, 203001), luty = Roz(urlop_id, 203002);
+
+            PrawyKlik(edycja, luty, "Korekta urlopu");
+            long korekta = Roz(urlop_id, 203002);
+            DataRow k = PrcAbsUrlop.pPrcAbsUrlopRoz_lst(App.SQLConnection, null, korekta, 0, 0, 0).Rows[0];
+            Assert.True((bool)k["czy_korekta"] && (bool)k["czy_edit"]);
+            Assert.True((bool)PrcAbsUrlop.pPrcAbsUrlopRoz_lst(App.SQLConnection, null, luty, 0, 0, 0).Rows[0]["czy_skoryg"]);
+            Assert.Equal(6, Dni(prc).Rows.Cast<DataRow>().Count(r => (long)r["urlop_roz_id"] == korekta));
+            Assert.Equal(10, Wykorzystany(prc));
+
+            PrawyKlik(edycja, styczen, "Anulowanie urlopu");
+            long anulowanie = Roz(urlop_id, 203001, "czy_anuluj = 1");
+            Assert.Equal(6, Dni(prc).Rows.Count);
+            Assert.Equal(6, Wykorzystany(prc));
+
+            PrawyKlik(edycja, anulowanie, "Cofnij anulowanie");
+            Assert.Equal(0, PrcAbsUrlop.pPrcAbsUrlopRoz_lst(App.SQLConnection, null, anulowanie, 0, 0, 0).Rows.Count);
+            Assert.Equal(10, Dni(prc).Rows.Count);
+            Assert.Equal(10, Wykorzystany(prc));
+            Assert.Equal(3, K<DataGridView>(edycja, "dtg_roz").Rows.Count);
+            edycja.Close();
+        }
+
+        [Fact]
+        public void DeletedSettlementGivesItsDaysBack()
+        {
+            long abs_id, prc = Pracownik("Usuwany", out abs_id);
+            frm_prc_abs_urlop_edit edycja = NowyRozliczony(prc, abs_id);
+            Zaznacz(edycja, Roz(edycja.Urlop_id, 203002));
+            Odpowiedz(() => edycja.DellItemClick(edycja, EventArgs.Empty));
+
+            Assert.Equal(1, K<DataGridView>(edycja, "dtg_roz").Rows.Count);
+            Assert.Equal(4, Dni(prc).Rows.Count);
+            Assert.Equal(4, Wykorzystany(prc));
+            edycja.Close();
+        }
+
+        [Fact]
+        public void ListOpensLeaveForEditing()
+        {
+            long abs_id, prc = Pracownik("Poprawiany", out abs_id);
+            long urlop_id = NowyRozliczony(prc, abs_id).Urlop_id;
+            frm_prc_abs_urlop_lista lista = Lista();
+            DataGridView grid = K<DataGridView>(lista, "dtg_lista");
+            grid.ClearSelection();
+            Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Selected = true;
+            lista.EditItemClick(lista, EventArgs.Empty);
+            frm_prc_abs_urlop_edit edycja = Okno<frm_prc_abs_urlop_edit>();
+            Assert.Equal("UW/1/2030", K<TextBox>(edycja, "txt_symbol").Text);
+            K<TextBox>(edycja, "txt_symbol").Text = "UW/2/2030";
+            K<Button>(edycja, "btn_ok").PerformClick();
+            Pompuj();
+
+            Assert.Equal("UW/2/2030", PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, urlop_id, 0, 0, null, null, 0).Rows[0]["symbol"]);
+            Assert.Equal("UW/2/2030", Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Cells["dtg_lista_symbol"].Value);
+            lista.Close();
+        }
+
+        [Fact]
+        public void ListDeletesLeaveUnlessItIsPaid()
+        {
+            long abs_id, prc = Pracownik("Kasowany", out abs_id);
+            long urlop_id = NowyRozliczony(prc, abs_id).Urlop_id;
+            TestDb.Sql("UPDATE dbo.PrcAbsUrlopRoz SET lista_id = 1 WHERE urlop_id = @u AND okres_id = 203001", "@u", urlop_id);
+            frm_prc_abs_urlop_lista lista = Lista();
+            DataGridView grid = K<DataGridView>(lista, "dtg_lista");
+            grid.ClearSelection();
+            Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Selected = true;
+            Assert.Contains("liście płac", Odpowiedz(() => lista.DellItemClick(lista, EventArgs.Empty)).Last());
+            Assert.Equal(1, PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, urlop_id, 0, 0, null, null, 0).Rows.Count);
+
+            TestDb.Sql("UPDATE dbo.PrcAbsUrlopRoz SET lista_id = NULL WHERE urlop_id = @u", "@u", urlop_id);
+            Odpowiedz(() => lista.DellItemClick(lista, EventArgs.Empty));
+            Assert.Equal(0, PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, urlop_id, 0, 0, null, null, 0).Rows.Count);
+            Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => (long)r.Cells["dtg_lista_urlop_id"].Value == urlop_id);
+            Assert.Equal(0, Dni(prc).Rows.Count);
+            Assert.Equal(0, Wykorzystany(prc));
+            lista.Close();
+        }
+
+        [Fact]
+        public void ListPrintsLeaveCardWithWhatIsLeft()
+        {
+            long abs_id, prc = Pracownik("Drukowany", out abs_id);
+            long urlop_id = NowyRozliczony(prc, abs_id).Urlop_id;
+            frm_prc_abs_urlop_lista lista = Lista();
+            DataGridView grid = K<DataGridView>(lista, "dtg_lista");
+            grid.ClearSelection();
+            Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Selected = true;
+            TestDb.Odpowiedz<RapidsBiznesPersonelModule.Raports.frm_rcp_urlop_karta_print>(f => K<Button>(f, "btn_ok").PerformClick(),
+                () => lista.PrintItemClick(lista, EventArgs.Empty));
+
+            DataTable karta = Okno<RapidsBiznes.Controls.RaportPodglad>().DataSet.Tables["UrlopKarta"];
+            Assert.Equal(new long[] { 22, 16 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
+            Assert.All(karta.Rows.Cast<DataRow>(), r => Assert.Equal(26L, (long)r["wymiar"]));
+            lista.Close();
+        }
+
+        [Fact]
+        public void SettlingWithoutTheYearsLeaveIsRefused()
+        {
+            long abs_id, prc = Pracownik("Bezwymiarowy", out abs_id);
+            TestDb.Sql("DELETE FROM dbo.PrcUrlop WHERE pracownik_id = @p", "@p", prc);
+            frm_prc_abs_urlop_edit edycja = null;
+            Assert.Contains("nie ma wymiaru urlopu na rok 2030", Odpowiedz(() => edycja = NowyRozliczony(prc, abs_id)).Single());
+            Assert.Equal(0, PrcAbsUrlop.pPrcAbsUrlopRoz_lst(App.SQLConnection, null, 0, edycja.Urlop_id, 0, 0).Rows.Count);
+            Assert.Equal(0, Dni(prc).Rows.Count);
+            edycja.Close();
         }
     }
 }
