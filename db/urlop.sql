@@ -140,9 +140,11 @@ BEGIN
   WHERE s.pracownik_id = p_pracownik_id AND s.rok = p_rok;
 END$$
 
--- Saves a leave document: urlop_id 0 adds it, any other id updates it (dates without time).
--- Refused (blad -100) without an employee, with the dates reversed, or when another leave of the
--- employee covers one of its days. tryb (the answer to a warning) is not used: nothing warns.
+-- Saves a leave document: urlop_id 0 adds it, any other id updates it (dates without time) and
+-- gives its days in the time records the new kind of absence. Refused (blad -100) without an
+-- employee, with the dates reversed, when another leave of the employee covers one of its days,
+-- or when a settlement in force falls outside the new dates. tryb (the answer to a warning) is
+-- not used: nothing warns.
 CREATE PROCEDURE pPrcAbsUrlop(tryb smallint, INOUT urlop_id bigint, pracownik_id bigint, symbol varchar(30),
   data datetime, abs_id bigint, urlop_od datetime, urlop_do datetime, opis varchar(250), usr_ins varchar(100),
   OUT blad smallint, OUT info varchar(250))
@@ -161,6 +163,11 @@ proc: BEGIN
     SET blad = -100, info = 'Pracownik ma już urlop w tym okresie !';
     LEAVE proc;
   END IF;
+  IF EXISTS (SELECT 1 FROM PrcAbsUrlopRoz r WHERE r.urlop_id = urlop_id AND r.czy_skoryg = 0 AND r.czy_anuluj = 0
+             AND (r.urlop_od < DATE(urlop_od) OR r.urlop_do > DATE(urlop_do))) THEN
+    SET blad = -100, info = 'Urlop ma rozliczenia poza tymi datami !';
+    LEAVE proc;
+  END IF;
   IF urlop_id = 0 THEN
     INSERT INTO PrcAbsUrlop (pracownik_id, symbol, data, abs_id, urlop_od, urlop_do, opis, usr_ins)
     VALUES (pracownik_id, IFNULL(symbol, ''), DATE(data), abs_id, DATE(urlop_od), DATE(urlop_do), IFNULL(opis, ''), IFNULL(usr_ins, ''));
@@ -169,6 +176,7 @@ proc: BEGIN
     UPDATE PrcAbsUrlop u SET u.pracownik_id = pracownik_id, u.symbol = IFNULL(symbol, ''), u.data = DATE(data),
       u.abs_id = abs_id, u.urlop_od = DATE(urlop_od), u.urlop_do = DATE(urlop_do), u.opis = IFNULL(opis, '')
     WHERE u.urlop_id = urlop_id;
+    UPDATE PrcRCP c JOIN PrcAbsUrlopRoz r ON r.urlop_roz_id = c.urlop_roz_id SET c.abs_id = abs_id WHERE r.urlop_id = urlop_id;
   END IF;
 END$$
 

@@ -113,6 +113,7 @@ namespace Personel.Tests
             }
             K<ComboBox>(edycja, "cmb_abs").SelectedValue = abs_id;
             K<TextBox>(edycja, "txt_symbol").Text = "UW/1/2030";
+            K<TextBox>(edycja, "txt_opis").Text = "Wypoczynek";
             K<DateTimePicker>(edycja, "dtp_data_do").Value = Do;
             K<DateTimePicker>(edycja, "dtp_data_od").Value = Od;
             K<Button>(edycja, "btn_rozlicz").PerformClick();
@@ -270,7 +271,10 @@ namespace Personel.Tests
             K<Button>(edycja, "btn_ok").PerformClick();
             Pompuj();
 
-            Assert.Equal("UW/2/2030", PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, urlop_id, 0, 0, null, null, 0).Rows[0]["symbol"]);
+            DataRow u = PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, urlop_id, 0, 0, null, null, 0).Rows[0];
+            Assert.Equal("UW/2/2030", u["symbol"]);
+            Assert.Equal("Wypoczynek", u["opis"]);
+            Assert.Equal(Od, u["urlop_od"]);
             Assert.Equal("UW/2/2030", Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Cells["dtg_lista_symbol"].Value);
             lista.Close();
         }

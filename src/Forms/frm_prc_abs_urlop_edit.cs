@@ -204,9 +204,12 @@ namespace RapidsBiznesPersonelModule.Forms
                 // The kind of absence is set after cmb_abs_load has filled the combo. That is why
                 // OnShown calls cmb_abs_load first.
                 cmb_abs.SelectedValue = dt.Rows[0].ItemArray[dt.Columns["abs_id"].Ordinal];
+                // The end is moved out of the way first, so the start is not clamped to it.
+                dtp_data_do.Value = dtp_data_do.MaxDate;
                 dtp_data_od.Value = (DateTime)dt.Rows[0].ItemArray[dt.Columns["urlop_od"].Ordinal];
                 dtp_data_do.Value = (DateTime)dt.Rows[0].ItemArray[dt.Columns["urlop_do"].Ordinal];
                 txt_symbol.Text = dt.Rows[0].ItemArray[dt.Columns["symbol"].Ordinal].ToString();
+                txt_opis.Text = dt.Rows[0].ItemArray[dt.Columns["opis"].Ordinal].ToString();
                 dtp_data.Value = (DateTime)dt.Rows[0].ItemArray[dt.Columns["data"].Ordinal];
             }
             catch (Exception ex)
