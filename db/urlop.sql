@@ -1,5 +1,7 @@
 -- Leave documents ("karty urlopowe") with their settlements, the employees' yearly leave
 -- balances, and the time-record day rows (PrcRCP) that a settlement writes its days into.
+-- A refusal is blad -100 with the message in info (the forms roll back at -100 and below).
+-- tryb, the answer to a warning the forms send back, is not used: none of these procedures warns.
 
 -- Time records: one row per employee and day. The time-records area reads and writes the other
 -- columns; a leave settlement sets abs_id/absilg/absinf and urlop_roz_id on its working days.
@@ -143,8 +145,7 @@ END$$
 -- Saves a leave document: urlop_id 0 adds it, any other id updates it (dates without time) and
 -- gives its days in the time records the new kind of absence. Refused (blad -100) without an
 -- employee, with the dates reversed, when another leave of the employee covers one of its days,
--- or when a settlement in force falls outside the new dates. tryb (the answer to a warning) is
--- not used: nothing warns.
+-- or when a settlement in force falls outside the new dates.
 CREATE PROCEDURE pPrcAbsUrlop(tryb smallint, INOUT urlop_id bigint, pracownik_id bigint, symbol varchar(30),
   data datetime, abs_id bigint, urlop_od datetime, urlop_do datetime, opis varchar(250), usr_ins varchar(100),
   OUT blad smallint, OUT info varchar(250))
@@ -307,8 +308,9 @@ proc: BEGIN
   CALL pPrcUrlopWykorzystany(v_pracownik_id, YEAR(v_do));
 END$$
 
--- Deletes a settlement that can still be edited, clearing its days from the time records. A
--- deleted correction puts the settlement it replaced back in force. The leave used is recounted.
+-- Deletes a settlement that can still be edited (found by its id; the other keys the form sends
+-- are not needed), clearing its days from the time records. A deleted correction puts the
+-- settlement it replaced back in force. The leave used is recounted.
 CREATE PROCEDURE pPrcAbsUrlopRoz_del(tryb smallint, urlop_roz_id bigint, urlop_id bigint, okres_id bigint,
   urlop_od datetime, urlop_do datetime, usr_del varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
