@@ -9,11 +9,13 @@ using PdfSharp.Drawing;
 using PdfSharp.Drawing.Layout;
 using System.Text.RegularExpressions;
 using PdfSharp.Pdf.Security;
+using XFontStyle = PdfSharp.Drawing.XFontStyleEx;
 
 namespace sBiznes
 {
     public class PDFfile
     {
+        static PDFfile() { PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PDFfontResolver(); }
         private readonly XFont _czcionka;
         private PdfDocument dokument;
         private XGraphics graphics;
@@ -373,7 +375,7 @@ namespace sBiznes
         private void PreparePermision(string hasloUser)
         {
             // ustawienie parametarów bezpieczeństwa dokumentu PDF
-            dokument.SecuritySettings.DocumentSecurityLevel = PdfDocumentSecurityLevel.Encrypted128Bit;
+            dokument.SecurityHandler.SetEncryptionToV2With128Bits();
             // Ustawienie hasła pliku pdf do modyfikowania / owner 
             dokument.SecuritySettings.OwnerPassword = hasloWlasciciel;
             // Ustawienie hasła w celu otworzenia pliku pdf / user
