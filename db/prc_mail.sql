@@ -39,6 +39,7 @@ DELIMITER $$
 
 -- Saves a mailing's subject and body: mail_id 0 adds a mailing without items, any other id
 -- updates it. Refused when the subject is empty or an item of the mailing has been sent.
+-- lista_osob_id (a set of chosen persons) is kept with the mailing.
 CREATE PROCEDURE pPrcMail(INOUT mail_id bigint, nazwa varchar(250), lista_osob_id bigint, tresc text, czy_html boolean,
   usr_id bigint, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
@@ -77,7 +78,8 @@ END$$
 
 -- Lists mailings, newest first: one mailing (mail_id <> 0) or all those created between
 -- data_ins_od and data_ins_do (whole days), with an item for pracownik_id (0 = any). A mailing
--- counts as sent (data_wys = its last send) as soon as one of its items has been sent.
+-- counts as sent (data_wys = its last send) as soon as one of its items has been sent. Every
+-- user sees all mailings (usr_id does not filter).
 CREATE PROCEDURE pPrcMail_lst(mail_id bigint, usr_id bigint, pracownik_id bigint, czy_wyslany boolean,
   data_ins_od datetime, data_ins_do datetime)
 BEGIN

@@ -177,6 +177,24 @@ namespace Personel.Tests
         }
 
         [Fact]
+        public void EwidencjaDlaWybranychPracownikow()
+        {
+            Ustawienia();
+            long p = Pracownik("Ewidencyjny", "ewid@localhost", "");
+            Pracownik("Niewybrany", "niewyb@localhost", "");
+            using (frm_prc_mail_create okno = new frm_prc_mail_create(0, 0, 202611, new RapidsBiznes.SQL.Typy.DDane(p, "Ewidencyjny Jan")))
+            {
+                okno.Show();
+                Application.DoEvents();
+                Assert.Equal("Ewidencja czasu pracy", Pole<TextBox>(okno, "txt_nazwa").Text);
+                Pole<Button>(okno, "btn_ok").PerformClick();
+                DataTable poz = PrcMail.pPrcMail_lst_poz(App.SQLConnection, null, PS_Usr.UsrId, okno.Mail_id, 0, 0, null);
+                Assert.Equal("Ewidencyjny Jan", poz.Rows.Cast<DataRow>().Single()["pracownik"]);
+                Assert.False((bool)poz.Rows[0]["czy_zalacznik"]);
+            }
+        }
+
+        [Fact]
         public void ListaPokazujeWysylkeIPozycje()
         {
             long p = Pracownik("Listowy", "listowy@localhost", "");
