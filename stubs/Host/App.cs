@@ -160,6 +160,8 @@ namespace RapidsBiznes
 
             public string Decrypt(string szyfr)
             {
+                if (string.IsNullOrEmpty(szyfr))
+                    return "";
                 byte[] dane = Convert.FromBase64String(szyfr);
                 using (Aes aes = Algorytm())
                 {

@@ -26,7 +26,7 @@ namespace RapidsBiznes
                 DataRow nowy = Wiersz(dane, klucz, id);
                 if (nowy == null)
                 {
-                    if (stary != null) tabela.Rows.Remove(stary);
+                    if (stary != null) { grid.CurrentCell = null; tabela.Rows.Remove(stary); }
                 }
                 else if (stary == null)
                     tabela.ImportRow(nowy);
