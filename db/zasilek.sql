@@ -175,7 +175,7 @@ INSERT INTO PrcAbsPrzerwaRodzaj (rodzaj_id, rodzaj_id_nad, nazwa, przerwa_typ, c
 
 INSERT INTO AppCombo VALUES
   ('frm_prc_abs_przerwa_edit', 'cmb_rodzaj', 'SELECT r.rodzaj_id, r.nazwa, r.rodzaj_id_nad, r.czy_pokrew, r.przerwa_typ FROM PrcAbsPrzerwaRodzaj r ORDER BY r.rodzaj_id'),
-  ('frm_prc_abs_przerwa_edit', 'cmb_kod_pokrewienstwa', 'SELECT k.kod, k.nazwa FROM (SELECT '''' AS kod, '''' AS nazwa UNION ALL SELECT ''11'', ''11 - syn, córka'' UNION ALL SELECT ''24'', ''24 - małżonek'') k'),
+  ('frm_prc_abs_przerwa_edit', 'cmb_kod_pokrewienstwa', 'SELECT 0 AS kod, '''' AS nazwa UNION ALL SELECT 11, ''11 - syn, córka'' UNION ALL SELECT 24, ''24 - małżonek'''),
   ('frm_prc_abs_zasilek_edit', 'cmb_rodzaj', 'SELECT a.abs_id, a.nazwa, k.procent FROM PrcRCPAbs a JOIN PrcAbsZasilekKod k ON k.abs_id = a.abs_id ORDER BY a.kod');
 
 DELIMITER $$

@@ -1,0 +1,260 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RapidsBiznes;
+using RaportPodglad = RapidsBiznes.Controls.RaportPodglad;
+using RapidsBiznesPersonelModule;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznesPersonelModule.SQL;
+using Xunit;
+
+namespace Personel.Tests
+{
+    /// <summary>Sickness benefits and RSA breaks (menu "Lista zasiłków i przerw RSA") through their forms.</summary>
+    public class ZasilekTests
+    {
+        // Net pay of the basis months: Jan-Jun 2023 gross 4000, Jul-Dec 6000, less 13.71 % social contributions.
+        const decimal Netto1 = 4000m - 548.40m, Netto2 = 6000m - 822.60m;
+        const decimal Podstawa = 4314.50m; // (6 * 3451.60 + 6 * 5177.40) / 12
+
+        internal static T Pole<T>(object forma, string nazwa)
+        {
+            return (T)forma.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(forma);
+        }
+
+        internal static void Pokaz(Form forma)
+        {
+            forma.Show();
+            for (int i = 0; i < 5; i++) Application.DoEvents();
+        }
+
+        /// <summary>An employee with closed payroll lists for 2023 and an open one that does not count.</summary>
+        static long PracownikZPlacami(string nazwisko)
+        {
+            long prc = TestDb.NowyPracownik(nazwisko);
+            for (int m = 1; m <= 12; m++)
+            {
+                decimal brutto = m <= 6 ? 4000m : 6000m;
+                DodajListe(prc, 202300 + m, true, brutto, Math.Round(brutto * 0.0976m, 2), Math.Round(brutto * 0.015m, 2), Math.Round(brutto * 0.0245m, 2));
+            }
+            DodajListe(prc, 202312, false, 9000m, 0m, 0m, 0m);
+            return prc;
+        }
+
+        static void DodajListe(long prc, long okres, bool zamknieta, decimal brutto, decimal skleme, decimal sklren, decimal sklcho)
+        {
+            TestDb.Sql("INSERT INTO dbo.PlcLista (okres_id, okres_id_wyp, nazwa, czy_zamknieta) VALUES (@o, @o, 'Lista', @z)", "@o", okres, "@z", zamknieta);
+            TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, brutto, skleme, sklren, sklcho) VALUES (LAST_INSERT_ID(), @p, @b, @e, @r, @c)",
+                "@p", prc, "@b", brutto, "@e", skleme, "@r", sklren, "@c", sklcho);
+        }
+
+        static long KodAbs(string kod)
+        {
+            return (long)TestDb.Sql("SELECT abs_id FROM dbo.PrcRCPAbs WHERE kod = @k", "@k", kod).Rows[0][0];
+        }
+
+        /// <summary>Fills the benefit editor: sickness benefit (80 %) over the dates.</summary>
+        static frm_prc_abs_zasilek_edit Zasilek(long prc, DateTime od, DateTime @do)
+        {
+            var frm = new frm_prc_abs_zasilek_edit(0, prc);
+            Pokaz(frm);
+            Pole<ComboBox>(frm, "cmb_rodzaj").SelectedValue = KodAbs("ZC");
+            Pole<DateTimePicker>(frm, "dtp_zasilek_od").Value = od;
+            Pole<DateTimePicker>(frm, "dtp_zasilek_do").Value = @do;
+            return frm;
+        }
+
+        static DataTable Zasilki(long prc)
+        {
+            return PrcAbsZasilek.pPrcAbsZasilek_lst(App.SQLConnection, null, 0, prc, 0, 0, null, null, 0, 0, PS_Usr.UsrId);
+        }
+
+        static void Zaznacz(DataGridView dtg, long id)
+        {
+            dtg.ClearSelection();
+            dtg.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == id).Selected = true;
+        }
+
+        [Fact]
+        public void ZasilekRozliczonyZPodstawyZamknietychListIUsunietyZListy()
+        {
+            long prc = PracownikZPlacami("Chorowity");
+            var frm = Zasilek(prc, new DateTime(2024, 1, 15), new DateTime(2024, 2, 10));
+
+            Pole<Button>(frm, "btn_stawka").PerformClick();
+            Assert.Equal(Podstawa, Pole<NumericUpDown>(frm, "num_stawkam").Value);
+            Assert.Equal(143.82m, Pole<NumericUpDown>(frm, "num_stawkad").Value);
+
+            Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            DataRow z = Zasilki(prc).Rows.Cast<DataRow>().Single();
+            Assert.Equal(Podstawa, (decimal)z["stawkam"]);
+            // basis / 30 x days x 80 %: January 17 days, February 10 days
+            DataTable roz = PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, (long)z["zasilek_id"], 0, 0);
+            Assert.Equal(new[] { 202401L, 202402L }, roz.Rows.Cast<DataRow>().Select(r => (long)r["okres_id"]));
+            Assert.Equal(new[] { (short)17, (short)10 }, roz.Rows.Cast<DataRow>().Select(r => (short)r["zasilek_dni"]));
+            Assert.Equal(new[] { 1955.91m, 1150.53m }, roz.Rows.Cast<DataRow>().Select(r => (decimal)r["kwota"]));
+            Assert.Equal("313", roz.Rows[0]["kodrsa"]);
+            frm.Close();
+
+            var lista = new frm_prc_abs_zasilek_przerwa();
+            Pokaz(lista);
+            Pole<DateTimePicker>(lista, "dtp_filtr_data_od").Value = new DateTime(2024, 1, 1);
+            Zaznacz(Pole<DataGridView>(lista, "dtg_zasilki"), (long)z["zasilek_id"]);
+            TestDb.Odpowiedz<Form>(mb => mb.DialogResult = DialogResult.Yes, () => lista.DellItemClick(lista, EventArgs.Empty), f => f.Text == "Usuwanie");
+            Assert.Equal(0, Zasilki(prc).Rows.Count);
+            Assert.Equal(0, PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, (long)z["zasilek_id"], 0, 0).Rows.Count);
+            lista.Close();
+        }
+
+        [Fact]
+        public void ZasilekNachodzacyNaInnyOdrzucony()
+        {
+            long prc = PracownikZPlacami("Podwojny");
+            var frm = Zasilek(prc, new DateTime(2024, 3, 1), new DateTime(2024, 3, 10));
+            Pole<Button>(frm, "btn_ok").PerformClick();
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+
+            var drugi = Zasilek(prc, new DateTime(2024, 3, 5), new DateTime(2024, 3, 20));
+            string komunikat = null;
+            TestDb.Odpowiedz<Form>(mb => { komunikat = mb.Text; mb.Close(); }, () => Pole<Button>(drugi, "btn_ok").PerformClick(), f => f.Text == "Błąd");
+            Assert.Equal("Błąd", komunikat);
+            Assert.NotEqual(DialogResult.OK, drugi.DialogResult);
+            Assert.Equal(1, Zasilki(prc).Rows.Count);
+            drugi.Close();
+        }
+
+        [Fact]
+        public void PodstawaZmienionaINaliczonaPonownie()
+        {
+            long prc = PracownikZPlacami("Podstawowy");
+            var frm = Zasilek(prc, new DateTime(2024, 1, 2), new DateTime(2024, 1, 14));
+            Pole<Button>(frm, "btn_ok").PerformClick();
+            long zas = (long)Zasilki(prc).Rows[0]["zasilek_id"];
+
+            var lista = new frm_prc_abs_zasilek_pod_lista(zas, prc);
+            Pokaz(lista);
+            Assert.Equal(12, Pole<DataGridView>(lista, "dtg_lista").Rows.Count);
+            Assert.Equal(Podstawa, lista.StawkaMsc);
+
+            // January 2023 left out of the basis: the rate is the average of the other 11 months.
+            DataTable pod = PrcAbsZasilek.pPrcAbsZasilekPod_lst(App.SQLConnection, null, 0, zas, 0);
+            long styczen = (long)pod.Select("okres_id = 202301")[0]["zasilek_pod_id"];
+            var edit = new frm_prc_abs_zasilek_pod_edit(styczen, zas, prc);
+            Pokaz(edit);
+            Assert.Equal(Netto1, Pole<NumericUpDown>(edit, "num_kwota_msc").Value);
+            Pole<CheckBox>(edit, "chb_czy_get").Checked = false;
+            Pole<Button>(edit, "btn_ok").PerformClick();
+            Assert.Equal(DialogResult.OK, edit.DialogResult);
+            Assert.Equal(Math.Round((5 * Netto1 + 6 * Netto2) / 11, 2), (decimal)Zasilki(prc).Rows[0]["stawkam"]);
+
+            var szczegoly = new frm_prc_abs_zasilek_szczegoly(styczen);
+            Pokaz(szczegoly);
+            DataGridView poz = Pole<DataGridView>(szczegoly, "dtg_lista");
+            Assert.Equal(Netto1, (decimal)((DataRowView)poz.Rows.Cast<DataGridViewRow>().Single().DataBoundItem)["podcho_wrt"]);
+            szczegoly.Close();
+
+            var nalicz = new frm_prc_abs_zasilek_nalicz(zas, true);
+            Pokaz(nalicz);
+            Pole<Button>(nalicz, "btn_ok").PerformClick();
+            Assert.Equal(DialogResult.OK, nalicz.DialogResult);
+            Assert.Equal(Podstawa, (decimal)Zasilki(prc).Rows[0]["stawkam"]);
+            lista.Close();
+        }
+
+        [Fact]
+        public void PrzerwaRozliczonaZKodemRsaIUsunietaZListy()
+        {
+            long prc = TestDb.NowyPracownik("Bezplatny");
+            var frm = new frm_prc_abs_przerwa_edit(0, prc);
+            Pokaz(frm);
+            Pole<ComboBox>(frm, "cmb_rodzaj").SelectedValue = 2L; // urlop bezpłatny
+            Pole<DateTimePicker>(frm, "dtp_data_od").Value = new DateTime(2024, 3, 10);
+            Pole<DateTimePicker>(frm, "dtp_data_do").Value = new DateTime(2024, 4, 5);
+            Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            long przerwa = frm.Przerwa_id;
+            DataTable roz = PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null, 0, przerwa, 0, 0);
+            Assert.Equal(new[] { (short)22, (short)5 }, roz.Rows.Cast<DataRow>().Select(r => (short)r["przerwa_dni"]));
+            Assert.All(roz.Rows.Cast<DataRow>(), r => Assert.Equal("111", r["kodrsa"]));
+            frm.Close();
+
+            // The RSA code of the April settlement picked from the list of codes.
+            DataRow kwiecien = roz.Rows[1];
+            var edit = new frm_prc_abs_przerwa_edit_roz((long)kwiecien["przerwa_roz_id"], przerwa, 202404, prc, new DateTime(2024, 4, 1), new DateTime(2024, 4, 5));
+            Pokaz(edit);
+            TestDb.Odpowiedz<frm_rsa_select>(rsa =>
+            {
+                DataGridView dtg = Pole<DataGridView>(rsa, "dtg_lista");
+                dtg.ClearSelection();
+                dtg.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["dtg_lista_kod_rsa"].Value == "151").Selected = true;
+                Pole<Button>(rsa, "btn_ok").PerformClick();
+            }, () => Pole<Button>(edit, "btn_kodrsa").PerformClick());
+            Pole<Button>(edit, "btn_ok").PerformClick();
+            Assert.Equal(DialogResult.OK, edit.DialogResult);
+            DataRow r2 = PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null, (long)kwiecien["przerwa_roz_id"], przerwa, 0, 0).Rows[0];
+            Assert.Equal("151", r2["kodrsa"]);
+            Assert.Equal((short)5, r2["przerwa_dni"]);
+
+            var lista = new frm_prc_abs_zasilek_przerwa();
+            Pokaz(lista);
+            Pole<DateTimePicker>(lista, "dtp_filtr_data_od").Value = new DateTime(2024, 1, 1);
+            Pole<TabControl>(lista, "tab_lista").SelectedIndex = 1;
+            Zaznacz(Pole<DataGridView>(lista, "dtg_przerwy"), przerwa);
+            TestDb.Odpowiedz<Form>(mb => mb.DialogResult = DialogResult.Yes, () => lista.DellItemClick(lista, EventArgs.Empty), f => f.Text == "Usuwanie");
+            Assert.Equal(0, PrcAbsPrzerwa.pPrcAbsPrzerwa_lst(App.SQLConnection, null, 0, prc, 0, 0, null, null, 0, 0, PS_Usr.UsrId).Rows.Count);
+            lista.Close();
+        }
+
+        [Fact]
+        public void WydrukiZasilkuIPrzerwyZBazy()
+        {
+            long prc = PracownikZPlacami("Drukowany");
+            var frm = Zasilek(prc, new DateTime(2024, 1, 1), new DateTime(2024, 1, 30));
+            Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            long zas = frm.Zasilek_id;
+            frm.Close();
+            long przerwa = 0; short blad = 0; string info = "";
+            PrcAbsPrzerwa.pPrcAbsPrzerwa(App.SQLConnection, null, 0, ref przerwa, prc, "P1", new DateTime(2024, 7, 1), new DateTime(2024, 7, 1), 2,
+                new DateTime(2024, 7, 1), new DateTime(2024, 7, 10), "", null, "", 0m, false, "", "test", ref blad, ref info);
+
+            var lista = new frm_prc_abs_zasilek_przerwa();
+            Pokaz(lista);
+            Pole<DateTimePicker>(lista, "dtp_filtr_data_od").Value = new DateTime(2024, 1, 1);
+            Zaznacz(Pole<DataGridView>(lista, "dtg_zasilki"), zas);
+            decimal kwota = Math.Round(Podstawa / 30 * 30 * 80 / 100, 2);
+
+            ds_zasilek ds = (ds_zasilek)Drukuj(lista, "mi_drukuj_dokument");
+            Assert.Equal(zas, ds.naglowek.Rows[0]["zasilek_id"]);
+            Assert.Equal(kwota, ds.rozliczenie.Rows.Cast<DataRow>().Single()["kwota"]);
+            Assert.Equal(12, ds.podstawa.Rows.Count);
+
+            ds = (ds_zasilek)Drukuj(lista, "mi_drukuj_lista");
+            DataRow poz = ds.zasilek_lista.Select("zasilek_id = " + zas).Single();
+            Assert.Equal(30, poz["dni"]);
+            Assert.Equal(kwota, poz["kwota"]);
+            Assert.Equal(ds.zasilek_lista.Rows.Cast<DataRow>().Sum(r => (decimal)r["kwota"]), ds.zasilek_lista_suma.Rows[0]["kwota"]);
+
+            ds_kartoteka karta = (ds_kartoteka)Drukuj(lista, "mi_drukuj_karta");
+            Assert.Equal(prc, karta.naglowek_karty.Rows[0]["pracownik_id"]);
+            Assert.Equal(kwota, karta.pozycje_karty.Rows.Cast<DataRow>().Single()["kwota"]);
+
+            Pole<TabControl>(lista, "tab_lista").SelectedIndex = 1;
+            Zaznacz(Pole<DataGridView>(lista, "dtg_przerwy"), przerwa);
+            ds = (ds_zasilek)Drukuj(lista, "mi_drukuj_dokument");
+            Assert.Equal("Drukowany Jan", ds.przerwa.Rows[0]["pracownik"]);
+            ds = (ds_zasilek)Drukuj(lista, "mi_drukuj_lista");
+            Assert.Equal(10, ds.przerwy_lista.Select("przerwa_id = " + przerwa).Single()["dni"]);
+            lista.Close();
+        }
+
+        /// <summary>Clicks a printout of the list form's print menu and returns the data set of the preview it opens.</summary>
+        static DataSet Drukuj(Form lista, string pozycja)
+        {
+            Pole<ToolStripMenuItem>(lista, pozycja).PerformClick();
+            RaportPodglad podglad = Application.OpenForms.OfType<RaportPodglad>().Last();
+            podglad.Close();
+            return podglad.DataSet;
+        }
+    }
+}
