@@ -31,9 +31,9 @@ namespace Personel.Tests
         }
 
         /// <summary>An employee with closed payroll lists for 2023 and an open one that does not count.</summary>
-        static long PracownikZPlacami(string nazwisko)
+        internal static long PracownikZPlacami(string nazwisko, string pesel = "")
         {
-            long prc = TestDb.NowyPracownik(nazwisko);
+            long prc = TestDb.NowyPracownik(nazwisko, "Jan", pesel);
             for (int m = 1; m <= 12; m++)
             {
                 decimal brutto = m <= 6 ? 4000m : 6000m;
@@ -66,12 +66,12 @@ namespace Personel.Tests
             return frm;
         }
 
-        static DataTable Zasilki(long prc)
+        internal static DataTable Zasilki(long prc)
         {
             return PrcAbsZasilek.pPrcAbsZasilek_lst(App.SQLConnection, null, 0, prc, 0, 0, null, null, 0, 0, PS_Usr.UsrId);
         }
 
-        static void Zaznacz(DataGridView dtg, long id)
+        internal static void Zaznacz(DataGridView dtg, long id)
         {
             dtg.ClearSelection();
             dtg.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == id).Selected = true;
@@ -252,6 +252,12 @@ namespace Personel.Tests
         static DataSet Drukuj(Form lista, string pozycja)
         {
             Pole<ToolStripMenuItem>(lista, pozycja).PerformClick();
+            return Podglad();
+        }
+
+        /// <summary>Closes the last report preview and returns its data set.</summary>
+        internal static DataSet Podglad()
+        {
             RaportPodglad podglad = Application.OpenForms.OfType<RaportPodglad>().Last();
             podglad.Close();
             return podglad.DataSet;

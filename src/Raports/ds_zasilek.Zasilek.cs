@@ -1,4 +1,4 @@
-// Tables of the benefit and break printouts (rPrcAbsZasilek, rPrcAbsPrzerwa, rPrcAbsZasilekLista, rPrcAbsPrzerwaLista).
+// Tables of the benefit and break printouts (rPrcAbsZasilek, rPrcAbsPrzerwa, rPrcAbsZasilekLista, rPrcAbsPrzerwaLista, rPrcAbsZla).
 using System;
 using System.Data;
 
@@ -14,6 +14,7 @@ namespace RapidsBiznesPersonelModule
         public zasilek_listaDataTable zasilek_lista { get { return (zasilek_listaDataTable)Tables["zasilek_lista"]; } }
         public zasilek_lista_sumaDataTable zasilek_lista_suma { get { return (zasilek_lista_sumaDataTable)Tables["zasilek_lista_suma"]; } }
         public zasilek_lista_filtryDataTable zasilek_lista_filtry { get { return (zasilek_lista_filtryDataTable)Tables["zasilek_lista_filtry"]; } }
+        public zlaDataTable zla { get { return (zlaDataTable)Tables["zla"]; } }
         public przerwy_listaDataTable przerwy_lista { get { return (przerwy_listaDataTable)Tables["przerwy_lista"]; } }
 
         public class naglowekDataTable : TypedTable<naglowekRow>
@@ -167,6 +168,29 @@ namespace RapidsBiznesPersonelModule
         public class zasilek_lista_filtryRow : DataRow
         {
             internal zasilek_lista_filtryRow(DataRowBuilder builder) : base(builder) { }
+        }
+
+        public class zlaDataTable : TypedTable<zlaRow>
+        {
+            public zlaDataTable() : base("zla")
+            {
+                Columns.Add("zla_id", typeof(long));
+                Columns.Add("seria", typeof(string));
+                Columns.Add("numer", typeof(string));
+                Columns.Add("data_wyst", typeof(DateTime));
+                Columns.Add("pesel", typeof(string));
+                Columns.Add("pracownik", typeof(string));
+                Columns.Add("data_od", typeof(DateTime));
+                Columns.Add("data_do", typeof(DateTime));
+                Columns.Add("n_data_od", typeof(DateTime));
+                Columns.Add("n_data_do", typeof(DateTime));
+                Columns.Add("kod", typeof(string));
+            }
+        }
+
+        public class zlaRow : DataRow
+        {
+            internal zlaRow(DataRowBuilder builder) : base(builder) { }
         }
 
         public class przerwy_listaDataTable : TypedTable<przerwy_listaRow>
