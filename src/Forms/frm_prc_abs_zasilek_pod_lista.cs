@@ -117,7 +117,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 // their period cell, so both mark the same czy_get flag.
                 foreach (DataGridViewRow row in dtg_lista.Rows)
                     if ((bool)row.Cells[dtg_lista_czy_get.Index].Value == false)
-                        row.DefaultCellStyle.Font = new Font(row.InheritedStyle.Font, FontStyle.Italic);
+                        row.DefaultCellStyle.Font = new Font(row.InheritedStyle.Font ?? dtg_lista.Font, FontStyle.Italic);
             }
             catch (Exception e)
             {
