@@ -24,10 +24,14 @@ namespace Personel.Tests
             return (T)forma.GetType().GetField(nazwa, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(forma);
         }
 
+        /// <summary>Shows the form and waits until its OnShown (which loads the data) has run.</summary>
         internal static void Pokaz(Form forma)
         {
+            bool pokazana = false;
+            forma.Shown += (s, e) => pokazana = true;
             forma.Show();
-            for (int i = 0; i < 5; i++) Application.DoEvents();
+            for (int i = 0; i < 200 && !pokazana; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            Application.DoEvents();
         }
 
         /// <summary>An employee with closed payroll lists for 2023 and an open one that does not count.</summary>
@@ -189,7 +193,7 @@ namespace Personel.Tests
                 dtg.ClearSelection();
                 dtg.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["dtg_lista_kod_rsa"].Value == "151").Selected = true;
                 Pole<Button>(rsa, "btn_ok").PerformClick();
-            }, () => Pole<Button>(edit, "btn_kodrsa").PerformClick());
+            }, () => Pole<Button>(edit, "btn_kodrsa").PerformClick(), rsa => Pole<DataGridView>(rsa, "dtg_lista").Rows.Count > 0);
             Pole<Button>(edit, "btn_ok").PerformClick();
             Assert.Equal(DialogResult.OK, edit.DialogResult);
             DataRow r2 = PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null, (long)kwiecien["przerwa_roz_id"], przerwa, 0, 0).Rows[0];
