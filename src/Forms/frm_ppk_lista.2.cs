@@ -171,7 +171,7 @@ namespace RapidsBiznesPersonelModule.Forms
 					}
 					else
 					{
-						dtg_poz.DataSource = new BindingSource(paczka.Tables[0], null);
+						dtg_poz.DataSource = new BindingSource(paczka.Tables[0], "");
 					}
 
 					//podsumowanie
@@ -181,7 +181,7 @@ namespace RapidsBiznesPersonelModule.Forms
 					}
 					else
 					{
-						dtg_poz_sum.DataSource = new BindingSource(paczka.Tables[1], null);
+						dtg_poz_sum.DataSource = new BindingSource(paczka.Tables[1], "");
 					}
 					//przefiltrowanie
 					dtg_okres_SelectionChanged(dtg_okres, EventArgs.Empty);

@@ -109,6 +109,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_lista_SelectionChanged(object sender, EventArgs e)
         {
+            // The grid clears its selection when the form is disposed.
+            if (Disposing || IsDisposed) return;
             OnTopMenuItemsChanged();
             _pracownik_id = 0;
             if (dtg_lista.SelectedRows.Count == 1)
