@@ -42,16 +42,19 @@ namespace Personel.Tests
 
         static long Plik(long okres_id) { return Id("INSERT INTO dbo.PrcPPKPlik (okres_id, usr_ins) VALUES (@o, 'admin')", "@o", okres_id); }
 
-        /// <summary>Grants the rights for the action (the settings grant none) and takes them back.</summary>
+        /// <summary>
+        /// Grants the rights for the action (the settings grant none) and takes them back: Mono builds
+        /// AppSettings afresh from its loaded configuration on each read, so the loaded one is changed.
+        /// </summary>
         static void ZPrawami(string prawa, Action akcja)
         {
-            var ustawienia = ConfigurationManager.AppSettings;
-            PropertyInfo tylkoOdczyt = typeof(System.Collections.Specialized.NameObjectCollectionBase).GetProperty("IsReadOnly", Prywatne);
-            string byly = ustawienia["Prawa"];
-            tylkoOdczyt.SetValue(ustawienia, false);
-            ustawienia["Prawa"] = prawa;
+            object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Configuration konfiguracja = (Configuration)system.GetType().GetProperty("Configuration", Prywatne).GetValue(system);
+            KeyValueConfigurationElement ustawienie = konfiguracja.AppSettings.Settings["Prawa"];
+            string byly = ustawienie.Value;
+            ustawienie.Value = prawa;
             try { akcja(); }
-            finally { ustawienia["Prawa"] = byly; }
+            finally { ustawienie.Value = byly; }
         }
 
         static frm_ppk_lista Pokaz(int rok, int msc)
