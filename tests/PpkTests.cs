@@ -334,7 +334,7 @@ namespace Personel.Tests
             {
                 Kontrolki(d).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
                 Kontrolki(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
-            }, akcja, d => d.GetType().Name.Contains("FileDialog"));
+            }, akcja, d => d.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm");
         }
 
         static void NaPlikach(int msc, long plik, Action<frm_ppk_lista, DataGridView> akcja)

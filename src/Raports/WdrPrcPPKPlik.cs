@@ -71,18 +71,18 @@ namespace RapidsBiznesPersonelModule.Raports
 						&& lista_id_pracownikow.Any(x => x == skladka.ParentNode["NAZWISKO"].InnerText.ToUpper().Trim() + skladka.ParentNode["IMIE"].InnerText.ToUpper().Trim()))
 					{
 						// SKL_ZA_OKRES is read as year first, e.g. "2023-05" prints "05-2023".
-						// Amounts swap "." for "," before Decimal.Parse, so they parse with the
-						// current culture.
+						// Amounts have a "." as the decimal separator, whatever the current
+						// culture.
 						dataSet.ppk_plik.Rows.Add(new object[]
 						{
 							skladka.ParentNode["IMIE"] != null ? skladka.ParentNode["IMIE"].InnerText : "",
 							skladka.ParentNode["NAZWISKO"] != null ? skladka.ParentNode["NAZWISKO"].InnerText : "",
 							skladka.ParentNode["NR_PESEL"] != null ? skladka.ParentNode["NR_PESEL"].InnerText : "",
 							skladka["SKL_ZA_OKRES"].InnerText.Substring(5, 2) + "-" + skladka["SKL_ZA_OKRES"].InnerText.Substring(0, 4),
-							skladka["UCZ_WAR_POD"] != null ? Decimal.Parse(skladka["UCZ_WAR_POD"].InnerText.Replace(".", ",")) : Decimal.Zero,
-							skladka["UCZ_WAR_DOD"] != null ? Decimal.Parse(skladka["UCZ_WAR_DOD"].InnerText.Replace(".", ",")) : Decimal.Zero,
-							skladka["FIR_WAR_POD"] != null ? Decimal.Parse(skladka["FIR_WAR_POD"].InnerText.Replace(".", ",")) : Decimal.Zero,
-							skladka["FIR_WAR_DOD"] != null ? Decimal.Parse(skladka["FIR_WAR_DOD"].InnerText.Replace(".", ",")) : Decimal.Zero,
+							skladka["UCZ_WAR_POD"] != null ? Decimal.Parse(skladka["UCZ_WAR_POD"].InnerText, System.Globalization.CultureInfo.InvariantCulture) : Decimal.Zero,
+							skladka["UCZ_WAR_DOD"] != null ? Decimal.Parse(skladka["UCZ_WAR_DOD"].InnerText, System.Globalization.CultureInfo.InvariantCulture) : Decimal.Zero,
+							skladka["FIR_WAR_POD"] != null ? Decimal.Parse(skladka["FIR_WAR_POD"].InnerText, System.Globalization.CultureInfo.InvariantCulture) : Decimal.Zero,
+							skladka["FIR_WAR_DOD"] != null ? Decimal.Parse(skladka["FIR_WAR_DOD"].InnerText, System.Globalization.CultureInfo.InvariantCulture) : Decimal.Zero,
 						});
 					}
 				}
