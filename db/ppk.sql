@@ -145,7 +145,8 @@ BEGIN
 END$$
 
 -- Saves an enrolment: ppk_id 0 adds one for each employee in dPracownik (returning the last id),
--- otherwise changes that one. Refused when its period overlaps another enrolment of the employee.
+-- otherwise changes that one. Refused without an employee, with the end before the start, and when
+-- its period overlaps another enrolment of the employee.
 CREATE PROCEDURE pPracownikPPK(INOUT ppk_id bigint, dPracownik int, tfi_id bigint, identyfikator varchar(50),
   dokument_typ varchar(1), czy_plec boolean, czy_dataur boolean, konto varchar(34), data_od datetime, data_do datetime,
   sklpodprc decimal(5,2), skldodprc decimal(5,2), sklpodzak decimal(5,2), skldodzak decimal(5,2), opis varchar(250),
@@ -153,7 +154,9 @@ CREATE PROCEDURE pPracownikPPK(INOUT ppk_id bigint, dPracownik int, tfi_id bigin
 proc: BEGIN
   CREATE TEMPORARY TABLE IF NOT EXISTS dPracownik (dane_id bigint, opis text);
   SET blad = 0, info = '';
-  IF data_do IS NOT NULL AND data_do < data_od THEN
+  IF ppk_id = 0 AND NOT EXISTS (SELECT 1 FROM dPracownik) THEN
+    SET blad = -100, info = 'Nie wskazano pracownika.';
+  ELSEIF data_do IS NOT NULL AND data_do < data_od THEN
     SET blad = -100, info = 'Data końcowa jest wcześniejsza niż data początkowa.';
   ELSEIF EXISTS (SELECT 1 FROM PracownikPPK k
       WHERE k.ppk_id <> ppk_id

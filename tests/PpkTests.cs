@@ -117,7 +117,7 @@ namespace Personel.Tests
             }
         }
 
-        /// <summary>Clicks the item of the context menu on show (the host's menus are plain ContextMenuStrips).</summary>
+        /// <summary>Clicks the item of the context menu on show (Mono keeps every tool strip in ToolStripManager).</summary>
         static void KliknijMenu(string tekst)
         {
             IList paski = (IList)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
@@ -325,6 +325,7 @@ namespace Personel.Tests
             }
             Assert.Contains("<UCZ_WAR_POD>20.00</UCZ_WAR_POD>", File.ReadAllText(xml));
             Assert.Contains("PpkE7;Jan;;2033-09;20.00;5.00;15.00;0.00", File.ReadAllText(csv));
+            File.Delete(xml); File.Delete(csv);
         }
 
         /// <summary>Answers the save dialog the action shows with the file name.</summary>
