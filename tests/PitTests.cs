@@ -26,17 +26,24 @@ namespace Personel.Tests
             o.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        /// <summary>Answers the message box the action shows and returns its text.</summary>
+        /// <summary>Answers every message box the action shows and returns their texts.</summary>
         internal static string Komunikat(DialogResult odpowiedz, Action akcja)
         {
-            string tekst = null;
-            TestDb.Odpowiedz<Form>(f =>
+            string tekst = "";
+            Form ostatni = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
             {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Visible && x != ostatni && x.GetType().Name.Contains("MessageBox"));
+                if (f == null) return;
+                ostatni = f;
                 // Mono's message box paints its text: it is read from the form's string fields.
-                tekst = string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))) + " " + f.Text;
+                tekst += string.Join(" ", f.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f))) + " " + f.Text + " ";
                 f.DialogResult = odpowiedz;
-            }, akcja, f => f.GetType().Name.Contains("MessageBox"));
+            };
+            timer.Start();
+            try { akcja(); } finally { timer.Stop(); timer.Dispose(); }
             return tekst;
         }
 
