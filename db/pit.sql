@@ -149,8 +149,9 @@ END$$
 
 -- Employees (pracownik_id 0 = all) with their income, costs and tax advances of the year's closed
 -- lists, the number of their forms of the year and the status of the last one (colour kolor).
--- czy_przychod NULL = all, 1 = only those with income, 0 = only those without; the other filters
--- (0 = none) keep employees having a form in the package / office / status.
+-- czy_przychod NULL = all, 1 = only those with income, 0 = only those without; paczka_id,
+-- uskarbowy_id, status_id (0 = none) keep employees having a form in the package / office / status.
+-- lista_osob_id (a person set of the person-set area) and usr_id are not applied here.
 CREATE PROCEDURE pPlcPitPracownik_lst(IN pracownik_id bigint, IN rok int, IN czy_przychod boolean, IN paczka_id bigint,
   IN uskarbowy_id bigint, IN status_id bigint, IN lista_osob_id bigint, IN usr_id bigint)
 BEGIN
