@@ -148,7 +148,7 @@ BEGIN
 END$$
 
 -- Employees (pracownik_id 0 = all) with their income, costs and tax advances of the year's closed
--- lists, the number of their forms of the year and the status of the last one (colour kolor).
+-- lists (entries with costs), the number of their forms of the year and the status of the last one (colour kolor).
 -- czy_przychod NULL = all, 1 = only those with income, 0 = only those without; paczka_id,
 -- uskarbowy_id, status_id (0 = none) keep employees having a form in the package / office / status.
 -- lista_osob_id (a person set of the person-set area) and usr_id are not applied here.
