@@ -1,0 +1,203 @@
+namespace RapidsBiznesPersonelModule.Forms
+{
+    partial class frm_slo_gmina_edit
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.glassPanel1 = new SoftinControls.SoftinPanel();
+            this.btn_anuluj = new SoftinControls.SoftinPanelButton();
+            this.btn_ok = new SoftinControls.SoftinPanelButton();
+            this.label1 = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label3 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txt_symbol = new RapidsBiznes.Controls.GlassTextBox();
+            this.txt_gmina = new RapidsBiznes.Controls.GlassTextBox();
+            this.txt_powiat = new RapidsBiznes.Controls.GlassTextBox();
+            this.txt_wojewodztwo = new RapidsBiznes.Controls.GlassTextBox();
+            this.chb_czy_miejska = new System.Windows.Forms.CheckBox();
+            this.chb_aktywny = new System.Windows.Forms.CheckBox();
+            this.glassPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // glassPanel1
+            // 
+            this.glassPanel1.Controls.Add(this.btn_anuluj);
+            this.glassPanel1.Controls.Add(this.btn_ok);
+            this.glassPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.glassPanel1.Location = new System.Drawing.Point(0, 182);
+            this.glassPanel1.Name = "glassPanel1";
+            this.glassPanel1.Size = new System.Drawing.Size(374, 40);
+            this.glassPanel1.TabIndex = 6;
+            // 
+            // btn_anuluj
+            // 
+            this.btn_anuluj.BackImageColor = System.Drawing.Color.Transparent;
+            this.btn_anuluj.Location = new System.Drawing.Point(282, 6);
+            this.btn_anuluj.Name = "btn_anuluj";
+            this.btn_anuluj.Size = new System.Drawing.Size(80, 28);
+            this.btn_anuluj.TabIndex = 1;
+            this.btn_anuluj.Text = "Anuluj";
+            this.btn_anuluj.TextDescription = "Anuluj";
+            this.btn_anuluj.Typ = SoftinControls.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.BackImageColor = System.Drawing.Color.Transparent;
+            this.btn_ok.Location = new System.Drawing.Point(196, 6);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(80, 28);
+            this.btn_ok.TabIndex = 0;
+            this.btn_ok.Text = "OK";
+            this.btn_ok.TextDescription = "OK";
+            this.btn_ok.Typ = SoftinControls.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 15);
+            this.label1.Name = "label1";
+            this.label1.TabIndex = 17;
+            this.label1.Text = "Symbol";
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 42);
+            this.label2.Name = "label2";
+            this.label2.TabIndex = 18;
+            this.label2.Text = "Gmina";
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 69);
+            this.label3.Name = "label3";
+            this.label3.TabIndex = 19;
+            this.label3.Text = "Powiat";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(12, 96);
+            this.label4.Name = "label4";
+            this.label4.TabIndex = 20;
+            this.label4.Text = "Województwo";
+            // 
+            // txt_symbol
+            // 
+            this.txt_symbol.Location = new System.Drawing.Point(110, 12);
+            this.txt_symbol.MaxLength = 20;
+            this.txt_symbol.Name = "txt_symbol";
+            this.txt_symbol.Size = new System.Drawing.Size(120, 21);
+            this.txt_symbol.TabIndex = 0;
+            this.txt_symbol.Wymagany = true;
+            // 
+            // txt_gmina
+            // 
+            this.txt_gmina.Location = new System.Drawing.Point(110, 39);
+            this.txt_gmina.MaxLength = 100;
+            this.txt_gmina.Name = "txt_gmina";
+            this.txt_gmina.Size = new System.Drawing.Size(250, 21);
+            this.txt_gmina.TabIndex = 1;
+            // 
+            // txt_powiat
+            // 
+            this.txt_powiat.Location = new System.Drawing.Point(110, 66);
+            this.txt_powiat.MaxLength = 100;
+            this.txt_powiat.Name = "txt_powiat";
+            this.txt_powiat.Size = new System.Drawing.Size(250, 21);
+            this.txt_powiat.TabIndex = 2;
+            // 
+            // txt_wojewodztwo
+            // 
+            this.txt_wojewodztwo.Location = new System.Drawing.Point(110, 93);
+            this.txt_wojewodztwo.MaxLength = 100;
+            this.txt_wojewodztwo.Name = "txt_wojewodztwo";
+            this.txt_wojewodztwo.Size = new System.Drawing.Size(250, 21);
+            this.txt_wojewodztwo.TabIndex = 3;
+            // 
+            // chb_czy_miejska
+            // 
+            this.chb_czy_miejska.AutoSize = true;
+            this.chb_czy_miejska.Location = new System.Drawing.Point(110, 122);
+            this.chb_czy_miejska.Name = "chb_czy_miejska";
+            this.chb_czy_miejska.TabIndex = 4;
+            this.chb_czy_miejska.Text = "Gmina miejska";
+            this.chb_czy_miejska.UseVisualStyleBackColor = true;
+            // 
+            // chb_aktywny
+            // 
+            this.chb_aktywny.AutoSize = true;
+            this.chb_aktywny.Checked = true;
+            this.chb_aktywny.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.chb_aktywny.Location = new System.Drawing.Point(110, 149);
+            this.chb_aktywny.Name = "chb_aktywny";
+            this.chb_aktywny.TabIndex = 5;
+            this.chb_aktywny.Text = "Aktywna";
+            this.chb_aktywny.UseVisualStyleBackColor = true;
+            // 
+            // frm_slo_gmina_edit
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(374, 222);
+            this.Controls.Add(this.chb_aktywny);
+            this.Controls.Add(this.chb_czy_miejska);
+            this.Controls.Add(this.txt_wojewodztwo);
+            this.Controls.Add(this.txt_powiat);
+            this.Controls.Add(this.txt_gmina);
+            this.Controls.Add(this.txt_symbol);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.glassPanel1);
+            this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.KeyPreview = true;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frm_slo_gmina_edit";
+            this.Rodzaj = RapidsBiznes.Controls.BaseForm.FormListRodzaj.Edycja;
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Gmina";
+            this.glassPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private SoftinControls.SoftinPanel glassPanel1;
+        private SoftinControls.SoftinPanelButton btn_anuluj;
+        private SoftinControls.SoftinPanelButton btn_ok;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label label4;
+        private RapidsBiznes.Controls.GlassTextBox txt_symbol;
+        private RapidsBiznes.Controls.GlassTextBox txt_gmina;
+        private RapidsBiznes.Controls.GlassTextBox txt_powiat;
+        private RapidsBiznes.Controls.GlassTextBox txt_wojewodztwo;
+        private System.Windows.Forms.CheckBox chb_czy_miejska;
+        private System.Windows.Forms.CheckBox chb_aktywny;
+    }
+}
