@@ -160,8 +160,41 @@ CREATE TABLE PrcSloKodPoz (
   aktywny boolean NOT NULL DEFAULT 1
 );
 
+-- Choices of the module parameters (G31): the identifier sent to PPK as ID_KADRY and the way the
+-- overtime over the average weekly norm is counted.
+CREATE TABLE PrcPpkIdKadryTyp (
+  typ int NOT NULL PRIMARY KEY,
+  nazwa varchar(100) NOT NULL
+);
+INSERT INTO PrcPpkIdKadryTyp VALUES (0, 'Identyfikator pracownika w systemie'), (1, 'Numer ewidencyjny'), (2, 'PESEL');
+
+CREATE TABLE PrcGnadlSredTyg (
+  gnadl_id bigint NOT NULL PRIMARY KEY,
+  nazwa varchar(100) NOT NULL,
+  opis varchar(250) NOT NULL DEFAULT ''
+);
+INSERT INTO PrcGnadlSredTyg VALUES
+  (0, 'Nie naliczać', 'Godziny ponad przeciętną normę tygodniową nie są naliczane.'),
+  (1, 'Na koniec okresu rozliczeniowego', 'Godziny ponad przeciętną normę tygodniową okresu, po odjęciu nadgodzin dobowych, naliczane w ostatnim miesiącu okresu.');
+
 INSERT INTO AppCombo VALUES
-  ('frm_slo_wyplata_edit', 'cmb_rodzaj', 'SELECT r.rodzaj_id, r.symbol FROM PlcListaRodz r ORDER BY r.rodzaj_id');
+  ('frm_slo_wyplata_edit', 'cmb_rodzaj', 'SELECT r.rodzaj_id, r.symbol FROM PlcListaRodz r ORDER BY r.rodzaj_id'),
+  ('frm_prc_definicje', 'cmb_kod_pracy_id', 'SELECT k.kod_id, k.nazwa FROM PrcRCPKod k ORDER BY k.kod'),
+  ('frm_prc_definicje', 'cmb_ppk_id_kadry_typ', 'SELECT t.typ, t.nazwa FROM PrcPpkIdKadryTyp t ORDER BY t.typ'),
+  ('frm_prc_definicje', 'cmb_gnadl_sred_tyg', 'SELECT g.gnadl_id, g.nazwa, g.opis FROM PrcGnadlSredTyg g ORDER BY g.gnadl_id'),
+  ('frm_prc_definicje', 'cmb_paski_proc', 'SELECT p.SPECIFIC_NAME FROM information_schema.ROUTINES p WHERE p.ROUTINE_SCHEMA = DATABASE() AND p.SPECIFIC_NAME LIKE ''pPrcMailGenPaski%'' ORDER BY p.SPECIFIC_NAME'),
+  ('frm_prc_definicje', 'txt_umowa_prc_symbol', 'SELECT e.element FROM (SELECT ''{numer}'' AS element UNION ALL SELECT ''{rok}'' UNION ALL SELECT ''{miesiac}'') e'),
+  ('frm_prc_definicje', 'txt_aneks_prc_symbol', 'SELECT e.element FROM (SELECT ''{numer}'' AS element UNION ALL SELECT ''{umowa}'' UNION ALL SELECT ''{rok}'' UNION ALL SELECT ''{miesiac}'') e'),
+  ('frm_prc_definicje', 'txt_umowa_ucp_symbol', 'SELECT e.element FROM (SELECT ''{numer}'' AS element UNION ALL SELECT ''{rok}'' UNION ALL SELECT ''{miesiac}'') e'),
+  ('frm_prc_definicje', 'txt_umowa_ucp_rachunek', 'SELECT e.element FROM (SELECT ''{numer}'' AS element UNION ALL SELECT ''{umowa}'' UNION ALL SELECT ''{rok}'' UNION ALL SELECT ''{miesiac}'') e'),
+  ('frm_prc_definicje', 'txt_urlop_karta_symbol', 'SELECT e.element FROM (SELECT ''{numer}'' AS element UNION ALL SELECT ''{rok}'') e'),
+  ('frm_prc_definicje', 'txt_paski_tytul', 'SELECT e.element FROM (SELECT ''{pracownik}'' AS element UNION ALL SELECT ''{lista}'' UNION ALL SELECT ''{okres}'') e'),
+  ('frm_prc_definicje', 'txt_paski_tresc', 'SELECT e.element FROM (SELECT ''{pracownik}'' AS element UNION ALL SELECT ''{lista}'' UNION ALL SELECT ''{okres}'') e'),
+  ('frm_prc_definicje', 'txt_paski_info', 'SELECT e.element FROM (SELECT ''{pracownik}'' AS element UNION ALL SELECT ''{lista}'' UNION ALL SELECT ''{okres}'') e'),
+  ('frm_prc_definicje', 'txt_pit_tytul', 'SELECT e.element FROM (SELECT ''{pracownik}'' AS element UNION ALL SELECT ''{pit}'' UNION ALL SELECT ''{rok}'') e'),
+  ('frm_prc_definicje', 'txt_pit_tresc', 'SELECT e.element FROM (SELECT ''{pracownik}'' AS element UNION ALL SELECT ''{pit}'' UNION ALL SELECT ''{rok}'') e'),
+  ('frm_prc_definicje', 'txt_rcp_tytul', 'SELECT e.element FROM (SELECT ''{pracownik}'' AS element UNION ALL SELECT ''{okres}'') e'),
+  ('frm_prc_definicje', 'txt_rcp_tresc', 'SELECT e.element FROM (SELECT ''{pracownik}'' AS element UNION ALL SELECT ''{okres}'') e');
 
 DELIMITER $$
 

@@ -687,7 +687,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_gmina_symbol.DataPropertyName = "symbol";
             this.dtg_gmina_symbol.HeaderText = "symbol";
             this.dtg_gmina_symbol.Name = "dtg_gmina_symbol";
-            this.dtg_gmina_woj.DataPropertyName = "woj";
+            this.dtg_gmina_woj.DataPropertyName = "wojewodztwo";
             this.dtg_gmina_woj.HeaderText = "woj";
             this.dtg_gmina_woj.Name = "dtg_gmina_woj";
             this.rtg_gmina_gmina.DataPropertyName = "gmina";
@@ -708,6 +708,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tgv_komorka_symbol,
             this.tgv_komorka_konto});
             this.tgv_komorka.Name = "tgv_komorka";
+            this.tgv_komorka.ValueMember = "komorka_id";
+            this.tgv_komorka.ParentMember = "nad_id";
             this.tgv_komorka.AllowUserToAddRows = false;
             this.tgv_komorka.AllowUserToDeleteRows = false;
             this.tgv_komorka.ReadOnly = true;
@@ -741,6 +743,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tgv_zawody_czy_grupa,
             this.tgv_zawody_numer});
             this.tgv_zawody.Name = "tgv_zawody";
+            this.tgv_zawody.ValueMember = "zawod_id";
+            this.tgv_zawody.ParentMember = "zawod_id_nad";
             this.tgv_zawody.AllowUserToAddRows = false;
             this.tgv_zawody.AllowUserToDeleteRows = false;
             this.tgv_zawody.ReadOnly = true;
@@ -778,6 +782,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tgv_skala_proc,
             this.tgv_skala_podatek});
             this.tgv_skala.Name = "tgv_skala";
+            this.tgv_skala.ValueMember = "rok";
+            this.tgv_skala.ParentMember = "nad_id";
             this.tgv_skala.AllowUserToAddRows = false;
             this.tgv_skala.AllowUserToDeleteRows = false;
             this.tgv_skala.ReadOnly = true;
@@ -801,7 +807,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tgv_skala_dochod_do.DataPropertyName = "dochod_do";
             this.tgv_skala_dochod_do.HeaderText = "dochod_do";
             this.tgv_skala_dochod_do.Name = "tgv_skala_dochod_do";
-            this.tgv_skala_proc.DataPropertyName = "proc";
+            this.tgv_skala_proc.DataPropertyName = "stawka";
             this.tgv_skala_proc.HeaderText = "proc";
             this.tgv_skala_proc.Name = "tgv_skala_proc";
             this.tgv_skala_podatek.DataPropertyName = "podatek";
@@ -1563,6 +1569,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tgv_wyn_plat_czy_kwwynz,
             this.tgv_wyn_plat_czy_closez});
             this.tgv_wyn_plat.Name = "tgv_wyn_plat";
+            this.tgv_wyn_plat.ValueMember = "dane_id";
+            this.tgv_wyn_plat.ParentMember = "nad_id";
             this.tgv_wyn_plat.AllowUserToAddRows = false;
             this.tgv_wyn_plat.AllowUserToDeleteRows = false;
             this.tgv_wyn_plat.ReadOnly = true;
@@ -1715,6 +1723,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tgv_poduks_procent,
             this.tgv_poduks_kwota});
             this.tgv_poduks.Name = "tgv_poduks";
+            this.tgv_poduks.ValueMember = "dane_id";
+            this.tgv_poduks.ParentMember = "nad_id";
             this.tgv_poduks.AllowUserToAddRows = false;
             this.tgv_poduks.AllowUserToDeleteRows = false;
             this.tgv_poduks.ReadOnly = true;
@@ -3040,6 +3050,11 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_umowa_typ.MouseClick += this.dtg_umowa_typ_MouseClick;
             this.dtg_umowa_typ.CellDoubleClick += this.dtg_umowa_typ_CellDoubleClick;
             this.dtg_ogolne.CellFormatting += this.dtg_ogolne_CellFormatting;
+            this.dtg_ogolne.SelectionChanged += this.dtg_ogole_SelectionChanged;
+            this.prc_kolor_lpz.Click += this.btn_kolor_Click;
+            this.prc_kolor_lpw.Click += this.btn_kolor_Click;
+            this.prc_kolor_lpk.Click += this.btn_kolor_Click;
+            this.FormClosing += this.frm_prc_definicje_FormClosing;
             this.dtg_ogolne_poz.SelectionChanged += this.dtg_ogolne_poz_SelectionChanged;
             this.dtg_ogolne_poz.CellFormatting += this.dtg_ogolne_poz_CellFormatting;
             this.dtg_prcrcpokrespoz.RowPrePaint += this.dtg_prcrcpokrespoz_RowPrePaint;
