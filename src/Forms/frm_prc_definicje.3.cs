@@ -530,7 +530,7 @@ namespace RapidsBiznesPersonelModule.Forms
                     catch
                     {
                     }
-                    RapidsBiznes.App.OnError(this, "usuwania wypłaty", ex);
+                    RapidsBiznes.App.OnError(this, "usuwania grupy", ex);
                 }
             }
         }

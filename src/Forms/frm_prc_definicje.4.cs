@@ -171,7 +171,7 @@ namespace RapidsBiznesPersonelModule.Forms
             catch (Exception ex)
             {
                 this.Cursor = Cursors.Default;
-                App.OnError(this, "pobierania rodzajów absencji", ex);
+                App.OnError(this, "pobierania kont kosztowych", ex);
             }
         }
 

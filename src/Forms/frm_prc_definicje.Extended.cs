@@ -532,12 +532,12 @@ namespace RapidsBiznesPersonelModule.Forms
         /// </summary>
         private void tgv_poduks_edit(TreeGridNode row)
         {
-            Int64 _id = 0;
+            Int64 _id = -1;
             if (row != null)
             {
                 // Nodes below the top level use their parent's Id, so editing a child row opens
-                // the record of its parent node. If Id is not a boxed Int64, _id stays 0 and the
-                // editor opens with 0.
+                // the record of its parent node. If Id is not a boxed Int64, _id stays -1 and the
+                // editor opens for a new year.
                 if (row.Level > 1 && row.Parent.Id is Int64)
                 {
                     _id = (Int64)row.Parent.Id;
