@@ -53,11 +53,6 @@ CREATE TABLE PlcPit (
 -- The payer's remuneration (wynagrodzenie płatnika) per month (dane_id = okres_id): kwwynp off
 -- the tax advances (PIT-4R), kwwynz off the flat-rate tax (PIT-8AR), each taken only with its
 -- czy_ flag; czy_close* closes the month's amount.
-CREATE TABLE PlcWynPlat (
-  dane_id bigint NOT NULL PRIMARY KEY,
-  kwwynp decimal(12,2) NOT NULL DEFAULT 0, czy_kwwynp boolean NOT NULL DEFAULT 0, czy_closep boolean NOT NULL DEFAULT 0,
-  kwwynz decimal(12,2) NOT NULL DEFAULT 0, czy_kwwynz boolean NOT NULL DEFAULT 0, czy_closez boolean NOT NULL DEFAULT 0
-);
 
 INSERT INTO USkarbowy (symbol, nazwa) VALUES ('1471', 'Urząd Skarbowy Warszawa-Mokotów');
 
@@ -320,34 +315,7 @@ BEGIN
   WHERE t.pit_id = pit_id;
 END$$
 
--- Payer's remuneration: dane_id 0 lists every month that has a closed list or a stored amount,
--- each under its year (dane_id_nad = the year); otherwise the one month (okres_id) with zeros
--- when nothing is stored.
-CREATE PROCEDURE pPlcWynPlat_lst(IN dane_id bigint)
-BEGIN
-  SELECT o.okres_id AS dane_id, o.okres_id_nad AS dane_id_nad, o.nazwa AS dane,
-    IFNULL(w.kwwynp, 0) AS kwwynp, IFNULL(w.czy_kwwynp, 0) AS czy_kwwynp, IFNULL(w.czy_closep, 0) AS czy_closep,
-    IFNULL(w.kwwynz, 0) AS kwwynz, IFNULL(w.czy_kwwynz, 0) AS czy_kwwynz, IFNULL(w.czy_closez, 0) AS czy_closez
-  FROM Okres o LEFT JOIN PlcWynPlat w ON w.dane_id = o.okres_id
-  WHERE o.msc > 0 AND (o.okres_id = dane_id
-    OR dane_id = 0 AND (w.dane_id IS NOT NULL OR EXISTS (SELECT 1 FROM PlcLista l WHERE l.okres_id_wyp = o.okres_id)))
-  ORDER BY o.okres_id;
-END$$
 
--- Saves the month's payer's remuneration (refused when both amounts of the month are closed).
-CREATE PROCEDURE pPlcWynPlat(IN dane_id bigint, IN kwwynp decimal(12,2), IN czy_kwwynp boolean, IN czy_closep boolean,
-  IN kwwynz decimal(12,2), IN czy_kwwynz boolean, IN czy_closez boolean, OUT blad smallint, OUT info varchar(250))
-BEGIN
-  IF EXISTS (SELECT 1 FROM PlcWynPlat w WHERE w.dane_id = dane_id AND w.czy_closep AND w.czy_closez) THEN
-    SET blad = -100, info = 'Miesiąc jest zamknięty.';
-  ELSE
-    INSERT INTO PlcWynPlat (dane_id, kwwynp, czy_kwwynp, czy_closep, kwwynz, czy_kwwynz, czy_closez)
-    VALUES (dane_id, kwwynp, czy_kwwynp, czy_closep, kwwynz, czy_kwwynz, czy_closez)
-    ON DUPLICATE KEY UPDATE kwwynp = VALUES(kwwynp), czy_kwwynp = VALUES(czy_kwwynp), czy_closep = VALUES(czy_closep),
-      kwwynz = VALUES(kwwynz), czy_kwwynz = VALUES(czy_kwwynz), czy_closez = VALUES(czy_closez);
-    SET blad = 0, info = '';
-  END IF;
-END$$
 
 -- The tax ledger printout (WdrPrcKartotekaPit) of the year's closed-list entries of the employees in
 -- dPracownik (not sent = all employees): tryb 0 one row per entry (lista = the list's symbol),

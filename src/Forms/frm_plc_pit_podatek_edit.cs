@@ -5,14 +5,12 @@ using System.Windows.Forms;
 namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
-    /// The payer's remuneration of one month (okres): the amount off the tax advances and the
-    /// amount off the flat-rate tax, each with its flag and closing.
+    /// The payer's wages of one month (okres): the amounts set by hand for tax and for ZUS, whether they
+    /// replace the computed ones, and whether the month is closed.
     /// </summary>
     public partial class frm_plc_pit_podatek_edit : RapidsBiznes.Controls.BaseForm
     {
         private Int64 _dane_id;
-
-        public Int64 Dane_id { get { return _dane_id; } }
 
         public frm_plc_pit_podatek_edit(Int64 dane_id, string okres)
         {
@@ -21,11 +19,23 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Text = "Wynagrodzenie płatnika - " + okres;
         }
 
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData == (Keys.Escape))
+            {
+                this.Close();
+                return true;
+            }
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
             Application.DoEvents();
-            dane_load();
+
+            if (_dane_id > 0)
+                dane_load();
         }
 
         private void dane_load()
@@ -37,12 +47,14 @@ namespace RapidsBiznesPersonelModule.Forms
                 if (dt.Rows.Count != 1)
                     throw new ArgumentOutOfRangeException("Procedura pPlcWynPlat_lst zwróciła nieprawidłową liczbę wierszy (" + dt.Rows.Count.ToString() + ")");
 
-                nud_kwwynp.Value = (Decimal)dt.Rows[0]["kwwynp"];
-                chb_czy_kwwynp.Checked = Convert.ToBoolean(dt.Rows[0]["czy_kwwynp"]);
-                chb_czy_closep.Checked = Convert.ToBoolean(dt.Rows[0]["czy_closep"]);
-                nud_kwwynz.Value = (Decimal)dt.Rows[0]["kwwynz"];
-                chb_czy_kwwynz.Checked = Convert.ToBoolean(dt.Rows[0]["czy_kwwynz"]);
-                chb_czy_closez.Checked = Convert.ToBoolean(dt.Rows[0]["czy_closez"]);
+                // A month with no stored row yet offers the computed amounts, with no flag set.
+                DataRow r = dt.Rows[0];
+                num_kwwynp.Value = r["kwwynp"] is decimal ? (decimal)r["kwwynp"] : (decimal)r["wyppod"];
+                chb_czy_kwwynp.Checked = r["czy_kwwynp"] is bool && (bool)r["czy_kwwynp"];
+                chb_czy_closep.Checked = r["czy_closep"] is bool && (bool)r["czy_closep"];
+                num_kwwynz.Value = r["kwwynz"] is decimal ? (decimal)r["kwwynz"] : (decimal)r["wypzus"];
+                chb_czy_kwwynz.Checked = r["czy_kwwynz"] is bool && (bool)r["czy_kwwynz"];
+                chb_czy_closez.Checked = r["czy_closez"] is bool && (bool)r["czy_closez"];
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -56,17 +68,14 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             string komunikat = "";
             short blad_wynik = -255;
-
             System.Data.SqlClient.SqlTransaction transaction = null;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
-
                 RapidsBiznesPersonelModule.SQL.PlcWynPlat.pPlcWynPlat(RapidsBiznes.App.SQLConnection, transaction, _dane_id,
-                    nud_kwwynp.Value, chb_czy_kwwynp.Checked, chb_czy_closep.Checked,
-                    nud_kwwynz.Value, chb_czy_kwwynz.Checked, chb_czy_closez.Checked, ref blad_wynik, ref komunikat);
-
+                    num_kwwynp.Value, chb_czy_kwwynp.Checked, chb_czy_closep.Checked, num_kwwynz.Value, chb_czy_kwwynz.Checked, chb_czy_closez.Checked,
+                    ref blad_wynik, ref komunikat);
                 if (blad_wynik <= -100)
                 {
                     transaction.Rollback();
