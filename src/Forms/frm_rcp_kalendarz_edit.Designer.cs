@@ -1,0 +1,117 @@
+namespace RapidsBiznesPersonelModule.Forms
+{
+    partial class frm_rcp_kalendarz_edit
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.glassPanel1 = new SoftinControls.SoftinPanel();
+            this.btn_anuluj = new SoftinControls.SoftinPanelButton();
+            this.btn_ok = new SoftinControls.SoftinPanelButton();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txt_nazwa = new RapidsBiznes.Controls.GlassTextBox();
+            this.chb_aktywny = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.glassPanel1.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // glassPanel1
+            // 
+            this.glassPanel1.Controls.Add(this.btn_anuluj);
+            this.glassPanel1.Controls.Add(this.btn_ok);
+            this.glassPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.glassPanel1.Location = new System.Drawing.Point(0, 74);
+            this.glassPanel1.Name = "glassPanel1";
+            this.glassPanel1.Size = new System.Drawing.Size(420, 40);
+            this.glassPanel1.TabIndex = 3;
+            // 
+            // btn_anuluj
+            // 
+            this.btn_anuluj.BackImageColor = System.Drawing.Color.Transparent;
+            this.btn_anuluj.Location = new System.Drawing.Point(328, 6);
+            this.btn_anuluj.Name = "btn_anuluj";
+            this.btn_anuluj.Size = new System.Drawing.Size(80, 28);
+            this.btn_anuluj.TabIndex = 1;
+            this.btn_anuluj.Text = "Anuluj";
+            this.btn_anuluj.TextDescription = "Anuluj";
+            this.btn_anuluj.Typ = SoftinControls.SoftinPanelButton.PanelButtonType.Anuluj;
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.BackImageColor = System.Drawing.Color.Transparent;
+            this.btn_ok.Location = new System.Drawing.Point(242, 6);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(80, 28);
+            this.btn_ok.TabIndex = 0;
+            this.btn_ok.Text = "OK";
+            this.btn_ok.TextDescription = "OK";
+            this.btn_ok.Typ = SoftinControls.SoftinPanelButton.PanelButtonType.OK;
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 15);
+            this.label1.Name = "label1";
+            this.label1.Text = "Nazwa";
+            // 
+            // txt_nazwa
+            // 
+            this.txt_nazwa.Location = new System.Drawing.Point(150, 12);
+            this.txt_nazwa.Name = "txt_nazwa";
+            this.txt_nazwa.Size = new System.Drawing.Size(258, 21);
+            this.txt_nazwa.TabIndex = 0;
+            this.txt_nazwa.MaxLength = 100;
+            // 
+            // chb_aktywny
+            // 
+            this.chb_aktywny.Location = new System.Drawing.Point(150, 39);
+            this.chb_aktywny.Name = "chb_aktywny";
+            this.chb_aktywny.Size = new System.Drawing.Size(258, 21);
+            this.chb_aktywny.TabIndex = 1;
+            this.chb_aktywny.Text = "Aktywny";
+            this.chb_aktywny.UseVisualStyleBackColor = true;
+            // 
+            // frm_rcp_kalendarz_edit
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(420, 114);
+            this.Controls.Add(this.chb_aktywny);
+            this.Controls.Add(this.txt_nazwa);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.glassPanel1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frm_rcp_kalendarz_edit";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "Kalendarz";
+            this.glassPanel1.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private SoftinControls.SoftinPanel glassPanel1;
+        private SoftinControls.SoftinPanelButton btn_anuluj;
+        private SoftinControls.SoftinPanelButton btn_ok;
+        private System.Windows.Forms.Label label1;
+        private RapidsBiznes.Controls.GlassTextBox txt_nazwa;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_aktywny;
+    }
+}
