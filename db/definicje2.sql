@@ -144,12 +144,22 @@ CREATE TABLE PrcSloKodRSA (
   przerwa_typ smallint NOT NULL DEFAULT 0
 );
 
+-- The states of a PIT declaration sent electronically, by the range of the gateway's status
+-- codes (status_od..status_do), with the colour the lists show them in.
 CREATE TABLE PlcPitStatus (
   status_id bigint PRIMARY KEY,
   nazwa varchar(100) NOT NULL,
-  kolor varchar(20) NOT NULL DEFAULT '#000000'
+  kolor varchar(20) NOT NULL DEFAULT '#000000',
+  status_od int NOT NULL,
+  status_do int NOT NULL,
+  czy_blad boolean NOT NULL DEFAULT 0,
+  czy_upo boolean NOT NULL DEFAULT 0
 );
-INSERT INTO PlcPitStatus (status_id, nazwa) VALUES (1, 'Nowa'), (2, 'Wydrukowana'), (3, 'Wysłana'), (4, 'Potwierdzona');
+INSERT INTO PlcPitStatus (status_id, nazwa, kolor, status_od, status_do, czy_blad, czy_upo) VALUES
+  (1, 'Niewysłana', '#000000', 0, 0, 0, 0),
+  (2, 'W trakcie przetwarzania', '#0000FF', 100, 199, 0, 0),
+  (3, 'Przyjęta (UPO)', '#008000', 200, 200, 0, 1),
+  (4, 'Odrzucona', '#FF0000', 300, 499, 1, 0);
 
 CREATE TABLE PrcUmowaTyp (
   umowa_typ_id bigint PRIMARY KEY,
@@ -577,7 +587,7 @@ END$$
 -- ---------------------------------------------------------- PIT status colours (G25) --------
 CREATE PROCEDURE pPlcPitStatus_lst(status_id bigint)
 BEGIN
-  SELECT s.status_id, s.nazwa, s.kolor FROM PlcPitStatus s WHERE status_id = 0 OR s.status_id = status_id ORDER BY s.status_id;
+  SELECT s.status_id, s.nazwa, s.kolor, s.status_od, s.status_do, s.czy_blad, s.czy_upo FROM PlcPitStatus s WHERE status_id = 0 OR s.status_id = status_id ORDER BY s.status_id;
 END$$
 
 CREATE PROCEDURE pPlcPitStatus(status_id bigint, kolor varchar(20), OUT blad smallint, OUT info varchar(250))
@@ -711,11 +721,11 @@ END$$
 -- 3 deductions, 4 social fund); 0 lists all. atrybut names a component's attributes.
 CREATE PROCEDURE pPlcListaSkl_lst(skladnik_id bigint, atrybut_id bigint)
 BEGIN
-  SELECT s.*, IFNULL(k.nazwa, '') AS grupa,
+  SELECT s.*, '' AS grupa,
     CASE s.skladnik_typ WHEN 1 THEN 'Kwota' WHEN 2 THEN 'Stawka' WHEN 3 THEN 'Procent' ELSE '' END AS typ_skladnika,
     CONCAT_WS(', ', IF(s.czy_dodatkowa, 'Dodatkowy', NULL), IF(s.czy_ucp, 'UCP', NULL),
       IF(s.czy_potracenie, 'Potrącenie', NULL), IF(s.czy_funsocjal, 'Fundusz socjalny', NULL)) AS atrybut
-  FROM PlcListaSkl s LEFT JOIN PlcListaSklKwo k ON k.skladnik_kwo_id = s.skladnik_kwo_id
+  FROM PlcListaSkl s
   WHERE (skladnik_id = 0 OR s.skladnik_id = skladnik_id)
     AND (atrybut_id = 0 OR (atrybut_id = 1 AND s.czy_dodatkowa) OR (atrybut_id = 2 AND s.czy_ucp)
          OR (atrybut_id = 3 AND s.czy_potracenie) OR (atrybut_id = 4 AND s.czy_funsocjal))

@@ -25,7 +25,7 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             if (keyData == (Keys.Escape))
             {
-                this.Close();
+                btn_anuluj_Click(this, EventArgs.Empty);
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);
@@ -54,8 +54,13 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Close();
         }
 
+        /// <summary>
+        /// Cancel replaces an OK the callers refused (no code chosen), so that their closing check
+        /// lets the window go.
+        /// </summary>
         private void btn_anuluj_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.Cancel;
             this.Close();
         }
     }

@@ -18,7 +18,7 @@ namespace RapidsBiznesPersonelModule.Forms
             if (_skladnik_kwo_id > 0)
                 this.Text = "Kwota składnika - edycja";
             else
-                this.Text = "Kwota składnika - nowy";
+                this.Text = "Kwota składnika - nowa";
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -1030,10 +1030,10 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_klawfun_znak.DataPropertyName = "znak";
             this.dtg_klawfun_znak.HeaderText = "znak";
             this.dtg_klawfun_znak.Name = "dtg_klawfun_znak";
-            this.dtg_klawfun_shift.DataPropertyName = "shift";
+            this.dtg_klawfun_shift.DataPropertyName = "kl_shift";
             this.dtg_klawfun_shift.HeaderText = "shift";
             this.dtg_klawfun_shift.Name = "dtg_klawfun_shift";
-            this.dtg_klawfun_ctrl.DataPropertyName = "ctrl";
+            this.dtg_klawfun_ctrl.DataPropertyName = "kl_ctrl";
             this.dtg_klawfun_ctrl.HeaderText = "ctrl";
             this.dtg_klawfun_ctrl.Name = "dtg_klawfun_ctrl";
             this.dtg_klawfun_alt.DataPropertyName = "alt";

@@ -20,7 +20,7 @@ namespace RapidsBiznesPersonelModule.Forms
             if (_info_id > 0)
                 this.Text = "Informacja kadrowa - edycja";
             else
-                this.Text = "Informacja kadrowa - nowy";
+                this.Text = "Informacja kadrowa - nowa";
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -20,7 +20,7 @@ namespace RapidsBiznesPersonelModule.Forms
             if (_katzas_id > 0)
                 this.Text = "Kategoria zasiłku - edycja";
             else
-                this.Text = "Kategoria zasiłku - nowy";
+                this.Text = "Kategoria zasiłku - nowa";
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
