@@ -472,7 +472,7 @@ namespace RapidsBiznesPersonelModule.SQL
             {
                 // CommandType is left at its default of Text, so this is run as a plain SQL
                 // statement and not as a procedure name.
-                command.CommandText = "SELECT * FROM ZusDokRCA WHERE dra_id = @dra_id";
+                command.CommandText = "SELECT * FROM ZusDokRPA WHERE dra_id = @dra_id";
                 command.Transaction = transakcja;
 
                 command.Parameters.AddWithValue("@dra_id", dra_id);

@@ -1,0 +1,314 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using RapidsBiznes;
+using RapidsBiznes.Controls;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznesPersonelModule.SQL;
+using Xunit;
+
+namespace Personel.Tests
+{
+    /// <summary>ZUS declarations (N5) through frm_zus_lista; each test works in a month of its own.</summary>
+    public class ZusTests
+    {
+        /// <summary>A payroll list of the month (closed or not) with one entry per person: {pracownik_id, podstawa, zdrowotna}.</summary>
+        static void Lista(int okres, bool zamknieta, params object[][] poz)
+        {
+            TestDb.Sql("INSERT INTO dbo.PlcLista (okres_id, okres_id_wyp, czy_zamknieta) VALUES (@o, @o, @z)", "@o", okres, "@z", zamknieta);
+            long lista = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            foreach (object[] p in poz)
+            {
+                decimal pod = (decimal)p[1];
+                TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, podeme, podren, podcho, podwyp, skleme, sklren, sklcho, " +
+                    "skleme_zak, sklren_zak, sklwyp_zak, podzdr, sklzdrz, sklfp_zak, sklfgsp_zak, ppkspp) VALUES (@l, @p, @b, @b, @b, @b, " +
+                    "@b * 0.0976, @b * 0.015, @b * 0.0245, @b * 0.0976, @b * 0.065, @b * 0.0167, @z / 0.09, @z, @b * 0.0245, @b * 0.001, @b * 0.015)",
+                    "@l", lista, "@p", p[0], "@b", pod, "@z", (decimal)p[2]);
+            }
+        }
+
+        static frm_zus_lista Pokaz()
+        {
+            frm_zus_lista f = new frm_zus_lista();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        static T Kontrolka<T>(Control f, string nazwa) where T : Control
+        {
+            return (T)f.Controls.Find(nazwa, true)[0];
+        }
+
+        static DataGridView Dra(frm_zus_lista f) { return Kontrolka<DataGridView>(f, "dtg_dra"); }
+
+        /// <summary>Makes the declaration's row the selected one, as a click on it does.</summary>
+        static void Wybierz(frm_zus_lista f, long dra_id)
+        {
+            DataGridView g = Dra(f);
+            DataGridViewRow r = g.Rows.Cast<DataGridViewRow>().First(x => (long)x.Cells["dtg_dra_dra_id"].Value == dra_id);
+            g.ClearSelection();
+            g.CurrentCell = r.Cells["dtg_dra_okres"];
+            r.Selected = true;
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the DRA editor that the action opens with the month and number, clicking OK.</summary>
+        static void Dialog(Action akcja, int rok, int msc, int numer)
+        {
+            TestDb.Odpowiedz<frm_zus_dra_edit>(d =>
+            {
+                Kontrolka<NumericUpDown>(d, "nud_rok").Value = rok;
+                Kontrolka<NumericUpDown>(d, "nud_msc").Value = msc;
+                Kontrolka<NumericUpDown>(d, "nud_numer").Value = numer;
+                Kontrolka<Button>(d, "btn_ok").PerformClick();
+                if (d.DialogResult != DialogResult.OK) d.Close();
+            }, akcja, d => Kontrolka<NumericUpDown>(d, "nud_rok").Value > 2000);
+        }
+
+        /// <summary>Creates the declaration through the form's Add action and returns its id.</summary>
+        static long Nowa(frm_zus_lista f, int rok, int msc)
+        {
+            Dialog(() => f.AddItemClick(f, EventArgs.Empty), rok, msc, 1);
+            long id = (long)ZusDokDRA.pZusDokDRA_lst(App.SQLConnection, null, 0).Select("rok = " + rok + " AND msc = " + msc)[0]["dra_id"];
+            Wybierz(f, id);
+            return id;
+        }
+
+        static DataRow Naglowek(long id) { return ZusDokDRA.pZusDokDRA_lst(App.SQLConnection, null, id).Rows[0]; }
+
+        static void Menu(frm_zus_lista f, DataGridView g, string pozycja)
+        {
+            g.ContextMenuStrip.Items[pozycja].PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Answers the message box the action shows and returns its text.</summary>
+        static string Komunikat(DialogResult odpowiedz, Action akcja)
+        {
+            string tekst = null;
+            TestDb.Odpowiedz<Form>(f =>
+            {
+                tekst = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Button b = Kontrolki(f).OfType<Button>().FirstOrDefault(x => x.DialogResult == odpowiedz);
+                if (b != null) b.PerformClick(); else f.DialogResult = odpowiedz;
+            }, akcja, f => f.GetType().Name.Contains("MessageBox"));
+            return tekst;
+        }
+
+        static IEnumerable<Control> Kontrolki(Control c)
+        {
+            foreach (Control d in c.Controls)
+            {
+                yield return d;
+                foreach (Control e in Kontrolki(d)) yield return e;
+            }
+        }
+
+        /// <summary>Answers the save dialog the action shows with the file name.</summary>
+        static void Zapisz(string plik, Action akcja)
+        {
+            TestDb.Odpowiedz<Form>(d =>
+            {
+                Kontrolki(d).OfType<ComboBox>().First(c => c.Visible && c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                Kontrolki(d).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+            }, akcja, d => d.GetType().FullName.Contains("CommonDialog"));
+        }
+
+        [Fact]
+        public void A_DraBuiltFromClosedPayrollOfTheMonth()
+        {
+            long a = TestDb.NowyPracownik("ZusPelny", "Adam", "41010112345"), b = TestDb.NowyPracownik("ZusZdrowotny", "Beata", "41010154321");
+            Lista(204101, true, new object[] { a, 5000m, 388.22m }, new object[] { b, 0m, 90m });
+            Lista(204101, false, new object[] { a, 1000m, 10m });
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2041, 1);
+
+                DataRow d = Naglowek(id);
+                Assert.Equal(2, (int)d["liczba_ubezp"]);
+                Assert.Equal(5000m, (decimal)d["podemr"]);
+                Assert.Equal(488m + 75m + 122.5m + 488m + 325m + 83.5m, (decimal)d["sklspolsum"]);
+                Assert.Equal(388.22m + 90m, (decimal)d["sklzdrsum"]);
+                Assert.Equal(1582m + 478.22m + 122.5m + 5m, (decimal)d["do_zaplaty"]);
+                DataRow rca = ZusDokRCA.pZusDokRCA_lst(App.SQLConnection, null, 0, id).Rows.Cast<DataRow>().Single();
+                Assert.Equal("41010112345", rca["identyfikator"]);
+                Assert.Equal(488m, (decimal)rca["skleme_u"]);
+                Assert.Equal(325m, (decimal)rca["sklren_p"]);
+                Assert.Equal(75m, (decimal)rca["sklppkzak"]);
+                Assert.Equal(1000m, (decimal)ZusDokRZA.pZusDokRZA_lst(App.SQLConnection, null, 0, id).Rows.Cast<DataRow>().Single()["podzdr"]);
+                Assert.Equal(1, Kontrolka<DataGridView>(f, "dtg_rca").Rows.Count);
+                Assert.Contains("90", Kontrolka<Label>(f, "lbl_rza_sum").Text);
+
+                string tekst = Komunikat(DialogResult.OK, () => Dialog(() => f.AddItemClick(f, EventArgs.Empty), 2041, 1, 1));
+                Assert.Contains("już istnieje", tekst);
+                Assert.Single(ZusDokDRA.pZusDokDRA_lst(App.SQLConnection, null, 0).Select("rok = 2041 AND msc = 1"));
+            }
+        }
+
+        [Fact]
+        public void A_DraMonthChangedRebuildsReportsThenDeleted()
+        {
+            long a = TestDb.NowyPracownik("ZusZmiana", "Adam", "42010112345");
+            Lista(204201, true, new object[] { a, 4000m, 300m });
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2042, 1);
+                Assert.Equal(1, (int)Naglowek(id)["liczba_ubezp"]);
+
+                Dialog(() => f.EditItemClick(f, EventArgs.Empty), 2042, 2, 3);
+                DataRow d = Naglowek(id);
+                Assert.Equal(2, (int)d["msc"]);
+                Assert.Equal(3, (int)d["numer"]);
+                Assert.Equal(0, (int)d["liczba_ubezp"]);
+                Assert.Equal(0, ZusDokRCA.pZusDokRCA_lst(App.SQLConnection, null, 0, id).Rows.Count);
+
+                Wybierz(f, id);
+                Komunikat(DialogResult.Yes, () => f.DellItemClick(f, EventArgs.Empty));
+                Assert.Equal(0, ZusDokDRA.pZusDokDRA_lst(App.SQLConnection, null, id).Rows.Count);
+                Assert.DoesNotContain(Dra(f).Rows.Cast<DataGridViewRow>(), r => (long)r.Cells["dtg_dra_dra_id"].Value == id);
+            }
+        }
+
+        [Fact]
+        public void B_DraClosedAndReopened()
+        {
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2043, 1);
+                f.CloseItemClick(f, EventArgs.Empty);
+                Assert.True((bool)Naglowek(id)["czy_zamknieta"]);
+                Assert.Null(f.EditItemClick);
+                Assert.Null(f.DellItemClick);
+
+                f.CloseUndoItemClick(f, EventArgs.Empty);
+                Assert.False((bool)Naglowek(id)["czy_zamknieta"]);
+            }
+        }
+
+        [Fact]
+        public void C_SentDraListedAndCannotBeReopened()
+        {
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2044, 1);
+                Assert.Contains("zamknąć", Komunikat(DialogResult.OK, () => Menu(f, Dra(f), "mi_wyslij")));
+                f.CloseItemClick(f, EventArgs.Empty);
+                Menu(f, Dra(f), "mi_wyslij");
+
+                Assert.False(Naglowek(id)["data_wys"] is DBNull);
+                DataTable wys = ZusDokDRA.pZusDokDRA_send_lst(App.SQLConnection, null, id, 0, 0).Tables[0];
+                Assert.Equal(PS_Usr.Nazwa, wys.Rows.Cast<DataRow>().Single()["usr_wys"]);
+                Assert.Equal(1, Kontrolka<DataGridView>(f, "dtg_wys").Rows.Count);
+
+                Assert.Contains("wysłana", Komunikat(DialogResult.OK, () => f.CloseUndoItemClick(f, EventArgs.Empty)));
+                Assert.True((bool)Naglowek(id)["czy_zamknieta"]);
+            }
+        }
+
+        [Fact]
+        public void D_CorrectionRebuildsPersonsReportFromPayroll()
+        {
+            long a = TestDb.NowyPracownik("ZusKorekta", "Adam", "45010112345");
+            Lista(204501, true, new object[] { a, 3000m, 200m });
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2045, 1);
+                Lista(204501, true, new object[] { a, 1000m, 50m });
+
+                DataGridView rca = Kontrolka<DataGridView>(f, "dtg_rca");
+                rca.CurrentCell = rca.Rows[0].Cells["dtg_rca_pracownik"];
+                Menu(f, rca, "mi_korekta");
+
+                DataRow r = ZusDokRCA.pZusDokRCA_lst(App.SQLConnection, null, 0, id).Rows.Cast<DataRow>().Single();
+                Assert.Equal(4000m, (decimal)r["podemr"]);
+                Assert.Equal(250m, (decimal)r["sklzdr_u"]);
+                Assert.True((bool)r["czy_korekta"]);
+                Assert.Equal(4000m, (decimal)Naglowek(id)["podemr"]);
+            }
+        }
+
+        [Fact]
+        public void E_RcaReportEditedAndDeclarationResummed()
+        {
+            long a = TestDb.NowyPracownik("ZusEdycja", "Adam", "46010112345");
+            Lista(204601, true, new object[] { a, 2000m, 150m });
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2046, 1);
+                DataGridView rca = Kontrolka<DataGridView>(f, "dtg_rca");
+                f.Activate();
+                rca.Focus();
+                Application.DoEvents();
+
+                TestDb.Odpowiedz<frm_zus_rca_edit>(d =>
+                {
+                    Kontrolka<TextBox>(d, "txt_tytub").Text = "0111";
+                    Kontrolka<NumericUpDown>(d, "nud_sklzdr_u").Value = 160m;
+                    Kontrolka<Button>(d, "btn_ok").PerformClick();
+                }, () => f.EditItemClick(f, EventArgs.Empty), d => Kontrolka<TextBox>(d, "txt_nazwisko").Text != "");
+
+                DataRow r = ZusDokRCA.pZusDokRCA_lst(App.SQLConnection, null, 0, id).Rows[0];
+                Assert.Equal("0111", r["tytub"]);
+                Assert.Equal(2000m, (decimal)r["podemr"]);
+                Assert.Equal(160m, (decimal)Naglowek(id)["sklzdrsum"]);
+                Assert.Equal(0, ZusDokRSA.pZusDokRSA_lst(App.SQLConnection, null, 0, id).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void F_DeclarationSetExportedAsPlatnikXml()
+        {
+            long a = TestDb.NowyPracownik("ZusXml", "Adam", "47010112345"), b = TestDb.NowyPracownik("ZusXmlZdr", "Beata", "47010154321");
+            Lista(204701, true, new object[] { a, 5000m, 388.22m }, new object[] { b, 0m, 90m });
+            string plik = Path.Combine(Path.GetTempPath(), "zus_dra_" + Guid.NewGuid().ToString("N") + ".xml");
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2047, 1);
+                TestDb.Sql("INSERT INTO dbo.ZusDokRPA (dra_id, pracownik_id, nazwisko, imie, identyfikator, tytub, podemr, skleme_b) " +
+                    "VALUES (@d, @p, 'ZusXml', 'Adam', '47010112345', '1240', 2500, 244)", "@d", id, "@p", a);
+
+                Assert.Contains("pomyślnie", Komunikat(DialogResult.OK, () => Zapisz(plik, () => f.TopMenuExportItemClick(f, EventArgs.Empty))));
+            }
+            XElement kedu = XDocument.Load(plik).Root;
+            File.Delete(plik);
+            Assert.Equal("KEDU", kedu.Name.LocalName);
+            Assert.Equal("2", (string)kedu.Element("ZUSDRA").Element("liczba_ubezp"));
+            Assert.Equal("5000.00", (string)kedu.Element("ZUSRCA").Element("podemr"));
+            Assert.Equal("47010154321", (string)kedu.Element("ZUSRZA").Element("identyfikator"));
+            XElement rpa = kedu.Elements("ZUSRPA").Single();
+            Assert.Equal("1240", (string)rpa.Element("tytub"));
+            Assert.Equal("244.00", (string)rpa.Element("skleme_b"));
+            Assert.Null(rpa.Element("rca_id"));
+        }
+
+        [Fact]
+        public void G_DraAndRmuaPrintoutsShowDeclarationRows()
+        {
+            long a = TestDb.NowyPracownik("ZusWydruk", "Adam", "48010112345");
+            Lista(204801, true, new object[] { a, 3000m, 230m });
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2048, 1);
+                f.PrintItemClick(f, EventArgs.Empty);
+                RaportPodglad dra = Application.OpenForms.OfType<RaportPodglad>().Single();
+                Assert.Equal("5260250274", dra.DataSet.Tables["platnik"].Rows[0]["nip"]);
+                Assert.Equal(3000m, (decimal)dra.DataSet.Tables["dokdra"].Rows.Cast<DataRow>().Single()["podemr"]);
+                dra.Close();
+
+                Menu(f, Dra(f), "mi_rmua");
+                RaportPodglad rmua = Application.OpenForms.OfType<RaportPodglad>().Single();
+                DataRow r = rmua.DataSet.Tables["dokrca"].Rows.Cast<DataRow>().Single();
+                Assert.Equal("48010112345", r["identyfikator"]);
+                Assert.Equal(2048, (int)r["rok"]);
+                Assert.Single(rmua.DataSet.Tables["platnik"].Rows.Cast<DataRow>());
+                rmua.Close();
+            }
+        }
+    }
+}
