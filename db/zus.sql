@@ -66,7 +66,7 @@ CREATE TABLE ZusDokRSA (
   pracownik_id bigint NOT NULL,
   nazwisko varchar(100) NOT NULL DEFAULT '', imie varchar(50) NOT NULL DEFAULT '',
   identyfikator_typ varchar(1) NOT NULL DEFAULT 'P', identyfikator varchar(20) NOT NULL DEFAULT '',
-  kod varchar(3) NOT NULL DEFAULT '',
+  kod varchar(10) NOT NULL DEFAULT '',
   data_od datetime NULL, data_do datetime NULL,
   liczba_dni int NOT NULL DEFAULT 0,
   kwota decimal(12,2) NOT NULL DEFAULT 0,
@@ -335,6 +335,7 @@ proc: BEGIN
     LEAVE proc;
   END IF;
   DELETE FROM ZusDokRCA WHERE ZusDokRCA.dra_id = dra_id AND ZusDokRCA.pracownik_id = v_prc;
+  DELETE FROM ZusDokRSA WHERE ZusDokRSA.dra_id = dra_id AND ZusDokRSA.pracownik_id = v_prc;
   DELETE FROM ZusDokRZA WHERE ZusDokRZA.dra_id = dra_id AND ZusDokRZA.pracownik_id = v_prc;
   CALL pZusDokDRA_buduj(dra_id, v_prc, 1);
 END$$
