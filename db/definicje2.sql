@@ -144,22 +144,6 @@ CREATE TABLE PrcSloKodRSA (
   przerwa_typ smallint NOT NULL DEFAULT 0
 );
 
--- The states of a PIT declaration sent electronically, by the range of the gateway's status
--- codes (status_od..status_do), with the colour the lists show them in.
-CREATE TABLE PlcPitStatus (
-  status_id bigint PRIMARY KEY,
-  nazwa varchar(100) NOT NULL,
-  kolor varchar(20) NOT NULL DEFAULT '#000000',
-  status_od int NOT NULL,
-  status_do int NOT NULL,
-  czy_blad boolean NOT NULL DEFAULT 0,
-  czy_upo boolean NOT NULL DEFAULT 0
-);
-INSERT INTO PlcPitStatus (status_id, nazwa, kolor, status_od, status_do, czy_blad, czy_upo) VALUES
-  (1, 'Niewysłana', '#000000', 0, 0, 0, 0),
-  (2, 'W trakcie przetwarzania', '#0000FF', 100, 199, 0, 0),
-  (3, 'Przyjęta (UPO)', '#008000', 200, 200, 0, 1),
-  (4, 'Odrzucona', '#FF0000', 300, 499, 1, 0);
 
 CREATE TABLE PrcUmowaTyp (
   umowa_typ_id bigint PRIMARY KEY,
@@ -584,11 +568,6 @@ proc: BEGIN
     czy_wypadkowe = VALUES(czy_wypadkowe), czy_przerwa = VALUES(czy_przerwa), przerwa_typ = VALUES(przerwa_typ);
 END$$
 
--- ---------------------------------------------------------- PIT status colours (G25) --------
-CREATE PROCEDURE pPlcPitStatus_lst(status_id bigint)
-BEGIN
-  SELECT s.status_id, s.nazwa, s.kolor, s.status_od, s.status_do, s.czy_blad, s.czy_upo FROM PlcPitStatus s WHERE status_id = 0 OR s.status_id = status_id ORDER BY s.status_id;
-END$$
 
 CREATE PROCEDURE pPlcPitStatus(status_id bigint, kolor varchar(20), OUT blad smallint, OUT info varchar(250))
 BEGIN

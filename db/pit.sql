@@ -86,12 +86,6 @@ BEGIN
   WHERE status_id = 0 OR s.status_id = status_id ORDER BY s.status_id;
 END$$
 
--- Sets a status's colour.
-CREATE PROCEDURE pPlcPitStatus(IN status_id bigint, IN kolor varchar(20), OUT blad smallint, OUT info varchar(250))
-BEGIN
-  UPDATE PlcPitStatus s SET s.kolor = kolor WHERE s.status_id = status_id;
-  IF ROW_COUNT() = 0 THEN SET blad = -100, info = 'Nie znaleziono statusu.'; ELSE SET blad = 0, info = ''; END IF;
-END$$
 
 -- Adds a form (pit_id 0) for the employee and year; the tax office is the employee's; a form with
 -- czy_blad gets status 2 (Błędna), otherwise 1 (Wygenerowana). Returns its id.

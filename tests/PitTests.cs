@@ -135,7 +135,7 @@ namespace Personel.Tests
             {
                 edycja.Show();
                 Application.DoEvents();
-                Pole<NumericUpDown>(edycja, "nud_kwwynp").Value = 1.68m;
+                Pole<NumericUpDown>(edycja, "num_kwwynp").Value = 1.68m;
                 Pole<CheckBox>(edycja, "chb_czy_kwwynp").Checked = true;
                 Pole<Button>(edycja, "btn_ok").PerformClick();
                 Assert.Equal(DialogResult.OK, edycja.DialogResult);
