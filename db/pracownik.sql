@@ -41,7 +41,8 @@ CREATE PROCEDURE pPracownik_lst(pracownik_id bigint, czy_zwol int, czy_pracownik
 BEGIN
   SELECT p.pracownik_id, p.kraj_id, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.nazwisko, p.imie,
     p.pesel, p.dowod, p.paszport, p.zawod, p.nrewid, p.nip, p.plec, p.urodzd, p.stanowisko, p.email,
-    p.data_zatr, p.data_zwol, p.czy_pracownik
+    p.data_zatr, p.data_zwol, p.czy_pracownik,
+    p.imie2, p.nazwrod, p.urodzm, p.bank, p.nr_konta, p.czy_przelew, p.opis
   FROM Pracownik p
   WHERE (pracownik_id = 0 OR p.pracownik_id = pracownik_id)
     AND (pracownik_id <> 0 OR czy_zwol <> 0 OR p.data_zwol IS NULL OR p.data_zwol >= CURDATE())

@@ -33,7 +33,7 @@ namespace RapidsBiznesPersonelModule.Forms
                     {
                         long pracownikid = 0;
                         if (dtg_lista.SelectedRows.Count == 1)
-                            pracownikid = (int)dtg_lista.SelectedRows[0].Cells[dtg_lista_nrewid.Index].Value;
+                            pracownikid = (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_pracownik_id.Index].Value;
 
                         Edytuj(null, false, pracownikid);
                     };

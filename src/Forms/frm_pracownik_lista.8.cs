@@ -19,7 +19,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // A null row means a new category, and id 0 is passed to the editor to say so.
             var umowa_id = Convert.ToInt64(0);
             if (row != null)
-                umowa_id = Convert.ToInt64(row.Cells[dtg_ucp_umowa_id.Index].Value);
+                umowa_id = Convert.ToInt64(row.Cells[dtg_kat_prckat_id.Index].Value);
 
             //otwieramy okno edycji
             var oknoEdit = App.OknoGlowne.ShowMdiChildForm(new frm_pracownik_kat_edit(umowa_id, pracownik_id), this);

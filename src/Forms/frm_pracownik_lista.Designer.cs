@@ -3982,6 +3982,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.cmb_wyksztalcenie_kod.SelectedValueChanged += this.cmb_wyksztalcenie_kod_SelectedValueChanged;
             this.dtg_lista_filtr.FilterChange += this.dtg_lista_filtr_FilterChange;
             this.dtg_kat.SelectionChanged += this.dtg_kat_SelectionChanged;
+            this.tabc_dane.SelectedIndexChanged += this.tabc_dane_SelectedIndexChanged;
+            this.dtg_lista.SelectionChanged += this.dtg_lista_SelectionChanged;
             this.dtg_kat.MouseClick += this.dtg_kat_MouseClick;
             this.dtg_kat.CellDoubleClick += this.dtg_kat_CellDoubleClick;
             this.dtg_kat.Enter += this.dtg_kat_Enter;

@@ -1,0 +1,429 @@
+namespace RapidsBiznesPersonelModule.Forms
+{
+    partial class frm_pracownik_edit
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.label1 = new System.Windows.Forms.Label();
+            this.txt_nrewid = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.txt_nazwisko = new System.Windows.Forms.TextBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txt_imie = new System.Windows.Forms.TextBox();
+            this.label4 = new System.Windows.Forms.Label();
+            this.txt_imie2 = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txt_nazwrod = new System.Windows.Forms.TextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cmb_plec = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.dtp_urodzd = new System.Windows.Forms.DateTimePicker();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txt_urodzm = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txt_pesel = new System.Windows.Forms.TextBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txt_nip = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txt_dowod = new System.Windows.Forms.TextBox();
+            this.label12 = new System.Windows.Forms.Label();
+            this.txt_stanowisko = new System.Windows.Forms.TextBox();
+            this.label13 = new System.Windows.Forms.Label();
+            this.txt_email = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.txt_bank = new System.Windows.Forms.TextBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.txt_nr_konta = new System.Windows.Forms.TextBox();
+            this.chb_czy_przelew = new System.Windows.Forms.CheckBox();
+            this.chb_czy_pracownik = new System.Windows.Forms.CheckBox();
+            this.label16 = new System.Windows.Forms.Label();
+            this.dtp_data_zatr = new System.Windows.Forms.DateTimePicker();
+            this.label17 = new System.Windows.Forms.Label();
+            this.dtp_data_zwol = new System.Windows.Forms.DateTimePicker();
+            this.label18 = new System.Windows.Forms.Label();
+            this.txt_opis = new System.Windows.Forms.TextBox();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.btn_anuluj = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 15);
+            this.label1.Name = "label1";
+            this.label1.Text = "Nr ewidencyjny";
+            // 
+            // txt_nrewid
+            // 
+            this.txt_nrewid.Location = new System.Drawing.Point(160, 12);
+            this.txt_nrewid.Name = "txt_nrewid";
+            this.txt_nrewid.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 43);
+            this.label2.Name = "label2";
+            this.label2.Text = "Nazwisko";
+            // 
+            // txt_nazwisko
+            // 
+            this.txt_nazwisko.Location = new System.Drawing.Point(160, 40);
+            this.txt_nazwisko.Name = "txt_nazwisko";
+            this.txt_nazwisko.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 71);
+            this.label3.Name = "label3";
+            this.label3.Text = "Imię";
+            // 
+            // txt_imie
+            // 
+            this.txt_imie.Location = new System.Drawing.Point(160, 68);
+            this.txt_imie.Name = "txt_imie";
+            this.txt_imie.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(12, 99);
+            this.label4.Name = "label4";
+            this.label4.Text = "Drugie imię";
+            // 
+            // txt_imie2
+            // 
+            this.txt_imie2.Location = new System.Drawing.Point(160, 96);
+            this.txt_imie2.Name = "txt_imie2";
+            this.txt_imie2.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(12, 127);
+            this.label5.Name = "label5";
+            this.label5.Text = "Nazwisko rodowe";
+            // 
+            // txt_nazwrod
+            // 
+            this.txt_nazwrod.Location = new System.Drawing.Point(160, 124);
+            this.txt_nazwrod.Name = "txt_nazwrod";
+            this.txt_nazwrod.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(12, 155);
+            this.label6.Name = "label6";
+            this.label6.Text = "Płeć";
+            // 
+            // cmb_plec
+            // 
+            this.cmb_plec.Location = new System.Drawing.Point(160, 152);
+            this.cmb_plec.Name = "cmb_plec";
+            this.cmb_plec.Size = new System.Drawing.Size(240, 21);
+            this.cmb_plec.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(12, 183);
+            this.label7.Name = "label7";
+            this.label7.Text = "Data urodzenia";
+            // 
+            // dtp_urodzd
+            // 
+            this.dtp_urodzd.Location = new System.Drawing.Point(160, 180);
+            this.dtp_urodzd.Name = "dtp_urodzd";
+            this.dtp_urodzd.Size = new System.Drawing.Size(130, 21);
+            this.dtp_urodzd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(12, 211);
+            this.label8.Name = "label8";
+            this.label8.Text = "Miejsce urodzenia";
+            // 
+            // txt_urodzm
+            // 
+            this.txt_urodzm.Location = new System.Drawing.Point(160, 208);
+            this.txt_urodzm.Name = "txt_urodzm";
+            this.txt_urodzm.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(12, 239);
+            this.label9.Name = "label9";
+            this.label9.Text = "PESEL";
+            // 
+            // txt_pesel
+            // 
+            this.txt_pesel.Location = new System.Drawing.Point(160, 236);
+            this.txt_pesel.Name = "txt_pesel";
+            this.txt_pesel.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(12, 267);
+            this.label10.Name = "label10";
+            this.label10.Text = "NIP";
+            // 
+            // txt_nip
+            // 
+            this.txt_nip.Location = new System.Drawing.Point(160, 264);
+            this.txt_nip.Name = "txt_nip";
+            this.txt_nip.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(12, 295);
+            this.label11.Name = "label11";
+            this.label11.Text = "Dowód osobisty";
+            // 
+            // txt_dowod
+            // 
+            this.txt_dowod.Location = new System.Drawing.Point(160, 292);
+            this.txt_dowod.Name = "txt_dowod";
+            this.txt_dowod.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(12, 323);
+            this.label12.Name = "label12";
+            this.label12.Text = "Stanowisko";
+            // 
+            // txt_stanowisko
+            // 
+            this.txt_stanowisko.Location = new System.Drawing.Point(160, 320);
+            this.txt_stanowisko.Name = "txt_stanowisko";
+            this.txt_stanowisko.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Location = new System.Drawing.Point(12, 351);
+            this.label13.Name = "label13";
+            this.label13.Text = "E-mail";
+            // 
+            // txt_email
+            // 
+            this.txt_email.Location = new System.Drawing.Point(160, 348);
+            this.txt_email.Name = "txt_email";
+            this.txt_email.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Location = new System.Drawing.Point(12, 379);
+            this.label14.Name = "label14";
+            this.label14.Text = "Bank";
+            // 
+            // txt_bank
+            // 
+            this.txt_bank.Location = new System.Drawing.Point(160, 376);
+            this.txt_bank.Name = "txt_bank";
+            this.txt_bank.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Location = new System.Drawing.Point(12, 407);
+            this.label15.Name = "label15";
+            this.label15.Text = "Nr konta";
+            // 
+            // txt_nr_konta
+            // 
+            this.txt_nr_konta.Location = new System.Drawing.Point(160, 404);
+            this.txt_nr_konta.Name = "txt_nr_konta";
+            this.txt_nr_konta.Size = new System.Drawing.Size(240, 21);
+            // 
+            // chb_czy_przelew
+            // 
+            this.chb_czy_przelew.Location = new System.Drawing.Point(12, 432);
+            this.chb_czy_przelew.Name = "chb_czy_przelew";
+            this.chb_czy_przelew.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_przelew.Text = "Wypłata przelewem";
+            // 
+            // chb_czy_pracownik
+            // 
+            this.chb_czy_pracownik.Location = new System.Drawing.Point(12, 460);
+            this.chb_czy_pracownik.Name = "chb_czy_pracownik";
+            this.chb_czy_pracownik.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_pracownik.Text = "Pracownik";
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Location = new System.Drawing.Point(12, 491);
+            this.label16.Name = "label16";
+            this.label16.Text = "Data zatrudnienia";
+            // 
+            // dtp_data_zatr
+            // 
+            this.dtp_data_zatr.Location = new System.Drawing.Point(160, 488);
+            this.dtp_data_zatr.Name = "dtp_data_zatr";
+            this.dtp_data_zatr.Size = new System.Drawing.Size(130, 21);
+            this.dtp_data_zatr.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_zatr.ShowCheckBox = true;
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Location = new System.Drawing.Point(12, 519);
+            this.label17.Name = "label17";
+            this.label17.Text = "Data zwolnienia";
+            // 
+            // dtp_data_zwol
+            // 
+            this.dtp_data_zwol.Location = new System.Drawing.Point(160, 516);
+            this.dtp_data_zwol.Name = "dtp_data_zwol";
+            this.dtp_data_zwol.Size = new System.Drawing.Size(130, 21);
+            this.dtp_data_zwol.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_zwol.ShowCheckBox = true;
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.Location = new System.Drawing.Point(12, 547);
+            this.label18.Name = "label18";
+            this.label18.Text = "Opis";
+            // 
+            // txt_opis
+            // 
+            this.txt_opis.Location = new System.Drawing.Point(160, 544);
+            this.txt_opis.Name = "txt_opis";
+            this.txt_opis.Size = new System.Drawing.Size(240, 21);
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new System.Drawing.Point(230, 582);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(80, 25);
+            this.btn_ok.Text = "OK";
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // btn_anuluj
+            // 
+            this.btn_anuluj.Location = new System.Drawing.Point(320, 582);
+            this.btn_anuluj.Name = "btn_anuluj";
+            this.btn_anuluj.Size = new System.Drawing.Size(80, 25);
+            this.btn_anuluj.Text = "Anuluj";
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
+            // 
+            // frm_pracownik_edit
+            // 
+            this.AcceptButton = this.btn_ok;
+            this.CancelButton = this.btn_anuluj;
+            this.ClientSize = new System.Drawing.Size(420, 617);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.txt_nrewid);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.txt_nazwisko);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.txt_imie);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.txt_imie2);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.txt_nazwrod);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.cmb_plec);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.dtp_urodzd);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.txt_urodzm);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.txt_pesel);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.txt_nip);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.txt_dowod);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.txt_stanowisko);
+            this.Controls.Add(this.label13);
+            this.Controls.Add(this.txt_email);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.txt_bank);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.txt_nr_konta);
+            this.Controls.Add(this.chb_czy_przelew);
+            this.Controls.Add(this.chb_czy_pracownik);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.dtp_data_zatr);
+            this.Controls.Add(this.label17);
+            this.Controls.Add(this.dtp_data_zwol);
+            this.Controls.Add(this.label18);
+            this.Controls.Add(this.txt_opis);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.btn_anuluj);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frm_pracownik_edit";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.TextBox txt_nrewid;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox txt_nazwisko;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.TextBox txt_imie;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.TextBox txt_imie2;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox txt_nazwrod;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.ComboBox cmb_plec;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.DateTimePicker dtp_urodzd;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.TextBox txt_urodzm;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.TextBox txt_pesel;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.TextBox txt_nip;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.TextBox txt_dowod;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.TextBox txt_stanowisko;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.TextBox txt_email;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.TextBox txt_bank;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox txt_nr_konta;
+        private System.Windows.Forms.CheckBox chb_czy_przelew;
+        private System.Windows.Forms.CheckBox chb_czy_pracownik;
+        private System.Windows.Forms.Label label16;
+        private System.Windows.Forms.DateTimePicker dtp_data_zatr;
+        private System.Windows.Forms.Label label17;
+        private System.Windows.Forms.DateTimePicker dtp_data_zwol;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.TextBox txt_opis;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Button btn_anuluj;
+    }
+}

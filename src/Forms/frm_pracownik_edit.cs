@@ -1,0 +1,112 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace RapidsBiznesPersonelModule.Forms
+{
+    /// <summary>The employee's own data: add, edit, or preview (read-only, no save) (B2).</summary>
+    public partial class frm_pracownik_edit : RapidsBiznes.Controls.BaseForm
+    {
+        private long _pracownik_id;
+
+        public long Pracownik_id { get { return _pracownik_id; } }
+
+        public frm_pracownik_edit(long pracownik_id, bool podglad)
+        {
+            InitializeComponent();
+            _pracownik_id = pracownik_id;
+            cmb_plec.DataSource = new[] { "Mężczyzna", "Kobieta" };
+            dtp_data_zatr.Checked = false;
+            dtp_data_zwol.Checked = false;
+            chb_czy_pracownik.Checked = true;
+            btn_ok.Visible = !podglad;
+            this.Text = podglad ? "Pracownik - podgląd" : pracownik_id > 0 ? "Pracownik - edycja" : "Pracownik - nowy";
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (_pracownik_id == 0) return;
+            try
+            {
+                DataTable dt = RapidsBiznes.SQL.Personel.Pracownik.pPracownik_lst(RapidsBiznes.App.SQLConnection, null, _pracownik_id, 1, 0);
+                if (dt.Rows.Count != 1)
+                    throw new ArgumentOutOfRangeException("Procedura pPracownik_lst zwróciła nieprawidłową liczbę wierszy (" + dt.Rows.Count.ToString() + ")");
+                DataRow dr = dt.Rows[0];
+                txt_nrewid.Text = dr["nrewid"].ToString();
+                txt_nazwisko.Text = dr["nazwisko"].ToString();
+                txt_imie.Text = dr["imie"].ToString();
+                txt_imie2.Text = dr["imie2"].ToString();
+                txt_nazwrod.Text = dr["nazwrod"].ToString();
+                // plec: false = man, true = woman.
+                cmb_plec.SelectedIndex = (bool)dr["plec"] ? 1 : 0;
+                if (dr["urodzd"] is DateTime) dtp_urodzd.Value = (DateTime)dr["urodzd"];
+                txt_urodzm.Text = dr["urodzm"].ToString();
+                txt_pesel.Text = dr["pesel"].ToString();
+                txt_nip.Text = dr["nip"].ToString();
+                txt_dowod.Text = dr["dowod"].ToString();
+                txt_stanowisko.Text = dr["stanowisko"].ToString();
+                txt_email.Text = dr["email"].ToString();
+                txt_bank.Text = dr["bank"].ToString();
+                txt_nr_konta.Text = dr["nr_konta"].ToString();
+                chb_czy_przelew.Checked = (bool)dr["czy_przelew"];
+                chb_czy_pracownik.Checked = (bool)dr["czy_pracownik"];
+                dtp_data_zatr.Checked = dr["data_zatr"] is DateTime;
+                if (dr["data_zatr"] is DateTime) dtp_data_zatr.Value = (DateTime)dr["data_zatr"];
+                dtp_data_zwol.Checked = dr["data_zwol"] is DateTime;
+                if (dr["data_zwol"] is DateTime) dtp_data_zwol.Value = (DateTime)dr["data_zwol"];
+                txt_opis.Text = dr["opis"].ToString();
+            }
+            catch (Exception ex)
+            {
+                RapidsBiznes.App.OnError(this, "odczytu danych", ex);
+            }
+        }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            long pracownik_id = _pracownik_id;
+            string komunikat = "";
+            short blad_wynik = -255;
+            System.Data.SqlClient.SqlTransaction transaction = null;
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
+                RapidsBiznesPersonelModule.SQL.PracownikDane.pPracownik(RapidsBiznes.App.SQLConnection, transaction, ref pracownik_id,
+                    txt_nrewid.Text, txt_nazwisko.Text, txt_imie.Text, txt_imie2.Text, txt_nazwrod.Text, cmb_plec.SelectedIndex == 1,
+                    dtp_urodzd.Value.Date, txt_urodzm.Text, txt_pesel.Text, txt_nip.Text, txt_dowod.Text, txt_stanowisko.Text,
+                    txt_email.Text, txt_bank.Text, txt_nr_konta.Text, chb_czy_przelew.Checked, chb_czy_pracownik.Checked,
+                    dtp_data_zatr.Checked ? dtp_data_zatr.Value.Date : (DateTime?)null, dtp_data_zwol.Checked ? dtp_data_zwol.Value.Date : (DateTime?)null,
+                    txt_opis.Text, RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
+
+                if (blad_wynik <= -100)
+                {
+                    transaction.Rollback();
+                    this.Cursor = Cursors.Default;
+                    if (String.IsNullOrEmpty(komunikat)) komunikat = "Wystąpił nieznany błąd podczas zapisu danych !";
+                    MessageBox.Show(this, komunikat, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                transaction.Commit();
+                this.Cursor = Cursors.Default;
+                if (!String.IsNullOrEmpty(komunikat)) MessageBox.Show(this, komunikat, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                _pracownik_id = pracownik_id;
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                try { transaction.Rollback(); }
+                catch { }
+                RapidsBiznes.App.OnError(this, "zapisu danych", ex);
+            }
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

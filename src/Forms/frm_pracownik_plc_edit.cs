@@ -1,0 +1,99 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace RapidsBiznesPersonelModule.Forms
+{
+    /// <summary>Payroll and tax settings of an employee (B11).</summary>
+    public partial class frm_pracownik_plc_edit : RapidsBiznes.Controls.BaseForm
+    {
+        private long _pracownik_id;
+        // The settings this dialog does not show go back to the procedure as they were read.
+        private DataRow _dr;
+
+        public long Pracownik_id { get { return _pracownik_id; } }
+
+        public frm_pracownik_plc_edit(long pracownik_id, string pracownik)
+        {
+            InitializeComponent();
+            _pracownik_id = pracownik_id;
+            lbl_pracownik.Text = pracownik;
+            this.Text = "Ustawienia płacowe pracownika";
+        }
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            try
+            {
+                DataTable dt = RapidsBiznesPersonelModule.SQL.PracownikPlc.pPracownikPlc_lst(RapidsBiznes.App.SQLConnection, null, _pracownik_id);
+                if (dt.Rows.Count != 1)
+                    throw new ArgumentOutOfRangeException("Procedura pPracownikPlc_lst zwróciła nieprawidłową liczbę wierszy (" + dt.Rows.Count.ToString() + ")");
+                _dr = dt.Rows[0];
+                num_kwolfsc.Value = (decimal)_dr["kwolfsc"];
+                num_kwolzap.Value = (decimal)_dr["kwolzap"];
+                chb_czy_skl_fp_minwyn.Checked = (bool)_dr["czy_skl_fp_minwyn"];
+                num_il_msc_dop_zmn_url.Value = (short)_dr["il_msc_dop_zmn_url"];
+                chb_czy_rozl_godz.Checked = (bool)_dr["czy_rozl_godz"];
+                chb_czy_rozl_godz_wyp_msc.Checked = (bool)_dr["czy_rozl_godz_wyp_msc"];
+                num_godz_nadl_rok.Value = Convert.ToDecimal(_dr["godz_nadl_rok"]);
+                num_termin_wyplaty.Value = Convert.ToDecimal(_dr["termin_wyplaty"]);
+            }
+            catch (Exception ex)
+            {
+                RapidsBiznes.App.OnError(this, "odczytu danych", ex);
+            }
+        }
+
+        private static T? Wart<T>(DataRow dr, string kolumna) where T : struct
+        {
+            return dr != null && dr[kolumna] is T ? (T)dr[kolumna] : (T?)null;
+        }
+
+        private void btn_ok_Click(object sender, EventArgs e)
+        {
+            string komunikat = "";
+            short blad_wynik = -255;
+            System.Data.SqlClient.SqlTransaction transaction = null;
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
+                RapidsBiznesPersonelModule.SQL.PracownikPlc.pPracownikPlc(RapidsBiznes.App.SQLConnection, transaction, _pracownik_id,
+                    num_kwolfsc.Value, num_kwolzap.Value, chb_czy_skl_fp_minwyn.Checked,
+                    Wart<DateTime>(_dr, "skl_fp_brak"), Wart<DateTime>(_dr, "skl_fgsp_brak"), Wart<int>(_dr, "podemer_rok"), Wart<decimal>(_dr, "podemer_kwota"),
+                    (short)num_il_msc_dop_zmn_url.Value, Wart<int>(_dr, "zus_chor_zak_rok"), Wart<int>(_dr, "zus_chor_zak_dni"),
+                    Wart<long>(_dr, "nomkod_id") ?? 0, chb_czy_rozl_godz.Checked, chb_czy_rozl_godz_wyp_msc.Checked,
+                    (int)num_godz_nadl_rok.Value, (short)num_termin_wyplaty.Value,
+                    _dr != null ? _dr["zus_infoprzekrocz"].ToString() : "", Wart<DateTime>(_dr, "zus_infoprzekrocz_od"),
+                    ref blad_wynik, ref komunikat);
+
+                if (blad_wynik <= -100)
+                {
+                    transaction.Rollback();
+                    this.Cursor = Cursors.Default;
+                    if (String.IsNullOrEmpty(komunikat)) komunikat = "Wystąpił nieznany błąd podczas zapisu danych !";
+                    MessageBox.Show(this, komunikat, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                transaction.Commit();
+                this.Cursor = Cursors.Default;
+                if (!String.IsNullOrEmpty(komunikat)) MessageBox.Show(this, komunikat, "Zapis danych", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                try { transaction.Rollback(); }
+                catch { }
+                RapidsBiznes.App.OnError(this, "zapisu danych", ex);
+            }
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}

@@ -1,0 +1,153 @@
+namespace RapidsBiznesPersonelModule.Forms
+{
+    partial class frm_pracownikskl_edit
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.lbl_pracownik = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.num_skladnik_id = new System.Windows.Forms.NumericUpDown();
+            this.label2 = new System.Windows.Forms.Label();
+            this.num_wartosc = new System.Windows.Forms.NumericUpDown();
+            this.label3 = new System.Windows.Forms.Label();
+            this.dtp_data_od = new System.Windows.Forms.DateTimePicker();
+            this.label4 = new System.Windows.Forms.Label();
+            this.dtp_data_do = new System.Windows.Forms.DateTimePicker();
+            this.btn_ok = new System.Windows.Forms.Button();
+            this.btn_anuluj = new System.Windows.Forms.Button();
+            this.SuspendLayout();
+            // 
+            // lbl_pracownik
+            // 
+            this.lbl_pracownik.Location = new System.Drawing.Point(160, 12);
+            this.lbl_pracownik.Name = "lbl_pracownik";
+            this.lbl_pracownik.Size = new System.Drawing.Size(300, 21);
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(12, 43);
+            this.label1.Name = "label1";
+            this.label1.Text = "Składnik";
+            // 
+            // num_skladnik_id
+            // 
+            this.num_skladnik_id.Location = new System.Drawing.Point(160, 40);
+            this.num_skladnik_id.Name = "num_skladnik_id";
+            this.num_skladnik_id.Size = new System.Drawing.Size(130, 21);
+            this.num_skladnik_id.DecimalPlaces = 0;
+            this.num_skladnik_id.Maximum = new decimal(new int[] { 99999, 0, 0, 0 });
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(12, 71);
+            this.label2.Name = "label2";
+            this.label2.Text = "Wartość";
+            // 
+            // num_wartosc
+            // 
+            this.num_wartosc.Location = new System.Drawing.Point(160, 68);
+            this.num_wartosc.Name = "num_wartosc";
+            this.num_wartosc.Size = new System.Drawing.Size(130, 21);
+            this.num_wartosc.DecimalPlaces = 2;
+            this.num_wartosc.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Location = new System.Drawing.Point(12, 99);
+            this.label3.Name = "label3";
+            this.label3.Text = "Data od";
+            // 
+            // dtp_data_od
+            // 
+            this.dtp_data_od.Location = new System.Drawing.Point(160, 96);
+            this.dtp_data_od.Name = "dtp_data_od";
+            this.dtp_data_od.Size = new System.Drawing.Size(130, 21);
+            this.dtp_data_od.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Location = new System.Drawing.Point(12, 127);
+            this.label4.Name = "label4";
+            this.label4.Text = "Data do";
+            // 
+            // dtp_data_do
+            // 
+            this.dtp_data_do.Location = new System.Drawing.Point(160, 124);
+            this.dtp_data_do.Name = "dtp_data_do";
+            this.dtp_data_do.Size = new System.Drawing.Size(130, 21);
+            this.dtp_data_do.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_do.ShowCheckBox = true;
+            // 
+            // btn_ok
+            // 
+            this.btn_ok.Location = new System.Drawing.Point(230, 162);
+            this.btn_ok.Name = "btn_ok";
+            this.btn_ok.Size = new System.Drawing.Size(80, 25);
+            this.btn_ok.Text = "OK";
+            this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
+            // 
+            // btn_anuluj
+            // 
+            this.btn_anuluj.Location = new System.Drawing.Point(320, 162);
+            this.btn_anuluj.Name = "btn_anuluj";
+            this.btn_anuluj.Size = new System.Drawing.Size(80, 25);
+            this.btn_anuluj.Text = "Anuluj";
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
+            // 
+            // frm_pracownikskl_edit
+            // 
+            this.AcceptButton = this.btn_ok;
+            this.CancelButton = this.btn_anuluj;
+            this.ClientSize = new System.Drawing.Size(420, 197);
+            this.Controls.Add(this.lbl_pracownik);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.num_skladnik_id);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.num_wartosc);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.dtp_data_od);
+            this.Controls.Add(this.label4);
+            this.Controls.Add(this.dtp_data_do);
+            this.Controls.Add(this.btn_ok);
+            this.Controls.Add(this.btn_anuluj);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frm_pracownikskl_edit";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lbl_pracownik;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.NumericUpDown num_skladnik_id;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.NumericUpDown num_wartosc;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.DateTimePicker dtp_data_od;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.DateTimePicker dtp_data_do;
+        private System.Windows.Forms.Button btn_ok;
+        private System.Windows.Forms.Button btn_anuluj;
+    }
+}
