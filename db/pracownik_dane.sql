@@ -303,6 +303,9 @@ END$$
 CREATE PROCEDURE pPracownikOkr(INOUT prcrcpokr_id bigint, pracownik_id bigint, rcpokr_id bigint, data_od datetime,
   data_do datetime, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
+  IF data_do < data_od THEN
+    SET blad = -100, info = 'Data do jest wcześniejsza niż data od !'; LEAVE proc;
+  END IF;
   IF EXISTS (SELECT 1 FROM PracownikOkr o WHERE o.pracownik_id = pracownik_id AND o.prcrcpokr_id <> prcrcpokr_id
       AND o.data_od <= IFNULL(data_do, '9999-12-31') AND IFNULL(o.data_do, '9999-12-31') >= data_od) THEN
     SET blad = -100, info = 'Okres rozliczeniowy pokrywa się z innym okresem pracownika !'; LEAVE proc;

@@ -19,6 +19,8 @@ namespace RapidsBiznesPersonelModule.Forms
             _pracownik_id = pracownik_id;
             _prcrcpokr_id = prcrcpokr_id;
             lbl_pracownik.Text = pracownik;
+            // A new period is open-ended until an end date is ticked.
+            dtp_data_do.Checked = false;
             this.Text = prcrcpokr_id > 0 ? "Okres rozliczeniowy pracownika - edycja" : "Okres rozliczeniowy pracownika - nowy";
         }
 

@@ -38,9 +38,10 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            dtg_skl.EndEdit();
             DataTable dt = dtg_skl.DataSource as DataTable;
             if (dt == null) return;
+            dtg_skl.EndEdit();
+            BindingContext[dt].EndCurrentEdit();
             string komunikat = "";
             short blad_wynik = 0;
             System.Data.SqlClient.SqlTransaction transaction = null;
