@@ -176,7 +176,7 @@ BEGIN
     p.dowod, '' AS dowodm, NULL AS dowodd, '' AS dowodw, NULL AS dowodp, p.paszport, k.nazwa AS kraj, p.obywatel, '' AS stancyw,
     p.email, p.tytnauk, p.bank, p.nr_konta, p.nr_konta AS nr_konta_, p.czy_przelew, p.stanowisko, '' AS grupa, '' AS komorka,
     p.data_zatr, p.data_zwol, fPrcBool(p.data_zwol IS NOT NULL AND p.data_zwol < CURDATE()) AS czy_zwol, p.czy_pracownik,
-    p.czy_tymczasowy, '' AS us_symbol, '' AS us_nazwa, p.opis, p.data_ins, '' AS kolor, '' AS plik_nota,
+    p.czy_tymczasowy, '' AS us_symbol, '' AS us_nazwa, p.opis, p.data_ins, '' AS kolor,
     fPrcBool(0) AS czy_plik, fPrcBool(p.opis <> '') AS czy_nota, fPrcBool(0) AS czy_update_staz_hist, '' AS update_staz_hist_info
   FROM Pracownik p LEFT JOIN Kraj k ON k.kraj_id = p.kraj_id
   WHERE (pracownik_id = 0 OR p.pracownik_id = pracownik_id)
@@ -594,6 +594,12 @@ proc: BEGIN
 END$$
 
 DELIMITER ;
+
+-- The list's person-set filter (0 = everybody; the user's own and shared sets) and the PIT-2
+-- relief split of the payroll tab.
+INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
+  ('frm_pracownik_lista', 'filtr_cmb_lista_osob', 'SELECT fPrcLong(0) AS lista_id, ''Wszystkie osoby'' AS nazwa UNION ALL SELECT l.lista_id, l.nazwa FROM PrcUsrLista l WHERE l.usr_id = @usr_id OR l.lista_id IN (SELECT u.lista_id FROM PrcUsrListaUsr u WHERE u.usr_id = @usr_id)'),
+  ('frm_pracownik_lista', 'cmb_plc_ulga', 'SELECT ''1/12'' AS ulga, ''1/12 kwoty zmniejszającej podatek'' AS nazwa UNION ALL SELECT ''1/24'', ''1/24 kwoty zmniejszającej podatek'' UNION ALL SELECT ''1/36'', ''1/36 kwoty zmniejszającej podatek''');
 
 -- The dialogs' pick lists: the dictionaries are the definitions area's tables; the tax exemptions
 -- (PIT-0 reliefs) have no table of their own.

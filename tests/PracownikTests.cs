@@ -213,11 +213,13 @@ namespace Personel.Tests
             frm_pracownik_okr_edit okno = Pokaz(new frm_pracownik_okr_edit(p, "Okresowy Jan", 0));
             Wybierz(okno, "cmb_rcpokr", 5);
             K<DateTimePicker>(okno, "dtp_data_od").Value = D(1, 1);
+            K<DateTimePicker>(okno, "dtp_data_do").Checked = false;
             Ok(okno);
 
             frm_pracownik_okr_edit drugi = Pokaz(new frm_pracownik_okr_edit(p, "Okresowy Jan", 0));
             Wybierz(drugi, "cmb_rcpokr", 6);
             K<DateTimePicker>(drugi, "dtp_data_od").Value = D(6, 1);
+            K<DateTimePicker>(drugi, "dtp_data_do").Checked = false;
             Assert.Contains(Ok(drugi), m => m.Contains("pokrywa się"));
 
             DataRow r = PracownikOkr.pPracownikOkr_lst(App.SQLConnection, null, p, 0).Rows.Cast<DataRow>().Single();

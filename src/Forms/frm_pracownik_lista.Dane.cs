@@ -88,8 +88,9 @@ namespace RapidsBiznesPersonelModule.Forms
         /// </summary>
         private void tabc_dane_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // With every tab removed by the rights there is nothing to load.
+            if (tabc_dane.TabCount == 0) return;
             TabPage tab = tabc_dane.SelectedTab;
-            if (tab == null) return;
             long p = dtg_lista.SelectedRows.Count == 1 ? (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_pracownik_id.Index].Value : 0;
 
             if (tab.Contains(dtg_umowy)) dtg_umowy_load(p, 0);

@@ -40,8 +40,9 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             DataTable dt = dtg_skl.DataSource as DataTable;
             if (dt == null) return;
+            // The values typed in are committed to their rows before the changed rows are picked.
             dtg_skl.EndEdit();
-            BindingContext[dt].EndCurrentEdit();
+            foreach (DataRowView drv in dt.DefaultView) drv.EndEdit();
             string komunikat = "";
             short blad_wynik = 0;
             System.Data.SqlClient.SqlTransaction transaction = null;
