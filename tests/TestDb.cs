@@ -40,12 +40,24 @@ namespace Personel.Tests
         public static void Odpowiedz<T>(Action<T> odpowiedz, Action akcja, Func<T, bool> warunek = null) where T : Form
         {
             Timer timer = new Timer { Interval = 100 };
+            T odpowiedziany = null;
+            bool wTrakcie = false;
+            DateTime kiedy = DateTime.MaxValue;
             timer.Tick += (s, e) =>
             {
-                T okno = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (warunek == null || warunek(f)));
+                if (wTrakcie) return;
+                if (odpowiedziany != null)
+                {
+                    // Done once the answered window has gone; answered again if it is still open a
+                    // while after the answer returned (an answer given before the window was ready).
+                    if (odpowiedziany.IsDisposed || !odpowiedziany.Visible) { timer.Stop(); return; }
+                    if (DateTime.Now < kiedy.AddSeconds(2)) return;
+                }
+                T okno = odpowiedziany ?? Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (warunek == null || warunek(f)));
                 if (okno == null) return;
-                timer.Stop();
-                odpowiedz(okno);
+                odpowiedziany = okno;
+                wTrakcie = true;
+                try { odpowiedz(okno); } finally { wTrakcie = false; kiedy = DateTime.Now; }
             };
             timer.Start();
             try { akcja(); } finally { timer.Stop(); timer.Dispose(); }
