@@ -689,23 +689,23 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_rcpr_MouseClick(object sender, MouseEventArgs e)
         {
-            dtg_rcp.Select();
+            dtg_rcpr.Select();
             if (e.Button == MouseButtons.Right && e.Clicks == 1)
             {
-                DataGridView.HitTestInfo hti = dtg_rcp.HitTest(e.X, e.Y);
+                DataGridView.HitTestInfo hti = dtg_rcpr.HitTest(e.X, e.Y);
                 if (hti.RowIndex >= 0)
                 {
-                    if (!dtg_rcp.Rows[hti.RowIndex].Selected)
+                    if (!dtg_rcpr.Rows[hti.RowIndex].Selected)
                     {
-                        dtg_rcp.ClearSelection();
+                        dtg_rcpr.ClearSelection();
                     }
-                    dtg_rcp.Rows[hti.RowIndex].Selected = true;
+                    dtg_rcpr.Rows[hti.RowIndex].Selected = true;
                 }
                 else
                 {
-                    dtg_rcp.ClearSelection();
+                    dtg_rcpr.ClearSelection();
                 }
-                ShowContextMenu(dtg_rcp, e.Location);
+                ShowContextMenu(dtg_rcpr, e.Location);
 
             }
         }
