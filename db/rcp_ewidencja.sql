@@ -108,8 +108,9 @@ BEGIN
 END$$
 
 -- Saves one day (the edit dialog): rcp_id 0 adds the employee's row of that day, any other id
--- replaces the row's planned, worked, settlement, duty and absence values. Refused when the day
--- lies outside period okres_id or the absence hours are given without an absence code.
+-- replaces the row's planned, worked, settlement, duty and absence values (equal start and end
+-- times = no times). Refused when the day lies outside period okres_id or the absence hours are
+-- given without an absence code.
 CREATE PROCEDURE pPrcRCP(tryb smallint, INOUT rcp_id bigint, usr_id bigint, okres_id bigint, data datetime, pracownik_id bigint,
   nomkod_id bigint, nomgod time, nomgdo time, nomgod2 time, nomgdo2 time, nomilgr decimal(9,2), nomilgn decimal(9,2),
   nomabs_id bigint, prckod_id bigint, prcgod time, prcgdo time, prcgod2 time, prcgdo2 time, prcilgr decimal(9,2),
@@ -133,10 +134,11 @@ proc: BEGIN
     SET rcp_id = LAST_INSERT_ID();
   END IF;
   UPDATE PrcRCP c SET c.nomkod_id = IFNULL(nomkod_id, 0),
-    c.nomgod = TIMESTAMP('1900-01-01', nomgod), c.nomgdo = TIMESTAMP('1900-01-01', nomgdo),
+    c.nomgod = IF(nomgod = nomgdo, NULL, TIMESTAMP('1900-01-01', nomgod)), c.nomgdo = IF(nomgod = nomgdo, NULL, TIMESTAMP('1900-01-01', nomgdo)),
     c.nomgod2 = TIMESTAMP('1900-01-01', nomgod2), c.nomgdo2 = TIMESTAMP('1900-01-01', nomgdo2),
     c.nomilgr = IFNULL(nomilgr, 0), c.nomilgn = IFNULL(nomilgn, 0), c.nomabs_id = IFNULL(nomabs_id, 0),
-    c.prckod_id = IFNULL(prckod_id, 0), c.prcgod = TIMESTAMP('1900-01-01', prcgod), c.prcgdo = TIMESTAMP('1900-01-01', prcgdo),
+    c.prckod_id = IFNULL(prckod_id, 0), c.prcgod = IF(prcgod = prcgdo, NULL, TIMESTAMP('1900-01-01', prcgod)),
+    c.prcgdo = IF(prcgod = prcgdo, NULL, TIMESTAMP('1900-01-01', prcgdo)),
     c.prcgod2 = TIMESTAMP('1900-01-01', prcgod2), c.prcgdo2 = TIMESTAMP('1900-01-01', prcgdo2),
     c.prcilgr = IFNULL(prcilgr, 0), c.prcilgp = IFNULL(prcilgp, 0), c.prcilgn = IFNULL(prcilgn, 0),
     c.prcilgn50 = IFNULL(prcilgn50, 0), c.prcilgn100 = IFNULL(prcilgn100, 0), c.prcrozlp = IFNULL(prcrozlp, 0),

@@ -132,6 +132,7 @@ namespace Personel.Tests
                 Assert.Equal(1m, (decimal)d["prcilgn50"]);
                 Assert.Equal(8m, (decimal)d["nomilgr"]);
                 Assert.Equal(7, ((DateTime)d["prcgod"]).Hour);
+                Assert.Equal(DBNull.Value, d["nomgod"]);
             });
 
             // The preview shows the day and offers no save.
@@ -278,6 +279,9 @@ namespace Personel.Tests
             Assert.Equal("Drukowany Jan", karta.Tables[0].Rows[0]["pracownik"]);
             Assert.Equal(3, karta.Tables[1].Rows.Count);
             Assert.Equal(8m, (decimal)karta.Tables[2].Rows[0]["absilg"]);
+
+            // The DG1 data (exported to a spreadsheet by ExportDG1): hours worked in the month.
+            Assert.Equal(14m, (decimal)PrcZbDG1.rPrcZbDG1(App.SQLConnection, null, new DateTime(2032, 12, 1), new DateTime(2032, 12, 31)).Tables[0].Rows[0]["godz_przepr"]);
 
             using (Form okno = new Form())
             {
