@@ -161,6 +161,13 @@ proc: BEGIN
     SET blad = -100, info = 'Nie znaleziono klawisza funkcyjnego.';
     LEAVE proc;
   END IF;
+  IF kalendarz_id > 0 THEN
+    -- Calendar days (definitions): dDane holds kalendarz_poz_id; the key's nominal part goes to them.
+    UPDATE PrcRCPKalendarzPoz p JOIN dDane d ON d.dane_id = p.kalendarz_poz_id JOIN PrcRCPKlawFun k ON k.klawfun_id = klawfun_id
+    SET p.nomkod_id = k.nomkod_id, p.nomgod = k.nomgod, p.nomgdo = k.nomgdo, p.nomilgr = k.nomilgr, p.nomilgn = k.nomilgn
+    WHERE k.czy_nominal AND p.kalendarz_id = kalendarz_id;
+    LEAVE proc;
+  END IF;
   IF NOT EXISTS (SELECT 1 FROM Okres o WHERE o.okres_id = okres_id AND data BETWEEN o.okres_od AND o.okres_do) THEN
     SET blad = -101, info = 'Dzień nie należy do okresu.';
     LEAVE proc;

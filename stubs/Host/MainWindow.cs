@@ -86,6 +86,15 @@ namespace RapidsBiznes
             form.Location = form.MdiParent == this ? PointToClient(punkt) : punkt;
         }
 
+        /// <summary>Shows the form as an MDI child of this window at a screen point and returns it.</summary>
+        public T ShowMdiChildForm<T>(T form, Point punkt) where T : Form
+        {
+            form.MdiParent = this;
+            UstawForme(form, punkt);
+            form.Show();
+            return form;
+        }
+
         /// <summary>Shows the form as an MDI child of this window and returns it.</summary>
         public T ShowMdiChildForm<T>(T form, Form owner = null) where T : Form
         {

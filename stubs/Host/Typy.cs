@@ -24,6 +24,8 @@ namespace RapidsBiznes.SQL.Typy
 
         public int Count { get { return Rows.Count; } }
 
+        public Poz this[int i] { get { return new Poz { Dane_id = (long)Rows[i][0], Opis = Rows[i][1] as string }; } }
+
         public void Add(long dane_id, string opis = null) { Rows.Add(dane_id, opis); }
 
         public IEnumerator<Poz> GetEnumerator()
