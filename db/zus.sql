@@ -141,8 +141,9 @@ END$$
 --   podwyp, podzdr; the insured's skleme/sklren/sklcho, the payer's skleme_zak/sklren_zak/
 --   sklwyp_zak, PPK of the payer ppkspp + ppkspd, health sklzdrz, labour funds sklf*_zak;
 -- RZA for persons with a health base only: podzdr and sklzdrz.
--- RSA (benefits and breaks) and RPA rows are not built here yet: their tables come with the
--- benefits area. Then the header is summed (pZusDokDRA_sumuj).
+-- RSA for the benefit and break settlements of the month in force (kod = their RSA code, days,
+-- the benefit's amount). RPA rows are not built from stored rows. Then the header is summed
+-- (pZusDokDRA_sumuj).
 CREATE PROCEDURE pZusDokDRA_buduj(p_dra_id bigint, p_pracownik_id bigint, p_korekta boolean)
 BEGIN
   DECLARE v_okres bigint;
@@ -171,6 +172,17 @@ BEGIN
       t.podzdr, t.sklzdr, p_korekta
     FROM tZusPlc t JOIN Pracownik w ON w.pracownik_id = t.pracownik_id
     WHERE t.podemr = 0 AND t.podcho = 0 AND t.podwyp = 0 AND t.podzdr <> 0;
+  -- RSA: the benefit and break settlements of the month that are in force (not cancelled, not replaced).
+  INSERT INTO ZusDokRSA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator, kod, data_od, data_do, liczba_dni, kwota, czy_korekta)
+    SELECT p_dra_id, z.pracownik_id, w.nazwisko, w.imie, IF(w.pesel = '', 'N', 'P'), IF(w.pesel = '', w.nip, w.pesel),
+      r.kodrsa, r.zasilek_od, r.zasilek_do, r.zasilek_dni, r.kwota, p_korekta
+    FROM PrcAbsZasilekRoz r JOIN PrcAbsZasilek z ON z.zasilek_id = r.zasilek_id JOIN Pracownik w ON w.pracownik_id = z.pracownik_id
+    WHERE r.okres_id = v_okres AND NOT r.czy_anuluj AND NOT r.czy_skoryg AND (p_pracownik_id = 0 OR z.pracownik_id = p_pracownik_id)
+    UNION ALL
+    SELECT p_dra_id, b.pracownik_id, w.nazwisko, w.imie, IF(w.pesel = '', 'N', 'P'), IF(w.pesel = '', w.nip, w.pesel),
+      r.kodrsa, r.przerwa_od, r.przerwa_do, r.przerwa_dni, 0, p_korekta
+    FROM PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwa b ON b.przerwa_id = r.przerwa_id JOIN Pracownik w ON w.pracownik_id = b.pracownik_id
+    WHERE r.okres_id = v_okres AND NOT r.czy_anuluj AND NOT r.czy_skoryg AND (p_pracownik_id = 0 OR b.pracownik_id = p_pracownik_id);
   DROP TEMPORARY TABLE tZusPlc;
   CALL pZusDokDRA_sumuj(p_dra_id);
 END$$

@@ -152,6 +152,24 @@ namespace Personel.Tests
         }
 
         [Fact]
+        public void A_RsaRowsFromTheBreaksInForceOfTheMonth()
+        {
+            long a = TestDb.NowyPracownik("ZusPrzerwa", "Adam", "52030312345");
+            Lista(205203, true, new object[] { a, 3000m, 200m });
+            TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwa (pracownik_id, data_wys, data_wpl, rodzaj_id, przerwa_od, przerwa_do) VALUES (@p, '2052-03-01', '2052-03-01', 0, '2052-03-02', '2052-03-06')", "@p", a);
+            long przerwa = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwaRoz (przerwa_id, okres_id, przerwa_od, przerwa_do, przerwa_dni, kodrsa) VALUES (@b, 205203, '2052-03-02', '2052-03-06', 5, '111')", "@b", przerwa);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwaRoz (przerwa_id, okres_id, przerwa_od, przerwa_do, przerwa_dni, kodrsa, czy_anuluj) VALUES (@b, 205203, '2052-03-02', '2052-03-06', 5, '111', 1)", "@b", przerwa);
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2052, 3);
+                DataRow rsa = TestDb.Sql("SELECT * FROM dbo.ZusDokRSA WHERE dra_id = @d", "@d", id).Rows.Cast<DataRow>().Single();
+                Assert.Equal("111", rsa["kod"]);
+                Assert.Equal(5, (int)rsa["liczba_dni"]);
+            }
+        }
+
+        [Fact]
         public void A_DraMonthChangedRebuildsReportsThenDeleted()
         {
             long a = TestDb.NowyPracownik("ZusZmiana", "Adam", "42010112345");
