@@ -1,0 +1,308 @@
+-- Payroll lists: the list's lifecycle (save, approve, book, pay, delete), its positions and their
+-- component lines, and the computation of a position (pPlcLista_przelicz).
+-- A refusal is blad -100 with the message in info (the list form rolls back at -100 and below).
+-- tryb, the answer to a warning the forms send back, is not used: none of these procedures warns.
+
+ALTER TABLE PlcListaPoz ADD COLUMN uwagi varchar(1000) NOT NULL DEFAULT '';
+
+-- The component lines of a position: one per pay component the position was computed from.
+CREATE TABLE PlcListaPozSkl (
+  lista_skl_id bigint AUTO_INCREMENT PRIMARY KEY,
+  lista_id bigint NOT NULL,
+  lista_poz_id bigint NOT NULL,
+  pracownik_id bigint NOT NULL,
+  skladnik_id bigint NOT NULL,
+  iloscd decimal(12,2) NOT NULL DEFAULT 0,
+  iloscg decimal(12,2) NOT NULL DEFAULT 0,
+  iloscp decimal(12,2) NOT NULL DEFAULT 0,
+  ilosc decimal(12,2) NOT NULL DEFAULT 0,
+  wartosc_nom decimal(12,2) NOT NULL DEFAULT 0,
+  wartosc decimal(12,2) NOT NULL DEFAULT 0,
+  usr_ins varchar(100) NOT NULL DEFAULT ''
+);
+
+DELIMITER $$
+
+-- Saves the list header: lista_id 0 adds a list, otherwise the list is rewritten (refused once
+-- approved). Returns the saved row.
+CREATE PROCEDURE pPlcLista(tryb smallint, INOUT lista_id bigint, wyplata_id bigint, okres_id bigint, okres_id_wyp bigint,
+  data_wyp_ datetime, data_ksi datetime, data_zus datetime, data_ppk datetime, symbol varchar(50), nazwa varchar(250),
+  czy_prywatna boolean, opis varchar(250), czy_generowac boolean, czy_rozliczenie boolean, czy_wypgnadl boolean,
+  czy_wypgnoc boolean, czy_wypgrown boolean, czy_rozlokr boolean, czy_wypsam boolean, czy_kzp boolean,
+  czy_egzekucje boolean, czy_ppk_podpod boolean, czy_ppk_skl_nie boolean, czy_lpkor_zus_dwyp boolean, czy_ulgap boolean,
+  usr_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  SET lista_id = IFNULL(lista_id, 0);
+  IF TRIM(IFNULL(nazwa, '')) = '' THEN
+    SET blad = -100, info = 'Podaj nazwę listy płac !'; LEAVE proc;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM Okres o WHERE o.okres_id = okres_id AND o.msc > 0) THEN
+    SET blad = -100, info = 'Podaj okres listy płac !'; LEAVE proc;
+  END IF;
+  IF lista_id = 0 THEN
+    INSERT INTO PlcLista (okres_id, okres_id_wyp, usr_ins) VALUES (okres_id, IF(IFNULL(okres_id_wyp, 0) = 0, okres_id, okres_id_wyp), IFNULL(usr_ins, ''));
+    SET lista_id = LAST_INSERT_ID();
+  ELSEIF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac jest zatwierdzona i nie może być zmieniana !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.wyplata_id = IFNULL(wyplata_id, 0), l.okres_id = okres_id,
+    l.okres_id_wyp = IF(IFNULL(okres_id_wyp, 0) = 0, okres_id, okres_id_wyp), l.data_wyp_ = data_wyp_, l.data_ksi = data_ksi,
+    l.data_zus = data_zus, l.data_ppk = data_ppk, l.symbol = IFNULL(symbol, ''), l.nazwa = TRIM(nazwa),
+    l.czy_prywatna = IFNULL(czy_prywatna, 0), l.opis = IFNULL(opis, '')
+  WHERE l.lista_id = lista_id;
+  SELECT l.* FROM PlcLista l WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Lists: lista_id 0 = all lists of the period okres_id (0 = every period), with the totals of
+-- their positions; pracownik_id <> 0 keeps the lists the employee is on.
+CREATE PROCEDURE pPlcLista_lst(lista_id bigint, okres_id bigint, okres_id_wyp bigint, pracownik_id bigint,
+  czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint, lista_osob_id bigint)
+BEGIN
+  SELECT l.lista_id, l.tryb, l.lista_id_kor, l.wyplata_id, l.okres_id, l.okres_id_wyp, o.nazwa AS okres, l.symbol, l.nazwa,
+    l.opis, l.czy_prywatna, l.czy_zamknieta, l.czy_ksi, l.data_wyp_, l.data_wyp, l.data_ksi, l.data_zus, l.data_ppk,
+    CAST(IFNULL(p.ile, 0) AS SIGNED) AS ilosc, IFNULL(p.brutto, 0.00) AS brutto, IFNULL(p.netto, 0.00) AS netto,
+    IFNULL(p.wyplata, 0.00) AS wyplata, l.data_ins, l.usr_ins
+  FROM PlcLista l
+  JOIN Okres o ON o.okres_id = l.okres_id
+  LEFT JOIN (SELECT z.lista_id, COUNT(*) AS ile, SUM(z.brutto) AS brutto, SUM(z.netto) AS netto, SUM(z.wyplata) AS wyplata
+             FROM PlcListaPoz z GROUP BY z.lista_id) p ON p.lista_id = l.lista_id
+  WHERE (IFNULL(lista_id, 0) = 0 OR l.lista_id = lista_id) AND (IFNULL(okres_id, 0) = 0 OR l.okres_id = okres_id)
+    AND (IFNULL(okres_id_wyp, 0) = 0 OR l.okres_id_wyp = okres_id_wyp)
+    AND (IFNULL(pracownik_id, 0) = 0 OR EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_id = l.lista_id AND z.pracownik_id = pracownik_id))
+  ORDER BY l.okres_id DESC, l.lista_id;
+END$$
+
+-- Deletes a list with its positions and their lines; an approved or booked list is refused.
+CREATE PROCEDURE pPlcLista_del(tryb smallint, lista_id bigint, usr_id bigint, usr_del varchar(100), OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id) THEN
+    SET blad = -100, info = 'Nie ma takiej listy płac !'; LEAVE proc;
+  END IF;
+  IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND (l.czy_zamknieta OR l.czy_ksi)) THEN
+    SET blad = -100, info = 'Lista płac jest zatwierdzona - nie można jej usunąć !'; LEAVE proc;
+  END IF;
+  DELETE FROM PlcListaPozSkl WHERE PlcListaPozSkl.lista_id = lista_id;
+  DELETE FROM PlcListaPoz WHERE PlcListaPoz.lista_id = lista_id;
+  DELETE FROM PlcLista WHERE PlcLista.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Approves (closes) a list: refused when already approved or when it has no positions.
+CREATE PROCEDURE pPlcLista_close(tryb smallint, lista_id bigint, usr_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND NOT l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac jest już zatwierdzona !'; LEAVE proc;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_id = lista_id) THEN
+    SET blad = -100, info = 'Lista płac nie ma pozycji !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.czy_zamknieta = 1 WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Un-approves a list: refused when it is not approved, booked or paid.
+CREATE PROCEDURE pPlcLista_close_undo(tryb smallint, lista_id bigint, usr_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac nie jest zatwierdzona !'; LEAVE proc;
+  END IF;
+  IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND (l.czy_ksi OR l.data_wyp IS NOT NULL)) THEN
+    SET blad = -100, info = 'Lista płac jest zaksięgowana lub wypłacona !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.czy_zamknieta = 0 WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Books an approved list (data_ksi = the date set on the list, else today); refused otherwise.
+CREATE PROCEDURE pPlcLista_ksi(lista_id bigint, usr_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac nie jest zatwierdzona !'; LEAVE proc;
+  END IF;
+  IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_ksi) THEN
+    SET blad = -100, info = 'Lista płac jest już zaksięgowana !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.czy_ksi = 1, l.data_ksi = IFNULL(l.data_ksi, CURDATE()) WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+CREATE PROCEDURE pPlcLista_ksi_undo(lista_id bigint, usr_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_ksi) THEN
+    SET blad = -100, info = 'Lista płac nie jest zaksięgowana !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.czy_ksi = 0 WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Sets the payout date of an approved list; refused when the list is not approved.
+CREATE PROCEDURE pPlcLista_wyplata(tryb smallint, lista_id bigint, data_wyp datetime, usr_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac nie jest zatwierdzona !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.data_wyp = DATE(data_wyp) WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+CREATE PROCEDURE pPlcLista_wyplata_undo(tryb smallint, lista_id bigint, usr_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.data_wyp IS NOT NULL) THEN
+    SET blad = -100, info = 'Lista płac nie jest wypłacona !'; LEAVE proc;
+  END IF;
+  IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_ksi) THEN
+    SET blad = -100, info = 'Lista płac jest zaksięgowana !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.data_wyp = NULL WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Sets the PPK transfer date of a list.
+CREATE PROCEDURE pPlcLista_dppk(tryb smallint, lista_id bigint, data_ppk datetime, usr_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id) THEN
+    SET blad = -100, info = 'Nie ma takiej listy płac !'; LEAVE proc;
+  END IF;
+  UPDATE PlcLista l SET l.data_ppk = DATE(data_ppk) WHERE l.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Adds the employees of dPracownik (dane_id = pracownik_id) to a list that is not approved;
+-- an employee already on the list is skipped. The list is then computed again (pPlcLista_przelicz).
+CREATE PROCEDURE pPlcListaPoz(lista_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  CREATE TEMPORARY TABLE IF NOT EXISTS dPracownik (dane_id bigint, opis text);
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND NOT l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
+  END IF;
+  INSERT INTO PlcListaPoz (lista_id, pracownik_id)
+    SELECT DISTINCT lista_id, d.dane_id FROM dPracownik d JOIN Pracownik p ON p.pracownik_id = d.dane_id
+    WHERE NOT EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_id = lista_id AND z.pracownik_id = d.dane_id);
+  CALL pPlcLista_przelicz(lista_id, 0, usr_ins, blad, info);
+END$$
+
+-- Removes a position (with its lines) from a list that is not approved.
+CREATE PROCEDURE pPlcListaPoz_del(tryb smallint, lista_id bigint, lista_poz_id bigint, usr_id bigint, usr_del varchar(100),
+  OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
+  END IF;
+  DELETE FROM PlcListaPozSkl WHERE PlcListaPozSkl.lista_poz_id = lista_poz_id;
+  DELETE FROM PlcListaPoz WHERE PlcListaPoz.lista_poz_id = lista_poz_id AND PlcListaPoz.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Positions: lista_poz_id 0 = every position of the list (and of the employee when pracownik_id <> 0).
+CREATE PROCEDURE pPlcListaPoz_lst(lista_poz_id bigint, lista_id bigint, pracownik_id bigint, lista_osob_id bigint,
+  czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint)
+BEGIN
+  SELECT z.*, p.nrewid, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.pesel
+  FROM PlcListaPoz z JOIN Pracownik p ON p.pracownik_id = z.pracownik_id
+  WHERE (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id) AND (IFNULL(lista_id, 0) = 0 OR z.lista_id = lista_id)
+    AND (IFNULL(pracownik_id, 0) = 0 OR z.pracownik_id = pracownik_id)
+  ORDER BY p.nazwisko, p.imie, z.lista_poz_id;
+END$$
+
+-- The component lines of a position (lista_skl_id 0 = all of them).
+CREATE PROCEDURE pPlcListaPozSkl_lst(lista_poz_id bigint, lista_skl_id bigint, grupa smallint)
+BEGIN
+  SELECT k.lista_skl_id, k.lista_id, k.lista_poz_id, k.pracownik_id, k.skladnik_id, IFNULL(s.nazwa, CONCAT('Składnik ', k.skladnik_id)) AS nazwa,
+    IFNULL(s.czy_potracenie, 0) AS czy_potracenie, k.iloscd, k.iloscg, k.iloscp, k.ilosc, k.wartosc_nom, k.wartosc
+  FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
+  WHERE k.lista_poz_id = lista_poz_id AND (IFNULL(lista_skl_id, 0) = 0 OR k.lista_skl_id = lista_skl_id)
+  ORDER BY k.skladnik_id, k.lista_skl_id;
+END$$
+
+-- Saves the remarks of a position.
+CREATE PROCEDURE pPlcListaPozUwagi(lista_id bigint, lista_poz_id bigint, pracownik_id bigint, uwagi varchar(1000),
+  OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF NOT EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_poz_id = lista_poz_id) THEN
+    SET blad = -100, info = 'Nie ma takiej pozycji listy płac !'; LEAVE proc;
+  END IF;
+  UPDATE PlcListaPoz z SET z.uwagi = IFNULL(uwagi, '') WHERE z.lista_poz_id = lista_poz_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Computes the positions of a list (lista_poz_id 0 = all of them) from the employees' pay
+-- components (PracownikSkl) in force in the list's period; refused on an approved list. Rule:
+--   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its amount);
+--   brutto   = sum of the components that are not deductions (PlcListaSkl.czy_potracenie = 0,
+--              an undefined component counts as pay); potrin = sum of the deductions;
+--   social insurance base (podeme = podren = podcho = podwyp) = brutto; employee contributions
+--              skleme 9.76 %, sklren 1.5 %, sklcho 2.45 % of it (rounded to grosze);
+--   health base podzdr = brutto - those contributions; sklzdrz = 9 % of podzdr;
+--   koszty   = 250.00 monthly tax-deductible cost (at most podzdr);
+--   tax base podpod = podzdr - koszty rounded to whole zloty (not below 0);
+--   podatek  = podpod * stawka % - podatek / 12 of the first bracket of PlcPrmPod for the latest
+--              year up to the list's year, rounded to whole zloty, not below 0;
+--   netto    = brutto - employee contributions - sklzdrz - podatek; wyplata = netto - potrin;
+--   employer contributions: skleme_zak 9.76 %, sklren_zak 6.5 %, sklwyp_zak and sklfp_zak at the
+--              rates of parameters 4 and 5 (PlcPrmZmi, in force at the period's end) of the base.
+CREATE PROCEDURE pPlcLista_przelicz(lista_id bigint, lista_poz_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  DECLARE v_od, v_do datetime;
+  DECLARE v_rok int;
+  DECLARE v_stawka, v_kwota, v_wyp, v_fp decimal(18,4);
+  SELECT o.okres_od, o.okres_do, o.rok INTO v_od, v_do, v_rok
+    FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
+  IF v_od IS NULL THEN
+    SET blad = -100, info = 'Nie ma takiej listy płac !'; LEAVE proc;
+  END IF;
+  IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
+  END IF;
+  SELECT p.stawka, p.podatek INTO v_stawka, v_kwota FROM PlcPrmPod p
+    WHERE p.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= v_rok) ORDER BY p.dochod_od LIMIT 1;
+  SET v_wyp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 4 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
+  SET v_fp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 5 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
+
+  DELETE k FROM PlcListaPozSkl k WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id);
+  INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, ilosc, wartosc_nom, wartosc, usr_ins)
+    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, s.skladnik_id, 1, s.wartosc, s.wartosc, IFNULL(usr_ins, '')
+    FROM PlcListaPoz z JOIN PracownikSkl s ON s.pracownik_id = z.pracownik_id
+    WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+      AND s.data_od <= v_do AND IFNULL(s.data_do, v_od) >= v_od;
+
+  UPDATE PlcListaPoz z
+    LEFT JOIN (SELECT k.lista_poz_id,
+                 SUM(IF(IFNULL(d.czy_potracenie, 0), 0, k.wartosc)) AS brutto,
+                 SUM(IF(IFNULL(d.czy_potracenie, 0), k.wartosc, 0)) AS potrin
+               FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl d ON d.skladnik_id = k.skladnik_id
+               WHERE k.lista_id = lista_id GROUP BY k.lista_poz_id) k ON k.lista_poz_id = z.lista_poz_id
+  SET z.brutto = IFNULL(k.brutto, 0), z.potrin = IFNULL(k.potrin, 0)
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  UPDATE PlcListaPoz z
+  SET z.podeme = z.brutto, z.podren = z.brutto, z.podcho = z.brutto, z.podwyp = z.brutto,
+    z.skleme = ROUND(z.brutto * 0.0976, 2), z.sklren = ROUND(z.brutto * 0.015, 2), z.sklcho = ROUND(z.brutto * 0.0245, 2),
+    z.skleme_zak = ROUND(z.brutto * 0.0976, 2), z.sklren_zak = ROUND(z.brutto * 0.065, 2),
+    z.sklwyp_zak = ROUND(z.brutto * v_wyp / 100, 2), z.sklfp_zak = ROUND(z.brutto * v_fp / 100, 2)
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  UPDATE PlcListaPoz z
+  SET z.podzdr = z.brutto - z.skleme - z.sklren - z.sklcho
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  UPDATE PlcListaPoz z
+  SET z.sklzdrz = ROUND(z.podzdr * 0.09, 2), z.koszty = LEAST(250.00, GREATEST(z.podzdr, 0)),
+    z.podpod = GREATEST(ROUND(z.podzdr - LEAST(250.00, GREATEST(z.podzdr, 0)), 0), 0)
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  UPDATE PlcListaPoz z
+  SET z.podatek = GREATEST(ROUND(z.podpod * IFNULL(v_stawka, 0) / 100 - IFNULL(v_kwota, 0) / 12, 0), 0)
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  UPDATE PlcListaPoz z
+  SET z.netto = z.brutto - z.skleme - z.sklren - z.sklcho - z.sklzdrz - z.podatek
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  UPDATE PlcListaPoz z
+  SET z.wyplata = z.netto - z.potrin, z.wyplatap = z.netto - z.potrin - z.wyplatag
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+  SET blad = 0, info = '';
+END$$
+
+DELIMITER ;

@@ -1,0 +1,193 @@
+using System;
+using System.Data;
+using System.Linq;
+using RapidsBiznes;
+using RapidsBiznes.SQL.Typy;
+using RapidsBiznesPersonelModule.SQL;
+using Xunit;
+
+namespace Personel.Tests
+{
+    /// <summary>Payroll lists (menu "Listy wypłat wynagrodzeń"): lifecycle and computation through the wrappers.</summary>
+    public class PlcListaTests
+    {
+        static long NowaLista(string nazwa, long okres)
+        {
+            long lista = 0; short blad = -255; string info = "";
+            PlcLista.pPlcLista(App.SQLConnection, null, 0, ref lista, 0, okres, okres, DateTime.Today, DateTime.Today, DateTime.Today, DateTime.Today,
+                "LP", nazwa, false, "", false, false, false, false, false, false, false, false, false, false, false, false, false, 1, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            return lista;
+        }
+
+        static void Dodaj(long lista, params long[] pracownicy)
+        {
+            DDane d = new DDane();
+            foreach (long p in pracownicy) d.Add(p);
+            short blad = -255; string info = "";
+            PlcListaPoz.pPlcListaPoz(App.SQLConnection, null, lista, d, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+        }
+
+        static void Skladnik(long prc, long skladnik, decimal wartosc, string od, string doo = null)
+        {
+            TestDb.Sql("INSERT INTO dbo.PracownikSkl (pracownik_id, skladnik_id, wartosc, data_od, data_do) VALUES (@p, @s, @w, @od, @do)",
+                "@p", prc, "@s", skladnik, "@w", wartosc, "@od", DateTime.Parse(od), "@do", doo == null ? (object)null : DateTime.Parse(doo));
+        }
+
+        static long Definicja(string nazwa, bool potracenie)
+        {
+            TestDb.Sql("INSERT INTO dbo.PlcListaSkl (nazwa, czy_potracenie) VALUES (@n, @p)", "@n", nazwa, "@p", potracenie);
+            return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+        }
+
+        static DataRow Lista(long lista)
+        {
+            return PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows[0];
+        }
+
+        static DataRow Pozycja(long lista, long prc)
+        {
+            return PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, prc, 0, false, false, false, 1).Rows[0];
+        }
+
+        [Fact]
+        public void C2_ListaNaglowek_ZapisIOdmowaBezNazwy()
+        {
+            long lista = NowaLista("Lista styczeń", 202401);
+            DataRow r = Lista(lista);
+            Assert.Equal("Lista styczeń", r["nazwa"]);
+            Assert.Equal(202401L, r["okres_id"]);
+            Assert.Equal("2024-01", r["okres"]);
+
+            long id = lista; short blad = -255; string info = "";
+            PlcLista.pPlcLista(App.SQLConnection, null, 0, ref id, 0, 202401, 202401, DateTime.Today, DateTime.Today, DateTime.Today, DateTime.Today,
+                "LP", " ", false, "", false, false, false, false, false, false, false, false, false, false, false, false, false, 1, "test", ref blad, ref info);
+            Assert.Equal(-100, blad);
+            Assert.Equal("Lista styczeń", Lista(lista)["nazwa"]);
+        }
+
+        [Fact]
+        public void C6_C7_C8_C5_Zatwierdz_Ksieguj_Wyplac_Usun()
+        {
+            long prc = TestDb.NowyPracownik("Listowy");
+            Skladnik(prc, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista luty", 202402);
+            Dodaj(lista, prc);
+            short blad = -255; string info = "";
+
+            PlcLista.pPlcLista_ksi(App.SQLConnection, null, lista, 1, ref blad, ref info);
+            Assert.Equal(-100, blad); // not approved yet
+            PlcLista.pPlcLista_close(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.True((bool)Lista(lista)["czy_zamknieta"]);
+
+            PlcLista.pPlcLista_del(App.SQLConnection, null, 0, lista, 1, "test", ref blad, ref info);
+            Assert.Equal(-100, blad); // an approved list is not deleted
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref blad, ref info);
+            Assert.Equal(-100, blad);
+
+            PlcLista.pPlcLista_ksi(App.SQLConnection, null, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.True((bool)Lista(lista)["czy_ksi"]);
+            PlcLista.pPlcLista_wyplata(App.SQLConnection, null, 0, lista, new DateTime(2024, 3, 10), 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(new DateTime(2024, 3, 10), Lista(lista)["data_wyp"]);
+            PlcLista.pPlcLista_close_undo(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(-100, blad); // booked and paid
+
+            PlcLista.pPlcLista_ksi_undo(App.SQLConnection, null, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            PlcLista.pPlcLista_wyplata_undo(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(DBNull.Value, Lista(lista)["data_wyp"]);
+            PlcLista.pPlcLista_close_undo(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+
+            PlcLista.pPlcLista_del(App.SQLConnection, null, 0, lista, 1, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(0, TestDb.Sql("SELECT * FROM dbo.PlcListaPoz WHERE lista_id = @l", "@l", lista).Rows.Count);
+            Assert.Equal(0, PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows.Count);
+        }
+
+        [Fact]
+        public void C15_DataPpkIUwagi()
+        {
+            long prc = TestDb.NowyPracownik("Uwagowy");
+            long lista = NowaLista("Lista PPK", 202404);
+            Dodaj(lista, prc);
+            short blad = -255; string info = "";
+            PlcLista.pPlcLista_dppk(App.SQLConnection, null, 0, lista, new DateTime(2024, 5, 15), 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(new DateTime(2024, 5, 15), Lista(lista)["data_ppk"]);
+            DataRow poz = Pozycja(lista, prc);
+            PlcLista.pPlcListaPozUwagi(App.SQLConnection, null, lista, (long)poz["lista_poz_id"], prc, "Premia w marcu", ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal("Premia w marcu", Pozycja(lista, prc)["uwagi"]);
+        }
+
+        [Fact]
+        public void C3_PozycjeDodajUsun()
+        {
+            long a = TestDb.NowyPracownik("Pozycyjny"), b = TestDb.NowyPracownik("Pozycyjna", "Anna");
+            long lista = NowaLista("Lista pozycje", 202405);
+            Dodaj(lista, a, b);
+            Dodaj(lista, a); // already on the list: skipped
+            Assert.Equal(2, PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, 0, 0, false, false, false, 1).Rows.Count);
+            short blad = -255; string info = "";
+            PlcListaPoz.pPlcListaPoz_del(App.SQLConnection, null, 0, lista, (long)Pozycja(lista, a)["lista_poz_id"], 1, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            DataTable poz = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, 0, 0, false, false, false, 1);
+            Assert.Equal(b, (long)poz.Rows.Cast<DataRow>().Single()["pracownik_id"]);
+        }
+
+        // Two employees with different components, list of March 2024 (tax scale 2024: 12 %, 3600 a year).
+        [Fact]
+        public void Przelicz_DwochPracownikow()
+        {
+            long placa = Definicja("Płaca zasadnicza L", false), premia = Definicja("Premia L", false), potr = Definicja("Potrącenie L", true);
+            long a = TestDb.NowyPracownik("Obliczany"), b = TestDb.NowyPracownik("Obliczana", "Ewa");
+            Skladnik(a, placa, 5000m, "2024-01-01");
+            Skladnik(a, premia, 700m, "2023-01-01", "2024-02-29"); // no longer in force in March
+            Skladnik(b, placa, 3000m, "2024-03-01");
+            Skladnik(b, premia, 1000m, "2024-03-01", "2024-03-31");
+            Skladnik(b, potr, 200m, "2024-01-01");
+            long lista = NowaLista("Lista marzec", 202403);
+            Dodaj(lista, a, b);
+            short blad = -255; string info = "";
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+
+            // a: 5000 gross; contributions 488.00 + 75.00 + 122.50; health 9 % of 4314.50 = 388.31;
+            // tax base 4314.50 - 250 = 4065; tax 4065 * 12 % - 300 = 187.80 -> 188.
+            DataRow pa = Pozycja(lista, a);
+            Assert.Equal(5000m, pa["brutto"]);
+            Assert.Equal(488.00m, pa["skleme"]); Assert.Equal(75.00m, pa["sklren"]); Assert.Equal(122.50m, pa["sklcho"]);
+            Assert.Equal(4314.50m, pa["podzdr"]); Assert.Equal(388.31m, pa["sklzdrz"]);
+            Assert.Equal(250m, pa["koszty"]); Assert.Equal(4065m, pa["podpod"]); Assert.Equal(188m, pa["podatek"]);
+            Assert.Equal(3738.19m, pa["netto"]); Assert.Equal(3738.19m, pa["wyplata"]);
+            Assert.Equal(325.00m, pa["sklren_zak"]); Assert.Equal(83.50m, pa["sklwyp_zak"]); Assert.Equal(122.50m, pa["sklfp_zak"]);
+
+            // b: 3000 + 1000 gross, 200 deducted; contributions 390.40 + 60.00 + 98.00; health 9 % of 3451.60 = 310.64;
+            // tax base 3201.60 -> 3202; tax 384.24 - 300 -> 84.
+            DataRow pb = Pozycja(lista, b);
+            Assert.Equal(4000m, pb["brutto"]); Assert.Equal(200m, pb["potrin"]);
+            Assert.Equal(548.40m, (decimal)pb["skleme"] + (decimal)pb["sklren"] + (decimal)pb["sklcho"]);
+            Assert.Equal(310.64m, pb["sklzdrz"]); Assert.Equal(3202m, pb["podpod"]); Assert.Equal(84m, pb["podatek"]);
+            Assert.Equal(3056.96m, pb["netto"]); Assert.Equal(2856.96m, pb["wyplata"]);
+
+            // C4: the component lines of each position.
+            DataTable la = PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, (long)pa["lista_poz_id"], 0, 0).Tables[0];
+            Assert.Equal(new[] { placa }, la.Rows.Cast<DataRow>().Select(r => (long)r["skladnik_id"]).ToArray());
+            DataTable lb = PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, (long)pb["lista_poz_id"], 0, 0).Tables[0];
+            Assert.Equal(4200m, lb.Rows.Cast<DataRow>().Sum(r => (decimal)r["wartosc"]));
+            Assert.Equal(3, lb.Rows.Count);
+
+            // A changed component is taken on the next computation of that position only.
+            TestDb.Sql("UPDATE dbo.PracownikSkl SET wartosc = 6000 WHERE pracownik_id = @p AND skladnik_id = @s", "@p", a, "@s", placa);
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, (long)pa["lista_poz_id"], "test", ref blad, ref info);
+            Assert.Equal(6000m, Pozycja(lista, a)["brutto"]);
+            Assert.Equal(2856.96m, Pozycja(lista, b)["wyplata"]);
+        }
+    }
+}
