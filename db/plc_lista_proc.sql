@@ -305,4 +305,44 @@ proc: BEGIN
   SET blad = 0, info = '';
 END$$
 
+-- The employees a correction of list lista_id can take: its positions (czy_wybor = 1 once the list
+-- is approved), with the correction lists that already correct them (korekta).
+CREATE PROCEDURE pPlcLista_kor_pracownik(lista_id bigint)
+BEGIN
+  SELECT z.pracownik_id, p.nrewid, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.pesel,
+    '' AS komorka, l.czy_zamknieta AS czy_wybor,
+    IFNULL((SELECT GROUP_CONCAT(k.nazwa ORDER BY k.lista_id SEPARATOR ', ') FROM PlcLista k JOIN PlcListaPoz kz ON kz.lista_id = k.lista_id
+            WHERE k.lista_id_kor = lista_id AND kz.pracownik_id = z.pracownik_id), '') AS korekta
+  FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id JOIN Pracownik p ON p.pracownik_id = z.pracownik_id
+  WHERE z.lista_id = lista_id
+  ORDER BY p.nazwisko, p.imie;
+END$$
+
+-- Makes a correction list of the approved list lista_id_kor: a new list (tryb 2, lista_id_kor
+-- = the corrected list) of the same periods, with a position for each chosen employee of the
+-- corrected list (dPracownik), computed from the components in force now (pPlcLista_przelicz).
+CREATE PROCEDURE pPlcLista_kor(tryb smallint, lista_id_kor bigint, nazwa varchar(250), czy_prywatna boolean, opis varchar(250),
+  usr_id bigint, usr_ins varchar(100), OUT lista_id bigint, OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  CREATE TEMPORARY TABLE IF NOT EXISTS dPracownik (dane_id bigint, opis text);
+  SET lista_id = 0;
+  IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id_kor AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Korygować można tylko zatwierdzoną listę płac !'; LEAVE proc;
+  END IF;
+  IF TRIM(IFNULL(nazwa, '')) = '' THEN
+    SET blad = -100, info = 'Podaj nazwę listy korygującej !'; LEAVE proc;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM dPracownik d JOIN PlcListaPoz z ON z.pracownik_id = d.dane_id WHERE z.lista_id = lista_id_kor) THEN
+    SET blad = -100, info = 'Wybierz pracowników do korekty !'; LEAVE proc;
+  END IF;
+  INSERT INTO PlcLista (tryb, lista_id_kor, wyplata_id, okres_id, okres_id_wyp, symbol, nazwa, czy_prywatna, opis, usr_ins)
+    SELECT 2, l.lista_id, l.wyplata_id, l.okres_id, l.okres_id_wyp, l.symbol, TRIM(nazwa), IFNULL(czy_prywatna, 0), IFNULL(opis, ''), IFNULL(usr_ins, '')
+    FROM PlcLista l WHERE l.lista_id = lista_id_kor;
+  SET lista_id = LAST_INSERT_ID();
+  INSERT INTO PlcListaPoz (lista_id, pracownik_id)
+    SELECT DISTINCT lista_id, z.pracownik_id FROM PlcListaPoz z JOIN dPracownik d ON d.dane_id = z.pracownik_id WHERE z.lista_id = lista_id_kor;
+  CALL pPlcLista_przelicz(lista_id, 0, usr_ins, blad, info);
+  SET blad = 0, info = '';
+END$$
+
 DELIMITER ;

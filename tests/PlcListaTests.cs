@@ -3,6 +3,8 @@ using System.Data;
 using System.Linq;
 using RapidsBiznes;
 using RapidsBiznes.SQL.Typy;
+using System.Windows.Forms;
+using RapidsBiznesPersonelModule.Forms;
 using RapidsBiznesPersonelModule.SQL;
 using Xunit;
 
@@ -188,6 +190,42 @@ namespace Personel.Tests
             PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, (long)pa["lista_poz_id"], "test", ref blad, ref info);
             Assert.Equal(6000m, Pozycja(lista, a)["brutto"]);
             Assert.Equal(2856.96m, Pozycja(lista, b)["wyplata"]);
+        }
+
+        // C14: the correction list of an approved list, made in frm_plc_lista_korekta for one of its two employees.
+        [Fact]
+        public void C14_ListaKorygujaca()
+        {
+            long a = TestDb.NowyPracownik("Korygowany"), b = TestDb.NowyPracownik("Niekorygowany");
+            Skladnik(a, 1, 3000m, "2024-01-01");
+            long lista = NowaLista("Lista czerwiec", 202406);
+            Dodaj(lista, a, b);
+            long kor = 0; short blad = -255; string info = "";
+            PlcLista.pPlcLista_kor(App.SQLConnection, null, 0, lista, "Korekta", false, "", 1, "test", new DDane(a, null), ref kor, ref blad, ref info);
+            Assert.Equal(-100, blad); // the list is not approved
+            PlcLista.pPlcLista_close(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Skladnik(a, 2, 500m, "2024-06-01");
+
+            using (var f = new frm_plc_lista_korekta(lista, "Lista czerwiec", "2024-06"))
+            {
+                ZasilekTests.Pokaz(f);
+                var grid = ZasilekTests.Pole<DataGridView>(f, "dtg_lista");
+                DataTable dt = (DataTable)((BindingSource)grid.DataSource).DataSource;
+                Assert.Equal(2, dt.Rows.Count);
+                dt.Select("pracownik_id = " + a)[0]["wybrany"] = true;
+                ZasilekTests.Pole<TextBox>(f, "txt_nazwa").Text = "Korekta czerwca";
+                ZasilekTests.Pole<Button>(f, "btn_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                kor = f.Lista_kor_id;
+            }
+            DataRow r = Lista(kor);
+            Assert.Equal("Korekta czerwca", r["nazwa"]);
+            Assert.Equal(lista, (long)r["lista_id_kor"]);
+            Assert.Equal(202406L, r["okres_id"]);
+            DataTable poz = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, kor, 0, 0, false, false, false, 1);
+            Assert.Equal(a, (long)poz.Rows.Cast<DataRow>().Single()["pracownik_id"]);
+            Assert.Equal(3500m, poz.Rows[0]["brutto"]);
+            Assert.Equal("Korekta czerwca", PlcLista.pPlcLista_kor_pracownik(App.SQLConnection, null, lista).Select("pracownik_id = " + a)[0]["korekta"]);
         }
     }
 }
