@@ -346,3 +346,7 @@ proc: BEGIN
 END$$
 
 DELIMITER ;
+
+INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
+  ('frm_plc_listaplac_edit', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
+  ('frm_plc_listaplac_edit', 'cmb_okres_wyp', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id');

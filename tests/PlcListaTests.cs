@@ -227,5 +227,38 @@ namespace Personel.Tests
             Assert.Equal(3500m, poz.Rows[0]["brutto"]);
             Assert.Equal("Korekta czerwca", PlcLista.pPlcLista_kor_pracownik(App.SQLConnection, null, lista).Select("pracownik_id = " + a)[0]["korekta"]);
         }
+
+        // C2: a list header added and then edited in frm_plc_listaplac_edit.
+        [Fact]
+        public void C2_NaglowekWFormie()
+        {
+            long lista;
+            using (var f = new frm_plc_listaplac_edit(0, false))
+            {
+                ZasilekTests.Pokaz(f);
+                ZasilekTests.Pole<TextBox>(f, "txt_nazwa").Text = "Lista lipiec";
+                ZasilekTests.Pole<TextBox>(f, "txt_symbol").Text = "LP/07";
+                ZasilekTests.Pole<ComboBox>(f, "cmb_okres").SelectedValue = 202407L;
+                ZasilekTests.Pole<ComboBox>(f, "cmb_okres_wyp").SelectedValue = 202408L;
+                ZasilekTests.Pole<Button>(f, "btn_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                lista = f.Lista_id;
+            }
+            DataRow r = Lista(lista);
+            Assert.Equal("Lista lipiec", r["nazwa"]); Assert.Equal("LP/07", r["symbol"]);
+            Assert.Equal(202407L, r["okres_id"]); Assert.Equal(202408L, r["okres_id_wyp"]);
+
+            using (var f = new frm_plc_listaplac_edit(lista, false))
+            {
+                ZasilekTests.Pokaz(f);
+                Assert.Equal("Lista lipiec", ZasilekTests.Pole<TextBox>(f, "txt_nazwa").Text);
+                Assert.Equal(202407L, ZasilekTests.Pole<ComboBox>(f, "cmb_okres").SelectedValue);
+                ZasilekTests.Pole<TextBox>(f, "txt_opis").Text = "premie";
+                ZasilekTests.Pole<Button>(f, "btn_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal("premie", Lista(lista)["opis"]);
+            Assert.Equal("Lista lipiec", Lista(lista)["nazwa"]);
+        }
     }
 }
