@@ -1,0 +1,409 @@
+using RapidsBiznes;
+using RapidsBiznes.Controls;
+using RapidsBiznes.Forms;
+using RapidsBiznes.SQL.Typy;
+using RapidsBiznesPersonelModule.SQL;
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+
+namespace RapidsBiznesPersonelModule.Forms
+{
+    // The members of frm_plc_listaplac_lista that its other files call or its designer wires:
+    // the constructor, Dispose, the loading of the three grids, the computation of a list and the
+    // position editors.
+    public partial class frm_plc_listaplac_lista
+    {
+        /// <summary>The document type of a payroll list (postings, files and notes of a list).</summary>
+        private RapidsBiznes.SQL.Obiekt _obiekt = (RapidsBiznes.SQL.Obiekt)2200;
+
+        public frm_plc_listaplac_lista()
+        {
+            InitializeComponent();
+            dtg_lista.AutoGenerateColumns = false;
+            dtg_poz.AutoGenerateColumns = false;
+            dtg_szczegoly.AutoGenerateColumns = false;
+            dtg_szczegoly_poz.AutoGenerateColumns = false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+        private void frm_plc_listaplac_lista_Shown(object sender, EventArgs e)
+        {
+            Application.DoEvents();
+            dtg_lista_load(0);
+        }
+
+        #region Listy
+        /// <summary>Loads the lists and selects lista_id (0 = keeps the first row).</summary>
+        private void dtg_lista_load(long lista_id)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                DataTable dt = PlcLista.pPlcLista_lst(App.SQLConnection, null, 0, 0, 0, _filtr_pracownik_id, null, null, null, PS_Usr.UsrId, 0, null, null, null);
+                dtg_lista.DataSource = new BindingSource(dt, null);
+                dtg_lista_FilterChange(null, EventArgs.Empty);
+                if (lista_id != 0)
+                    AppUtils.SelectDataGridViewRowById(dtg_lista, dtg_lista_lista_id, lista_id);
+                lbl_liczba.Text = dtg_lista.Rows.Count.ToString();
+                this.Cursor = Cursors.Default;
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                App.OnError(this, "pobierania list płac", ex);
+            }
+            dtg_poz_load();
+        }
+
+        private void dtg_lista_FilterChange(object sender, EventArgs e)
+        {
+            BindingSource bs = dtg_lista.DataSource as BindingSource;
+            if (bs == null)
+                return;
+            try
+            {
+                bs.Filter = GridFiltrTextBox.ComputeFilter(filtr_nazwa, filtr_symbol, filtr_data_wyp, filtr_okres, filtr_usr_ins, filtr_korekta, filtr_lista_status, filtr_data_ins);
+            }
+            catch { }
+            lbl_liczba.Text = dtg_lista.Rows.Count.ToString();
+        }
+
+        private void dtg_lista_SelectionChanged(object sender, EventArgs e)
+        {
+            dtg_poz_load();
+        }
+
+        private void dtg_lista_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                dtg_lista_edit(dtg_lista.Rows[e.RowIndex], false);
+        }
+
+        private void dtg_lista_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            VisualSettings.ExtendedGridRowPrePaint(sender, e);
+        }
+
+        private void dtg_lista_Enter(object sender, EventArgs e)
+        {
+            OnTopMenuItemsChanged();
+        }
+
+        private void dtg_lista_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                PrepareContextMenu().Show(dtg_lista, e.Location);
+        }
+
+        /// <summary>
+        /// Computes the list (lista_poz_id 0 = all its positions) with pPlcLista_przelicz and reloads it.
+        /// </summary>
+        private void przelicz(long lista_id, long lista_poz_id)
+        {
+            short blad = -255;
+            string info = "";
+            SqlTransaction transakcja = null;
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+                transakcja = App.SQLConnection.BeginTransaction();
+                PlcLista.pPlcLista_przelicz(App.SQLConnection, transakcja, lista_id, lista_poz_id, PS_Usr.Nazwa, ref blad, ref info);
+                this.Cursor = Cursors.Default;
+                if (blad <= -100)
+                {
+                    transakcja.Rollback();
+                    MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas przeliczania listy !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                    transakcja.Commit();
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                try { if (transakcja != null) transakcja.Rollback(); } catch { }
+                App.OnError(this, "przeliczania listy płac", ex);
+            }
+            dtg_lista_load(lista_id);
+        }
+        #endregion
+
+        #region Pozycje
+        private long wybrana_lista_id()
+        {
+            return dtg_lista.SelectedRows.Count > 0 ? (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_lista_id.Index].Value : 0;
+        }
+
+        private void dtg_poz_load()
+        {
+            try
+            {
+                DataTable dt = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, wybrana_lista_id(), 0, 0, false, false, false, PS_Usr.UsrId);
+                dtg_poz.DataSource = new BindingSource(dt, null);
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania pozycji listy płac", ex);
+            }
+            dtg_szczegoly_poz_load();
+        }
+
+        private void dtg_poz_filtr_FilterChange(object sender, GridFiltrChangedEventArgs e)
+        {
+            BindingSource bs = dtg_poz.DataSource as BindingSource;
+            if (bs == null)
+                return;
+            try { bs.Filter = e.Filtr; } catch { }
+        }
+
+        private void dtg_poz_SelectionChanged(object sender, EventArgs e)
+        {
+            dtg_szczegoly_poz_load();
+        }
+
+        private void dtg_poz_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                dtg_poz_edit(dtg_poz.Rows[e.RowIndex], wybrana_lista_id(), false);
+        }
+
+        private void dtg_poz_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            VisualSettings.ExtendedGridRowPrePaint(sender, e);
+        }
+
+        private void dtg_poz_Enter(object sender, EventArgs e)
+        {
+            OnTopMenuItemsChanged();
+        }
+
+        private void dtg_poz_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                PrepareContextMenu().Show(dtg_poz, e.Location);
+        }
+
+        private void dtg_poz_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+        }
+
+        /// <summary>The position's remarks are its tool tip.</summary>
+        private void dtg_poz_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
+        {
+            if (e.RowIndex >= 0 && dtg_poz.Rows[e.RowIndex].Cells[dtg_poz_uwagi.Index].Value != null)
+                e.ToolTipText = dtg_poz.Rows[e.RowIndex].Cells[dtg_poz_uwagi.Index].Value.ToString();
+        }
+
+        /// <summary>
+        /// row null adds employees chosen in the employee list to list lista_id (pPlcListaPoz, which
+        /// computes them); a row is computed again.
+        /// </summary>
+        private void dtg_poz_edit(DataGridViewRow row, long lista_id, bool czy_podglad)
+        {
+            if (czy_podglad)
+                return;
+            if (row != null)
+            {
+                przelicz(lista_id, (long)row.Cells[dtg_poz_lista_poz_id.Index].Value);
+                return;
+            }
+            using (frm_pracownik_select okno = new frm_pracownik_select(null, ""))
+            {
+                if (okno.ShowDialog(this) != DialogResult.OK || okno.SelectedPracownik == null)
+                    return;
+                DDane pracownicy = new DDane(okno.SelectedPracownik.Pracownik_id, okno.SelectedPracownik.Nazwa);
+                short blad = -255;
+                string info = "";
+                SqlTransaction transakcja = App.SQLConnection.BeginTransaction();
+                try
+                {
+                    PlcListaPoz.pPlcListaPoz(App.SQLConnection, transakcja, lista_id, pracownicy, PS_Usr.Nazwa, ref blad, ref info);
+                    if (blad <= -100)
+                    {
+                        transakcja.Rollback();
+                        MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas zapisu danych !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
+                    }
+                    transakcja.Commit();
+                }
+                catch (Exception ex)
+                {
+                    try { transakcja.Rollback(); } catch { }
+                    App.OnError(this, "dodawania pracownika do listy", ex);
+                }
+            }
+            dtg_lista_load(lista_id);
+        }
+
+        private void dtg_poz_dell(DataGridViewRow row)
+        {
+            if (MessageBox.Show(this, "Czy usunąć pracownika z listy płac ?", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            long lista_id = wybrana_lista_id();
+            short blad = -255;
+            string info = "";
+            SqlTransaction transakcja = App.SQLConnection.BeginTransaction();
+            try
+            {
+                PlcListaPoz.pPlcListaPoz_del(App.SQLConnection, transakcja, 0, lista_id, (long)row.Cells[dtg_poz_lista_poz_id.Index].Value, PS_Usr.UsrId, PS_Usr.Nazwa, ref blad, ref info);
+                if (blad <= -100)
+                {
+                    transakcja.Rollback();
+                    MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas usuwania !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                transakcja.Commit();
+            }
+            catch (Exception ex)
+            {
+                try { transakcja.Rollback(); } catch { }
+                App.OnError(this, "usuwania pozycji listy", ex);
+            }
+            dtg_lista_load(lista_id);
+        }
+
+        private void txt_godz_n050_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ',' && e.KeyChar != '.')
+                e.Handled = true;
+        }
+
+        private void filtr_cmb_pracownik_DropDown(object sender, EventArgs e)
+        {
+        }
+
+        private void filtr_cmb_pracownik_TextChanged(object sender, EventArgs e)
+        {
+            if (String.IsNullOrEmpty(filtr_cmb_pracownik.Text) && _filtr_pracownik_id != 0)
+            {
+                _filtr_pracownik_id = 0;
+                dtg_lista_load(wybrana_lista_id());
+            }
+        }
+
+        private void filtr_cmb_pracownik_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+                filtr_cmb_pracownik.Text = "";
+        }
+        #endregion
+
+        #region Składniki pozycji
+        private void dtg_szczegoly_poz_load()
+        {
+            try
+            {
+                long lista_poz_id = dtg_poz.SelectedRows.Count > 0 ? (long)dtg_poz.SelectedRows[0].Cells[dtg_poz_lista_poz_id.Index].Value : 0;
+                DataSet ds = PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, lista_poz_id, 0, _grupa);
+                dtg_szczegoly_poz.DataSource = ds.Tables.Count > 0 ? new BindingSource(ds.Tables[0], null) : null;
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania składników pozycji", ex);
+            }
+        }
+
+        private void dtg_szczegoly_SelectionChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void dtg_szczegoly_poz_SelectionChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void dtg_szczegoly_poz_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex >= 0)
+                dtg_szczegoly_poz_edit(dtg_szczegoly_poz.Rows[e.RowIndex]);
+        }
+
+        private void dtg_szczegoly_poz_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        {
+            VisualSettings.ExtendedGridRowPrePaint(sender, e);
+        }
+
+        private void dtg_szczegoly_poz_Enter(object sender, EventArgs e)
+        {
+            OnTopMenuItemsChanged();
+        }
+
+        private void dtg_szczegoly_poz_MouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+                PrepareContextMenu().Show(dtg_szczegoly_poz, e.Location);
+        }
+
+        /// <summary>A component line is recomputed with its position.</summary>
+        private void dtg_szczegoly_poz_edit(DataGridViewRow row)
+        {
+            przelicz(wybrana_lista_id(), (long)row.Cells[dtg_szczegoly_poz_lista_poz_id.Index].Value);
+        }
+
+        private void dtg_szczegoly_poz_dell(DataGridViewRow row)
+        {
+            if (MessageBox.Show(this, "Czy usunąć składnik pozycji ?", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return;
+            long lista_id = wybrana_lista_id();
+            short blad = -255;
+            string info = "";
+            SqlTransaction transakcja = App.SQLConnection.BeginTransaction();
+            try
+            {
+                PlcListaPoz.pPlcListaPozSkl_del(App.SQLConnection, transakcja, (long)row.Cells[dtg_szczegoly_poz_lista_skl_id.Index].Value, lista_id,
+                    (long)row.Cells[dtg_szczegoly_poz_lista_poz_id.Index].Value, PS_Usr.Nazwa, ref blad, ref info);
+                if (blad <= -100)
+                {
+                    transakcja.Rollback();
+                    MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas usuwania !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                transakcja.Commit();
+            }
+            catch (Exception ex)
+            {
+                try { transakcja.Rollback(); } catch { }
+                App.OnError(this, "usuwania składnika", ex);
+            }
+            dtg_lista_load(lista_id);
+        }
+        #endregion
+
+        #region Panele rozbicia pozycji
+        // Each button shows the position's component lines of its group (_grupa) in the details grid.
+        private void pokaz_grupe(short grupa)
+        {
+            _grupa = grupa;
+            dtg_szczegoly_poz_load();
+        }
+
+        private void btn_brutto_Click(object sender, EventArgs e) { pokaz_grupe(1); }
+        private void btn_netto_Click(object sender, EventArgs e) { pokaz_grupe(2); }
+        private void btn_potracenia_Click(object sender, EventArgs e) { pokaz_grupe(3); }
+        private void btn_narzuty_Click(object sender, EventArgs e) { pokaz_grupe(4); }
+        private void btn_koszty_Click(object sender, EventArgs e) { pokaz_grupe(5); }
+        private void btn_wyplatag_Click(object sender, EventArgs e) { pokaz_grupe(6); }
+        private void btn_ppkppod_Click(object sender, EventArgs e) { pokaz_grupe(7); }
+        private void btn_ulgazwl_Click(object sender, EventArgs e) { pokaz_grupe(8); }
+        private void btn_podnal_info_Click(object sender, EventArgs e) { pokaz_grupe(9); }
+        private void btn_godz_n_Click(object sender, EventArgs e) { pokaz_grupe(10); }
+        private void btn_dni_godz_Click(object sender, EventArgs e) { pokaz_grupe(11); }
+        private void btn_skl_add_Click(object sender, EventArgs e) { dtg_poz_edit(null, wybrana_lista_id(), false); }
+
+        private void btn_lista_info_Click(object sender, EventArgs e)
+        {
+            DataTable dt = PlcLista.pPlcListaInfo_lst(App.SQLConnection, null, wybrana_lista_id(), 0);
+            string tekst = "";
+            foreach (DataRow r in dt.Rows)
+                tekst += r[0].ToString() + "\n";
+            MessageBox.Show(this, String.IsNullOrEmpty(tekst) ? "Brak komunikatów." : tekst, "Komunikaty", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        #endregion
+    }
+}
