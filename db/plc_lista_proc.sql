@@ -345,6 +345,58 @@ proc: BEGIN
   SET blad = 0, info = '';
 END$$
 
+-- The positions a printout of list lista_id takes: those of dListaPoz (dane_id = lista_poz_id) when
+-- it has rows, else all of them.
+CREATE PROCEDURE pPlcListaWdrPoz(lista_id bigint)
+BEGIN
+  CREATE TEMPORARY TABLE IF NOT EXISTS dListaPoz (dane_id bigint, opis text);
+  DROP TEMPORARY TABLE IF EXISTS tWdrPoz;
+  CREATE TEMPORARY TABLE tWdrPoz AS
+    SELECT z.lista_poz_id FROM PlcListaPoz z
+    WHERE z.lista_id = lista_id AND (NOT EXISTS (SELECT 1 FROM dListaPoz) OR z.lista_poz_id IN (SELECT d.dane_id FROM dListaPoz d));
+END$$
+
+-- The payroll list printout: header, positions (by name), their component lines, civil contracts (none).
+CREATE PROCEDURE rPlcLista(lista_id bigint, czy_sort_komorka boolean)
+BEGIN
+  CALL pPlcListaWdrPoz(lista_id);
+  SELECT l.lista_id, l.symbol, l.nazwa, o.nazwa AS okres, l.data_wyp, '' AS komorka, NOW() AS data_wdr
+    FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
+  SELECT z.lista_poz_id, z.pracownik_id, p.nrewid, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, z.brutto, z.skleme, z.sklren,
+      z.sklcho, z.sklzdrz, z.koszty, z.podpod, z.podatek, z.netto, z.potrin, z.wyplata, z.wyplatag, '' AS wyplatag_slownie
+    FROM PlcListaPoz z JOIN tWdrPoz t ON t.lista_poz_id = z.lista_poz_id JOIN Pracownik p ON p.pracownik_id = z.pracownik_id
+    ORDER BY p.nazwisko, p.imie;
+  SELECT k.lista_poz_id, k.skladnik_id, IFNULL(s.nazwa, CONCAT('Składnik ', k.skladnik_id)) AS nazwa, k.wartosc
+    FROM PlcListaPozSkl k JOIN tWdrPoz t ON t.lista_poz_id = k.lista_poz_id LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
+    ORDER BY k.lista_poz_id, k.skladnik_id;
+  SELECT CAST(0 AS SIGNED) AS lista_poz_id, '' AS umowa_symbol, 0.00 AS kwota FROM DUAL WHERE 1 = 0;
+END$$
+
+-- The totals of the printout: the list, the totals of its positions, the totals by component.
+CREATE PROCEDURE rPlcListaSuma(lista_id bigint)
+BEGIN
+  CALL pPlcListaWdrPoz(lista_id);
+  SELECT l.lista_id FROM PlcLista l WHERE l.lista_id = lista_id;
+  SELECT COUNT(*) AS ilosc, IFNULL(SUM(z.brutto), 0.00) AS brutto, IFNULL(SUM(z.skleme), 0.00) AS skleme, IFNULL(SUM(z.sklren), 0.00) AS sklren,
+      IFNULL(SUM(z.sklcho), 0.00) AS sklcho, IFNULL(SUM(z.sklzdrz), 0.00) AS sklzdrz, IFNULL(SUM(z.podatek), 0.00) AS podatek,
+      IFNULL(SUM(z.netto), 0.00) AS netto, IFNULL(SUM(z.potrin), 0.00) AS potrin, IFNULL(SUM(z.wyplata), 0.00) AS wyplata
+    FROM PlcListaPoz z JOIN tWdrPoz t ON t.lista_poz_id = z.lista_poz_id;
+  SELECT k.skladnik_id, IFNULL(MAX(s.nazwa), CONCAT('Składnik ', k.skladnik_id)) AS nazwa, SUM(k.wartosc) AS wartosc
+    FROM PlcListaPozSkl k JOIN tWdrPoz t ON t.lista_poz_id = k.lista_poz_id LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
+    GROUP BY k.skladnik_id ORDER BY k.skladnik_id;
+END$$
+
+-- A correction list prints like any list.
+CREATE PROCEDURE rPlcListaKor(lista_id bigint)
+BEGIN
+  CALL rPlcLista(lista_id, 0);
+END$$
+
+CREATE PROCEDURE rPlcListaKorSuma(lista_id bigint)
+BEGIN
+  CALL rPlcListaSuma(lista_id);
+END$$
+
 DELIMITER ;
 
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES

@@ -260,5 +260,30 @@ namespace Personel.Tests
             Assert.Equal("premie", Lista(lista)["opis"]);
             Assert.Equal("Lista lipiec", Lista(lista)["nazwa"]);
         }
+
+        // C9: the payroll list printout (WdrPlcListaWyplat) shows the computed positions and their totals.
+        [Fact]
+        public void C9_WydrukListy()
+        {
+            long a = TestDb.NowyPracownik("Drukowany"), b = TestDb.NowyPracownik("Drukowana", "Ola");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista wrzesień", 202409);
+            Dodaj(lista, a, b);
+            using (var okno = new Form())
+            {
+                var wdr = new RapidsBiznesPersonelModule.Raports.WdrPlcListaWyplat(okno, lista, false, null, null, "Wszystkie", false, false, new DateTime(2024, 10, 1));
+                wdr.PrepareRaport();
+                wdr.Show();
+                DataSet ds = ZasilekTests.Podglad();
+                Assert.Equal("Lista wrzesień", ds.Tables["naglowek"].Rows[0]["nazwa"]);
+                Assert.Equal("Wszystkie", ds.Tables["naglowek"].Rows[0]["komorka"]);
+                Assert.Equal(2, ds.Tables["pozycje"].Rows.Count);
+                Assert.Equal(3738.19m, ds.Tables["pozycje"].Select("pracownik_id = " + a)[0]["wyplata"]);
+                Assert.Equal(9000m, ds.Tables["pozycje_suma"].Rows[0]["brutto"]);
+                Assert.Equal(9000m, ds.Tables["zasadnicza_sz_suma"].Rows[0]["wartosc"]);
+                Assert.Equal(2, ds.Tables["zasadnicza_sz"].Rows.Count);
+            }
+        }
     }
 }
