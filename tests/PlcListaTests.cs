@@ -285,5 +285,34 @@ namespace Personel.Tests
                 Assert.Equal(2, ds.Tables["zasadnicza_sz"].Rows.Count);
             }
         }
+
+        // C1: the list form shows the lists, the positions of the chosen list and the lines of the chosen position.
+        [Fact]
+        public void C1_FormaListPlac()
+        {
+            long a = TestDb.NowyPracownik("Przeglądany"), b = TestDb.NowyPracownik("Przeglądana", "Iza");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            Skladnik(b, 2, 300m, "2024-01-01");
+            long lista = NowaLista("Lista październik", 202410);
+            Dodaj(lista, a, b);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                var dtg_lista = ZasilekTests.Pole<DataGridView>(f, "dtg_lista");
+                var wiersz = dtg_lista.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["lista_id"].Equals(lista));
+                dtg_lista.ClearSelection();
+                wiersz.Selected = true;
+                Application.DoEvents();
+                var dtg_poz = ZasilekTests.Pole<DataGridView>(f, "dtg_poz");
+                Assert.Equal(2, dtg_poz.Rows.Count);
+                var poz = dtg_poz.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["pracownik_id"].Equals(b));
+                dtg_poz.ClearSelection();
+                poz.Selected = true;
+                Application.DoEvents();
+                Assert.Equal(2, ZasilekTests.Pole<DataGridView>(f, "dtg_szczegoly_poz").Rows.Count);
+                f.Close();
+            }
+        }
     }
 }

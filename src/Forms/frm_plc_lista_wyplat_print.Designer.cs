@@ -1,0 +1,111 @@
+namespace RapidsBiznesPersonelModule.Forms
+{
+    partial class frm_plc_lista_wyplat_print
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.lbl_data_wdr = new System.Windows.Forms.Label();
+            this.dtp_data_wdr = new RapidsBiznes.Controls.DataPickerHiden();
+            this.chb_podpis = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_sort_komorka = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.btn_drukuj = new SoftinControls.SoftinPanelButton();
+            this.btn_anuluj = new SoftinControls.SoftinPanelButton();
+            this.SuspendLayout();
+            //
+            // lbl_data_wdr
+            //
+            this.lbl_data_wdr.Location = new System.Drawing.Point(12, 15);
+            this.lbl_data_wdr.Name = "lbl_data_wdr";
+            this.lbl_data_wdr.Size = new System.Drawing.Size(110, 20);
+            this.lbl_data_wdr.Text = "Data wydruku";
+            //
+            // dtp_data_wdr
+            //
+            this.dtp_data_wdr.Location = new System.Drawing.Point(128, 12);
+            this.dtp_data_wdr.Name = "dtp_data_wdr";
+            this.dtp_data_wdr.Size = new System.Drawing.Size(150, 20);
+            this.dtp_data_wdr.TabIndex = 0;
+            //
+            // chb_podpis
+            //
+            this.chb_podpis.Location = new System.Drawing.Point(128, 40);
+            this.chb_podpis.Name = "chb_podpis";
+            this.chb_podpis.Size = new System.Drawing.Size(240, 20);
+            this.chb_podpis.TabIndex = 1;
+            this.chb_podpis.Text = "Miejsce na podpis";
+            //
+            // chb_sort_komorka
+            //
+            this.chb_sort_komorka.Location = new System.Drawing.Point(128, 64);
+            this.chb_sort_komorka.Name = "chb_sort_komorka";
+            this.chb_sort_komorka.Size = new System.Drawing.Size(240, 20);
+            this.chb_sort_komorka.TabIndex = 2;
+            this.chb_sort_komorka.Text = "Sortuj według komórek";
+            //
+            // btn_drukuj
+            //
+            this.btn_drukuj.Location = new System.Drawing.Point(122, 100);
+            this.btn_drukuj.Name = "btn_drukuj";
+            this.btn_drukuj.Size = new System.Drawing.Size(120, 30);
+            this.btn_drukuj.TabIndex = 3;
+            this.btn_drukuj.Text = "Drukuj";
+            this.btn_drukuj.Click += new System.EventHandler(this.btn_drukuj_Click);
+            //
+            // btn_anuluj
+            //
+            this.btn_anuluj.Location = new System.Drawing.Point(248, 100);
+            this.btn_anuluj.Name = "btn_anuluj";
+            this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
+            this.btn_anuluj.TabIndex = 4;
+            this.btn_anuluj.Text = "Zamknij";
+            this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
+            //
+            // frm_plc_lista_wyplat_print
+            //
+            this.ClientSize = new System.Drawing.Size(384, 142);
+            this.Controls.Add(this.lbl_data_wdr);
+            this.Controls.Add(this.dtp_data_wdr);
+            this.Controls.Add(this.chb_podpis);
+            this.Controls.Add(this.chb_sort_komorka);
+            this.Controls.Add(this.btn_drukuj);
+            this.Controls.Add(this.btn_anuluj);
+            this.Name = "frm_plc_lista_wyplat_print";
+            this.Text = "Wydruk listy płac";
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Label lbl_data_wdr;
+        private RapidsBiznes.Controls.DataPickerHiden dtp_data_wdr;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_podpis;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_sort_komorka;
+        private SoftinControls.SoftinPanelButton btn_drukuj;
+        private SoftinControls.SoftinPanelButton btn_anuluj;
+    }
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using RapidsBiznes.SQL.Typy;
+using RapidsBiznesPersonelModule.Raports;
+
+
+namespace RapidsBiznesPersonelModule.Forms
+{
+    /// <summary>
+    /// Printing a payroll list: the list (all its positions, or the chosen ones, of the chosen
+    /// organisational units), with the signature footer and sorted by unit when asked.
+    /// </summary>
+    public partial class frm_plc_lista_wyplat_print : RapidsBiznes.Controls.BaseForm
+    {
+        private long _lista_id;
+        private bool _czy_komunikat;
+        private DDane _poz;
+        private DDane _komorki;
+        private string _nazwa_komorki;
+
+        public frm_plc_lista_wyplat_print(long lista_id, bool czy_komunikat, DDane poz, DDane komorki, string nazwa_komorki)
+        {
+            InitializeComponent();
+            _lista_id = lista_id;
+            _czy_komunikat = czy_komunikat;
+            _poz = poz;
+            _komorki = komorki;
+            _nazwa_komorki = nazwa_komorki;
+            dtp_data_wdr.Value = DateTime.Today;
+        }
+
+        private void btn_drukuj_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DataTable dt = RapidsBiznesPersonelModule.SQL.PlcLista.pPlcLista_lst(RapidsBiznes.App.SQLConnection, null, _lista_id, 0, 0, 0, null, null, null,
+                    RapidsBiznes.PS_Usr.UsrId, 0, null, null, null);
+                bool korekta = dt.Rows.Count == 1 && (long)dt.Rows[0]["lista_id_kor"] != 0;
+                Drukuj(sender, e, new WdrPlcListaWyplat(this, _lista_id, korekta, _poz, _komorki, _nazwa_komorki ?? "",
+                    chb_podpis.Checked, chb_sort_komorka.Checked, dtp_data_wdr.Value ?? DateTime.Today));
+            }
+            catch (Exception ex)
+            {
+                RapidsBiznes.App.OnError(this, "drukowania listy płac", ex);
+            }
+        }
+
+        private void btn_anuluj_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+    }
+}
