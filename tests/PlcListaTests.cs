@@ -314,5 +314,52 @@ namespace Personel.Tests
                 f.Close();
             }
         }
+
+        static DataGridViewRow WierszListy(Form f, long lista)
+        {
+            var dtg_lista = ZasilekTests.Pole<DataGridView>(f, "dtg_lista");
+            var wiersz = dtg_lista.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["lista_id"].Equals(lista));
+            dtg_lista.ClearSelection();
+            wiersz.Selected = true;
+            Application.DoEvents();
+            return wiersz;
+        }
+
+        static void Wywolaj(Form f, string metoda, DataGridViewRow wiersz)
+        {
+            f.GetType().GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(DataGridViewRow) }, null)
+                .Invoke(f, new object[] { wiersz });
+        }
+
+        static bool Pytanie(Form f, string tytul) { return f.GetType().Name == "MessageBoxForm" && f.Text == tytul; }
+
+        // C6 and C5 through the list form: approving, then deleting the approved list is refused; un-approved it is deleted.
+        [Fact]
+        public void C6_C5_ZatwierdzIUsunWFormie()
+        {
+            long a = TestDb.NowyPracownik("Zatwierdzany");
+            long lista = NowaLista("Lista listopad", 202411);
+            Dodaj(lista, a);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "Close", WierszListy(f, lista)), m => Pytanie(m, "Zatwierdzenie"));
+                Assert.True((bool)Lista(lista)["czy_zamknieta"]);
+
+                string blad = null;
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes,
+                    () => TestDb.Odpowiedz<Form>(m => { blad = m.Text; m.DialogResult = DialogResult.OK; },
+                        () => Wywolaj(f, "dtg_lista_dell", WierszListy(f, lista)), m => Pytanie(m, "Błąd")),
+                    m => Pytanie(m, "Usuń"));
+                Assert.Equal("Błąd", blad);
+                Assert.Equal(1, PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows.Count);
+
+                short kod = -255; string info = "";
+                PlcLista.pPlcLista_close_undo(App.SQLConnection, null, 0, lista, 1, ref kod, ref info);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "dtg_lista_dell", WierszListy(f, lista)), m => Pytanie(m, "Usuń"));
+                Assert.Equal(0, PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows.Count);
+                f.Close();
+            }
+        }
     }
 }
