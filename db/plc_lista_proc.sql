@@ -179,6 +179,7 @@ proc: BEGIN
   INSERT INTO PlcListaPoz (lista_id, pracownik_id)
     SELECT DISTINCT lista_id, d.dane_id FROM dPracownik d JOIN Pracownik p ON p.pracownik_id = d.dane_id
     WHERE NOT EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_id = lista_id AND z.pracownik_id = d.dane_id);
+  DROP TEMPORARY TABLE IF EXISTS dPracownik;
   CALL pPlcLista_przelicz(lista_id, 0, usr_ins, blad, info);
 END$$
 
@@ -341,6 +342,7 @@ proc: BEGIN
   SET lista_id = LAST_INSERT_ID();
   INSERT INTO PlcListaPoz (lista_id, pracownik_id)
     SELECT DISTINCT lista_id, z.pracownik_id FROM PlcListaPoz z JOIN dPracownik d ON d.dane_id = z.pracownik_id WHERE z.lista_id = lista_id_kor;
+  DROP TEMPORARY TABLE IF EXISTS dPracownik;
   CALL pPlcLista_przelicz(lista_id, 0, usr_ins, blad, info);
   SET blad = 0, info = '';
 END$$
@@ -354,6 +356,8 @@ BEGIN
   CREATE TEMPORARY TABLE tWdrPoz AS
     SELECT z.lista_poz_id FROM PlcListaPoz z
     WHERE z.lista_id = lista_id AND (NOT EXISTS (SELECT 1 FROM dListaPoz) OR z.lista_poz_id IN (SELECT d.dane_id FROM dListaPoz d));
+  -- A set not sent by the next call must not be this call's set.
+  DROP TEMPORARY TABLE IF EXISTS dListaPoz;
 END$$
 
 -- The payroll list printout: header, positions (by name), their component lines, civil contracts (none).

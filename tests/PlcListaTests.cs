@@ -385,5 +385,27 @@ namespace Personel.Tests
                 f.Close();
             }
         }
+
+        // C9 through the print dialog: only the chosen position is printed, under the unit's name.
+        [Fact]
+        public void C9_WydrukZOknaWydruku()
+        {
+            long a = TestDb.NowyPracownik("Wybrany"), b = TestDb.NowyPracownik("Pominięty");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista do wydruku", 202408);
+            Dodaj(lista, a, b);
+            long poz = (long)Pozycja(lista, a)["lista_poz_id"];
+            using (var f = new frm_plc_lista_wyplat_print(lista, false, new DDane(poz, null), null, "Biuro"))
+            {
+                ZasilekTests.Pokaz(f);
+                ZasilekTests.Pole<Button>(f, "btn_drukuj").PerformClick();
+                DataSet ds = ZasilekTests.Podglad();
+                Assert.Equal("Biuro", ds.Tables["naglowek"].Rows[0]["komorka"]);
+                Assert.Equal(a, (long)ds.Tables["pozycje"].Rows.Cast<DataRow>().Single()["pracownik_id"]);
+                Assert.Equal(5000m, ds.Tables["pozycje_suma"].Rows[0]["brutto"]);
+                f.Close();
+            }
+        }
     }
 }
