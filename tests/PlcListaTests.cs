@@ -407,5 +407,33 @@ namespace Personel.Tests
                 f.Close();
             }
         }
+
+        // C3 through the list form: an employee chosen in the employee list is added (and computed), then removed.
+        [Fact]
+        public void C3_PozycjaDodajUsunWFormie()
+        {
+            long a = TestDb.NowyPracownik("Dodawany");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            long lista = NowaLista("Lista maj", 202405);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                WierszListy(f, lista);
+                var edit = f.GetType().GetMethod("dtg_poz_edit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                TestDb.Odpowiedz<RapidsBiznes.Forms.frm_pracownik_select>(w =>
+                {
+                    w.SelectedPracownik = new RapidsBiznes.SQL.Personel.Pracownik(a, "", "");
+                    w.AcceptButton.PerformClick();
+                }, () => edit.Invoke(f, new object[] { null, lista, false }));
+                Assert.Equal(3738.19m, Pozycja(lista, a)["wyplata"]);
+
+                WierszListy(f, lista);
+                var dtg_poz = ZasilekTests.Pole<DataGridView>(f, "dtg_poz");
+                Assert.Equal(1, dtg_poz.Rows.Count);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "dtg_poz_dell", dtg_poz.Rows[0]), m => Pytanie(m, "Usuń"));
+                Assert.Equal(0, PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, 0, 0, false, false, false, 1).Rows.Count);
+                f.Close();
+            }
+        }
     }
 }
