@@ -401,6 +401,22 @@ BEGIN
   CALL rPlcListaSuma(lista_id);
 END$$
 
+-- The part of a position's payout paid in cash (wyplatag, at most the payout); the rest is the
+-- transfer (wyplatap). Refused on an approved list.
+CREATE PROCEDURE pPlcListaPozGotowka(lista_id bigint, lista_poz_id bigint, pracownik_id bigint, wyplatag decimal(12,2),
+  OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
+    SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
+  END IF;
+  IF EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_poz_id = lista_poz_id AND (IFNULL(wyplatag, 0) < 0 OR wyplatag > z.wyplata)) THEN
+    SET blad = -100, info = 'Kwota gotówki przekracza kwotę do wypłaty !'; LEAVE proc;
+  END IF;
+  UPDATE PlcListaPoz z SET z.wyplatag = IFNULL(wyplatag, 0), z.wyplatap = z.wyplata - IFNULL(wyplatag, 0)
+  WHERE z.lista_poz_id = lista_poz_id AND z.lista_id = lista_id;
+  SET blad = 0, info = '';
+END$$
+
 DELIMITER ;
 
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES

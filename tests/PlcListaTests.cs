@@ -435,5 +435,33 @@ namespace Personel.Tests
                 f.Close();
             }
         }
+
+        // C9: the cash payout list takes the positions paid in cash, with the total in words.
+        [Fact]
+        public void C9_WyplataWKasie()
+        {
+            long a = TestDb.NowyPracownik("Gotówkowy"), b = TestDb.NowyPracownik("Przelewowy");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista kasa", 202407);
+            Dodaj(lista, a, b);
+            short kod = -255; string info = "";
+            PlcListaPoz.pPlcListaPozGotowka(App.SQLConnection, null, lista, (long)Pozycja(lista, a)["lista_poz_id"], a, 5000m, ref kod, ref info);
+            Assert.Equal(-100, kod); // more than the payout
+            PlcListaPoz.pPlcListaPozGotowka(App.SQLConnection, null, lista, (long)Pozycja(lista, a)["lista_poz_id"], a, 1000m, ref kod, ref info);
+            Assert.Equal(0, kod);
+            Assert.Equal(2738.19m, Pozycja(lista, a)["wyplatap"]);
+            using (var f = new frm_plc_lista_wyplat_print(lista, false, null, null, ""))
+            {
+                ZasilekTests.Pokaz(f);
+                ZasilekTests.Pole<RadioButton>(f, "rb_kasa").Checked = true;
+                ZasilekTests.Pole<Button>(f, "btn_drukuj").PerformClick();
+                DataSet ds = ZasilekTests.Podglad();
+                Assert.Equal(a, (long)ds.Tables["pozycje"].Rows.Cast<DataRow>().Single()["pracownik_id"]);
+                Assert.Equal(1000m, ds.Tables["pozycje_suma"].Rows[0]["do_wyplaty"]);
+                Assert.False(string.IsNullOrEmpty((string)ds.Tables["pozycje_suma"].Rows[0]["zaplata_slownie"]));
+                f.Close();
+            }
+        }
     }
 }

@@ -28,6 +28,9 @@ namespace RapidsBiznesPersonelModule.Forms
         /// </summary>
         private void InitializeComponent()
         {
+            this.rb_poziomo = new System.Windows.Forms.RadioButton();
+            this.rb_pionowo = new System.Windows.Forms.RadioButton();
+            this.rb_kasa = new System.Windows.Forms.RadioButton();
             this.lbl_data_wdr = new System.Windows.Forms.Label();
             this.dtp_data_wdr = new RapidsBiznes.Controls.DataPickerHiden();
             this.chb_podpis = new RapidsBiznes.Controls.BiznesCheckBox();
@@ -35,6 +38,32 @@ namespace RapidsBiznesPersonelModule.Forms
             this.btn_drukuj = new SoftinControls.SoftinPanelButton();
             this.btn_anuluj = new SoftinControls.SoftinPanelButton();
             this.SuspendLayout();
+            //
+            // rb_poziomo
+            //
+            this.rb_poziomo.Checked = true;
+            this.rb_poziomo.Location = new System.Drawing.Point(12, 100);
+            this.rb_poziomo.Name = "rb_poziomo";
+            this.rb_poziomo.Size = new System.Drawing.Size(120, 20);
+            this.rb_poziomo.TabIndex = 5;
+            this.rb_poziomo.TabStop = true;
+            this.rb_poziomo.Text = "Lista poziomo";
+            //
+            // rb_pionowo
+            //
+            this.rb_pionowo.Location = new System.Drawing.Point(132, 100);
+            this.rb_pionowo.Name = "rb_pionowo";
+            this.rb_pionowo.Size = new System.Drawing.Size(120, 20);
+            this.rb_pionowo.TabIndex = 6;
+            this.rb_pionowo.Text = "Lista pionowo";
+            //
+            // rb_kasa
+            //
+            this.rb_kasa.Location = new System.Drawing.Point(252, 100);
+            this.rb_kasa.Name = "rb_kasa";
+            this.rb_kasa.Size = new System.Drawing.Size(120, 20);
+            this.rb_kasa.TabIndex = 7;
+            this.rb_kasa.Text = "Wypłata w kasie";
             //
             // lbl_data_wdr
             //
@@ -68,7 +97,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_drukuj
             //
-            this.btn_drukuj.Location = new System.Drawing.Point(122, 100);
+            this.btn_drukuj.Location = new System.Drawing.Point(122, 130);
             this.btn_drukuj.Name = "btn_drukuj";
             this.btn_drukuj.Size = new System.Drawing.Size(120, 30);
             this.btn_drukuj.TabIndex = 3;
@@ -77,7 +106,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_anuluj
             //
-            this.btn_anuluj.Location = new System.Drawing.Point(248, 100);
+            this.btn_anuluj.Location = new System.Drawing.Point(248, 130);
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
             this.btn_anuluj.TabIndex = 4;
@@ -86,7 +115,10 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // frm_plc_lista_wyplat_print
             //
-            this.ClientSize = new System.Drawing.Size(384, 142);
+            this.ClientSize = new System.Drawing.Size(384, 172);
+            this.Controls.Add(this.rb_poziomo);
+            this.Controls.Add(this.rb_pionowo);
+            this.Controls.Add(this.rb_kasa);
             this.Controls.Add(this.lbl_data_wdr);
             this.Controls.Add(this.dtp_data_wdr);
             this.Controls.Add(this.chb_podpis);
@@ -101,6 +133,9 @@ namespace RapidsBiznesPersonelModule.Forms
 
         #endregion
 
+        private System.Windows.Forms.RadioButton rb_poziomo;
+        private System.Windows.Forms.RadioButton rb_pionowo;
+        private System.Windows.Forms.RadioButton rb_kasa;
         private System.Windows.Forms.Label lbl_data_wdr;
         private RapidsBiznes.Controls.DataPickerHiden dtp_data_wdr;
         private RapidsBiznes.Controls.BiznesCheckBox chb_podpis;

@@ -8,8 +8,8 @@ using RapidsBiznesPersonelModule.Raports;
 namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
-    /// Printing a payroll list: the list (all its positions, or the chosen ones, of the chosen
-    /// organisational units), with the signature footer and sorted by unit when asked.
+    /// Printing a payroll list: the list across or down the page (all its positions, or the chosen
+    /// ones, of the chosen organisational units), or the cash payout list.
     /// </summary>
     public partial class frm_plc_lista_wyplat_print : RapidsBiznes.Controls.BaseForm
     {
@@ -37,8 +37,14 @@ namespace RapidsBiznesPersonelModule.Forms
                 DataTable dt = RapidsBiznesPersonelModule.SQL.PlcLista.pPlcLista_lst(RapidsBiznes.App.SQLConnection, null, _lista_id, 0, 0, 0, null, null, null,
                     RapidsBiznes.PS_Usr.UsrId, 0, null, null, null);
                 bool korekta = dt.Rows.Count == 1 && (long)dt.Rows[0]["lista_id_kor"] != 0;
-                Drukuj(sender, e, new WdrPlcListaWyplat(this, _lista_id, korekta, _poz, _komorki, _nazwa_komorki ?? "",
-                    chb_podpis.Checked, chb_sort_komorka.Checked, dtp_data_wdr.Value ?? DateTime.Today));
+                DateTime data_wdr = dtp_data_wdr.Value ?? DateTime.Today;
+                if (rb_pionowo.Checked)
+                    Drukuj(sender, e, new WdrPlcListaWyplatPion(this, _lista_id, _poz, _komorki, _nazwa_komorki ?? "", chb_sort_komorka.Checked, data_wdr));
+                else if (rb_kasa.Checked)
+                    Drukuj(sender, e, new WdrPlcListaWyplatKasa(this, _lista_id, _komorki, _nazwa_komorki ?? ""));
+                else
+                    Drukuj(sender, e, new WdrPlcListaWyplat(this, _lista_id, korekta, _poz, _komorki, _nazwa_komorki ?? "",
+                        chb_podpis.Checked, chb_sort_komorka.Checked, data_wdr));
             }
             catch (Exception ex)
             {

@@ -13,6 +13,7 @@ namespace RapidsBiznesPersonelModule
     {
         public naglowekDataTable naglowek { get { return (naglowekDataTable)Tables["naglowek"]; } }
         public pozycjeDataTable pozycje { get { return (pozycjeDataTable)Tables["pozycje"]; } }
+        public pozycje_sumaDataTable pozycje_suma { get { return (pozycje_sumaDataTable)Tables["pozycje_suma"]; } }
 
         public class naglowekDataTable : TypedTable<naglowekRow>
         {
@@ -118,12 +119,19 @@ namespace RapidsBiznesPersonelModule
                 Columns.Add("netto", typeof(decimal));
                 Columns.Add("potrin", typeof(decimal));
                 Columns.Add("wyplata", typeof(decimal));
+                Columns.Add("do_wyplaty", typeof(decimal));
+                Columns.Add("zaplata_slownie", typeof(string));
             }
+
+            public pozycje_sumaRow Newpozycje_sumaRow() { return (pozycje_sumaRow)NewRow(); }
+            public void Addpozycje_sumaRow(pozycje_sumaRow row) { Rows.Add(row); }
         }
 
         public class pozycje_sumaRow : DataRow
         {
             internal pozycje_sumaRow(DataRowBuilder builder) : base(builder) { }
+            public decimal do_wyplaty { get { return (decimal)this["do_wyplaty"]; } set { this["do_wyplaty"] = value; } }
+            public string zaplata_slownie { get { return (string)this["zaplata_slownie"]; } set { this["zaplata_slownie"] = value; } }
         }
 
         /// <summary>The totals of the component lines by component.</summary>
