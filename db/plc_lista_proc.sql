@@ -55,16 +55,19 @@ proc: BEGIN
 END$$
 
 -- Lists: lista_id 0 = all lists of the period okres_id (0 = every period), with the totals of
--- their positions; pracownik_id <> 0 keeps the lists the employee is on.
+-- their positions, their state (status) and the list a correction corrects (korekta); pracownik_id <> 0 keeps the lists the employee is on.
 CREATE PROCEDURE pPlcLista_lst(lista_id bigint, okres_id bigint, okres_id_wyp bigint, pracownik_id bigint,
   czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint, lista_osob_id bigint)
 BEGIN
   SELECT l.lista_id, l.tryb, l.lista_id_kor, l.wyplata_id, l.okres_id, l.okres_id_wyp, o.nazwa AS okres, l.symbol, l.nazwa,
     l.opis, l.czy_prywatna, l.czy_zamknieta, l.czy_ksi, l.data_wyp_, l.data_wyp, l.data_ksi, l.data_zus, l.data_ppk,
     CAST(IFNULL(p.ile, 0) AS SIGNED) AS ilosc, IFNULL(p.brutto, 0.00) AS brutto, IFNULL(p.netto, 0.00) AS netto,
-    IFNULL(p.wyplata, 0.00) AS wyplata, l.data_ins, l.usr_ins
+    IFNULL(p.wyplata, 0.00) AS wyplata, l.data_ins, l.usr_ins,
+    CASE WHEN l.data_wyp IS NOT NULL THEN 'Wypłacona' WHEN l.czy_ksi THEN 'Zaksięgowana' WHEN l.czy_zamknieta THEN 'Zatwierdzona' ELSE 'Otwarta' END AS status,
+    fPrcBool(l.lista_id_kor <> 0) AS czy_korekta, IFNULL(k.nazwa, '') AS korekta
   FROM PlcLista l
   JOIN Okres o ON o.okres_id = l.okres_id
+  LEFT JOIN PlcLista k ON k.lista_id = l.lista_id_kor
   LEFT JOIN (SELECT z.lista_id, COUNT(*) AS ile, SUM(z.brutto) AS brutto, SUM(z.netto) AS netto, SUM(z.wyplata) AS wyplata
              FROM PlcListaPoz z GROUP BY z.lista_id) p ON p.lista_id = l.lista_id
   WHERE (IFNULL(lista_id, 0) = 0 OR l.lista_id = lista_id) AND (IFNULL(okres_id, 0) = 0 OR l.okres_id = okres_id)

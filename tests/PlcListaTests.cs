@@ -83,6 +83,7 @@ namespace Personel.Tests
             PlcLista.pPlcLista_close(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
             Assert.Equal(0, blad);
             Assert.True((bool)Lista(lista)["czy_zamknieta"]);
+            Assert.Equal("Zatwierdzona", Lista(lista)["status"]);
 
             PlcLista.pPlcLista_del(App.SQLConnection, null, 0, lista, 1, "test", ref blad, ref info);
             Assert.Equal(-100, blad); // an approved list is not deleted
@@ -221,6 +222,7 @@ namespace Personel.Tests
             DataRow r = Lista(kor);
             Assert.Equal("Korekta czerwca", r["nazwa"]);
             Assert.Equal(lista, (long)r["lista_id_kor"]);
+            Assert.Equal("Lista czerwiec", r["korekta"]);
             Assert.Equal(202406L, r["okres_id"]);
             DataTable poz = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, kor, 0, 0, false, false, false, 1);
             Assert.Equal(a, (long)poz.Rows.Cast<DataRow>().Single()["pracownik_id"]);
