@@ -1,0 +1,469 @@
+using System;
+using System.Data;
+using System.Linq;
+using RapidsBiznes;
+using RapidsBiznes.SQL.Typy;
+using System.Windows.Forms;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznesPersonelModule.SQL;
+using Xunit;
+
+namespace Personel.Tests
+{
+    /// <summary>Payroll lists (menu "Listy wypłat wynagrodzeń"): lifecycle and computation through the wrappers.</summary>
+    public class PlcListaTests
+    {
+        static long NowaLista(string nazwa, long okres)
+        {
+            long lista = 0; short blad = -255; string info = "";
+            PlcLista.pPlcLista(App.SQLConnection, null, 0, ref lista, 0, okres, okres, DateTime.Today, DateTime.Today, DateTime.Today, DateTime.Today,
+                "LP", nazwa, false, "", false, false, false, false, false, false, false, false, false, false, false, false, false, 1, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            return lista;
+        }
+
+        static void Dodaj(long lista, params long[] pracownicy)
+        {
+            DDane d = new DDane();
+            foreach (long p in pracownicy) d.Add(p);
+            short blad = -255; string info = "";
+            PlcListaPoz.pPlcListaPoz(App.SQLConnection, null, lista, d, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+        }
+
+        static void Skladnik(long prc, long skladnik, decimal wartosc, string od, string doo = null)
+        {
+            TestDb.Sql("INSERT INTO dbo.PracownikSkl (pracownik_id, skladnik_id, wartosc, data_od, data_do) VALUES (@p, @s, @w, @od, @do)",
+                "@p", prc, "@s", skladnik, "@w", wartosc, "@od", DateTime.Parse(od), "@do", doo == null ? (object)null : DateTime.Parse(doo));
+        }
+
+        static long Definicja(string nazwa, bool potracenie)
+        {
+            TestDb.Sql("INSERT INTO dbo.PlcListaSkl (nazwa, czy_potracenie) VALUES (@n, @p)", "@n", nazwa, "@p", potracenie);
+            return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+        }
+
+        static DataRow Lista(long lista)
+        {
+            return PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows[0];
+        }
+
+        static DataRow Pozycja(long lista, long prc)
+        {
+            return PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, prc, 0, false, false, false, 1).Rows[0];
+        }
+
+        [Fact]
+        public void C2_ListaNaglowek_ZapisIOdmowaBezNazwy()
+        {
+            long lista = NowaLista("Lista styczeń", 202401);
+            DataRow r = Lista(lista);
+            Assert.Equal("Lista styczeń", r["nazwa"]);
+            Assert.Equal(202401L, r["okres_id"]);
+            Assert.Equal("2024-01", r["okres"]);
+
+            long id = lista; short blad = -255; string info = "";
+            PlcLista.pPlcLista(App.SQLConnection, null, 0, ref id, 0, 202401, 202401, DateTime.Today, DateTime.Today, DateTime.Today, DateTime.Today,
+                "LP", " ", false, "", false, false, false, false, false, false, false, false, false, false, false, false, false, 1, "test", ref blad, ref info);
+            Assert.Equal(-100, blad);
+            Assert.Equal("Lista styczeń", Lista(lista)["nazwa"]);
+        }
+
+        [Fact]
+        public void C6_C7_C8_C5_Zatwierdz_Ksieguj_Wyplac_Usun()
+        {
+            long prc = TestDb.NowyPracownik("Listowy");
+            Skladnik(prc, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista luty", 202402);
+            Dodaj(lista, prc);
+            short blad = -255; string info = "";
+
+            PlcLista.pPlcLista_ksi(App.SQLConnection, null, lista, 1, ref blad, ref info);
+            Assert.Equal(-100, blad); // not approved yet
+            PlcLista.pPlcLista_close(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.True((bool)Lista(lista)["czy_zamknieta"]);
+            Assert.Equal("Zatwierdzona", Lista(lista)["status"]);
+
+            PlcLista.pPlcLista_del(App.SQLConnection, null, 0, lista, 1, "test", ref blad, ref info);
+            Assert.Equal(-100, blad); // an approved list is not deleted
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref blad, ref info);
+            Assert.Equal(-100, blad);
+
+            PlcLista.pPlcLista_ksi(App.SQLConnection, null, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.True((bool)Lista(lista)["czy_ksi"]);
+            PlcLista.pPlcLista_wyplata(App.SQLConnection, null, 0, lista, new DateTime(2024, 3, 10), 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(new DateTime(2024, 3, 10), Lista(lista)["data_wyp"]);
+            PlcLista.pPlcLista_close_undo(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(-100, blad); // booked and paid
+
+            PlcLista.pPlcLista_ksi_undo(App.SQLConnection, null, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            PlcLista.pPlcLista_wyplata_undo(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(DBNull.Value, Lista(lista)["data_wyp"]);
+            PlcLista.pPlcLista_close_undo(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+
+            PlcLista.pPlcLista_del(App.SQLConnection, null, 0, lista, 1, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(0, TestDb.Sql("SELECT * FROM dbo.PlcListaPoz WHERE lista_id = @l", "@l", lista).Rows.Count);
+            Assert.Equal(0, PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows.Count);
+        }
+
+        [Fact]
+        public void C15_DataPpkIUwagi()
+        {
+            long prc = TestDb.NowyPracownik("Uwagowy");
+            long lista = NowaLista("Lista PPK", 202404);
+            Dodaj(lista, prc);
+            short blad = -255; string info = "";
+            PlcLista.pPlcLista_dppk(App.SQLConnection, null, 0, lista, new DateTime(2024, 5, 15), 1, ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal(new DateTime(2024, 5, 15), Lista(lista)["data_ppk"]);
+            DataRow poz = Pozycja(lista, prc);
+            PlcLista.pPlcListaPozUwagi(App.SQLConnection, null, lista, (long)poz["lista_poz_id"], prc, "Premia w marcu", ref blad, ref info);
+            Assert.Equal(0, blad);
+            Assert.Equal("Premia w marcu", Pozycja(lista, prc)["uwagi"]);
+        }
+
+        [Fact]
+        public void C3_PozycjeDodajUsun()
+        {
+            long a = TestDb.NowyPracownik("Pozycyjny"), b = TestDb.NowyPracownik("Pozycyjna", "Anna");
+            long lista = NowaLista("Lista pozycje", 202405);
+            Dodaj(lista, a, b);
+            Dodaj(lista, a); // already on the list: skipped
+            Assert.Equal(2, PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, 0, 0, false, false, false, 1).Rows.Count);
+            short blad = -255; string info = "";
+            PlcListaPoz.pPlcListaPoz_del(App.SQLConnection, null, 0, lista, (long)Pozycja(lista, a)["lista_poz_id"], 1, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            DataTable poz = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, 0, 0, false, false, false, 1);
+            Assert.Equal(b, (long)poz.Rows.Cast<DataRow>().Single()["pracownik_id"]);
+        }
+
+        // Two employees with different components, list of March 2024 (tax scale 2024: 12 %, 3600 a year).
+        [Fact]
+        public void Przelicz_DwochPracownikow()
+        {
+            long placa = Definicja("Płaca zasadnicza L", false), premia = Definicja("Premia L", false), potr = Definicja("Potrącenie L", true);
+            long a = TestDb.NowyPracownik("Obliczany"), b = TestDb.NowyPracownik("Obliczana", "Ewa");
+            Skladnik(a, placa, 5000m, "2024-01-01");
+            Skladnik(a, premia, 700m, "2023-01-01", "2024-02-29"); // no longer in force in March
+            Skladnik(b, placa, 3000m, "2024-03-01");
+            Skladnik(b, premia, 1000m, "2024-03-01", "2024-03-31");
+            Skladnik(b, potr, 200m, "2024-01-01");
+            long lista = NowaLista("Lista marzec", 202403);
+            Dodaj(lista, a, b);
+            short blad = -255; string info = "";
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+
+            // a: 5000 gross; contributions 488.00 + 75.00 + 122.50; health 9 % of 4314.50 = 388.31;
+            // tax base 4314.50 - 250 = 4065; tax 4065 * 12 % - 300 = 187.80 -> 188.
+            DataRow pa = Pozycja(lista, a);
+            Assert.Equal(5000m, pa["brutto"]);
+            Assert.Equal(488.00m, pa["skleme"]); Assert.Equal(75.00m, pa["sklren"]); Assert.Equal(122.50m, pa["sklcho"]);
+            Assert.Equal(4314.50m, pa["podzdr"]); Assert.Equal(388.31m, pa["sklzdrz"]);
+            Assert.Equal(250m, pa["koszty"]); Assert.Equal(4065m, pa["podpod"]); Assert.Equal(188m, pa["podatek"]);
+            Assert.Equal(3738.19m, pa["netto"]); Assert.Equal(3738.19m, pa["wyplata"]);
+            Assert.Equal(325.00m, pa["sklren_zak"]); Assert.Equal(83.50m, pa["sklwyp_zak"]); Assert.Equal(122.50m, pa["sklfp_zak"]);
+
+            // b: 3000 + 1000 gross, 200 deducted; contributions 390.40 + 60.00 + 98.00; health 9 % of 3451.60 = 310.64;
+            // tax base 3201.60 -> 3202; tax 384.24 - 300 -> 84.
+            DataRow pb = Pozycja(lista, b);
+            Assert.Equal(4000m, pb["brutto"]); Assert.Equal(200m, pb["potrin"]);
+            Assert.Equal(548.40m, (decimal)pb["skleme"] + (decimal)pb["sklren"] + (decimal)pb["sklcho"]);
+            Assert.Equal(310.64m, pb["sklzdrz"]); Assert.Equal(3202m, pb["podpod"]); Assert.Equal(84m, pb["podatek"]);
+            Assert.Equal(3056.96m, pb["netto"]); Assert.Equal(2856.96m, pb["wyplata"]);
+
+            // C4: the component lines of each position.
+            DataTable la = PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, (long)pa["lista_poz_id"], 0, 0).Tables[0];
+            Assert.Equal(new[] { placa }, la.Rows.Cast<DataRow>().Select(r => (long)r["skladnik_id"]).ToArray());
+            DataTable lb = PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, (long)pb["lista_poz_id"], 0, 0).Tables[0];
+            Assert.Equal(4200m, lb.Rows.Cast<DataRow>().Sum(r => (decimal)r["wartosc"]));
+            Assert.Equal(3, lb.Rows.Count);
+
+            // A changed component is taken on the next computation of that position only.
+            TestDb.Sql("UPDATE dbo.PracownikSkl SET wartosc = 6000 WHERE pracownik_id = @p AND skladnik_id = @s", "@p", a, "@s", placa);
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, (long)pa["lista_poz_id"], "test", ref blad, ref info);
+            Assert.Equal(6000m, Pozycja(lista, a)["brutto"]);
+            Assert.Equal(2856.96m, Pozycja(lista, b)["wyplata"]);
+        }
+
+        // C14: the correction list of an approved list, made in frm_plc_lista_korekta for one of its two employees.
+        [Fact]
+        public void C14_ListaKorygujaca()
+        {
+            long a = TestDb.NowyPracownik("Korygowany"), b = TestDb.NowyPracownik("Niekorygowany");
+            Skladnik(a, 1, 3000m, "2024-01-01");
+            long lista = NowaLista("Lista czerwiec", 202406);
+            Dodaj(lista, a, b);
+            long kor = 0; short blad = -255; string info = "";
+            PlcLista.pPlcLista_kor(App.SQLConnection, null, 0, lista, "Korekta", false, "", 1, "test", new DDane(a, null), ref kor, ref blad, ref info);
+            Assert.Equal(-100, blad); // the list is not approved
+            PlcLista.pPlcLista_close(App.SQLConnection, null, 0, lista, 1, ref blad, ref info);
+            Skladnik(a, 2, 500m, "2024-06-01");
+
+            using (var f = new frm_plc_lista_korekta(lista, "Lista czerwiec", "2024-06"))
+            {
+                ZasilekTests.Pokaz(f);
+                var grid = ZasilekTests.Pole<DataGridView>(f, "dtg_lista");
+                DataTable dt = (DataTable)((BindingSource)grid.DataSource).DataSource;
+                Assert.Equal(2, dt.Rows.Count);
+                dt.Select("pracownik_id = " + a)[0]["wybrany"] = true;
+                ZasilekTests.Pole<TextBox>(f, "txt_nazwa").Text = "Korekta czerwca";
+                ZasilekTests.Pole<Button>(f, "btn_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                kor = f.Lista_kor_id;
+            }
+            DataRow r = Lista(kor);
+            Assert.Equal("Korekta czerwca", r["nazwa"]);
+            Assert.Equal(lista, (long)r["lista_id_kor"]);
+            Assert.Equal("Lista czerwiec", r["korekta"]);
+            Assert.Equal(202406L, r["okres_id"]);
+            DataTable poz = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, kor, 0, 0, false, false, false, 1);
+            Assert.Equal(a, (long)poz.Rows.Cast<DataRow>().Single()["pracownik_id"]);
+            Assert.Equal(3500m, poz.Rows[0]["brutto"]);
+            Assert.Equal("Korekta czerwca", PlcLista.pPlcLista_kor_pracownik(App.SQLConnection, null, lista).Select("pracownik_id = " + a)[0]["korekta"]);
+        }
+
+        // C2: a list header added and then edited in frm_plc_listaplac_edit.
+        [Fact]
+        public void C2_NaglowekWFormie()
+        {
+            long lista;
+            using (var f = new frm_plc_listaplac_edit(0, false))
+            {
+                ZasilekTests.Pokaz(f);
+                ZasilekTests.Pole<TextBox>(f, "txt_nazwa").Text = "Lista lipiec";
+                ZasilekTests.Pole<TextBox>(f, "txt_symbol").Text = "LP/07";
+                ZasilekTests.Pole<ComboBox>(f, "cmb_okres").SelectedValue = 202407L;
+                ZasilekTests.Pole<ComboBox>(f, "cmb_okres_wyp").SelectedValue = 202408L;
+                ZasilekTests.Pole<Button>(f, "btn_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                lista = f.Lista_id;
+            }
+            DataRow r = Lista(lista);
+            Assert.Equal("Lista lipiec", r["nazwa"]); Assert.Equal("LP/07", r["symbol"]);
+            Assert.Equal(202407L, r["okres_id"]); Assert.Equal(202408L, r["okres_id_wyp"]);
+
+            using (var f = new frm_plc_listaplac_edit(lista, false))
+            {
+                ZasilekTests.Pokaz(f);
+                Assert.Equal("Lista lipiec", ZasilekTests.Pole<TextBox>(f, "txt_nazwa").Text);
+                Assert.Equal(202407L, ZasilekTests.Pole<ComboBox>(f, "cmb_okres").SelectedValue);
+                ZasilekTests.Pole<TextBox>(f, "txt_opis").Text = "premie";
+                ZasilekTests.Pole<Button>(f, "btn_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+            }
+            Assert.Equal("premie", Lista(lista)["opis"]);
+            Assert.Equal("Lista lipiec", Lista(lista)["nazwa"]);
+        }
+
+        // C9: the payroll list printout (WdrPlcListaWyplat) shows the computed positions and their totals.
+        [Fact]
+        public void C9_WydrukListy()
+        {
+            long a = TestDb.NowyPracownik("Drukowany"), b = TestDb.NowyPracownik("Drukowana", "Ola");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista wrzesień", 202409);
+            Dodaj(lista, a, b);
+            using (var okno = new Form())
+            {
+                var wdr = new RapidsBiznesPersonelModule.Raports.WdrPlcListaWyplat(okno, lista, false, null, null, "Wszystkie", false, false, new DateTime(2024, 10, 1));
+                wdr.PrepareRaport();
+                wdr.Show();
+                DataSet ds = ZasilekTests.Podglad();
+                Assert.Equal("Lista wrzesień", ds.Tables["naglowek"].Rows[0]["nazwa"]);
+                Assert.Equal("Wszystkie", ds.Tables["naglowek"].Rows[0]["komorka"]);
+                Assert.Equal(2, ds.Tables["pozycje"].Rows.Count);
+                Assert.Equal(3738.19m, ds.Tables["pozycje"].Select("pracownik_id = " + a)[0]["wyplata"]);
+                Assert.Equal(9000m, ds.Tables["pozycje_suma"].Rows[0]["brutto"]);
+                Assert.Equal(9000m, ds.Tables["zasadnicza_sz_suma"].Rows[0]["wartosc"]);
+                Assert.Equal(2, ds.Tables["zasadnicza_sz"].Rows.Count);
+            }
+        }
+
+        // C1: the list form shows the lists, the positions of the chosen list and the lines of the chosen position.
+        [Fact]
+        public void C1_FormaListPlac()
+        {
+            long a = TestDb.NowyPracownik("Przeglądany"), b = TestDb.NowyPracownik("Przeglądana", "Iza");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            Skladnik(b, 2, 300m, "2024-01-01");
+            long lista = NowaLista("Lista październik", 202410);
+            Dodaj(lista, a, b);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                var dtg_lista = ZasilekTests.Pole<DataGridView>(f, "dtg_lista");
+                var wiersz = dtg_lista.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["lista_id"].Equals(lista));
+                dtg_lista.ClearSelection();
+                wiersz.Selected = true;
+                Application.DoEvents();
+                var dtg_poz = ZasilekTests.Pole<DataGridView>(f, "dtg_poz");
+                Assert.Equal(2, dtg_poz.Rows.Count);
+                var poz = dtg_poz.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["pracownik_id"].Equals(b));
+                dtg_poz.ClearSelection();
+                poz.Selected = true;
+                Application.DoEvents();
+                Assert.Equal(2, ZasilekTests.Pole<DataGridView>(f, "dtg_szczegoly_poz").Rows.Count);
+                f.Close();
+            }
+        }
+
+        static DataGridViewRow WierszListy(Form f, long lista)
+        {
+            var dtg_lista = ZasilekTests.Pole<DataGridView>(f, "dtg_lista");
+            var wiersz = dtg_lista.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["lista_id"].Equals(lista));
+            dtg_lista.ClearSelection();
+            wiersz.Selected = true;
+            Application.DoEvents();
+            return wiersz;
+        }
+
+        static void Wywolaj(Form f, string metoda, DataGridViewRow wiersz)
+        {
+            f.GetType().GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(DataGridViewRow) }, null)
+                .Invoke(f, new object[] { wiersz });
+        }
+
+        static bool Pytanie(Form f, string tytul) { return f.GetType().Name == "MessageBoxForm" && f.Text == tytul; }
+
+        // C6 and C5 through the list form: approving, then deleting the approved list is refused; un-approved it is deleted.
+        [Fact]
+        public void C6_C5_ZatwierdzIUsunWFormie()
+        {
+            long a = TestDb.NowyPracownik("Zatwierdzany");
+            long lista = NowaLista("Lista listopad", 202411);
+            Dodaj(lista, a);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "Close", WierszListy(f, lista)), m => Pytanie(m, "Zatwierdzenie"));
+                Assert.True((bool)Lista(lista)["czy_zamknieta"]);
+
+                string blad = null;
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes,
+                    () => TestDb.Odpowiedz<Form>(m => { blad = m.Text; m.DialogResult = DialogResult.OK; },
+                        () => Wywolaj(f, "dtg_lista_dell", WierszListy(f, lista)), m => Pytanie(m, "Błąd")),
+                    m => Pytanie(m, "Usuń"));
+                Assert.Equal("Błąd", blad);
+                Assert.Equal(1, PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows.Count);
+
+                short kod = -255; string info = "";
+                PlcLista.pPlcLista_close_undo(App.SQLConnection, null, 0, lista, 1, ref kod, ref info);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "dtg_lista_dell", WierszListy(f, lista)), m => Pytanie(m, "Usuń"));
+                Assert.Equal(0, PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows.Count);
+                f.Close();
+            }
+        }
+
+        // C7 and C8 through the list form: the approved list is booked, then paid on the date given in the date dialog.
+        [Fact]
+        public void C7_C8_KsiegujIWyplacWFormie()
+        {
+            long a = TestDb.NowyPracownik("Wypłacany");
+            long lista = NowaLista("Lista grudzień", 202412);
+            Dodaj(lista, a);
+            short kod = -255; string info = "";
+            PlcLista.pPlcLista_close(App.SQLConnection, null, 0, lista, 1, ref kod, ref info);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "dtg_lista_Ksi", WierszListy(f, lista)), m => Pytanie(m, "Księgowanie listy wypłat"));
+                Assert.True((bool)Lista(lista)["czy_ksi"]);
+
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes,
+                    () => TestDb.Odpowiedz<RapidsBiznes.frm_data>(d => { d.SelectedData = new DateTime(2025, 1, 10); d.DialogResult = DialogResult.OK; },
+                        () => Wywolaj(f, "Wyplac", WierszListy(f, lista))),
+                    m => Pytanie(m, "Wypłata"));
+                Assert.Equal(new DateTime(2025, 1, 10), Lista(lista)["data_wyp"]);
+                f.Close();
+            }
+        }
+
+        // C9 through the print dialog: only the chosen position is printed, under the unit's name.
+        [Fact]
+        public void C9_WydrukZOknaWydruku()
+        {
+            long a = TestDb.NowyPracownik("Wybrany"), b = TestDb.NowyPracownik("Pominięty");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista do wydruku", 202408);
+            Dodaj(lista, a, b);
+            long poz = (long)Pozycja(lista, a)["lista_poz_id"];
+            using (var f = new frm_plc_lista_wyplat_print(lista, false, new DDane(poz, null), null, "Biuro"))
+            {
+                ZasilekTests.Pokaz(f);
+                ZasilekTests.Pole<Button>(f, "btn_drukuj").PerformClick();
+                DataSet ds = ZasilekTests.Podglad();
+                Assert.Equal("Biuro", ds.Tables["naglowek"].Rows[0]["komorka"]);
+                Assert.Equal(a, (long)ds.Tables["pozycje"].Rows.Cast<DataRow>().Single()["pracownik_id"]);
+                Assert.Equal(5000m, ds.Tables["pozycje_suma"].Rows[0]["brutto"]);
+                f.Close();
+            }
+        }
+
+        // C3 through the list form: an employee chosen in the employee list is added (and computed), then removed.
+        [Fact]
+        public void C3_PozycjaDodajUsunWFormie()
+        {
+            long a = TestDb.NowyPracownik("Dodawany");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            long lista = NowaLista("Lista maj", 202405);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                WierszListy(f, lista);
+                var edit = f.GetType().GetMethod("dtg_poz_edit", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                TestDb.Odpowiedz<RapidsBiznes.Forms.frm_pracownik_select>(w =>
+                {
+                    w.SelectedPracownik = new RapidsBiznes.SQL.Personel.Pracownik(a, "", "");
+                    w.AcceptButton.PerformClick();
+                }, () => edit.Invoke(f, new object[] { null, lista, false }));
+                Assert.Equal(3738.19m, Pozycja(lista, a)["wyplata"]);
+
+                WierszListy(f, lista);
+                var dtg_poz = ZasilekTests.Pole<DataGridView>(f, "dtg_poz");
+                Assert.Equal(1, dtg_poz.Rows.Count);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "dtg_poz_dell", dtg_poz.Rows[0]), m => Pytanie(m, "Usuń"));
+                Assert.Equal(0, PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, 0, 0, false, false, false, 1).Rows.Count);
+                f.Close();
+            }
+        }
+
+        // C9: the cash payout list takes the positions paid in cash, with the total in words.
+        [Fact]
+        public void C9_WyplataWKasie()
+        {
+            long a = TestDb.NowyPracownik("Gotówkowy"), b = TestDb.NowyPracownik("Przelewowy");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 4000m, "2024-01-01");
+            long lista = NowaLista("Lista kasa", 202407);
+            Dodaj(lista, a, b);
+            short kod = -255; string info = "";
+            PlcListaPoz.pPlcListaPozGotowka(App.SQLConnection, null, lista, (long)Pozycja(lista, a)["lista_poz_id"], a, 5000m, ref kod, ref info);
+            Assert.Equal(-100, kod); // more than the payout
+            PlcListaPoz.pPlcListaPozGotowka(App.SQLConnection, null, lista, (long)Pozycja(lista, a)["lista_poz_id"], a, 1000m, ref kod, ref info);
+            Assert.Equal(0, kod);
+            Assert.Equal(2738.19m, Pozycja(lista, a)["wyplatap"]);
+            using (var f = new frm_plc_lista_wyplat_print(lista, false, null, null, ""))
+            {
+                ZasilekTests.Pokaz(f);
+                ZasilekTests.Pole<RadioButton>(f, "rb_kasa").Checked = true;
+                ZasilekTests.Pole<Button>(f, "btn_drukuj").PerformClick();
+                DataSet ds = ZasilekTests.Podglad();
+                Assert.Equal(a, (long)ds.Tables["pozycje"].Rows.Cast<DataRow>().Single()["pracownik_id"]);
+                Assert.Equal(1000m, ds.Tables["pozycje_suma"].Rows[0]["do_wyplaty"]);
+                Assert.False(string.IsNullOrEmpty((string)ds.Tables["pozycje_suma"].Rows[0]["zaplata_slownie"]));
+                f.Close();
+            }
+        }
+    }
+}
