@@ -258,6 +258,9 @@ namespace RapidsBiznesPersonelModule.Forms
                     menu.Items.Add("Podpisz deklaracje", null, delegate { this.paczka_podpisz(); });
                     menu.Items.Add("Wyślij do e-Deklaracji", null, delegate { this.paczka_wyslij(); });
                     menu.Items.Add("Pobierz UPO", null, delegate { this.paczka_upo(); });
+                    // E-mail needs the mail licence feature, as the time-record mailing does
+                    if (App.License.FunkcPrcMail)
+                        menu.Items.Add("Wyślij PIT-y e-mailem", null, delegate { this.paczka_mail(); });
                 }
                 menu.Show(this.dtg_lista, e.Location);
             }
@@ -408,6 +411,12 @@ namespace RapidsBiznesPersonelModule.Forms
                 catch { }
                 App.OnError(this, "pobierania UPO", ex);
             }
+        }
+
+        // The e-mail mailing of the package's PITs, each employee's in an encrypted PDF attachment
+        private void paczka_mail()
+        {
+            App.OknoGlowne.ShowMdiChildForm<frm_prc_mail_create>(new frm_prc_mail_create(0, 0, 0, null, this.paczka_id()), this);
         }
 
         #endregion dtg_lista

@@ -11,8 +11,9 @@ namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
     /// Subject and body of an e-mail mailing: edits an unsent mailing (mail_id), or creates the
-    /// payslip mailing of a payroll list (lista_id) or the time-record mailing of a period
-    /// (okres_id, the employees chosen), whose items get their PDF attachments here.
+    /// payslip mailing of a payroll list (lista_id), the time-record mailing of a period
+    /// (okres_id, the employees chosen) or the PIT mailing of a package of tax forms (paczka_id),
+    /// whose items get their PDF attachments here.
     /// </summary>
     public partial class frm_prc_mail_create : RapidsBiznes.Controls.BaseForm
     {
@@ -20,6 +21,7 @@ namespace RapidsBiznesPersonelModule.Forms
         private Int64 _lista_id;
         private Int64 _okres_id;
         private DDane _pracownicy;
+        private Int64 _paczka_id;
 
         public Int64 Mail_id { get { return _mail_id; } }
 
@@ -29,12 +31,18 @@ namespace RapidsBiznesPersonelModule.Forms
         }
 
         public frm_prc_mail_create(Int64 mail_id, Int64 lista_id, Int64 okres_id, DDane pracownicy)
+            : this(mail_id, lista_id, okres_id, pracownicy, 0)
+        {
+        }
+
+        public frm_prc_mail_create(Int64 mail_id, Int64 lista_id, Int64 okres_id, DDane pracownicy, Int64 paczka_id)
         {
             InitializeComponent();
             _mail_id = mail_id;
             _lista_id = lista_id;
             _okres_id = okres_id;
             _pracownicy = pracownicy;
+            _paczka_id = paczka_id;
             if (_mail_id > 0)
                 this.Text = "Wiadomość e-mail - edycja";
             else
@@ -47,7 +55,7 @@ namespace RapidsBiznesPersonelModule.Forms
             Application.DoEvents();
 
             // An existing mailing is loaded; a new one starts from the subject and body the mail
-            // settings give for payslips or time records.
+            // settings give for payslips, PITs or time records.
             if (_mail_id > 0)
                 mail_load();
             else
@@ -86,6 +94,12 @@ namespace RapidsBiznesPersonelModule.Forms
                     txt_nazwa.Text = prm.Paski_tytul;
                     txt_tresc.Text = prm.Paski_tresc;
                     chb_czy_html.Checked = prm.Paski_czy_html;
+                }
+                else if (_paczka_id > 0)
+                {
+                    txt_nazwa.Text = prm.Pit_tytul;
+                    txt_tresc.Text = prm.Pit_tresc;
+                    chb_czy_html.Checked = prm.Pit_czy_html;
                 }
                 else
                 {
@@ -150,6 +164,8 @@ namespace RapidsBiznesPersonelModule.Forms
                 DataTable pozycje = null;
                 if (_mail_id == 0 && _lista_id > 0)
                     pozycje = PrcMail.pPrcMailGenPaski(App.SQLConnection, transaction, ref mail_id, txt_nazwa.Text, _lista_id, 0, txt_tresc.Text, chb_czy_html.Checked, PS_Usr.UsrId, ref blad, ref komunikat);
+                else if (_mail_id == 0 && _paczka_id > 0)
+                    pozycje = PrcMail.pPrcMailGenPit(App.SQLConnection, transaction, ref mail_id, txt_nazwa.Text, _paczka_id, 0, txt_tresc.Text, chb_czy_html.Checked, PS_Usr.UsrId, ref blad, ref komunikat);
                 else if (_mail_id == 0 && _okres_id > 0)
                     pozycje = PrcMail.pPrcMailGenRCP(App.SQLConnection, transaction, ref mail_id, txt_nazwa.Text, _okres_id, _pracownicy, 0, txt_tresc.Text, chb_czy_html.Checked, PS_Usr.UsrId, ref blad, ref komunikat);
                 else
