@@ -1,0 +1,83 @@
+using System;
+using System.Windows.Forms;
+using RapidsBiznes;
+
+namespace RapidsBiznesPersonelModule.Forms
+{
+    public partial class frm_pracownik_lista
+    {
+        /// <summary>Opens the civil contract editor: a new contract of the employee (row null) or the row's contract.</summary>
+        private void EdytujUmowaUCP(DataGridViewRow row, long pracownik_id, bool czy_podglad)
+        {
+            long umowa_id = row == null ? 0 : (long)row.Cells[dtg_ucp_umowa_id.Index].Value;
+            frm_umowa_ucp_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_edit(pracownik_id, umowa_id, czy_podglad), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    dtg_ucp_load(okno.Pracownik_id, okno.Umowa_id);
+            };
+            Enabled = false;
+        }
+
+        /// <summary>Opens the settlement editor of contract umowa_id: a new settlement (row null) or the row's settlement.</summary>
+        private void EdytujUmowaUCPRoz(DataGridViewRow row, long umowa_id, string symbol, long umowa_typ_id, string umowa, string pracownik,
+            long wyplata_id, long komorka_id, string opis, decimal kwota, bool czy_podglad)
+        {
+            long umowa_roz_id = row == null ? 0 : (long)row.Cells[dtg_rozliczenia_umowa_roz_id.Index].Value;
+            frm_umowa_ucp_roz_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_roz_edit(umowa_id, umowa_roz_id, symbol, umowa_typ_id, umowa, pracownik,
+                wyplata_id, komorka_id, opis, kwota, czy_podglad), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    dtg_rozliczenia_load(0, okno.Umowa_roz_id);
+            };
+            Enabled = false;
+        }
+
+        /// <summary>
+        /// Opens the posting editor of settlement umowa_roz_id: the row's group, or (row null) a new
+        /// group, preset from group grupa_id when it is not 0.
+        /// </summary>
+        private void dtg_ucp_roz_dek_grp_edit(DataGridViewRow row, long umowa_roz_id, long umowa_id, long plan_id, long grupa_id)
+        {
+            if (row != null) grupa_id = (long)row.Cells[dtg_ucp_roz_dek_grp_grupa_id.Index].Value;
+            frm_umowa_ucp_roz_dek_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_roz_dek_edit(umowa_roz_id, umowa_id, plan_id, grupa_id, 0), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    dtg_ucp_roz_dek_load(0, okno.Umowa_roz_id);
+            };
+            Enabled = false;
+        }
+
+        /// <summary>Opens the ZUS registration editor: a new registration (row null) or the row's one.</summary>
+        private void EdytujZua(DataGridViewRow row, long pracownik_id, string pracownik, bool czy_pracownik, DateTime data_start)
+        {
+            long zua_id = row == null ? 0 : (long)row.Cells[dtg_zua_zua_id.Index].Value;
+            frm_zus_zua_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_zus_zua_edit(pracownik_id, pracownik, 0, "", zua_id, czy_pracownik, data_start), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    dtg_zua_load(okno.Pracownik_id, okno.Zua_id);
+            };
+            Enabled = false;
+        }
+
+        /// <summary>Opens the family member editor: rodzina_id 0 adds a member of the employee.</summary>
+        private void EdytujRodzine(long pracownik_id, long rodzina_id, bool czy_podglad)
+        {
+            frm_pracownik_rodzina_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_pracownik_rodzina_edit(pracownik_id, rodzina_id), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    dtg_rodzina_load(okno.Pracownik_id, okno.Rodzina_id);
+            };
+            Enabled = false;
+        }
+    }
+}
