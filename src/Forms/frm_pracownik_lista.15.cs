@@ -31,8 +31,8 @@ namespace RapidsBiznesPersonelModule.Forms
                         (long)row.Cells[dtg_hiszatr_hiszatr_id.Index].Value,
                         (long)row.Cells[dtg_hiszatr_pracownik_id.Index].Value,
                         PS_Usr.Nazwa,
-                        out response,
-                        out message);
+                        ref response,
+                        ref message);
                     Cursor = Cursors.Default;
                     // The procedure reports its result through response bands checked from most
                     // negative upward: -255 or less is an unexpected error, -254 to -200 is a
@@ -273,8 +273,8 @@ namespace RapidsBiznesPersonelModule.Forms
                         (long)row.Cells[dtg_hiszatr_poz_bezp_hiszatr_poz_id.Index].Value,
                         (long)row.Cells[dtg_hiszatr_poz_bezp_hiszatr_id.Index].Value,
                         PS_Usr.Nazwa,
-                        out response,
-                        out message);
+                        ref response,
+                        ref message);
                     Cursor = Cursors.Default;
                     // The response bands and their order match the history-entry deletion above.
                     if (response <= -255)
@@ -429,8 +429,8 @@ namespace RapidsBiznesPersonelModule.Forms
                         (long)row.Cells[dtg_hiszatr_poz_wych_hiszatr_poz_id.Index].Value,
                         (long)row.Cells[dtg_hiszatr_poz_wych_hiszatr_id.Index].Value,
                         PS_Usr.Nazwa,
-                        out response,
-                        out message);
+                        ref response,
+                        ref message);
                     Cursor = Cursors.Default;
                     if (response <= -255)
                     {
