@@ -192,3 +192,61 @@ INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_zus_zua_edit', 'cmb_zwua_tryb', 'SELECT t.kod, t.nazwa FROM (SELECT '''' AS kod, '''' AS nazwa UNION ALL SELECT ''1'', ''1 - rozwiązanie'' UNION ALL SELECT ''2'', ''2 - wygaśnięcie'') t'),
   ('frm_zus_zua_edit', 'cmb_zwua_tryb_pp', 'SELECT t.kod, t.nazwa FROM (SELECT '''' AS kod, '''' AS nazwa UNION ALL SELECT ''100'', ''100 - za porozumieniem stron'' UNION ALL SELECT ''200'', ''200 - za wypowiedzeniem'' UNION ALL SELECT ''300'', ''300 - bez wypowiedzenia'' UNION ALL SELECT ''550'', ''550 - inna podstawa prawna'') t'),
   ('frm_zus_zua_edit', 'cmb_zwua_strona', 'SELECT s.kod, s.nazwa FROM (SELECT '''' AS kod, '''' AS nazwa UNION ALL SELECT ''P'', ''pracodawca'' UNION ALL SELECT ''W'', ''pracownik'' UNION ALL SELECT ''O'', ''obie strony'') s');
+
+-- Medical checks, trainings and qualifications (one of the three flags); badanie_id_nad is the
+-- entry a follow-up continues (NULL for a first entry).
+CREATE TABLE PrcBadanie (
+  badanie_id bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  badanie_id_nad bigint NULL,
+  pracownik_id bigint NOT NULL,
+  czy_badanie boolean NOT NULL DEFAULT 0,
+  czy_szkolenie boolean NOT NULL DEFAULT 0,
+  czy_uprawnienie boolean NOT NULL DEFAULT 0,
+  nazwa varchar(250) NOT NULL,
+  data_od datetime NOT NULL,
+  data_do datetime NOT NULL,
+  opis varchar(1000) NOT NULL DEFAULT '',
+  czy_monit boolean NOT NULL DEFAULT 0,
+  usr_ins varchar(100) NOT NULL DEFAULT ''
+);
+
+DELIMITER $$
+
+-- An entry is valid from data_od to data_do; it cannot end before it starts.
+CREATE PROCEDURE pPrcBadanie(INOUT badanie_id bigint, badanie_id_nad bigint, pracownik_id bigint, czy_badanie boolean,
+  czy_szkolenie boolean, czy_uprawnienie boolean, nazwa varchar(250), data_od datetime, data_do datetime, opis varchar(1000),
+  czy_monit boolean, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
+proc: BEGIN
+  IF data_do < data_od THEN
+    SET blad = -100, info = 'Data ważności jest wcześniejsza niż data rozpoczęcia !'; LEAVE proc;
+  END IF;
+  IF badanie_id <= 0 THEN
+    INSERT INTO PrcBadanie (badanie_id_nad, pracownik_id, czy_badanie, czy_szkolenie, czy_uprawnienie, nazwa, data_od, data_do, opis, czy_monit, usr_ins)
+    VALUES (NULLIF(badanie_id_nad, 0), pracownik_id, czy_badanie, czy_szkolenie, czy_uprawnienie, nazwa, data_od, data_do, IFNULL(opis, ''), czy_monit, IFNULL(usr_ins, ''));
+    SET badanie_id = LAST_INSERT_ID();
+  ELSE
+    UPDATE PrcBadanie b SET b.nazwa = nazwa, b.data_od = data_od, b.data_do = data_do, b.opis = IFNULL(opis, ''), b.czy_monit = czy_monit
+    WHERE b.badanie_id = badanie_id;
+  END IF;
+  SET blad = 0, info = '';
+END$$
+
+-- An entry goes with its follow-ups.
+CREATE PROCEDURE pPrcBadanie_del(badanie_id bigint, pracownik_id bigint, usr_del varchar(100), OUT blad smallint, OUT info varchar(250))
+BEGIN
+  DELETE FROM PrcBadanie WHERE PrcBadanie.pracownik_id = pracownik_id
+    AND (PrcBadanie.badanie_id = badanie_id OR PrcBadanie.badanie_id_nad = badanie_id);
+  SET blad = 0, info = '';
+END$$
+
+-- badanie_id 0 = all of the employee's entries, each follow-up after the entry it continues.
+CREATE PROCEDURE pPrcBadanie_lst(pracownik_id bigint, badanie_id bigint)
+BEGIN
+  SELECT b.badanie_id, b.badanie_id_nad AS badanie_id_pod, b.pracownik_id, b.nazwa, b.data_od, b.data_do, b.opis, b.czy_monit,
+    b.czy_badanie, b.czy_szkolenie, b.czy_uprawnienie
+  FROM PrcBadanie b
+  WHERE b.pracownik_id = pracownik_id AND (badanie_id = 0 OR b.badanie_id = badanie_id)
+  ORDER BY IFNULL(b.badanie_id_nad, b.badanie_id), b.data_od;
+END$$
+
+DELIMITER ;

@@ -137,6 +137,36 @@ namespace Personel.Tests
             Assert.Equal("100", r["zwua_kod"].ToString());
         }
 
+        [Fact]
+        public void B27_BadanieIKontynuacja()
+        {
+            long pracownik_id = TestDb.NowyPracownik("Badany");
+            frm_prc_badanie_edit okno = Pokaz(new frm_prc_badanie_edit(0, 0, pracownik_id, true, false, false));
+            K<TextBox>(okno, "txt_nazwa").Text = "Badanie okresowe";
+            K<DateTimePicker>(okno, "dtp_data_od").Value = new DateTime(2030, 1, 10);
+            K<DateTimePicker>(okno, "dtp_data_do").Value = new DateTime(2029, 1, 10);
+            Assert.Contains(Ok(okno), m => m.Contains("Data ważności jest wcześniejsza"));
+            K<DateTimePicker>(okno, "dtp_data_do").Value = new DateTime(2032, 1, 10);
+            Ok(okno);
+            Assert.Equal(DialogResult.OK, okno.DialogResult);
+
+            // The follow-up (the list's "add under") takes the parent's name.
+            frm_prc_badanie_edit pod = Pokaz(new frm_prc_badanie_edit(0, okno.Badanie_id, pracownik_id, true, false, false));
+            Assert.Equal("Badanie okresowe", K<TextBox>(pod, "txt_nazwa").Text);
+            K<DateTimePicker>(pod, "dtp_data_od").Value = new DateTime(2032, 1, 5);
+            K<DateTimePicker>(pod, "dtp_data_do").Value = new DateTime(2034, 1, 5);
+            Ok(pod);
+            Assert.Equal(DialogResult.OK, pod.DialogResult);
+
+            DataTable dt = PrcBadanie.pPrcBadanie_lst(App.SQLConnection, null, pracownik_id, 0);
+            Assert.Equal(2, dt.Rows.Count);
+            Assert.Equal(DBNull.Value, dt.Rows[0]["badanie_id_pod"]);
+            Assert.True((bool)dt.Rows[0]["czy_badanie"]);
+            Assert.Equal(new DateTime(2032, 1, 10), (DateTime)dt.Rows[0]["data_do"]);
+            Assert.Equal(okno.Badanie_id, (long)dt.Rows[1]["badanie_id_pod"]);
+            Assert.Equal(new DateTime(2034, 1, 5), (DateTime)dt.Rows[1]["data_do"]);
+        }
+
         static DataTable SQL_Zua(long pracownik_id) { return PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, pracownik_id, 0); }
     }
 }

@@ -79,5 +79,32 @@ namespace RapidsBiznesPersonelModule.Forms
             };
             Enabled = false;
         }
+
+        /// <summary>
+        /// Opens the editor of a medical check, training or qualification (one flag set): the row's
+        /// entry, or (row null) a new entry, a follow-up of badanie_id_nad when it is not 0.
+        /// </summary>
+        private void EdytujBadanie(DataGridViewRow row, long badanie_id_nad, long pracownik_id, bool czy_badanie, bool czy_szkolenie, bool czy_uprawnienie)
+        {
+            long badanie_id = 0;
+            if (row != null)
+            {
+                DataGridViewColumn kolumna = row.DataGridView == dtg_szkolenia ? dtg_szkolenia_badanie_id
+                    : row.DataGridView == dtg_uprawnienia ? dtg_uprawnienia_badanie_id : dtg_badania_badanie_id;
+                badanie_id = (long)row.Cells[kolumna.Index].Value;
+            }
+            frm_prc_badanie_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_prc_badanie_edit(badanie_id, badanie_id_nad, pracownik_id, czy_badanie, czy_szkolenie, czy_uprawnienie), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                {
+                    if (czy_badanie) dtg_badania_load(okno.Pracownik_id, okno.Badanie_id);
+                    else if (czy_szkolenie) dtg_szkolenia_load(okno.Pracownik_id, okno.Badanie_id);
+                    else dtg_uprawnienia_load(okno.Pracownik_id, okno.Badanie_id);
+                }
+            };
+            Enabled = false;
+        }
     }
 }
