@@ -310,6 +310,7 @@ namespace Personel.Tests
         {
             long a = TestDb.NowyPracownik("ZusWydruk", "Adam", "48010112345");
             Lista(204801, true, new object[] { a, 3000m, 230m });
+            foreach (RaportPodglad stary in Application.OpenForms.OfType<RaportPodglad>().ToList()) stary.Close();
             using (frm_zus_lista f = Pokaz())
             {
                 long id = Nowa(f, 2048, 1);
