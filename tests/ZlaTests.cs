@@ -17,6 +17,13 @@ namespace Personel.Tests
     /// <summary>e-ZLA certificates (menu "Lista e-ZLA"): downloaded from the ZUS service stand-in through the form.</summary>
     public class ZlaTests
     {
+        /// <summary>Empties the e-ZLA stand-in's folder, so a download sees only the test's own certificates.</summary>
+        static void Wyczysc()
+        {
+            foreach (string plik in Directory.GetFiles(Environment.GetEnvironmentVariable("PERSONEL_EZLA_FOLDER")))
+                File.Delete(plik);
+        }
+
         /// <summary>Puts a certificate into the e-ZLA stand-in's folder.</summary>
         static void Zaswiadczenie(string numer, DateTime wyst, string pesel, DateTime od, DateTime @do)
         {
@@ -39,7 +46,7 @@ namespace Personel.Tests
             Pole<TextBox>(frm, "txt_haslo").Text = haslo;
             string komunikat = null;
             TestDb.Odpowiedz<Form>(mb => { komunikat = (string)mb.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(mb); mb.Close(); },
-                () => Pole<Button>(frm, "btn_pobierz").PerformClick(), f => f.Text == "e-ZLA");
+                () => Pole<Button>(frm, "btn_pobierz").PerformClick(), f => f.GetType().Name.Contains("MessageBox"));
             return komunikat;
         }
 
@@ -53,6 +60,7 @@ namespace Personel.Tests
 
         static void Importuj(string numer, string pesel, DateTime od, DateTime @do)
         {
+            Wyczysc();
             Zaswiadczenie(numer, od, pesel, od, @do);
             var frm = new frm_prc_abs_zla_lista();
             Pokaz(frm);
@@ -64,6 +72,7 @@ namespace Personel.Tests
         public void PobraneZaswiadczeniaWystawioneOdDaty()
         {
             long prc = TestDb.NowyPracownik("Zwolniony", "Jan", "90010100011");
+            Wyczysc();
             Zaswiadczenie("200001", new DateTime(2025, 2, 10), "90010100011", new DateTime(2025, 2, 10), new DateTime(2025, 2, 20));
             Zaswiadczenie("200002", new DateTime(2025, 1, 5), "90010100011", new DateTime(2025, 1, 5), new DateTime(2025, 1, 9));
             var frm = new frm_prc_abs_zla_lista();
