@@ -15,6 +15,9 @@ namespace RapidsBiznes
     /// <summary>Base of a module: its identity and the hooks the host calls when it loads it.</summary>
     public abstract class RapidsBiznesStandardModule
     {
+        /// <summary>The module's entries that the host shows in its side menu.</summary>
+        protected List<RapidsBiznesMenuItem> _menuItems;
+
         public abstract string Name { get; }
         public abstract ModuleID IDN { get; }
         public abstract int Priorytet { get; }
