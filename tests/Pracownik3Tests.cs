@@ -116,6 +116,8 @@ namespace Personel.Tests
             Assert.Equal("2031-02", r["okres_lp"]);
             Assert.Equal(112.60m, (decimal)r["kwota"]);
             Assert.Equal(10.13m, (decimal)r["sklzdrz"]);
+            frm_pracownik_zuszwr_edit edycja = Pokaz(new frm_pracownik_zuszwr_edit(okno.Zuszwr_id, pracownik_id, "Zarobny Jan"));
+            Assert.Equal(new[] { 1000m, 97.60m }, new[] { K<NumericUpDown>(edycja, "num_przekroczenie").Value, K<NumericUpDown>(edycja, "num_skleme").Value });
 
             // A second refund for the same month is refused.
             frm_pracownik_zuszwr_edit drugi = Pokaz(new frm_pracownik_zuszwr_edit(0, pracownik_id, "Zarobny Jan"));
@@ -159,6 +161,9 @@ namespace Personel.Tests
             Assert.True((bool)p["czy_okrbezp"]);
             DataRow h = PracownikHip.pPracownikHip_lst(App.SQLConnection, null, pracownik_id, 0).Rows[0];
             Assert.Equal(new[] { 10, 355 }, new[] { (int)h["okrbezp"], (int)h["staz"] });
+            frm_pracownik_hiszatr_edit edycja = Pokaz(new frm_pracownik_hiszatr_edit(okno.Hiszatr_id, pracownik_id));
+            Assert.Equal(10m, K<NumericUpDown>(edycja, "num_okrbezp").Value);
+            Assert.True(K<CheckBox>(edycja, "chb_czy_jubil").Checked);
 
             frm_pracownik_hiszatr_poz_edit zly = Pokaz(new frm_pracownik_hiszatr_poz_edit(0, okno.Hiszatr_id, false, true));
             Daty(zly, "dtp_data_od", new DateTime(2010, 12, 1), "dtp_data_do", new DateTime(2011, 1, 10));
