@@ -679,14 +679,14 @@ namespace RapidsBiznesPersonelModule.Forms
         }    
 
     /// <summary>
-    /// The loan id is read from the dtg_fep_warunki_id column of the row that was passed in. A null
+    /// The loan id is read from the dtg_pozyczka_pozyczka_id column of the row that was passed in. A null
     /// row creates a new loan.
     /// </summary>
     private void dtg_pozyczka_edit(DataGridViewRow row, long pracownik_id)
     {
       long pozyczka_id = 0;
       if (row != null)
-        pozyczka_id = (long)row.Cells[dtg_fep_warunki_id.Index].Value;
+        pozyczka_id = (long)row.Cells[dtg_pozyczka_pozyczka_id.Index].Value;
 
       frm_prc_pozyczka_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_prc_pozyczka_edit(pozyczka_id, pracownik_id), this);
 
