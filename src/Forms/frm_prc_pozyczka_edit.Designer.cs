@@ -104,7 +104,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.num_ilosc_rat.Location = new System.Drawing.Point(150, 96);
             this.num_ilosc_rat.Name = "num_ilosc_rat";
             this.num_ilosc_rat.Size = new System.Drawing.Size(120, 21);
-            this.num_ilosc_rat.Maximum = new decimal(new int[] { 99999999, 0, 0, 0 });
+            this.num_ilosc_rat.Maximum = new decimal(new int[] { 999, 0, 0, 0 });
             // 
             // label5
             // 
