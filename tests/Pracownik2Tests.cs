@@ -46,14 +46,14 @@ namespace Personel.Tests
             Otwarte.Clear();
         }
 
-        static T K<T>(Control f, string nazwa) where T : Control { return (T)f.Controls.Find(nazwa, true).Single(); }
+        internal static T K<T>(Control f, string nazwa) where T : Control { return (T)f.Controls.Find(nazwa, true).Single(); }
 
         static void Pompuj()
         {
             for (int i = 0; i < 10; i++) Application.DoEvents();
         }
 
-        static T Pokaz<T>(T f) where T : Form
+        internal static T Pokaz<T>(T f) where T : Form
         {
             Komunikaty.Clear();
             Otwarte.Add(f);
@@ -64,7 +64,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Clicks OK; the messages shown by the dialog since it opened.</summary>
-        static List<string> Ok(Form f)
+        internal static List<string> Ok(Form f)
         {
             K<Button>(f, "btn_ok").PerformClick();
             Pompuj();

@@ -106,5 +106,33 @@ namespace RapidsBiznesPersonelModule.Forms
             };
             Enabled = false;
         }
+
+        /// <summary>Opens the garnishment editor: the row's garnishment, or (row null) a new one of the employee.</summary>
+        private void EdytujEgzekucje(DataGridViewRow row, long pracownik_id)
+        {
+            long egzekucje_id = row == null ? 0 : (long)row.Cells[dtg_egzekucje_egzekucje_id.Index].Value;
+            frm_prc_egzekucje_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_prc_egzekucje_edit(egzekucje_id, pracownik_id), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    dtg_egzekucje_load(okno.Pracownik_id, okno.Egzekucje_id);
+            };
+            Enabled = false;
+        }
+
+        /// <summary>Opens the car mileage editor: the row's entry, or (row null) a new one in the current period.</summary>
+        private void dtg_samochod_edit(DataGridViewRow row, long pracownik_id)
+        {
+            long ryczsam_id = row == null ? 0 : (long)row.Cells[dtg_samochod_ryczsam_id.Index].Value;
+            frm_prc_samochod_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_prc_samochod_edit(ryczsam_id, pracownik_id), this);
+            okno.FormClosed += (sender, e) =>
+            {
+                Enabled = true;
+                if (!IsDisposed && okno.DialogResult == DialogResult.OK)
+                    dtg_samochod_load(okno.Pracownik_id, okno.Ryczsam_id);
+            };
+            Enabled = false;
+        }
     }
 }
