@@ -270,7 +270,7 @@ namespace Personel.Tests
             }
         }
 
-        /// <summary>DG-1 (WdrPrcZbDG1, no caller in the module): the range asked in frm_data_zakres, employed at its end, hours worked and posts.</summary>
+        /// <summary>DG-1 (WdrPrcZbDG1, no caller in the module): the range asked in frm_data_zakres (not across a year), employed at its end, hours worked and posts.</summary>
         [Fact]
         public void DG1()
         {
@@ -282,11 +282,15 @@ namespace Personel.Tests
             {
                 okno.Show();
                 var rap = new WdrPrcZbDG1(okno);
+                bool jedenDzien = false;
                 TestDb.Odpowiedz<frm_data_zakres>(f =>
                 {
+                    f.SetDates(new DateTime(2036, 12, 30), new DateTime(2037, 1, 2));
+                    jedenDzien = f.DataOd == f.DataDo;
                     f.SetDates(new DateTime(2036, 2, 1), new DateTime(2036, 2, 29));
                     f.AcceptButton.PerformClick();
                 }, () => BezBledu(rap.PrepareRaport));
+                Assert.True(jedenDzien);
                 DataRow r = ((ds_personel)rap.DataSet).ZbDG1.Rows[0];
                 Assert.Equal(new object[] { (long)zatr, 0.88m, 12m }, new[] { "liczba_zatr", "zatr_etaty", "godz_przepr" }.Select(k => r[k]));
             }
