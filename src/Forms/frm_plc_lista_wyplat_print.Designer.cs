@@ -31,6 +31,13 @@ namespace RapidsBiznesPersonelModule.Forms
             this.rb_poziomo = new System.Windows.Forms.RadioButton();
             this.rb_pionowo = new System.Windows.Forms.RadioButton();
             this.rb_kasa = new System.Windows.Forms.RadioButton();
+            this.rb_polecenie = new System.Windows.Forms.RadioButton();
+            this.rb_pozycje = new System.Windows.Forms.RadioButton();
+            this.rb_skl_edit = new System.Windows.Forms.RadioButton();
+            this.rb_uczen = new System.Windows.Forms.RadioButton();
+            this.rb_prc_brak = new System.Windows.Forms.RadioButton();
+            this.rb_bez_ppk = new System.Windows.Forms.RadioButton();
+            this.rb_zb_grp = new System.Windows.Forms.RadioButton();
             this.lbl_data_wdr = new System.Windows.Forms.Label();
             this.dtp_data_wdr = new RapidsBiznes.Controls.DataPickerHiden();
             this.chb_podpis = new RapidsBiznes.Controls.BiznesCheckBox();
@@ -65,6 +72,62 @@ namespace RapidsBiznesPersonelModule.Forms
             this.rb_kasa.TabIndex = 7;
             this.rb_kasa.Text = "Wypłata w kasie";
             //
+            // rb_polecenie
+            //
+            this.rb_polecenie.Location = new System.Drawing.Point(12, 122);
+            this.rb_polecenie.Name = "rb_polecenie";
+            this.rb_polecenie.Size = new System.Drawing.Size(120, 20);
+            this.rb_polecenie.TabIndex = 8;
+            this.rb_polecenie.Text = "Polecenie wypłaty";
+            //
+            // rb_pozycje
+            //
+            this.rb_pozycje.Location = new System.Drawing.Point(132, 122);
+            this.rb_pozycje.Name = "rb_pozycje";
+            this.rb_pozycje.Size = new System.Drawing.Size(120, 20);
+            this.rb_pozycje.TabIndex = 9;
+            this.rb_pozycje.Text = "Składniki pozycji";
+            //
+            // rb_skl_edit
+            //
+            this.rb_skl_edit.Location = new System.Drawing.Point(252, 122);
+            this.rb_skl_edit.Name = "rb_skl_edit";
+            this.rb_skl_edit.Size = new System.Drawing.Size(120, 20);
+            this.rb_skl_edit.TabIndex = 10;
+            this.rb_skl_edit.Text = "Zmienione składniki";
+            //
+            // rb_uczen
+            //
+            this.rb_uczen.Location = new System.Drawing.Point(12, 144);
+            this.rb_uczen.Name = "rb_uczen";
+            this.rb_uczen.Size = new System.Drawing.Size(120, 20);
+            this.rb_uczen.TabIndex = 11;
+            this.rb_uczen.Text = "Uczniowie";
+            //
+            // rb_prc_brak
+            //
+            this.rb_prc_brak.Location = new System.Drawing.Point(132, 144);
+            this.rb_prc_brak.Name = "rb_prc_brak";
+            this.rb_prc_brak.Size = new System.Drawing.Size(120, 20);
+            this.rb_prc_brak.TabIndex = 12;
+            this.rb_prc_brak.Text = "Spoza listy";
+            //
+            // rb_bez_ppk
+            //
+            this.rb_bez_ppk.Location = new System.Drawing.Point(252, 144);
+            this.rb_bez_ppk.Name = "rb_bez_ppk";
+            this.rb_bez_ppk.Size = new System.Drawing.Size(120, 20);
+            this.rb_bez_ppk.TabIndex = 13;
+            this.rb_bez_ppk.Text = "Bez podatku PPK";
+            //
+            // rb_zb_grp
+            //
+            this.rb_zb_grp.Location = new System.Drawing.Point(12, 166);
+            this.rb_zb_grp.Name = "rb_zb_grp";
+            this.rb_zb_grp.Size = new System.Drawing.Size(120, 20);
+            this.rb_zb_grp.TabIndex = 14;
+            this.rb_zb_grp.Text = "Zbiorówka";
+            //
             // lbl_data_wdr
             //
             this.lbl_data_wdr.Location = new System.Drawing.Point(12, 15);
@@ -97,7 +160,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_drukuj
             //
-            this.btn_drukuj.Location = new System.Drawing.Point(122, 130);
+            this.btn_drukuj.Location = new System.Drawing.Point(122, 194);
             this.btn_drukuj.Name = "btn_drukuj";
             this.btn_drukuj.Size = new System.Drawing.Size(120, 30);
             this.btn_drukuj.TabIndex = 3;
@@ -106,7 +169,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_anuluj
             //
-            this.btn_anuluj.Location = new System.Drawing.Point(248, 130);
+            this.btn_anuluj.Location = new System.Drawing.Point(248, 194);
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
             this.btn_anuluj.TabIndex = 4;
@@ -115,10 +178,17 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // frm_plc_lista_wyplat_print
             //
-            this.ClientSize = new System.Drawing.Size(384, 172);
+            this.ClientSize = new System.Drawing.Size(384, 236);
             this.Controls.Add(this.rb_poziomo);
             this.Controls.Add(this.rb_pionowo);
             this.Controls.Add(this.rb_kasa);
+            this.Controls.Add(this.rb_polecenie);
+            this.Controls.Add(this.rb_pozycje);
+            this.Controls.Add(this.rb_skl_edit);
+            this.Controls.Add(this.rb_uczen);
+            this.Controls.Add(this.rb_prc_brak);
+            this.Controls.Add(this.rb_bez_ppk);
+            this.Controls.Add(this.rb_zb_grp);
             this.Controls.Add(this.lbl_data_wdr);
             this.Controls.Add(this.dtp_data_wdr);
             this.Controls.Add(this.chb_podpis);
@@ -136,6 +206,13 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.RadioButton rb_poziomo;
         private System.Windows.Forms.RadioButton rb_pionowo;
         private System.Windows.Forms.RadioButton rb_kasa;
+        private System.Windows.Forms.RadioButton rb_polecenie;
+        private System.Windows.Forms.RadioButton rb_pozycje;
+        private System.Windows.Forms.RadioButton rb_skl_edit;
+        private System.Windows.Forms.RadioButton rb_uczen;
+        private System.Windows.Forms.RadioButton rb_prc_brak;
+        private System.Windows.Forms.RadioButton rb_bez_ppk;
+        private System.Windows.Forms.RadioButton rb_zb_grp;
         private System.Windows.Forms.Label lbl_data_wdr;
         private RapidsBiznes.Controls.DataPickerHiden dtp_data_wdr;
         private RapidsBiznes.Controls.BiznesCheckBox chb_podpis;

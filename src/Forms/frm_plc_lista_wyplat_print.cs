@@ -9,7 +9,9 @@ namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
     /// Printing a payroll list: the list across or down the page (all its positions, or the chosen
-    /// ones, of the chosen organisational units), or the cash payout list.
+    /// ones, of the chosen organisational units), the cash payout list or order, the lines of the
+    /// positions, the changed lines, the apprentices, the staff missing from the list, the positions
+    /// without PPK tax, or the list's summary.
     /// </summary>
     public partial class frm_plc_lista_wyplat_print : RapidsBiznes.Controls.BaseForm
     {
@@ -42,6 +44,28 @@ namespace RapidsBiznesPersonelModule.Forms
                     Drukuj(sender, e, new WdrPlcListaWyplatPion(this, _lista_id, _poz, _komorki, _nazwa_komorki ?? "", chb_sort_komorka.Checked, data_wdr));
                 else if (rb_kasa.Checked)
                     Drukuj(sender, e, new WdrPlcListaWyplatKasa(this, _lista_id, _komorki, _nazwa_komorki ?? ""));
+                else if (rb_polecenie.Checked)
+                    Drukuj(sender, e, new WdrPrcPolecenieWyplaty(this, _lista_id, _komorki, _nazwa_komorki ?? ""));
+                else if (rb_pozycje.Checked)
+                    Drukuj(sender, e, new WdrPlcListaPoz(this, new DDane(_lista_id, null), null, _poz, 0, false, false, 0, "", _nazwa_komorki ?? "", true, false, data_wdr));
+                else if (rb_skl_edit.Checked)
+                    Drukuj(sender, e, new WdrPlcListaPozSklEdit(this, _lista_id));
+                else if (rb_uczen.Checked)
+                {
+                    var rap = new WdrPlcListaUczen(this);
+                    rap.Lista_id.Add(_lista_id);
+                    Drukuj(sender, e, rap);
+                }
+                else if (rb_prc_brak.Checked)
+                {
+                    var rap = new WdrPlcListaPrcBrak(this, (long)dt.Rows[0]["okres_id"]);
+                    rap.Lista_id.Add(_lista_id);
+                    Drukuj(sender, e, rap);
+                }
+                else if (rb_bez_ppk.Checked)
+                    Drukuj(sender, e, new WdrPlcListaBezPPK(this));
+                else if (rb_zb_grp.Checked)
+                    Drukuj(sender, e, new WdrPlcListaWyplatZbGrp(this, new DDane(_lista_id, null), null, 0, _nazwa_komorki ?? "", 0, 0, 0, 0, false));
                 else
                     Drukuj(sender, e, new WdrPlcListaWyplat(this, _lista_id, korekta, _poz, _komorki, _nazwa_komorki ?? "",
                         chb_podpis.Checked, chb_sort_komorka.Checked, data_wdr));
