@@ -18,6 +18,7 @@ CREATE TABLE PlcListaPozSkl (
   ilosc decimal(12,2) NOT NULL DEFAULT 0,
   wartosc_nom decimal(12,2) NOT NULL DEFAULT 0,
   wartosc decimal(12,2) NOT NULL DEFAULT 0,
+  czy_edit_usr boolean NOT NULL DEFAULT 0,
   usr_ins varchar(100) NOT NULL DEFAULT ''
 );
 
@@ -209,14 +210,38 @@ BEGIN
   ORDER BY p.nazwisko, p.imie, z.lista_poz_id;
 END$$
 
--- The component lines of a position (lista_skl_id 0 = all of them).
+-- The lines of a position (lista_skl_id 0 = all of them) of panel grupa: 0 = every component line, 1 (BRUTTO) = the
+-- pay lines, 3 (deductions) = the deduction lines; the other panels list the position's amounts that make them up
+-- (2 NETTO, 4 employer charges, 5 costs, 6 payout, 7 PPK, 8 reliefs, 9 tax), rows with lista_skl_id 0 not editable.
 CREATE PROCEDURE pPlcListaPozSkl_lst(lista_poz_id bigint, lista_skl_id bigint, grupa smallint)
 BEGIN
   SELECT k.lista_skl_id, k.lista_id, k.lista_poz_id, k.pracownik_id, k.skladnik_id, IFNULL(s.nazwa, CONCAT('Składnik ', k.skladnik_id)) AS nazwa,
-    IFNULL(s.czy_potracenie, 0) AS czy_potracenie, k.iloscd, k.iloscg, k.iloscp, k.ilosc, k.wartosc_nom, k.wartosc
+    IFNULL(s.czy_potracenie, 0) AS czy_potracenie, k.iloscd, k.iloscg, k.iloscp, k.ilosc, k.wartosc_nom, k.wartosc,
+    fPrcBool(1) AS czy_edit, k.czy_edit_usr, k.skladnik_id AS sort
   FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
   WHERE k.lista_poz_id = lista_poz_id AND (IFNULL(lista_skl_id, 0) = 0 OR k.lista_skl_id = lista_skl_id)
-  ORDER BY k.skladnik_id, k.lista_skl_id;
+    AND IFNULL(grupa, 0) IN (0, IF(IFNULL(s.czy_potracenie, 0), 3, 1))
+  UNION ALL
+  SELECT 0, z.lista_id, z.lista_poz_id, z.pracownik_id, 0, g.nazwa, 0, 0.00, 0.00, 0.00, 0.00, 0.00,
+    CAST(ELT(g.n, z.brutto, z.skleme + z.sklren + z.sklcho, z.sklzdrz, z.podatek, z.netto, z.skleme_zak, z.sklren_zak, z.sklwyp_zak,
+      z.sklfp_zak, z.sklfgsp_zak, z.sklfep_zak, z.koszty, z.wyplata, z.wyplatag, z.wyplatap, z.ppkspp, z.ppkspd, z.ppkszp, z.ppkszd,
+      z.ppkppod, z.ulgap, z.ulgakls, z.przych_zwl, z.ulgazwl, z.podpod, z.podnal) AS DECIMAL(12,2)), fPrcBool(0), fPrcBool(0), g.n
+  FROM PlcListaPoz z JOIN (
+    SELECT 2 AS grupa, 1 AS n, 'Brutto' AS nazwa UNION ALL SELECT 2, 2, 'Składki ZUS pracownika' UNION ALL SELECT 2, 3, 'Składka zdrowotna'
+    UNION ALL SELECT 2, 4, 'Zaliczka na podatek' UNION ALL SELECT 2, 5, 'Netto'
+    UNION ALL SELECT 4, 6, 'Emerytalna pracodawcy' UNION ALL SELECT 4, 7, 'Rentowa pracodawcy' UNION ALL SELECT 4, 8, 'Wypadkowa'
+    UNION ALL SELECT 4, 9, 'Fundusz Pracy' UNION ALL SELECT 4, 10, 'FGŚP' UNION ALL SELECT 4, 11, 'FEP'
+    UNION ALL SELECT 5, 12, 'Koszty uzyskania przychodu'
+    UNION ALL SELECT 6, 13, 'Do wypłaty' UNION ALL SELECT 6, 14, 'Gotówką' UNION ALL SELECT 6, 15, 'Przelewem'
+    UNION ALL SELECT 7, 16, 'PPK podstawowa pracownika' UNION ALL SELECT 7, 17, 'PPK dodatkowa pracownika'
+    UNION ALL SELECT 7, 18, 'PPK podstawowa pracodawcy' UNION ALL SELECT 7, 19, 'PPK dodatkowa pracodawcy'
+    UNION ALL SELECT 7, 20, 'PPK pracodawcy w podstawie podatku'
+    UNION ALL SELECT 8, 21, 'Ulga podatkowa' UNION ALL SELECT 8, 22, 'Ulga dla klasy średniej' UNION ALL SELECT 8, 23, 'Przychód zwolniony'
+    UNION ALL SELECT 8, 24, 'Zwolnienie z podatku'
+    UNION ALL SELECT 9, 12, 'Koszty uzyskania przychodu' UNION ALL SELECT 9, 25, 'Podstawa opodatkowania'
+    UNION ALL SELECT 9, 26, 'Podatek naliczony' UNION ALL SELECT 9, 4, 'Zaliczka na podatek') g ON g.grupa = grupa
+  WHERE z.lista_poz_id = lista_poz_id AND IFNULL(lista_skl_id, 0) = 0
+  ORDER BY 16, 1;
 END$$
 
 -- Saves the remarks of a position.
@@ -233,6 +258,7 @@ END$$
 -- Computes the positions of a list (lista_poz_id 0 = all of them) from the employees' pay
 -- components (PracownikSkl) in force in the list's period; refused on an approved list. Rule:
 --   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its amount);
+--              a line edited by the user (czy_edit_usr) is kept and its component not added again;
 --   brutto   = sum of the components that are not deductions (PlcListaSkl.czy_potracenie = 0,
 --              an undefined component counts as pay); potrin = sum of the deductions;
 --   social insurance base (podeme = podren = podcho = podwyp) = brutto; employee contributions
@@ -248,9 +274,7 @@ END$$
 CREATE PROCEDURE pPlcLista_przelicz(lista_id bigint, lista_poz_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   DECLARE v_od, v_do datetime;
-  DECLARE v_rok int;
-  DECLARE v_stawka, v_kwota, v_wyp, v_fp decimal(18,4);
-  SELECT o.okres_od, o.okres_do, o.rok INTO v_od, v_do, v_rok
+  SELECT o.okres_od, o.okres_do INTO v_od, v_do
     FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
   IF v_od IS NULL THEN
     SET blad = -100, info = 'Nie ma takiej listy płac !'; LEAVE proc;
@@ -258,17 +282,28 @@ proc: BEGIN
   IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
     SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
   END IF;
-  SELECT p.stawka, p.podatek INTO v_stawka, v_kwota FROM PlcPrmPod p
-    WHERE p.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= v_rok) ORDER BY p.dochod_od LIMIT 1;
-  SET v_wyp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 4 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
-  SET v_fp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 5 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
-
-  DELETE k FROM PlcListaPozSkl k WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id);
+  DELETE k FROM PlcListaPozSkl k WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id) AND NOT k.czy_edit_usr;
   INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, ilosc, wartosc_nom, wartosc, usr_ins)
     SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, s.skladnik_id, 1, s.wartosc, s.wartosc, IFNULL(usr_ins, '')
     FROM PlcListaPoz z JOIN PracownikSkl s ON s.pracownik_id = z.pracownik_id
     WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
-      AND s.data_od <= v_do AND IFNULL(s.data_do, v_od) >= v_od;
+      AND s.data_od <= v_do AND IFNULL(s.data_do, v_od) >= v_od
+      AND NOT EXISTS (SELECT 1 FROM PlcListaPozSkl e WHERE e.lista_poz_id = z.lista_poz_id AND e.skladnik_id = s.skladnik_id);
+  CALL pPlcListaPozOblicz(lista_id, lista_poz_id);
+  SET blad = 0, info = '';
+END$$
+
+-- The amounts of the positions of a list (lista_poz_id 0 = all of them) from their lines, by the rule above.
+CREATE PROCEDURE pPlcListaPozOblicz(lista_id bigint, lista_poz_id bigint)
+BEGIN
+  DECLARE v_do datetime;
+  DECLARE v_rok int;
+  DECLARE v_stawka, v_kwota, v_wyp, v_fp decimal(18,4);
+  SELECT o.okres_do, o.rok INTO v_do, v_rok FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
+  SELECT p.stawka, p.podatek INTO v_stawka, v_kwota FROM PlcPrmPod p
+    WHERE p.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= v_rok) ORDER BY p.dochod_od LIMIT 1;
+  SET v_wyp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 4 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
+  SET v_fp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 5 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
 
   UPDATE PlcListaPoz z
     LEFT JOIN (SELECT k.lista_poz_id,
@@ -306,7 +341,6 @@ proc: BEGIN
   UPDATE PlcListaPoz z
   SET z.wyplata = z.netto - z.potrin, z.wyplatap = z.netto - z.potrin - z.wyplatag
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
-  SET blad = 0, info = '';
 END$$
 
 -- The employees a correction of list lista_id can take: its positions (czy_wybor = 1 once the list

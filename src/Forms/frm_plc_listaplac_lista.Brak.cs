@@ -11,8 +11,8 @@ using System.Windows.Forms;
 namespace RapidsBiznesPersonelModule.Forms
 {
     // The members of frm_plc_listaplac_lista that its other files call or its designer wires:
-    // the constructor, Dispose, the loading of the three grids, the computation of a list and the
-    // position editors.
+    // the constructor, Dispose, the loading of the three grids, the computation of a list, the
+    // position editors and the position panels.
     public partial class frm_plc_listaplac_lista
     {
         /// <summary>The document type of a payroll list (postings, files and notes of a list).</summary>
@@ -203,17 +203,20 @@ namespace RapidsBiznesPersonelModule.Forms
 
         /// <summary>
         /// row null adds employees chosen in the employee list to list lista_id (pPlcListaPoz, which
-        /// computes them); a row is computed again.
+        /// computes them); a row's amounts are edited in frm_plc_listaplac_poz_edit.
         /// </summary>
         private void dtg_poz_edit(DataGridViewRow row, long lista_id, bool czy_podglad)
         {
-            if (czy_podglad)
-                return;
             if (row != null)
             {
-                przelicz(lista_id, (long)row.Cells[dtg_poz_lista_poz_id.Index].Value);
+                long lista_poz_id = (long)row.Cells[dtg_poz_lista_poz_id.Index].Value;
+                using (frm_plc_listaplac_poz_edit okno = new frm_plc_listaplac_poz_edit(lista_id, lista_poz_id, czy_podglad))
+                    if (okno.ShowDialog(this) == DialogResult.OK)
+                        przeladuj(lista_id, lista_poz_id);
                 return;
             }
+            if (czy_podglad)
+                return;
             using (frm_pracownik_select okno = new frm_pracownik_select(null, ""))
             {
                 if (okno.ShowDialog(this) != DialogResult.OK || okno.SelectedPracownik == null)
@@ -293,11 +296,19 @@ namespace RapidsBiznesPersonelModule.Forms
             if (e.KeyCode == Keys.Escape)
                 filtr_cmb_pracownik.Text = "";
         }
+
+        /// <summary>Reloads list lista_id and selects its position lista_poz_id.</summary>
+        private void przeladuj(long lista_id, long lista_poz_id)
+        {
+            dtg_lista_load(lista_id);
+            AppUtils.SelectDataGridViewRowById(dtg_poz, dtg_poz_lista_poz_id, lista_poz_id);
+        }
         #endregion
 
         #region Składniki pozycji
         private void dtg_szczegoly_poz_load()
         {
+            pokaz_kwoty(this, dtg_poz.SelectedRows.Count > 0 ? dtg_poz.SelectedRows[0].DataBoundItem as DataRowView : null);
             try
             {
                 long lista_poz_id = dtg_poz.SelectedRows.Count > 0 ? (long)dtg_poz.SelectedRows[0].Cells[dtg_poz_lista_poz_id.Index].Value : 0;
@@ -320,7 +331,7 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_szczegoly_poz_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.RowIndex >= 0)
+            if (e.RowIndex >= 0 && (bool)dtg_szczegoly_poz.Rows[e.RowIndex].Cells[dtg_szczegoly_poz_czy_edit.Index].Value)
                 dtg_szczegoly_poz_edit(dtg_szczegoly_poz.Rows[e.RowIndex]);
         }
 
@@ -340,10 +351,25 @@ namespace RapidsBiznesPersonelModule.Forms
                 PrepareContextMenu().Show(dtg_szczegoly_poz, e.Location);
         }
 
-        /// <summary>A component line is recomputed with its position.</summary>
         private void dtg_szczegoly_poz_edit(DataGridViewRow row)
         {
-            przelicz(wybrana_lista_id(), (long)row.Cells[dtg_szczegoly_poz_lista_poz_id.Index].Value);
+            skl_edit((long)row.Cells[dtg_szczegoly_poz_lista_skl_id.Index].Value);
+        }
+
+        /// <summary>
+        /// Edits line lista_skl_id (0 = adds a line of the shown panel) of the chosen position in
+        /// frm_plc_listaplac_poz_skl_edit, which recomputes the position.
+        /// </summary>
+        private void skl_edit(long lista_skl_id)
+        {
+            if (dtg_poz.SelectedRows.Count != 1)
+                return;
+            long lista_id = wybrana_lista_id();
+            long lista_poz_id = (long)dtg_poz.SelectedRows[0].Cells[dtg_poz_lista_poz_id.Index].Value;
+            using (frm_plc_listaplac_poz_skl_edit okno = new frm_plc_listaplac_poz_skl_edit(lista_id, lista_poz_id,
+                (long)dtg_poz.SelectedRows[0].Cells[dtg_poz_pracownik_id.Index].Value, lista_skl_id, _grupa))
+                if (okno.ShowDialog(this) == DialogResult.OK)
+                    przeladuj(lista_id, lista_poz_id);
         }
 
         private void dtg_szczegoly_poz_dell(DataGridViewRow row)
@@ -351,13 +377,14 @@ namespace RapidsBiznesPersonelModule.Forms
             if (MessageBox.Show(this, "Czy usunąć składnik pozycji ?", "Usuń", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
                 return;
             long lista_id = wybrana_lista_id();
+            long lista_poz_id = (long)row.Cells[dtg_szczegoly_poz_lista_poz_id.Index].Value;
             short blad = -255;
             string info = "";
             SqlTransaction transakcja = App.SQLConnection.BeginTransaction();
             try
             {
                 PlcListaPoz.pPlcListaPozSkl_del(App.SQLConnection, transakcja, (long)row.Cells[dtg_szczegoly_poz_lista_skl_id.Index].Value, lista_id,
-                    (long)row.Cells[dtg_szczegoly_poz_lista_poz_id.Index].Value, PS_Usr.Nazwa, ref blad, ref info);
+                    lista_poz_id, PS_Usr.Nazwa, ref blad, ref info);
                 if (blad <= -100)
                 {
                     transakcja.Rollback();
@@ -371,16 +398,31 @@ namespace RapidsBiznesPersonelModule.Forms
                 try { transakcja.Rollback(); } catch { }
                 App.OnError(this, "usuwania składnika", ex);
             }
-            dtg_lista_load(lista_id);
+            przeladuj(lista_id, lista_poz_id);
         }
         #endregion
 
         #region Panele rozbicia pozycji
-        // Each button shows the position's component lines of its group (_grupa) in the details grid.
+        // Each button shows the position's lines of its group (_grupa) in the details panel; the same
+        // button again hides the panel.
         private void pokaz_grupe(short grupa)
         {
+            pan_szczegoly.Visible = !(pan_szczegoly.Visible && _grupa == grupa);
+            pan_szczegoly.BringToFront();
             _grupa = grupa;
             dtg_szczegoly_poz_load();
+        }
+
+        /// <summary>Each txt_X of the position panels shows the amount X of the chosen position.</summary>
+        private void pokaz_kwoty(Control rodzic, DataRowView poz)
+        {
+            foreach (Control c in rodzic.Controls)
+            {
+                if (c is GlassTextBox && c.Name.StartsWith("txt_"))
+                    c.Text = poz != null && poz.Row.Table.Columns.Contains(c.Name.Substring(4)) ? String.Format("{0:N2}", poz[c.Name.Substring(4)]) : "";
+                else if (c is GroupBox)
+                    pokaz_kwoty(c, poz);
+            }
         }
 
         private void btn_brutto_Click(object sender, EventArgs e) { pokaz_grupe(1); }
@@ -394,7 +436,7 @@ namespace RapidsBiznesPersonelModule.Forms
         private void btn_podnal_info_Click(object sender, EventArgs e) { pokaz_grupe(9); }
         private void btn_godz_n_Click(object sender, EventArgs e) { pokaz_grupe(10); }
         private void btn_dni_godz_Click(object sender, EventArgs e) { pokaz_grupe(11); }
-        private void btn_skl_add_Click(object sender, EventArgs e) { dtg_poz_edit(null, wybrana_lista_id(), false); }
+        private void btn_skl_add_Click(object sender, EventArgs e) { skl_edit(0); }
 
         private void btn_lista_info_Click(object sender, EventArgs e)
         {
