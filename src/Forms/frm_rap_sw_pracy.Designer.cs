@@ -19,6 +19,8 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             this.lbl_data = new System.Windows.Forms.Label();
             this.dtp_data = new RapidsBiznes.Controls.DateTimePicker();
+            this.lbl_osoba = new System.Windows.Forms.Label();
+            this.txt_osoba = new System.Windows.Forms.TextBox();
             this.glassPanel1 = new SoftinControls.SoftinPanel();
             this.btn_anuluj = new SoftinControls.SoftinPanelButton();
             this.btn_ok = new SoftinControls.SoftinPanelButton();
@@ -42,12 +44,26 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtp_data.Size = new System.Drawing.Size(110, 20);
             this.dtp_data.TabIndex = 1;
             // 
+            // lbl_osoba
+            // 
+            this.lbl_osoba.AutoSize = true;
+            this.lbl_osoba.Location = new System.Drawing.Point(12, 49);
+            this.lbl_osoba.Name = "lbl_osoba";
+            this.lbl_osoba.Text = "Podpisuje";
+            // 
+            // txt_osoba
+            // 
+            this.txt_osoba.Location = new System.Drawing.Point(110, 45);
+            this.txt_osoba.Name = "txt_osoba";
+            this.txt_osoba.Size = new System.Drawing.Size(142, 20);
+            this.txt_osoba.TabIndex = 3;
+            // 
             // glassPanel1
             // 
             this.glassPanel1.Controls.Add(this.btn_anuluj);
             this.glassPanel1.Controls.Add(this.btn_ok);
             this.glassPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.glassPanel1.Location = new System.Drawing.Point(0, 52);
+            this.glassPanel1.Location = new System.Drawing.Point(0, 82);
             this.glassPanel1.Name = "glassPanel1";
             this.glassPanel1.Size = new System.Drawing.Size(264, 38);
             this.glassPanel1.TabIndex = 2;
@@ -74,9 +90,11 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(264, 90);
+            this.ClientSize = new System.Drawing.Size(264, 120);
             this.Controls.Add(this.dtp_data);
             this.Controls.Add(this.lbl_data);
+            this.Controls.Add(this.txt_osoba);
+            this.Controls.Add(this.lbl_osoba);
             this.Controls.Add(this.glassPanel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
@@ -92,6 +110,8 @@ namespace RapidsBiznesPersonelModule.Forms
         #endregion
 
         private System.Windows.Forms.Label lbl_data;
+        private System.Windows.Forms.Label lbl_osoba;
+        private System.Windows.Forms.TextBox txt_osoba;
         private RapidsBiznes.Controls.DateTimePicker dtp_data;
         private SoftinControls.SoftinPanel glassPanel1;
         private SoftinControls.SoftinPanelButton btn_anuluj;
