@@ -141,6 +141,7 @@ DELIMITER $$
 -- Typed constants for result columns (a literal would come back as a plain integer).
 CREATE FUNCTION fPrcBool(v int) RETURNS boolean DETERMINISTIC RETURN v <> 0$$
 CREATE FUNCTION fPrcShort(v int) RETURNS smallint DETERMINISTIC RETURN v$$
+CREATE FUNCTION fPrcInt(v int) RETURNS int DETERMINISTIC RETURN v$$
 CREATE FUNCTION fPrcLong(v bigint) RETURNS bigint DETERMINISTIC RETURN v$$
 
 -- Saves the employee: pracownik_id 0 adds a row and returns its id. Surname and first name are required.
@@ -529,7 +530,7 @@ BEGIN
     CONCAT(u.etatl, '/', u.etatm) AS etat_, CAST(u.stawka AS CHAR) AS stawka_, u.miejsce AS miejsce_,
     CONCAT(DATE_FORMAT(u.umowa_od, '%Y-%m-%d'), ' - ', IFNULL(DATE_FORMAT(u.umowa_do, '%Y-%m-%d'), '')) AS okres,
     CAST(u.zawod_id AS CHAR) AS zawod, CAST(u.stawka_typ_id AS CHAR) AS stawka_typ, '' AS okrrozl,
-    fPrcBool(u.data_rozw IS NOT NULL) AS czy_rozw_umowy
+    fPrcInt(u.data_rozw IS NOT NULL) AS czy_rozw_umowy
   FROM PrcUmowaUPR u
   WHERE (pracownik_id = 0 OR u.pracownik_id = pracownik_id)
     AND (umowa_id = 0 OR u.umowa_id = umowa_id)

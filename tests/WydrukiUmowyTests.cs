@@ -217,7 +217,10 @@ namespace Personel.Tests
             };
             Assert.Equal("2 tygodnie", okres(rozwiazana(new DateTime(2031, 1, 1), new DateTime(2031, 6, 30))));
             Assert.Equal("1 miesiąc", okres(rozwiazana(new DateTime(2031, 1, 1), new DateTime(2031, 7, 1))));
-            DataRow r = rozwiazanie(rozwiazana(new DateTime(2028, 1, 1), new DateTime(2031, 1, 1)));
+            long dluga = rozwiazana(new DateTime(2028, 1, 1), new DateTime(2031, 1, 1));
+            // The contract list offers the printout when czy_rozw_umowy (read as int) is 1.
+            Assert.Equal(1, (int)RapidsBiznesPersonelModule.SQL.PrcUmowaUPR.pPrcUmowaUPR_lst(RapidsBiznes.App.SQLConnection, null, 0, dluga).Rows[0]["czy_rozw_umowy"]);
+            DataRow r = rozwiazanie(dluga);
             Assert.Equal("3 miesiące", r["OkresWyp"]);
             Assert.Equal("Likwidacja", r["PrzyczynaRozw"]);
             Assert.Equal(new DateTime(2031, 2, 1), r["DataRozw"]);
