@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -33,36 +32,17 @@ namespace Personel.Tests
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
-        /// <summary>
-        /// Prepares the report, answering its dialog T (odpowiedz) and any message box; returns the
-        /// message boxes' texts.
-        /// </summary>
+        /// <summary>Prepares the report, answering its dialog T (odpowiedz) or an error box; returns the error's text.</summary>
         string Przygotuj<T>(RaportBase rap, Action<T> odpowiedz) where T : Form
         {
-            string bledy = "";
-            bool wTrakcie = false;
-            var kiedy = new Dictionary<Form, DateTime>();
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            string blad = "";
+            TestDb.Odpowiedz<Form>(f =>
             {
-                Form f = wTrakcie ? null : Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && (o is T || o.GetType().Name.Contains("MessageBox"))
-                    && (!kiedy.ContainsKey(o) || DateTime.Now > kiedy[o].AddSeconds(2)));
-                if (f == null) return;
-                wTrakcie = true;
-                try
-                {
-                    if (f is T) odpowiedz((T)f);
-                    else
-                    {
-                        bledy += f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f);
-                        f.DialogResult = DialogResult.OK;
-                    }
-                }
-                finally { wTrakcie = false; kiedy[f] = DateTime.Now; }
-            };
-            timer.Start();
-            try { rap.PrepareRaport(); } finally { timer.Stop(); timer.Dispose(); }
-            return bledy;
+                if (f is T) { odpowiedz((T)f); return; }
+                blad = Convert.ToString(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f));
+                f.DialogResult = DialogResult.OK;
+            }, () => rap.PrepareRaport(), f => f is T || f.GetType().Name.Contains("MessageBox"));
+            return blad;
         }
 
         /// <summary>The print-parameters dialog answered with a date and, when asked for, a signer.</summary>
