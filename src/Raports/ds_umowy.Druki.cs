@@ -21,7 +21,7 @@ namespace RapidsBiznesPersonelModule
                 tabela.Columns.Add(nazwa, typ);
         }
 
-        /// <summary>The employee, the company and the contract (rPrcUmowaUPR / rPrcOswiadczenie, first result).</summary>
+        /// <summary>The employee, the company and the contract (rPrcUmowaUPR / rPrcOswiadczenie, first result); PIT-2 (rPrcPit2).</summary>
         public class daneDataTable : TypedTable<daneRow>
         {
             public daneDataTable() : base("dane")
@@ -29,6 +29,11 @@ namespace RapidsBiznesPersonelModule
                 Kolumny(this, typeof(string), "PracownikNazwisko,PracownikImie,PracownikPesel,PracownikDowod,PracownikBank,PracownikNrKonta,FirmaNazwa,FirmaNip,FirmaOsobaPodpis,UmowaSymbol,UmowaNadSymbol,UmowaNazwa,UmowaStanowisko,UmowaEtat,UmowaMiejsce,UmowaStawkaSlownie");
                 Kolumny(this, typeof(DateTime), "UmowaData,UmowaOd,UmowaDo,DataWdr");
                 Columns.Add("UmowaStawka", typeof(decimal));
+                // PIT-2 (rPrcPit2)
+                Columns.Add("pracownik_id", typeof(long));
+                Kolumny(this, typeof(string), "nazwisko,imie,pesel,nip,platnik_nazwa,platnik_nip");
+                Columns.Add("urodzd", typeof(DateTime));
+                Columns.Add("kwolzap", typeof(decimal));
             }
 
             public DataColumn UmowaStawkaColumn { get { return Columns["UmowaStawka"]; } }
