@@ -77,6 +77,7 @@ CREATE TABLE PrcPPKPlik (
 -- The edit dialogs' combos.
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_pracownik_ppk_edit', 'cmb_tfi', 'SELECT t.tfi_id, t.nazwa FROM PrcPPKTfi t ORDER BY t.nazwa'),
+  ('frm_prc_definicje', 'cmb_tfi', 'SELECT t.tfi_id, t.nazwa FROM PrcPPKTfi t ORDER BY t.nazwa'),
   ('frm_pracownik_ppk_edit', 'cmb_dokument_typ', 'SELECT ''D'' AS dokument_typ, ''Dowód osobisty'' AS nazwa UNION ALL SELECT ''P'', ''Paszport'''),
   ('frm_ppk_dekprc_edit', 'cmb_typdek', 'SELECT t.typdek_id, t.nazwa FROM PrcPPKTypDek t ORDER BY t.typdek_id');
 

@@ -14,6 +14,9 @@ namespace RapidsBiznesPersonelModule
             // Must run before any window is created.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            RapidsBiznesPersonelModul modul = new RapidsBiznesPersonelModul();
+            modul.Init();
+            modul.PrepareMenuItems(RapidsBiznes.App.OknoGlowne.RalberiaMenu);
             Application.Run(RapidsBiznes.App.OknoGlowne);
         }
     }

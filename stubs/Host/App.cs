@@ -88,6 +88,8 @@ namespace RapidsBiznes
         /// </summary>
         public static void ComboLoad(SoftinSQLConnection conn, SqlTransaction tran, Control combo)
         {
+            // A combo on a tab page the form has taken out (no right to it) belongs to no form: nothing to fill.
+            if (combo.FindForm() == null) return;
             DataTable dt = pAppCombo(conn, tran, combo.FindForm().Name, combo.Name, PS_Usr.UsrId);
             int tekst = Math.Min(1, dt.Columns.Count - 1);
             if (combo is SoftinTreeViewCombo tree && dt.Columns.Count > 2)
