@@ -59,8 +59,8 @@ CREATE TABLE PracownikNpn (
   pracownik_id bigint NOT NULL,
   symbol varchar(50) NOT NULL DEFAULT '',
   data datetime NOT NULL,
-  stopien varchar(10) NOT NULL DEFAULT '',
-  przyczyna varchar(50) NOT NULL DEFAULT '',
+  stopien varchar(100) NOT NULL DEFAULT '',
+  przyczyna varchar(100) NOT NULL DEFAULT '',
   okres_do datetime NULL,
   npn_od datetime NULL,
   opis varchar(250) NOT NULL DEFAULT ''

@@ -6,20 +6,6 @@
 -- The employee's organisational unit and employee group (the list's komorka and grupa).
 ALTER TABLE Pracownik ADD COLUMN IF NOT EXISTS komorka_id bigint NULL, ADD COLUMN IF NOT EXISTS grupa_id bigint NULL;
 
--- Disability decisions of an employee (stopien: '1 - lekki', '2 - umiarkowany', '3 - znaczny'),
--- in force from npn_od (or data) to okres_do.
-CREATE TABLE IF NOT EXISTS PracownikNpn (
-  prcnpn_id bigint AUTO_INCREMENT PRIMARY KEY,
-  pracownik_id bigint NOT NULL,
-  symbol varchar(50) NOT NULL DEFAULT '',
-  data datetime NOT NULL,
-  stopien varchar(100) NOT NULL DEFAULT '',
-  przyczyna varchar(100) NOT NULL DEFAULT '',
-  okres_do datetime NULL,
-  npn_od datetime NULL,
-  opis varchar(250) NOT NULL DEFAULT ''
-);
-
 -- The employee list offers "Rozliczenie czasu pracy" while this component is active.
 INSERT IGNORE INTO PlcListaSkl (skladnik_id, nazwa, aktywny) VALUES (325, 'Rozliczenie czasu pracy', 1);
 

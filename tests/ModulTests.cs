@@ -72,7 +72,7 @@ namespace Personel.Tests
                 }
             }
             finally { odpowiedzi.Stop(); odpowiedzi.Dispose(); }
-            Assert.Equal("", string.Join("\n", komunikaty));
+            Assert.True(komunikaty.Count == 0, string.Join("\n", komunikaty));
         }
     }
 }
