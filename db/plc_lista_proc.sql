@@ -215,9 +215,10 @@ END$$
 -- (2 NETTO, 4 employer charges, 5 costs, 6 payout, 7 PPK, 8 reliefs, 9 tax), rows with lista_skl_id 0 not editable.
 CREATE PROCEDURE pPlcListaPozSkl_lst(lista_poz_id bigint, lista_skl_id bigint, grupa smallint)
 BEGIN
+  SELECT u.*, fPrcBool(u.lista_skl_id <> 0) AS czy_edit, fPrcBool(u.usr) AS czy_edit_usr FROM (
   SELECT k.lista_skl_id, k.lista_id, k.lista_poz_id, k.pracownik_id, k.skladnik_id, IFNULL(s.nazwa, CONCAT('Składnik ', k.skladnik_id)) AS nazwa,
     IFNULL(s.czy_potracenie, 0) AS czy_potracenie, k.iloscd, k.iloscg, k.iloscp, k.ilosc, k.wartosc_nom, k.wartosc,
-    fPrcBool(1) AS czy_edit, k.czy_edit_usr, k.skladnik_id AS sort
+    k.czy_edit_usr AS usr, k.skladnik_id AS sort
   FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
   WHERE k.lista_poz_id = lista_poz_id AND (IFNULL(lista_skl_id, 0) = 0 OR k.lista_skl_id = lista_skl_id)
     AND IFNULL(grupa, 0) IN (0, IF(IFNULL(s.czy_potracenie, 0), 3, 1))
@@ -225,7 +226,7 @@ BEGIN
   SELECT 0, z.lista_id, z.lista_poz_id, z.pracownik_id, 0, g.nazwa, 0, 0.00, 0.00, 0.00, 0.00, 0.00,
     CAST(ELT(g.n, z.brutto, z.skleme + z.sklren + z.sklcho, z.sklzdrz, z.podatek, z.netto, z.skleme_zak, z.sklren_zak, z.sklwyp_zak,
       z.sklfp_zak, z.sklfgsp_zak, z.sklfep_zak, z.koszty, z.wyplata, z.wyplatag, z.wyplatap, z.ppkspp, z.ppkspd, z.ppkszp, z.ppkszd,
-      z.ppkppod, z.ulgap, z.ulgakls, z.przych_zwl, z.ulgazwl, z.podpod, z.podnal) AS DECIMAL(12,2)), fPrcBool(0), fPrcBool(0), g.n
+      z.ppkppod, z.ulgap, z.ulgakls, z.przych_zwl, z.ulgazwl, z.podpod, z.podnal) AS DECIMAL(12,2)), 0, g.n
   FROM PlcListaPoz z JOIN (
     SELECT 2 AS grupa, 1 AS n, 'Brutto' AS nazwa UNION ALL SELECT 2, 2, 'Składki ZUS pracownika' UNION ALL SELECT 2, 3, 'Składka zdrowotna'
     UNION ALL SELECT 2, 4, 'Zaliczka na podatek' UNION ALL SELECT 2, 5, 'Netto'
@@ -240,8 +241,8 @@ BEGIN
     UNION ALL SELECT 8, 24, 'Zwolnienie z podatku'
     UNION ALL SELECT 9, 12, 'Koszty uzyskania przychodu' UNION ALL SELECT 9, 25, 'Podstawa opodatkowania'
     UNION ALL SELECT 9, 26, 'Podatek naliczony' UNION ALL SELECT 9, 4, 'Zaliczka na podatek') g ON g.grupa = grupa
-  WHERE z.lista_poz_id = lista_poz_id AND IFNULL(lista_skl_id, 0) = 0
-  ORDER BY 16, 1;
+  WHERE z.lista_poz_id = lista_poz_id AND IFNULL(lista_skl_id, 0) = 0) u
+  ORDER BY u.sort, u.lista_skl_id;
 END$$
 
 -- Saves the remarks of a position.

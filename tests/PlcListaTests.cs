@@ -13,7 +13,7 @@ namespace Personel.Tests
     /// <summary>Payroll lists (menu "Listy wypłat wynagrodzeń"): lifecycle and computation through the wrappers.</summary>
     public class PlcListaTests
     {
-        static long NowaLista(string nazwa, long okres)
+        internal static long NowaLista(string nazwa, long okres)
         {
             long lista = 0; short blad = -255; string info = "";
             PlcLista.pPlcLista(App.SQLConnection, null, 0, ref lista, 0, okres, okres, DateTime.Today, DateTime.Today, DateTime.Today, DateTime.Today,
@@ -22,7 +22,7 @@ namespace Personel.Tests
             return lista;
         }
 
-        static void Dodaj(long lista, params long[] pracownicy)
+        internal static void Dodaj(long lista, params long[] pracownicy)
         {
             DDane d = new DDane();
             foreach (long p in pracownicy) d.Add(p);
@@ -31,13 +31,13 @@ namespace Personel.Tests
             Assert.Equal(0, blad);
         }
 
-        static void Skladnik(long prc, long skladnik, decimal wartosc, string od, string doo = null)
+        internal static void Skladnik(long prc, long skladnik, decimal wartosc, string od, string doo = null)
         {
             TestDb.Sql("INSERT INTO dbo.PracownikSkl (pracownik_id, skladnik_id, wartosc, data_od, data_do) VALUES (@p, @s, @w, @od, @do)",
                 "@p", prc, "@s", skladnik, "@w", wartosc, "@od", DateTime.Parse(od), "@do", doo == null ? (object)null : DateTime.Parse(doo));
         }
 
-        static long Definicja(string nazwa, bool potracenie)
+        internal static long Definicja(string nazwa, bool potracenie)
         {
             TestDb.Sql("INSERT INTO dbo.PlcListaSkl (nazwa, czy_potracenie) VALUES (@n, @p)", "@n", nazwa, "@p", potracenie);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
@@ -48,7 +48,7 @@ namespace Personel.Tests
             return PlcLista.pPlcLista_lst(App.SQLConnection, null, lista, 0, 0, 0, null, null, null, 1, 0, null, null, null).Rows[0];
         }
 
-        static DataRow Pozycja(long lista, long prc)
+        internal static DataRow Pozycja(long lista, long prc)
         {
             return PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista, prc, 0, false, false, false, 1).Rows[0];
         }
@@ -317,7 +317,7 @@ namespace Personel.Tests
             }
         }
 
-        static DataGridViewRow WierszListy(Form f, long lista)
+        internal static DataGridViewRow WierszListy(Form f, long lista)
         {
             var dtg_lista = ZasilekTests.Pole<DataGridView>(f, "dtg_lista");
             var wiersz = dtg_lista.Rows.Cast<DataGridViewRow>().Single(r => ((DataRowView)r.DataBoundItem)["lista_id"].Equals(lista));
@@ -327,13 +327,13 @@ namespace Personel.Tests
             return wiersz;
         }
 
-        static void Wywolaj(Form f, string metoda, DataGridViewRow wiersz)
+        internal static void Wywolaj(Form f, string metoda, DataGridViewRow wiersz)
         {
             f.GetType().GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new[] { typeof(DataGridViewRow) }, null)
                 .Invoke(f, new object[] { wiersz });
         }
 
-        static bool Pytanie(Form f, string tytul) { return f.GetType().Name == "MessageBoxForm" && f.Text == tytul; }
+        internal static bool Pytanie(Form f, string tytul) { return f.GetType().Name == "MessageBoxForm" && f.Text == tytul; }
 
         // C6 and C5 through the list form: approving, then deleting the approved list is refused; un-approved it is deleted.
         [Fact]
