@@ -267,10 +267,14 @@ sealed class Session
         using var cmd = new MySqlCommand(sql, db);
         foreach (var p in ps.Skip(2).Where(p => p.Tvp == null))
             cmd.Parameters.AddWithValue(p.Name.StartsWith("@") ? p.Name : "@" + p.Name, p.Value);
-        using var rd = cmd.ExecuteReader();
-        StreamResults(rd, w, 0xFF);
-        rd.Close();
-        return rd.RecordsAffected;
+        try
+        {
+            using var rd = cmd.ExecuteReader();
+            StreamResults(rd, w, 0xFF);
+            rd.Close();
+            return rd.RecordsAffected;
+        }
+        finally { DropTvpTables(ps.Skip(2)); }
     }
 
     long CallProcedure(string proc, List<Param> ps, TdsWriter w)
@@ -305,12 +309,14 @@ sealed class Session
         }
         call.CommandText = $"CALL `{proc}`({string.Join(", ", args)})";
         long affected;
-        using (var rd = call.ExecuteReader())
+        try
         {
+            using var rd = call.ExecuteReader();
             StreamResults(rd, w, 0xFF);
             rd.Close();
             affected = rd.RecordsAffected;
         }
+        finally { DropTvpTables(ps); }
         var values = new object[outputs.Count];
         if (outputs.Count > 0)
         {
@@ -363,6 +369,12 @@ sealed class Session
     }
 
     // ---------------- table-valued parameters ----------------
+
+    // A table-valued parameter lives for its call only: a later call that does not send it must not read it.
+    void DropTvpTables(IEnumerable<Param> ps)
+    {
+        foreach (var p in ps.Where(p => p.Tvp != null)) Exec($"DROP TEMPORARY TABLE IF EXISTS `{p.Name.TrimStart('@')}`");
+    }
 
     void CreateTvpTable(Param p)
     {
