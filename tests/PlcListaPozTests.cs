@@ -65,6 +65,7 @@ namespace Personel.Tests
                 Action<decimal> edytuj = podatek => TestDb.Odpowiedz<frm_plc_listaplac_poz_edit>(w =>
                 {
                     DataTable dt = (DataTable)ZasilekTests.Pole<DataGridView>(w, "dtg_kwoty").DataSource;
+                    if (dt == null) return; // answered again once loaded
                     dt.Select("kwota = 'podatek'")[0]["wartosc"] = podatek;
                     ZasilekTests.Pole<SoftinControls.SoftinPanelButton>(w, "btn_ok").PerformClick();
                     if (w.Visible) w.Close();
