@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RapidsBiznes;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznesPersonelModule.SQL;
+using Xunit;
+using static Personel.Tests.PpkTests;
+
+namespace Personel.Tests
+{
+    /// <summary>
+    /// The employee list (frm_pracownik_lista) as the menu opens it: the employee, his contracts, categories,
+    /// cost accounts, calendars, RCP periods, exemptions, pay settings, pay components and leave, through its handlers.
+    /// </summary>
+    public class PracownikListaTests : IDisposable
+    {
+        readonly Timer _odpowiedzi = new Timer { Interval = 100 };
+        readonly List<string> _komunikaty = new List<string>();
+        readonly frm_pracownik_lista _f;
+
+        /// <summary>Opens the list; every message box is answered Yes to a question, OK otherwise.</summary>
+        public PracownikListaTests()
+        {
+            _odpowiedzi.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name.Contains("MessageBox"));
+                if (m == null) return;
+                _komunikaty.Add(ModulTests.Tekst(m));
+                m.DialogResult = m.Controls.OfType<Button>().Any(b => b.Text == "Yes") ? DialogResult.Yes : DialogResult.OK;
+            };
+            _odpowiedzi.Start();
+            App.OknoGlowne.Show();
+            _f = App.OknoGlowne.ShowMdiChildForm(new frm_pracownik_lista());
+            for (int i = 0; i < 20; i++) Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in App.OknoGlowne.MdiChildren) { f.Close(); f.Dispose(); }
+            _odpowiedzi.Stop();
+            _odpowiedzi.Dispose();
+        }
+
+        DataGridView G(string nazwa) { return Pole<DataGridView>(_f, nazwa); }
+
+        /// <summary>Selects the employee in the list, opens the tab holding the grid and focuses the grid.</summary>
+        DataGridView Na(long pracownik_id, string grid)
+        {
+            DataGridView lista = G("dtg_lista");
+            if (!lista.Rows.Cast<DataGridViewRow>().Any(r => Equals(Komorka(lista, r, "pracownik_id"), pracownik_id))) _f.RefreshItemClick(_f, EventArgs.Empty);
+            Wybierz(lista, Wiersz(lista, "pracownik_id", pracownik_id));
+            DataGridView g = G(grid);
+            for (Control c = g; c != null; c = c.Parent)
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+            Skupienie(_f, g);
+            return g;
+        }
+
+        DataGridViewRow W(DataGridView g, string kolumna, object wartosc)
+        {
+            Wybierz(g, Wiersz(g, kolumna, wartosc));
+            Skupienie(_f, g);
+            return g.SelectedRows[0];
+        }
+
+        void Usun()
+        {
+            _komunikaty.Clear();
+            _f.DellItemClick(_f, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        static T K<T>(Control f, string nazwa) where T : Control { return (T)f.Controls.Find(nazwa, true).Single(); }
+
+        [Fact]
+        public void B1_ListaIPanelPracownika()
+        {
+            long p = TestDb.NowyPracownik("Przeglądany", "Jan");
+            TestDb.Sql("UPDATE dbo.Pracownik SET imie2 = 'Maria', email = 'jan@x.pl' WHERE pracownik_id = @p", "@p", p);
+            Na(p, "dtg_lista");
+            Assert.Equal("Maria", Pole<Control>(_f, "txt_imie2").Text);
+            Assert.Equal("jan@x.pl", Pole<Control>(_f, "txt_email").Text);
+            Assert.Empty(_komunikaty);
+        }
+
+        [Fact]
+        public void B2_B3_PracownikDodanyPoprawionyUsuniety()
+        {
+            Skupienie(_f, G("dtg_lista"));
+            Edytuj<frm_pracownik_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_nazwisko").Text = "Listowy";
+                K<TextBox>(e, "txt_imie").Text = "Adam";
+            });
+            DataGridView lista = G("dtg_lista");
+            long p = (long)Komorka(lista, lista.SelectedRows[0], "pracownik_id");
+            Assert.Equal("Listowy Adam", Komorka(lista, lista.SelectedRows[0], "pracownik"));
+
+            W(lista, "pracownik_id", p);
+            Edytuj<frm_pracownik_edit>(() => _f.EditItemClick(_f, EventArgs.Empty), e => K<TextBox>(e, "txt_stanowisko").Text = "Magazynier");
+            Assert.Equal("Magazynier", Komorka(lista, Wiersz(lista, "pracownik_id", p), "stanowisko"));
+
+            // With a contract he is not deleted; without one he goes from the list and the database.
+            TestDb.Sql("INSERT INTO dbo.PrcUmowaUPR (pracownik_id, data, data_od, umowa_od) VALUES (@p, '2030-01-01', '2030-01-01', '2030-01-01')", "@p", p);
+            W(lista, "pracownik_id", p);
+            Usun();
+            Assert.Contains(_komunikaty, m => m.Contains("umowy o pracę"));
+            TestDb.Sql("DELETE FROM dbo.PrcUmowaUPR WHERE pracownik_id = @p", "@p", p);
+            W(lista, "pracownik_id", p);
+            Usun();
+            Assert.DoesNotContain(lista.Rows.Cast<DataGridViewRow>(), r => Equals(Komorka(lista, r, "pracownik_id"), p));
+            Assert.Equal(0, TestDb.Sql("SELECT * FROM dbo.Pracownik WHERE pracownik_id = @p", "@p", p).Rows.Count);
+        }
+    }
+}
