@@ -34,7 +34,10 @@ namespace Personel.Tests
             };
             _odpowiedzi.Start();
             App.OknoGlowne.Show();
-            _f = App.OknoGlowne.ShowMdiChildForm(new frm_pracownik_lista());
+            // The tabs of these jobs are kept by their rights.
+            frm_pracownik_lista f = null;
+            ZPrawami("Pra_Prcrcpdat_prcedyt,Pra_Prcrcpdat_d1,Pra_Prcrcp_urldt_tab,Pra_Prcrcp_plc_tab,Pra_Prcrcp_wyn_tab", () => f = new frm_pracownik_lista());
+            _f = App.OknoGlowne.ShowMdiChildForm(f);
             for (int i = 0; i < 20; i++) Application.DoEvents();
         }
 
@@ -115,6 +118,46 @@ namespace Personel.Tests
             Usun();
             Assert.DoesNotContain(lista.Rows.Cast<DataGridViewRow>(), r => Equals(Komorka(lista, r, "pracownik_id"), p));
             Assert.Equal(0, TestDb.Sql("SELECT * FROM dbo.Pracownik WHERE pracownik_id = @p", "@p", p).Rows.Count);
+        }
+
+        static DateTime D(int m, int d) { return new DateTime(2030, m, d); }
+
+        /// <summary>The contract added, its annex added from it, the contract printed, the annex deleted.</summary>
+        [Fact]
+        public void B4_B5_UmowaAneksWydrukUsuniecie()
+        {
+            long p = TestDb.NowyPracownik("Umowny", "Listowy");
+            DataGridView umowy = Na(p, "dtg_umowy");
+            Edytuj<frm_prc_umowa_upr_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_symbol").Text = "UP/7/2030";
+                foreach (string d in new[] { "dtp_data", "dtp_data_od", "dtp_umowa_od" }) K<DateTimePicker>(e, d).Value = D(1, 1);
+                K<NumericUpDown>(e, "num_stawka").Value = 5000;
+            });
+            long u = (long)Komorka(umowy, W(umowy, "symbol", "UP/7/2030"), "umowa_id");
+            Edytuj<frm_prc_umowa_upr_edit>(() => _f.AddPodItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_symbol").Text = "AN/7/2030";
+                foreach (string d in new[] { "dtp_data", "dtp_data_od" }) K<DateTimePicker>(e, d).Value = D(5, 1);
+            });
+            DataGridViewRow a = W(umowy, "symbol", "AN/7/2030");
+            Assert.Equal(u, Komorka(umowy, a, "umowa_id_nad"));
+            Assert.Equal(D(4, 30), PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, u).Rows[0]["data_do"]);
+
+            // The contract itself prints as a contract, not as an annex.
+            W(umowy, "umowa_id", u);
+            _f.PrintItemClick(_f, EventArgs.Empty);
+            Application.DoEvents();
+            TestDb.Odpowiedz<frm_rap_sw_pracy>(d => { Pole<DateTimePicker>(d, "dtp_data").Value = D(5, 1); Pole<Button>(d, "btn_ok").PerformClick(); },
+                () => KliknijMenu("Umowa o pracę"));
+            var podglad = Application.OpenForms.OfType<RapidsBiznes.Controls.RaportPodglad>().Last();
+            podglad.Close();
+            Assert.Equal("UP/7/2030", podglad.DataSet.Tables["dane"].Rows[0]["UmowaSymbol"]);
+
+            W(umowy, "symbol", "AN/7/2030");
+            Usun();
+            Assert.Equal(new object[] { u }, umowy.Rows.Cast<DataGridViewRow>().Select(r => Komorka(umowy, r, "umowa_id")));
+            Assert.Single(PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows);
         }
     }
 }

@@ -179,8 +179,7 @@ namespace RapidsBiznesPersonelModule.Forms
             if (row != null && aneks)
             {
                 // An annex of an annex amends the same contract.
-                umowa_id_nad = (long)row.Cells[dtg_umowy_umowa_id_nad.Index].Value;
-                if (umowa_id_nad == 0) umowa_id_nad = (long)row.Cells[dtg_umowy_umowa_id.Index].Value;
+                umowa_id_nad = row.Cells[dtg_umowy_umowa_id_nad.Index].Value as long? ?? (long)row.Cells[dtg_umowy_umowa_id.Index].Value;
             }
             else if (row != null)
                 umowa_id = (long)row.Cells[dtg_umowy_umowa_id.Index].Value;
