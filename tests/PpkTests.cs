@@ -24,7 +24,7 @@ namespace Personel.Tests
 
         internal static void Wywolaj(object o, string metoda, params object[] args) { o.GetType().GetMethod(metoda, Prywatne).Invoke(o, args); }
 
-        static long Id(string sql, params object[] args)
+        internal static long Id(string sql, params object[] args)
         {
             TestDb.Sql(sql, args);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);

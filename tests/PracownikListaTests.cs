@@ -73,7 +73,6 @@ namespace Personel.Tests
 
         void Usun()
         {
-            _komunikaty.Clear();
             _f.DellItemClick(_f, EventArgs.Empty);
             Application.DoEvents();
         }
@@ -158,6 +157,64 @@ namespace Personel.Tests
             Usun();
             Assert.Equal(new object[] { u }, umowy.Rows.Cast<DataGridViewRow>().Select(r => Komorka(umowy, r, "umowa_id")));
             Assert.Single(PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows);
+        }
+
+        /// <summary>Adds an entry through the grid's add, edits it (the grid shows the change), deletes it (gone from grid and database).</summary>
+        void Cykl<T>(long p, string grid, Action<T> dodaj, Action<T> popraw, string kolumna, object poprawione, Func<DataTable> wBazie) where T : Form
+        {
+            DataGridView g = Na(p, grid);
+            Edytuj(() => _f.AddItemClick(_f, EventArgs.Empty), dodaj);
+            Assert.Single(wBazie().Rows);
+            Wybierz(g, g.Rows.Cast<DataGridViewRow>().Single());
+            Skupienie(_f, g);
+            Edytuj(() => _f.EditItemClick(_f, EventArgs.Empty), popraw);
+            Assert.Equal(poprawione, Komorka(g, g.Rows.Cast<DataGridViewRow>().Single(), kolumna));
+            Wybierz(g, g.Rows[0]);
+            Skupienie(_f, g);
+            Usun();
+            Assert.Empty(g.Rows);
+            Assert.Empty(wBazie().Rows);
+        }
+
+        static void Data(Form e, string dtp, DateTime? d)
+        {
+            K<DateTimePicker>(e, dtp).Checked = d != null;
+            if (d != null) K<DateTimePicker>(e, dtp).Value = d.Value;
+        }
+
+        [Fact]
+        public void B6_B10_KategoriaKontoKalendarzOkresZwolnienie()
+        {
+            long p = TestDb.NowyPracownik("Słownikowy", "Listowy");
+            long kat = Id("INSERT INTO dbo.PrcSloKatZas (symbol, nazwa) VALUES ('K1', 'Kategoria listy')");
+            long kon = Id("INSERT INTO dbo.PrcSloKonKos (symbol, nazwa) VALUES ('501', 'Koszty listy')");
+            long kal = Id("INSERT INTO dbo.PrcRCPKalendarz (nazwa) VALUES ('Kalendarz listy')");
+            long okr = Id("INSERT INTO dbo.PrcRCPOkres (nazwa) VALUES ('Okres listy')");
+            Cykl<frm_pracownik_kat_edit>(p, "dtg_kat", e => { K<ComboBox>(e, "cmb_katzas").SelectedValue = kat; Data(e, "dtp_data_od", D(2, 1)); },
+                e => Data(e, "dtp_data_od", D(3, 1)), "okres", "od 2030-03-01", () => PracownikKat.pPracownikKat_lst(App.SQLConnection, null, p, 0));
+            Cykl<frm_pracownik_kon_edit>(p, "dtg_kon", e =>
+            {
+                K<ComboBox>(e, "cmb_konkos").SelectedValue = kon;
+                Data(e, "dtp_data_od", D(1, 1));
+                Data(e, "dtp_data_do", D(12, 31));
+                K<NumericUpDown>(e, "num_wartosc").Value = 100;
+            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 60, "wartosc", 60m, () => PracownikKon.pPracownikKon_lst(App.SQLConnection, null, p, 0, 0));
+            Cykl<frm_pracownik_kal_edit>(p, "dtg_kal", e => { K<ComboBox>(e, "cmb_kalendarz").SelectedValue = kal; Data(e, "dtp_data_od", D(1, 1)); },
+                e => Data(e, "dtp_data_od", D(2, 1)), "data_od", D(2, 1), () => PracownikKal.pPracownikKal_lst(App.SQLConnection, null, p, 0));
+            Cykl<frm_pracownik_okr_edit>(p, "dtg_prcrcpokr", e =>
+            {
+                K<ComboBox>(e, "cmb_rcpokr").SelectedValue = okr;
+                Data(e, "dtp_data_od", D(1, 1));
+                Data(e, "dtp_data_do", null);
+            }, e => Data(e, "dtp_data_do", D(12, 31)), "data_do", D(12, 31), () => PracownikOkr.pPracownikOkr_lst(App.SQLConnection, null, p, 0));
+            Cykl<frm_pracownik_pod_zwl_edit>(p, "dtg_podzwl", e =>
+            {
+                K<ComboBox>(e, "cmb_podzwl").SelectedValue = 1L;
+                Data(e, "dtp_data_od", D(1, 1));
+                Data(e, "dtp_data_do", D(12, 31));
+                K<NumericUpDown>(e, "num_wartosc").Value = 85528;
+            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 1000, "wartosc", 1000m, () => PrcPodZwl.pPrcPodZwl_lst(App.SQLConnection, null, p, 0, 0));
+            Assert.Empty(_komunikaty.Where(m => !m.StartsWith("Czy usunąć")));
         }
     }
 }
