@@ -50,18 +50,18 @@ namespace Personel.Tests
 
         DataGridView G(string nazwa) { return Pole<DataGridView>(_f, nazwa); }
 
-        /// <summary>Selects the employee in the list, opens the tab holding the grid and focuses the grid.</summary>
-        DataGridView Na(long pracownik_id, string grid)
+        /// <summary>Selects the employee in the list, opens the tab holding the control and focuses it (a grid is returned).</summary>
+        DataGridView Na(long pracownik_id, string nazwa)
         {
             DataGridView lista = G("dtg_lista");
             if (!lista.Rows.Cast<DataGridViewRow>().Any(r => Equals(Komorka(lista, r, "pracownik_id"), pracownik_id))) _f.RefreshItemClick(_f, EventArgs.Empty);
             Wybierz(lista, Wiersz(lista, "pracownik_id", pracownik_id));
-            DataGridView g = G(grid);
+            Control g = Pole<Control>(_f, nazwa);
             for (Control c = g; c != null; c = c.Parent)
                 if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
             Application.DoEvents();
             Skupienie(_f, g);
-            return g;
+            return g as DataGridView;
         }
 
         DataGridViewRow W(DataGridView g, string kolumna, object wartosc)
@@ -160,11 +160,11 @@ namespace Personel.Tests
         }
 
         /// <summary>Adds an entry through the grid's add, edits it (the grid shows the change), deletes it (gone from grid and database).</summary>
-        void Cykl<T>(long p, string grid, Action<T> dodaj, Action<T> popraw, string kolumna, object poprawione, Func<DataTable> wBazie) where T : Form
+        void Cykl<T>(long p, string grid, Action<T> dodaj, Action<T> popraw, string kolumna, object poprawione, Func<int> wBazie) where T : Form
         {
             DataGridView g = Na(p, grid);
             Edytuj(() => _f.AddItemClick(_f, EventArgs.Empty), dodaj);
-            Assert.Single(wBazie().Rows);
+            Assert.Equal(1, wBazie());
             Wybierz(g, g.Rows.Cast<DataGridViewRow>().Single());
             Skupienie(_f, g);
             Edytuj(() => _f.EditItemClick(_f, EventArgs.Empty), popraw);
@@ -173,7 +173,7 @@ namespace Personel.Tests
             Skupienie(_f, g);
             Usun();
             Assert.Empty(g.Rows);
-            Assert.Empty(wBazie().Rows);
+            Assert.Equal(0, wBazie());
         }
 
         static void Data(Form e, string dtp, DateTime? d)
@@ -191,30 +191,98 @@ namespace Personel.Tests
             long kal = Id("INSERT INTO dbo.PrcRCPKalendarz (nazwa) VALUES ('Kalendarz listy')");
             long okr = Id("INSERT INTO dbo.PrcRCPOkres (nazwa) VALUES ('Okres listy')");
             Cykl<frm_pracownik_kat_edit>(p, "dtg_kat", e => { K<ComboBox>(e, "cmb_katzas").SelectedValue = kat; Data(e, "dtp_data_od", D(2, 1)); },
-                e => Data(e, "dtp_data_od", D(3, 1)), "okres", "od 2030-03-01", () => PracownikKat.pPracownikKat_lst(App.SQLConnection, null, p, 0));
+                e => Data(e, "dtp_data_od", D(3, 1)), "okres", "od 2030-03-01", () => PracownikKat.pPracownikKat_lst(App.SQLConnection, null, p, 0).Rows.Count);
             Cykl<frm_pracownik_kon_edit>(p, "dtg_kon", e =>
             {
                 K<ComboBox>(e, "cmb_konkos").SelectedValue = kon;
                 Data(e, "dtp_data_od", D(1, 1));
                 Data(e, "dtp_data_do", D(12, 31));
                 K<NumericUpDown>(e, "num_wartosc").Value = 100;
-            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 60, "wartosc", 60m, () => PracownikKon.pPracownikKon_lst(App.SQLConnection, null, p, 0, 0));
+            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 60, "wartosc", 60m, () => PracownikKon.pPracownikKon_lst(App.SQLConnection, null, p, 0, 0).Rows.Count);
             Cykl<frm_pracownik_kal_edit>(p, "dtg_kal", e => { K<ComboBox>(e, "cmb_kalendarz").SelectedValue = kal; Data(e, "dtp_data_od", D(1, 1)); },
-                e => Data(e, "dtp_data_od", D(2, 1)), "data_od", D(2, 1), () => PracownikKal.pPracownikKal_lst(App.SQLConnection, null, p, 0));
+                e => Data(e, "dtp_data_od", D(2, 1)), "data_od", D(2, 1), () => PracownikKal.pPracownikKal_lst(App.SQLConnection, null, p, 0).Rows.Count);
             Cykl<frm_pracownik_okr_edit>(p, "dtg_prcrcpokr", e =>
             {
                 K<ComboBox>(e, "cmb_rcpokr").SelectedValue = okr;
                 Data(e, "dtp_data_od", D(1, 1));
                 Data(e, "dtp_data_do", null);
-            }, e => Data(e, "dtp_data_do", D(12, 31)), "data_do", D(12, 31), () => PracownikOkr.pPracownikOkr_lst(App.SQLConnection, null, p, 0));
+            }, e => Data(e, "dtp_data_do", D(12, 31)), "data_do", D(12, 31), () => PracownikOkr.pPracownikOkr_lst(App.SQLConnection, null, p, 0).Rows.Count);
             Cykl<frm_pracownik_pod_zwl_edit>(p, "dtg_podzwl", e =>
             {
                 K<ComboBox>(e, "cmb_podzwl").SelectedValue = 1L;
                 Data(e, "dtp_data_od", D(1, 1));
                 Data(e, "dtp_data_do", D(12, 31));
                 K<NumericUpDown>(e, "num_wartosc").Value = 85528;
-            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 1000, "wartosc", 1000m, () => PrcPodZwl.pPrcPodZwl_lst(App.SQLConnection, null, p, 0, 0));
+            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 1000, "wartosc", 1000m, () => PrcPodZwl.pPrcPodZwl_lst(App.SQLConnection, null, p, 0, 0).Rows.Count);
             Assert.Empty(_komunikaty.Where(m => !m.StartsWith("Czy usunąć")));
+        }
+
+        void Kliknij(string przycisk) { Pole<Button>(_f, przycisk).PerformClick(); Application.DoEvents(); }
+
+        string Tekst(string pole) { return Pole<Control>(_f, pole).Text; }
+
+        [Fact]
+        public void B11_UstawieniaPlacowe()
+        {
+            long p = TestDb.NowyPracownik("Płacowy", "Listowy");
+            Na(p, "btn_plc_edit");
+            Edytuj<frm_pracownik_plc_edit>(() => Kliknij("btn_plc_edit"), e =>
+            {
+                K<NumericUpDown>(e, "num_kwolzap").Value = 250;
+                K<CheckBox>(e, "chb_czy_rozl_godz").Checked = true;
+            });
+            Assert.Equal(250m, decimal.Parse(Tekst("txt_plc_kwolzap")));
+            Assert.True(Pole<CheckBox>(_f, "chb_plc_czy_rozl_godz").Checked);
+            Assert.Equal(250m, PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, p).Rows[0]["kwolzap"]);
+        }
+
+        /// <summary>An addition added, edited and deleted in its grid; then changed in the fast editor the hotkey opens.</summary>
+        [Fact]
+        public void B12_SkladnikiIEdytorSzybki()
+        {
+            long p = TestDb.NowyPracownik("Składnikowy", "Listowy");
+            DateTime od = new DateTime(App.OkresBierzacy.Rok, App.OkresBierzacy.Msc, 1);
+            Action<frm_pracownikskl_edit> dodaj = e => { K<NumericUpDown>(e, "num_wartosc").Value = 300; Data(e, "dtp_data_od", od); };
+            Cykl<frm_pracownikskl_edit>(p, "dtg_pracownikskl_dop", dodaj, e => K<NumericUpDown>(e, "num_wartosc").Value = 350, "wartosc", 350m,
+                () => PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, p, 0).Select("skladnik_grp_id = 902").Length);
+            Skupienie(_f, G("dtg_pracownikskl_dop"));
+            Edytuj(() => _f.AddItemClick(_f, EventArgs.Empty), dodaj);
+
+            Keys skrot = Keys.Control | Keys.K;
+            TestDb.Sql("UPDATE dbo.PrcParametry SET skrklaw_prc_skl = @k", "@k", (int)skrot);
+            RapidsBiznesPersonelModule.RapidsBiznesPersonelModul.ReloadParametry();
+            try
+            {
+                Na(p, "dtg_lista");
+                Edytuj<frm_pracownikskl_fast_edit>(() => Assert.True((bool)_f.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_f, new object[] { skrot })),
+                    e => K<DataGridView>(e, "dtg_skl").Rows[0].Cells["dtg_skl_wartosc"].Value = 450m);
+            }
+            finally
+            {
+                TestDb.Sql("UPDATE dbo.PrcParametry SET skrklaw_prc_skl = 0");
+                RapidsBiznesPersonelModule.RapidsBiznesPersonelModul.ReloadParametry();
+            }
+            DataGridView dop = G("dtg_pracownikskl_dop");
+            Assert.Equal(450m, Komorka(dop, dop.Rows[0], "wartosc"));
+        }
+
+        /// <summary>Balances initialised from the edit button (asked first), edited, and the next year added.</summary>
+        [Fact]
+        public void B13_SaldaUrlopow()
+        {
+            long p = TestDb.NowyPracownik("Urlopowy", "Listowy");
+            Na(p, "dtg_urlop_rok");
+            Edytuj<frm_pracownik_urlop_add>(() => Kliknij("btn_urlop_edit"), e => K<NumericUpDown>(e, "num_rok").Value = 2041);
+            Assert.Contains("Czy zainicjować salda urlopów ?", _komunikaty);
+            Assert.Equal("2041", Tekst("txt_rok"));
+
+            Edytuj<frm_prc_urlop_edit>(() => Kliknij("btn_urlop_edit"), e => K<NumericUpDown>(e, "num_rokild").Value = 20);
+            Assert.Equal("20", Tekst("w_p_d"));
+            Assert.Equal((short)20, PrcUrlop.pPrcUrlop_lst(App.SQLConnection, null, p, 0).Tables[2].Rows[0]["rokild"]);
+
+            Edytuj<frm_pracownik_urlop_add>(() => Kliknij("btn_urlop_dodaj"), e => K<NumericUpDown>(e, "num_rok").Value = 2042);
+            Assert.Equal(2, G("dtg_urlop_rok").Rows.Count);
+            Assert.Equal("2042", Tekst("txt_rok"));
         }
     }
 }
