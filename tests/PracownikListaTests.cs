@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using RapidsBiznes;
+using RapidsBiznesPersonelModule.Forms;
+using RapidsBiznesPersonelModule.SQL;
+using Xunit;
+using static Personel.Tests.PpkTests;
+
+namespace Personel.Tests
+{
+    /// <summary>
+    /// The employee list (frm_pracownik_lista) as the menu opens it: the employee, his contracts, categories,
+    /// cost accounts, calendars, RCP periods, exemptions, pay settings, pay components and leave, through its handlers.
+    /// </summary>
+    public class PracownikListaTests : IDisposable
+    {
+        readonly Timer _odpowiedzi = new Timer { Interval = 100 };
+        readonly List<string> _komunikaty = new List<string>();
+        readonly frm_pracownik_lista _f;
+
+        /// <summary>Opens the list; every message box is answered Yes to a question, OK otherwise.</summary>
+        public PracownikListaTests()
+        {
+            _odpowiedzi.Tick += (s, e) =>
+            {
+                Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name.Contains("MessageBox"));
+                if (m == null) return;
+                _komunikaty.Add(ModulTests.Tekst(m));
+                m.DialogResult = m.Controls.OfType<Button>().Any(b => b.Text == "Yes") ? DialogResult.Yes : DialogResult.OK;
+            };
+            _odpowiedzi.Start();
+            App.OknoGlowne.Show();
+            // The tabs of these jobs are kept by their rights.
+            frm_pracownik_lista f = null;
+            ZPrawami("Pra_Prcrcpdat_prcedyt,Pra_Prcrcpdat_d1,Pra_Prcrcp_urldt_tab,Pra_Prcrcp_plc_tab,Pra_Prcrcp_wyn_tab", () => f = new frm_pracownik_lista());
+            _f = App.OknoGlowne.ShowMdiChildForm(f);
+            for (int i = 0; i < 20; i++) Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form f in App.OknoGlowne.MdiChildren) { f.Close(); f.Dispose(); }
+            _odpowiedzi.Stop();
+            _odpowiedzi.Dispose();
+        }
+
+        DataGridView G(string nazwa) { return Pole<DataGridView>(_f, nazwa); }
+
+        /// <summary>Selects the employee in the list, opens the tab holding the control and focuses it (a grid is returned).</summary>
+        DataGridView Na(long pracownik_id, string nazwa)
+        {
+            DataGridView lista = G("dtg_lista");
+            if (!lista.Rows.Cast<DataGridViewRow>().Any(r => Equals(Komorka(lista, r, "pracownik_id"), pracownik_id))) _f.RefreshItemClick(_f, EventArgs.Empty);
+            Wybierz(lista, Wiersz(lista, "pracownik_id", pracownik_id));
+            Control g = Pole<Control>(_f, nazwa);
+            for (Control c = g; c != null; c = c.Parent)
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            Application.DoEvents();
+            Skupienie(_f, g);
+            return g as DataGridView;
+        }
+
+        DataGridViewRow W(DataGridView g, string kolumna, object wartosc)
+        {
+            Wybierz(g, Wiersz(g, kolumna, wartosc));
+            Skupienie(_f, g);
+            return g.SelectedRows[0];
+        }
+
+        void Usun()
+        {
+            _f.DellItemClick(_f, EventArgs.Empty);
+            Application.DoEvents();
+        }
+
+        static T K<T>(Control f, string nazwa) where T : Control { return (T)f.Controls.Find(nazwa, true).Single(); }
+
+        [Fact]
+        public void B1_ListaIPanelPracownika()
+        {
+            long p = TestDb.NowyPracownik("Przeglądany", "Jan");
+            TestDb.Sql("UPDATE dbo.Pracownik SET imie2 = 'Maria', email = 'jan@x.pl' WHERE pracownik_id = @p", "@p", p);
+            Na(p, "dtg_lista");
+            Assert.Equal("Maria", Pole<Control>(_f, "txt_imie2").Text);
+            Assert.Equal("jan@x.pl", Pole<Control>(_f, "txt_email").Text);
+            Assert.Empty(_komunikaty);
+        }
+
+        [Fact]
+        public void B2_B3_PracownikDodanyPoprawionyUsuniety()
+        {
+            Skupienie(_f, G("dtg_lista"));
+            Edytuj<frm_pracownik_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_nazwisko").Text = "Listowy";
+                K<TextBox>(e, "txt_imie").Text = "Adam";
+            });
+            DataGridView lista = G("dtg_lista");
+            long p = (long)Komorka(lista, lista.SelectedRows[0], "pracownik_id");
+            Assert.Equal("Listowy Adam", Komorka(lista, lista.SelectedRows[0], "pracownik"));
+
+            W(lista, "pracownik_id", p);
+            Edytuj<frm_pracownik_edit>(() => _f.EditItemClick(_f, EventArgs.Empty), e => K<TextBox>(e, "txt_stanowisko").Text = "Magazynier");
+            Assert.Equal("Magazynier", Komorka(lista, Wiersz(lista, "pracownik_id", p), "stanowisko"));
+
+            // With a contract he is not deleted; without one he goes from the list and the database.
+            TestDb.Sql("INSERT INTO dbo.PrcUmowaUPR (pracownik_id, data, data_od, umowa_od) VALUES (@p, '2030-01-01', '2030-01-01', '2030-01-01')", "@p", p);
+            W(lista, "pracownik_id", p);
+            Usun();
+            Assert.Contains(_komunikaty, m => m.Contains("umowy o pracę"));
+            TestDb.Sql("DELETE FROM dbo.PrcUmowaUPR WHERE pracownik_id = @p", "@p", p);
+            W(lista, "pracownik_id", p);
+            Usun();
+            Assert.DoesNotContain(lista.Rows.Cast<DataGridViewRow>(), r => Equals(Komorka(lista, r, "pracownik_id"), p));
+            Assert.Equal(0, TestDb.Sql("SELECT * FROM dbo.Pracownik WHERE pracownik_id = @p", "@p", p).Rows.Count);
+        }
+
+        static DateTime D(int m, int d) { return new DateTime(2030, m, d); }
+
+        /// <summary>The contract added, its annex added from it, the contract printed, the annex deleted.</summary>
+        [Fact]
+        public void B4_B5_UmowaAneksWydrukUsuniecie()
+        {
+            long p = TestDb.NowyPracownik("Umowny", "Listowy");
+            DataGridView umowy = Na(p, "dtg_umowy");
+            Edytuj<frm_prc_umowa_upr_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_symbol").Text = "UP/7/2030";
+                foreach (string d in new[] { "dtp_data", "dtp_data_od", "dtp_umowa_od" }) K<DateTimePicker>(e, d).Value = D(1, 1);
+                K<NumericUpDown>(e, "num_stawka").Value = 5000;
+            });
+            long u = (long)Komorka(umowy, W(umowy, "symbol", "UP/7/2030"), "umowa_id");
+            Edytuj<frm_prc_umowa_upr_edit>(() => _f.AddPodItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_symbol").Text = "AN/7/2030";
+                foreach (string d in new[] { "dtp_data", "dtp_data_od" }) K<DateTimePicker>(e, d).Value = D(5, 1);
+            });
+            DataGridViewRow a = W(umowy, "symbol", "AN/7/2030");
+            Assert.Equal(u, Komorka(umowy, a, "umowa_id_nad"));
+            Assert.Equal(D(4, 30), PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, u).Rows[0]["data_do"]);
+
+            // The contract itself prints as a contract, not as an annex.
+            W(umowy, "umowa_id", u);
+            _f.PrintItemClick(_f, EventArgs.Empty);
+            Application.DoEvents();
+            TestDb.Odpowiedz<frm_rap_sw_pracy>(d => { Pole<DateTimePicker>(d, "dtp_data").Value = D(5, 1); Pole<Button>(d, "btn_ok").PerformClick(); },
+                () => KliknijMenu("Umowa o pracę"));
+            var podglad = Application.OpenForms.OfType<RapidsBiznes.Controls.RaportPodglad>().Last();
+            podglad.Close();
+            Assert.Equal("UP/7/2030", podglad.DataSet.Tables["dane"].Rows[0]["UmowaSymbol"]);
+
+            W(umowy, "symbol", "AN/7/2030");
+            Usun();
+            Assert.Equal(new object[] { u }, umowy.Rows.Cast<DataGridViewRow>().Select(r => Komorka(umowy, r, "umowa_id")));
+            Assert.Single(PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows);
+        }
+
+        /// <summary>Adds an entry through the grid's add, edits it (the grid shows the change), deletes it (gone from grid and database).</summary>
+        void Cykl<T>(long p, string grid, Action<T> dodaj, Action<T> popraw, string kolumna, object poprawione, Func<int> wBazie) where T : Form
+        {
+            DataGridView g = Na(p, grid);
+            Edytuj(() => _f.AddItemClick(_f, EventArgs.Empty), dodaj);
+            Assert.Equal(1, wBazie());
+            Wybierz(g, g.Rows.Cast<DataGridViewRow>().Single());
+            Skupienie(_f, g);
+            Edytuj(() => _f.EditItemClick(_f, EventArgs.Empty), popraw);
+            Assert.Equal(poprawione, Komorka(g, g.Rows.Cast<DataGridViewRow>().Single(), kolumna));
+            Wybierz(g, g.Rows[0]);
+            Skupienie(_f, g);
+            Usun();
+            Assert.Empty(g.Rows);
+            Assert.Equal(0, wBazie());
+        }
+
+        static void Data(Form e, string dtp, DateTime? d)
+        {
+            K<DateTimePicker>(e, dtp).Checked = d != null;
+            if (d != null) K<DateTimePicker>(e, dtp).Value = d.Value;
+        }
+
+        [Fact]
+        public void B6_B10_KategoriaKontoKalendarzOkresZwolnienie()
+        {
+            long p = TestDb.NowyPracownik("Słownikowy", "Listowy");
+            long kat = Id("INSERT INTO dbo.PrcSloKatZas (symbol, nazwa) VALUES ('K1', 'Kategoria listy')");
+            long kon = Id("INSERT INTO dbo.PrcSloKonKos (symbol, nazwa) VALUES ('501', 'Koszty listy')");
+            long kal = Id("INSERT INTO dbo.PrcRCPKalendarz (nazwa) VALUES ('Kalendarz listy')");
+            long okr = Id("INSERT INTO dbo.PrcRCPOkres (nazwa) VALUES ('Okres listy')");
+            Cykl<frm_pracownik_kat_edit>(p, "dtg_kat", e => { K<ComboBox>(e, "cmb_katzas").SelectedValue = kat; Data(e, "dtp_data_od", D(2, 1)); },
+                e => Data(e, "dtp_data_od", D(3, 1)), "okres", "od 2030-03-01", () => PracownikKat.pPracownikKat_lst(App.SQLConnection, null, p, 0).Rows.Count);
+            Cykl<frm_pracownik_kon_edit>(p, "dtg_kon", e =>
+            {
+                K<ComboBox>(e, "cmb_konkos").SelectedValue = kon;
+                Data(e, "dtp_data_od", D(1, 1));
+                Data(e, "dtp_data_do", D(12, 31));
+                K<NumericUpDown>(e, "num_wartosc").Value = 100;
+            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 60, "wartosc", 60m, () => PracownikKon.pPracownikKon_lst(App.SQLConnection, null, p, 0, 0).Rows.Count);
+            Cykl<frm_pracownik_kal_edit>(p, "dtg_kal", e => { K<ComboBox>(e, "cmb_kalendarz").SelectedValue = kal; Data(e, "dtp_data_od", D(1, 1)); },
+                e => Data(e, "dtp_data_od", D(2, 1)), "data_od", D(2, 1), () => PracownikKal.pPracownikKal_lst(App.SQLConnection, null, p, 0).Rows.Count);
+            Cykl<frm_pracownik_okr_edit>(p, "dtg_prcrcpokr", e =>
+            {
+                K<ComboBox>(e, "cmb_rcpokr").SelectedValue = okr;
+                Data(e, "dtp_data_od", D(1, 1));
+                Data(e, "dtp_data_do", null);
+            }, e => Data(e, "dtp_data_do", D(12, 31)), "data_do", D(12, 31), () => PracownikOkr.pPracownikOkr_lst(App.SQLConnection, null, p, 0).Rows.Count);
+            Cykl<frm_pracownik_pod_zwl_edit>(p, "dtg_podzwl", e =>
+            {
+                K<ComboBox>(e, "cmb_podzwl").SelectedValue = 1L;
+                Data(e, "dtp_data_od", D(1, 1));
+                Data(e, "dtp_data_do", D(12, 31));
+                K<NumericUpDown>(e, "num_wartosc").Value = 85528;
+            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 1000, "wartosc", 1000m, () => PrcPodZwl.pPrcPodZwl_lst(App.SQLConnection, null, p, 0, 0).Rows.Count);
+            Assert.Empty(_komunikaty.Where(m => !m.StartsWith("Czy usunąć")));
+        }
+
+        void Kliknij(string przycisk) { Pole<Button>(_f, przycisk).PerformClick(); Application.DoEvents(); }
+
+        string Tekst(string pole) { return Pole<Control>(_f, pole).Text; }
+
+        [Fact]
+        public void B11_UstawieniaPlacowe()
+        {
+            long p = TestDb.NowyPracownik("Płacowy", "Listowy");
+            Na(p, "btn_plc_edit");
+            Edytuj<frm_pracownik_plc_edit>(() => Kliknij("btn_plc_edit"), e =>
+            {
+                K<NumericUpDown>(e, "num_kwolzap").Value = 250;
+                K<CheckBox>(e, "chb_czy_rozl_godz").Checked = true;
+            });
+            Assert.Equal(250m, decimal.Parse(Tekst("txt_plc_kwolzap")));
+            Assert.True(Pole<CheckBox>(_f, "chb_plc_czy_rozl_godz").Checked);
+            Assert.Equal(250m, PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, p).Rows[0]["kwolzap"]);
+        }
+
+        /// <summary>An addition added, edited and deleted in its grid; then changed in the fast editor the hotkey opens.</summary>
+        [Fact]
+        public void B12_SkladnikiIEdytorSzybki()
+        {
+            long p = TestDb.NowyPracownik("Składnikowy", "Listowy");
+            DateTime od = new DateTime(App.OkresBierzacy.Rok, App.OkresBierzacy.Msc, 1);
+            Action<frm_pracownikskl_edit> dodaj = e => { K<NumericUpDown>(e, "num_wartosc").Value = 300; Data(e, "dtp_data_od", od); };
+            Cykl<frm_pracownikskl_edit>(p, "dtg_pracownikskl_dop", dodaj, e => K<NumericUpDown>(e, "num_wartosc").Value = 350, "wartosc", 350m,
+                () => PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, p, 0).Select("skladnik_grp_id = 902").Length);
+            Skupienie(_f, G("dtg_pracownikskl_dop"));
+            Edytuj(() => _f.AddItemClick(_f, EventArgs.Empty), dodaj);
+
+            Keys skrot = Keys.Control | Keys.K;
+            TestDb.Sql("UPDATE dbo.PrcParametry SET skrklaw_prc_skl = @k", "@k", (int)skrot);
+            RapidsBiznesPersonelModule.RapidsBiznesPersonelModul.ReloadParametry();
+            try
+            {
+                Na(p, "dtg_lista");
+                Edytuj<frm_pracownikskl_fast_edit>(() => Assert.True((bool)_f.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_f, new object[] { skrot })),
+                    e => K<DataGridView>(e, "dtg_skl").Rows[0].Cells["dtg_skl_wartosc"].Value = 450m);
+            }
+            finally
+            {
+                TestDb.Sql("UPDATE dbo.PrcParametry SET skrklaw_prc_skl = 0");
+                RapidsBiznesPersonelModule.RapidsBiznesPersonelModul.ReloadParametry();
+            }
+            DataGridView dop = G("dtg_pracownikskl_dop");
+            Assert.Equal(450m, Komorka(dop, dop.Rows[0], "wartosc"));
+        }
+
+        /// <summary>Balances initialised from the edit button (asked first), edited, and the next year added.</summary>
+        [Fact]
+        public void B13_SaldaUrlopow()
+        {
+            long p = TestDb.NowyPracownik("Urlopowy", "Listowy");
+            Na(p, "dtg_urlop_rok");
+            Edytuj<frm_pracownik_urlop_add>(() => Kliknij("btn_urlop_edit"), e => K<NumericUpDown>(e, "num_rok").Value = 2041);
+            Assert.Contains("Czy zainicjować salda urlopów ?", _komunikaty);
+            Assert.Equal("2041", Tekst("txt_rok"));
+
+            Edytuj<frm_prc_urlop_edit>(() => Kliknij("btn_urlop_edit"), e => K<NumericUpDown>(e, "num_rokild").Value = 20);
+            Assert.Equal("20", Tekst("w_p_d"));
+            Assert.Equal((short)20, PrcUrlop.pPrcUrlop_lst(App.SQLConnection, null, p, 0).Tables[2].Rows[0]["rokild"]);
+
+            Edytuj<frm_pracownik_urlop_add>(() => Kliknij("btn_urlop_dodaj"), e => K<NumericUpDown>(e, "num_rok").Value = 2042);
+            Assert.Equal(2, G("dtg_urlop_rok").Rows.Count);
+            Assert.Equal("2042", Tekst("txt_rok"));
+        }
+    }
+}
