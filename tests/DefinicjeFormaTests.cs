@@ -286,5 +286,191 @@ namespace Personel.Tests
             });
             Assert.Empty(PrcSloKatZas.pPrcSloKatZas_lst(App.SQLConnection, null, 0).Select("symbol = 'F29'"));
         }
+
+        /// <summary>Right-clicks the row (the grid's MouseClick handler) and picks the item of the context menu.</summary>
+        static void Menu(Form f, string siatka, DataGridViewRow r, string pozycja)
+        {
+            DataGridView g = Pole<DataGridView>(f, siatka);
+            System.Drawing.Rectangle k = g.GetCellDisplayRectangle(g.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, r.Index, false);
+            f.GetType().GetMethod(siatka + "_MouseClick", Prywatne).Invoke(f, new object[] { g, new MouseEventArgs(MouseButtons.Right, 1, k.X + 2, k.Y + 2, 0) });
+            PpkTests.KliknijMenu(pozycja);
+        }
+
+        static long Kod(string kod)
+        {
+            TestDb.Sql("INSERT INTO dbo.PrcRCPKod (kod, nazwa, godz_od, godz_do, ilgr) VALUES (@k, @k, '1900-01-01 07:00', '1900-01-01 15:00', 8)", "@k", kod);
+            return Convert.ToInt64(Skalar("SELECT LAST_INSERT_ID()"));
+        }
+
+        [Fact]
+        public void G10_PayerWageMonthEdited()
+        {
+            long p = TestDb.NowyPracownik("PlatnikF");
+            TestDb.Sql("INSERT INTO dbo.PlcLista (okres_id, okres_id_wyp) VALUES (203603, 203604)");
+            TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, brutto) VALUES (LAST_INSERT_ID(), @p, 4000)", "@p", p);
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "Komorki_i_grupy");
+                DataGridView g = Pole<DataGridView>(f, "tgv_wyn_plat");
+                RalberiaControls.TreeGridNode m = g.Rows.OfType<RalberiaControls.TreeGridNode>().Single(n => n.Level == 2 && Equals(n.Id, 203604L));
+                m.Parent.Expand();
+                Pompuj();
+                g.CurrentCell = m.Cells[g.Columns["tgv_wyn_plat_dane"].Index];
+                f.Activate(); g.Focus(); Pompuj();
+                f.EditItemClick(f, EventArgs.Empty);
+                Pompuj();
+                Dialog<frm_plc_pit_podatek_edit>(o => { Pole<NumericUpDown>(o, "num_kwwynp").Value = 4100m; Pole<CheckBox>(o, "chb_czy_kwwynp").Checked = true; });
+                Assert.Equal(4100m, g.Rows.OfType<RalberiaControls.TreeGridNode>().Single(n => Equals(n.Id, 203604L)).Cells[g.Columns["tgv_wyn_plat_kwwynp"].Index].Value);
+            });
+            Assert.Equal(4100m, PlcWynPlat.pPlcWynPlat_lst(App.SQLConnection, null, 203604).Rows[0]["kwwynp"]);
+        }
+
+        [Fact]
+        public void G11_GeneralParameterValueAddedAndDeleted()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tabp_parametry_ogolne");
+                DataGridView ogolne = Pole<DataGridView>(f, "dtg_ogolne");
+                DataGridViewRow r = Wiersz(ogolne, "numer", 3);
+                ogolne.CurrentCell = r.Cells[ogolne.Columns["dtg_ogolne_nazwa"].Index];
+                Pompuj();
+                Akcja(f, "dtg_ogolne_poz", "AddItemClick");
+                Dialog<frm_plc_prm_zmi_edit>(o => { Pole<DateTimePicker>(o, "dtp_data_od").Value = new DateTime(2036, 1, 1); Pole<NumericUpDown>(o, "num_wartosc").Value = 300000m; });
+                DataGridView poz = Pole<DataGridView>(f, "dtg_ogolne_poz");
+                Assert.True(Jest(poz, "wartosc", 300000m));
+                Akcja(f, "dtg_ogolne_poz", "DellItemClick", "wartosc", 300000m);
+                Assert.False(Jest(Pole<DataGridView>(f, "dtg_ogolne_poz"), "wartosc", 300000m));
+            });
+            Assert.Empty(PlcPrmZmi.pPlcPrmZmi_lst(App.SQLConnection, null, 3, 0).Rows);
+        }
+
+        [Fact]
+        public void G12_CodeDictionaryEntryAddedAndEdited()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "slowniki_zusowskie");
+                DataGridView slo = Pole<DataGridView>(f, "dtg_slowniki");
+                slo.CurrentCell = Wiersz(slo, "nazwa", "Powody zwolnień").Cells[slo.Columns["dtg_slowniki_nazwa"].Index];
+                Pompuj();
+                Akcja(f, "dtg_slowniki_poz", "AddItemClick");
+                Dialog<frm_slo_kod_poz_edit>(o => { Pole<TextBox>(o, "txt_kod").Text = "F12"; Pole<TextBox>(o, "txt_opis").Text = "Porozumienie"; });
+                Akcja(f, "dtg_slowniki_poz", "EditItemClick", "kod", "F12");
+                Dialog<frm_slo_kod_poz_edit>(o => Pole<TextBox>(o, "txt_opis").Text = "Porozumienie stron");
+                Assert.Equal("Porozumienie stron", Wiersz(Pole<DataGridView>(f, "dtg_slowniki_poz"), "kod", "F12").Cells["dtg_slowniki_poz_opis"].Value);
+            });
+            long slownik = (long)PrcSlo.pPrcSloKod_lst(App.SQLConnection, null, 0).Select("nazwa = 'Powody zwolnień'")[0]["slo_id"];
+            Assert.Equal("Porozumienie stron", PrcSlo.pPrcSloKodPoz_lst(App.SQLConnection, null, 0, slownik).Select("kod = 'F12'")[0]["opis"]);
+        }
+
+        /// <summary>A function key defined on the form (G17) is found by the module (A2) and fills the selected calendar days (G13).</summary>
+        [Fact]
+        public void G13_G17_A2_CalendarInitialisedEditedAndFunctionKeyOnDays()
+        {
+            long kod = Kod("F13"), kod2 = Kod("F13B");
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tab_rcp_abs");
+                Akcja(f, "dtg_klawfun", "AddItemClick");
+                Dialog<frm_prm_klawfun_edit>(o =>
+                {
+                    Pole<ComboBox>(o, "cmb_klawisz").SelectedValue = (int)Keys.F9;
+                    Pole<CheckBox>(o, "chb_ctrl").Checked = true;
+                    Pole<TextBox>(o, "txt_nazwa").Text = "Krótki dzień F13";
+                    Pole<CheckBox>(o, "chb_nominal").Checked = true;
+                    Pole<ComboBox>(o, "cmb_nomkod").SelectedValue = kod2;
+                    Pole<NumericUpDown>(o, "num_nomilgr").Value = 5;
+                });
+                long klawisz = (long)Wiersz(Pole<DataGridView>(f, "dtg_klawfun"), "nazwa", "Krótki dzień F13").Cells["dtg_klawfun_klawfun_id"].Value;
+                Assert.Equal(klawisz, RapidsBiznesPersonelModul.KlawFun(Keys.F9 | Keys.Control));
+
+                Zakladka(f, "tab_kalendarz_swiat");
+                Akcja(f, "dtg_kalendarz", "AddItemClick");
+                Dialog<frm_rcp_kalendarz_edit>(o => Pole<TextBox>(o, "txt_nazwa").Text = "Kalendarz F13");
+                DataGridView kal = Pole<DataGridView>(f, "dtg_kalendarz");
+                DataGridViewRow r = Wiersz(kal, "nazwa", "Kalendarz F13");
+                kal.CurrentCell = r.Cells[kal.Columns["dtg_kalendarz_nazwa"].Index];
+                Pole<DateTimePicker>(f, "dtp_kalendarz_data").Value = new DateTime(2036, 3, 1);
+                Pompuj();
+                Menu(f, "dtg_kalendarz", r, "Inicjuj kalendarz");
+                Dialog<frm_kalendarz_init>(o => { Pole<ComboBox>(o, "cmb_kod").SelectedValue = kod; Pole<CheckBox>(o, "chb_robocze").Checked = true; });
+                DataGridView dni = Pole<DataGridView>(f, "dtg_kalendarz_poz");
+                Assert.Equal(31, dni.Rows.Count);
+
+                Akcja(f, "dtg_kalendarz_poz", "EditItemClick", "data", new DateTime(2036, 3, 3));
+                Dialog<frm_rcp_kalendarz_poz_edit>(o => Pole<NumericUpDown>(o, "num_nomilgr").Value = 4);
+                Assert.Equal(4m, Wiersz(dni, "data", new DateTime(2036, 3, 3)).Cells["dtg_kalendarz_poz_nomilgr"].Value);
+
+                Akcja(f, "dtg_kalendarz_poz", "EditItemClick", "data", new DateTime(2036, 3, 4));
+                foreach (Form o in App.OknoGlowne.MdiChildren.OfType<frm_rcp_kalendarz_poz_edit>()) o.Close();
+                Message m = new Message();
+                f.GetType().GetMethod("ProcessCmdKey", Prywatne).Invoke(f, new object[] { m, Keys.F9 | Keys.Control });
+                Pompuj();
+                Assert.Equal(5m, Wiersz(dni, "data", new DateTime(2036, 3, 4)).Cells["dtg_kalendarz_poz_nomilgr"].Value);
+
+                Zakladka(f, "tab_rcp_abs");
+                Akcja(f, "dtg_klawfun", "DellItemClick", "klawfun_id", klawisz);
+                Assert.Equal(0L, RapidsBiznesPersonelModul.KlawFun(Keys.F9 | Keys.Control));
+            });
+            long kalendarz = (long)PrcRCPKalendarz.pPrcRCPKalendarz_lst(App.SQLConnection, null, 0).Select("nazwa = 'Kalendarz F13'")[0]["kalendarz_id"];
+            DataTable poz = PrcRCPKalendarz.pPrcRCPKalendarzPoz_lst(App.SQLConnection, null, 0, kalendarz, 2036, 3);
+            Assert.Equal(kod2, (long)poz.Select("data = #03/04/2036#")[0]["nomkod_id"]);
+            Assert.Equal(4m, (decimal)poz.Select("data = #03/03/2036#")[0]["nomilgr"]);
+        }
+
+        [Fact]
+        public void G14_MonthNominalEditedFromItsPanel()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tab_kalendarz_swiat");
+                Pole<DateTimePicker>(f, "dtp_kalendarz_nom_data").Value = new DateTime(2037, 1, 1);
+                Pompuj();
+                Control maj = Pole<Control>(f, "flp_kalendarz_nom").Controls.Cast<Control>().Single(c => (int)c.GetType().GetProperty("Msc").GetValue(c) == 5);
+                typeof(Control).GetMethod("OnDoubleClick", Prywatne).Invoke(maj, new object[] { EventArgs.Empty });
+                Dialog<frm_rcp_kalendarz_nom_edit>(o => Pole<NumericUpDown>(o, "num_godz").Value = 150);
+                Control maj2 = Pole<Control>(f, "flp_kalendarz_nom").Controls.Cast<Control>().Single(c => (int)c.GetType().GetProperty("Msc").GetValue(c) == 5);
+                Assert.Equal(150, (int)maj2.GetType().GetProperty("Godz").GetValue(maj2));
+            });
+            Assert.Equal((short)150, PrcRCPKalendarz.pPrcRCPKalendarzNom_lst(App.SQLConnection, null, 2037, 0).Select("msc = 5")[0]["godz"]);
+        }
+
+        [Fact]
+        public void G15_HolidayToggledByItsDayButton()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tab_kalendarz_swiat");
+                Pole<DateTimePicker>(f, "dtp_data").Value = new DateTime(2037, 6, 1);
+                Pompuj();
+                Button dzien = Pole<Control>(f, "flp_KalendarzSwi").Controls.OfType<Button>().Single(b => b.Name == "9");
+                dzien.PerformClick();
+                Assert.True((bool)dzien.Tag);
+            });
+            Assert.Contains(RCPKalendarzSwi.pPrcRCPKalendarzSwi_lst(App.SQLConnection, null, 2037, 6).Rows.Cast<DataRow>(), r => (DateTime)r["data"] == new DateTime(2037, 6, 9));
+        }
+
+        [Fact]
+        public void G16_SettlementPeriodAndDateAddedThenDeleted()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tab_rcp_abs");
+                Akcja(f, "dtg_prcrcpokres", "AddItemClick");
+                Dialog<frm_prcrcpokr_edit>(o => Pole<TextBox>(o, "txt_nazwa").Text = "Okres F16");
+                DataGridView okr = Pole<DataGridView>(f, "dtg_prcrcpokres");
+                okr.CurrentCell = Wiersz(okr, "nazwa", "Okres F16").Cells[okr.Columns["dtg_prcrcpokres_nazwa"].Index];
+                Pompuj();
+                Akcja(f, "dtg_prcrcpokrespoz", "AddItemClick");
+                Dialog<frm_prcrcpokr_poz_edit>(o => Pole<DateTimePicker>(o, "dtp_data_od").Value = new DateTime(2036, 1, 1));
+                Assert.True(Jest(Pole<DataGridView>(f, "dtg_prcrcpokrespoz"), "data_od", new DateTime(2036, 1, 1)));
+                Akcja(f, "dtg_prcrcpokrespoz", "DellItemClick", "data_od", new DateTime(2036, 1, 1));
+                Assert.Equal(0, Pole<DataGridView>(f, "dtg_prcrcpokrespoz").Rows.Count);
+                Akcja(f, "dtg_prcrcpokres", "DellItemClick", "nazwa", "Okres F16");
+                Assert.False(Jest(okr, "nazwa", "Okres F16"));
+            });
+            Assert.Empty(PrcRCPOkres.pPrcRCPOkres_lst(App.SQLConnection, null, 0).Select("nazwa = 'Okres F16'"));
+        }
     }
 }
