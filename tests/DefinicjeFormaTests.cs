@@ -472,5 +472,167 @@ namespace Personel.Tests
             });
             Assert.Empty(PrcRCPOkres.pPrcRCPOkres_lst(App.SQLConnection, null, 0).Select("nazwa = 'Okres F16'"));
         }
+
+        /// <summary>Adds a row through the grid's add handler and the dialog, checks the grid shows it, deletes it the form's way.</summary>
+        void DodajUsun<T>(string zakladka, string siatka, string kolumna, object wartosc, Action<T> wypelnij, params string[] strony) where T : Form
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, new[] { zakladka }.Concat(strony).ToArray());
+                Akcja(f, siatka, "AddItemClick");
+                Dialog(wypelnij);
+                Assert.True(Jest(Pole<DataGridView>(f, siatka), kolumna, wartosc));
+                Akcja(f, siatka, "DellItemClick", kolumna, wartosc);
+                Assert.False(Jest(Pole<DataGridView>(f, siatka), kolumna, wartosc));
+            });
+            Assert.Contains(komunikaty, k => k.StartsWith("Czy usunąć"));
+        }
+
+        [Fact]
+        public void G18_ComponentAddedAndDeleted()
+        {
+            DodajUsun<frm_plc_lista_skl_edit>("tabp_skladniki", "dtg_PlcListaSkl", "nazwa", "Dodatek F18", o => { Pole<TextBox>(o, "txt_nazwa").Text = "Dodatek F18"; Pole<CheckBox>(o, "chb_dodatkowa").Checked = true; });
+            Assert.Empty(PlcListaSkl.pPlcListaSkl_lst(App.SQLConnection, null, 0, 0).Select("nazwa = 'Dodatek F18'"));
+        }
+
+        [Fact]
+        public void G19_ComponentAmountAddedAndDeleted()
+        {
+            DodajUsun<frm_plc_lista_skl_kwo_edit>("tabp_skladniki", "dtg_PlcListaSklKwo", "nazwa", "KWOTA_F19", o => { Pole<TextBox>(o, "txt_nazwa").Text = "KWOTA_F19"; Pole<NumericUpDown>(o, "num_wartosc").Value = 7m; });
+            Assert.Empty(PlcListaSklKwo.pPlcListaSklKwo_lst(App.SQLConnection, null, 0).Select("nazwa = 'KWOTA_F19'"));
+        }
+
+        [Fact]
+        public void G20_PostingRulesAddedAndMovedUp()
+        {
+            TestDb.Sql("INSERT INTO dbo.PlcListaSkl (nazwa, czy_dekret) VALUES ('Składnik F20', 1)");
+            long skl = Convert.ToInt64(Skalar("SELECT LAST_INSERT_ID()"));
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tabp_skladniki");
+                DataGridView s = Pole<DataGridView>(f, "dtg_PlcListaSkl");
+                s.CurrentCell = Wiersz(s, "skladnik_id", skl).Cells[s.Columns["dtg_PlcListaSkl_nazwa"].Index];
+                Pompuj();
+                foreach (string konto in new[] { "401", "402" })
+                {
+                    Akcja(f, "dtg_PlcListaSklDek", "AddItemClick");
+                    Dialog<frm_plc_lista_skl_dek_edit>(o => { Pole<TextBox>(o, "txt_konto_wn").Text = konto; Pole<TextBox>(o, "txt_konto_ma").Text = "230"; });
+                }
+                DataGridView d = Pole<DataGridView>(f, "dtg_PlcListaSklDek");
+                Menu(f, "dtg_PlcListaSklDek", Wiersz(d, "konto_wn", "402"), "Przesuń w górę");
+                Pompuj();
+                Assert.Equal("402", d.Rows[0].Cells["dtg_PlcListaSklDek_konto_wn"].Value);
+            });
+            Assert.Equal(new[] { "402", "401" }, PlcListaSklDek.pPlcListaSklDek_lst(App.SQLConnection, null, 0, skl).Rows.Cast<DataRow>().Select(r => (string)r["konto_wn"]).ToArray());
+        }
+
+        [Fact]
+        public void G21_ShiftCodeAddedAndDeleted()
+        {
+            DodajUsun<frm_rcp_kod_edit>("tab_rcp_abs", "dtg_rcp_kod", "kod", "F21", o =>
+            {
+                Pole<TextBox>(o, "txt_kod").Text = "F21";
+                Pole<TextBox>(o, "txt_nazwa").Text = "Zmiana F21";
+                Pole<TextBox>(o, "txt_godz_od").Text = "06:00";
+                Pole<TextBox>(o, "txt_godz_do").Text = "14:00";
+            });
+            Assert.Empty(PrcRCPKod.pPrcRCPKod_lst(App.SQLConnection, null, 0).Select("kod = 'F21'"));
+        }
+
+        [Fact]
+        public void G22_DetailedAbsenceCodeAddedAndDeleted()
+        {
+            TestDb.Sql("INSERT INTO dbo.PrcRCPAbs (kod, nazwa) VALUES ('F22', 'Absencja F22')");
+            long abs = Convert.ToInt64(Skalar("SELECT LAST_INSERT_ID()"));
+            TestDb.Sql("INSERT INTO dbo.PrcRCPAbsPrm (abs_id, czy_abspoz) VALUES (@a, 1)", "@a", abs);
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tab_rcp_abs");
+                DataGridView a = Pole<DataGridView>(f, "dtg_rcp_abs");
+                a.CurrentCell = Wiersz(a, "abs_id", abs).Cells[a.Columns["dtg_rcp_abs_kod"].Index];
+                Pompuj();
+                Akcja(f, "dtg_rcp_abspoz", "AddItemClick");
+                Dialog<frm_rcp_abspoz_edit>(o => { Pole<TextBox>(o, "txt_kod").Text = "F22A"; Pole<TextBox>(o, "txt_nazwa").Text = "Szczegół F22"; });
+                Assert.True(Jest(Pole<DataGridView>(f, "dtg_rcp_abspoz"), "kod", "F22A"));
+                Akcja(f, "dtg_rcp_abspoz", "DellItemClick", "kod", "F22A");
+                Assert.False(Jest(Pole<DataGridView>(f, "dtg_rcp_abspoz"), "kod", "F22A"));
+            });
+            Assert.Empty(PrcRCPAbs.pPrcRCPAbsPoz_lst(App.SQLConnection, null, abs, 0).Rows);
+        }
+
+        [Fact]
+        public void G23_LeaveTypeEdited()
+        {
+            TestDb.Sql("INSERT INTO dbo.PrcUrlopTyp (nazwa, dni_w_roku) VALUES ('Urlop F23', 1)");
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tabPage1");
+                Akcja(f, "dtg_urlop_typ", "EditItemClick", "nazwa", "Urlop F23");
+                Dialog<frm_slo_urlop_typ_edit>(o => Pole<NumericUpDown>(o, "num_dni_w_roku").Value = 3);
+                Assert.Equal((short)3, Wiersz(Pole<DataGridView>(f, "dtg_urlop_typ"), "nazwa", "Urlop F23").Cells["dtg_urlop_typ_dni_w_roku"].Value);
+            });
+            Assert.Equal((short)3, PrcUrlop.pPrcUrlopTyp_lst(App.SQLConnection, null, 0).Select("nazwa = 'Urlop F23'")[0]["dni_w_roku"]);
+        }
+
+        [Fact]
+        public void G24_RsaCodeAddedAndEdited()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "slowniki_zusowskie");
+                Akcja(f, "dtg_kody_rsa", "AddItemClick");
+                Dialog<frm_slo_kodrsa_edit>(o => { Pole<TextBox>(o, "txt_kod").Text = "924"; Pole<TextBox>(o, "txt_nazwa").Text = "Kod F24"; });
+                Akcja(f, "dtg_kody_rsa", "EditItemClick", "kod", "924");
+                Dialog<frm_slo_kodrsa_edit>(o => Pole<TextBox>(o, "txt_opis").Text = "Opis F24");
+                Assert.Equal("Opis F24", Wiersz(Pole<DataGridView>(f, "dtg_kody_rsa"), "kod", "924").Cells["dtg_kody_rsa_opis"].Value);
+            });
+            Assert.Equal("Opis F24", PrcSlo.pPrcSloKodRSA_lst(App.SQLConnection, null, "924").Rows[0]["opis"]);
+        }
+
+        [Fact]
+        public void G26_ContractTypeSymbolEdited()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tabp_umowy");
+                Akcja(f, "dtg_umowa_typ", "EditItemClick", "umowa_typ_id", 3L);
+                Dialog<frm_prc_umowa_typ_edit>(o => Pole<TextBox>(o, "txt_symbol").Text = "UNF");
+                Assert.Equal("UNF", Wiersz(Pole<DataGridView>(f, "dtg_umowa_typ"), "umowa_typ_id", 3L).Cells["dtg_umowa_typ_symbol"].Value);
+            });
+            Assert.Equal("UNF", PrcUmowaTyp.pPrcUmowaTyp_lst(App.SQLConnection, null, 3).Rows[0]["symbol"]);
+            TestDb.Sql("UPDATE dbo.PrcUmowaTyp SET symbol = 'UN' WHERE umowa_typ_id = 3");
+        }
+
+        [Fact]
+        public void G27_WorkScheduleAddedAndDeleted()
+        {
+            long kod = Kod("F27");
+            DodajUsun<frm_rcp_grafik_edit>("tab_rcp_abs", "dtg_grafik", "nazwa", "Grafik F27", o => { Pole<TextBox>(o, "txt_nazwa").Text = "Grafik F27"; Pole<ComboBox>(o, "cmb_kod1").SelectedValue = kod; });
+            Assert.Empty(PrcRCPGrafik.pPrcRCPGrafik_lst(App.SQLConnection, null, 0).Select("nazwa = 'Grafik F27'"));
+        }
+
+        [Fact]
+        public void G28_UserMailServerAddedAndDeleted()
+        {
+            DodajUsun<frm_prc_mail_usr_edit>("tabp_parametry_pods", "dtg_prcmailusr", "serwer_email", "f28@firma.test", o =>
+            {
+                Pole<ComboBox>(o, "cmb_usr").SelectedValue = 1L;
+                Pole<TextBox>(o, "txt_serwer_email").Text = "f28@firma.test";
+                Pole<TextBox>(o, "txt_serwer_user").Text = "f28";
+            }, "tab_prc_mail");
+            Assert.Empty(PrcMailUsr.pPrcMailUsr_lst(App.SQLConnection, null, 0).Select("serwer_email = 'f28@firma.test'"));
+        }
+
+        [Fact]
+        public void G30_HrNoticeAddedAndDeleted()
+        {
+            DodajUsun<frm_prm_info_kadr_edit>("tabp_infokadr", "dtg_info_kadr", "nazwa", "Informacja F30", o =>
+            {
+                Pole<NumericUpDown>(o, "num_numer").Value = 7;
+                Pole<TextBox>(o, "txt_nazwa").Text = "Informacja F30";
+                Pole<TextBox>(o, "txt_tresc").Text = "Treść F30";
+            });
+            Assert.Empty(PrcPrmInfoKadr.pPrcPrmInfoKadr_lst(App.SQLConnection, null, 0).Select("nazwa = 'Informacja F30'"));
+        }
     }
 }
