@@ -634,5 +634,26 @@ namespace Personel.Tests
             });
             Assert.Empty(PrcPrmInfoKadr.pPrcPrmInfoKadr_lst(App.SQLConnection, null, 0).Select("nazwa = 'Informacja F30'"));
         }
+
+        [Fact]
+        public void G25_PitStatusColourPickedOnDoubleClick()
+        {
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tsb_deklaracje");
+                DataGridView g = Pole<DataGridView>(f, "dtg_deklaracje");
+                g.CurrentCell = Wiersz(g, "status_id", 3L).Cells["dtg_deklaracje_nazwa"];
+                TestDb.Odpowiedz<Form>(d =>
+                {
+                    ColorDialog c = (ColorDialog)d.GetType().BaseType.GetFields(Prywatne).Concat(d.GetType().GetFields(Prywatne)).Select(p => p.GetValue(d)).First(v => v is ColorDialog);
+                    c.Color = System.Drawing.Color.FromArgb(255, 128, 0);
+                    d.DialogResult = DialogResult.OK;
+                }, () => f.GetType().GetMethod("deklaracje_MouseDoubleClick", Prywatne).Invoke(f, new object[] { g, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) }),
+                    d => d.GetType().Name != "MessageBoxForm" && d != f && d != App.OknoGlowne);
+                Assert.Equal("#FF8000", Wiersz(Pole<DataGridView>(f, "dtg_deklaracje"), "status_id", 3L).Cells["dtg_deklaracje_kolor"].Value);
+            });
+            Assert.Equal("#FF8000", PlcPitStatus.pPlcPitStatus_lst(App.SQLConnection, null, 3).Rows[0]["kolor"]);
+            TestDb.Sql("UPDATE dbo.PlcPitStatus SET kolor = 'Blue' WHERE status_id = 3");
+        }
     }
 }
