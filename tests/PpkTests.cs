@@ -108,7 +108,7 @@ namespace Personel.Tests
             return tekst;
         }
 
-        static IEnumerable<Control> Kontrolki(Control c)
+        internal static IEnumerable<Control> Kontrolki(Control c)
         {
             foreach (Control d in c.Controls)
             {
