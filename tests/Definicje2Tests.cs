@@ -27,8 +27,10 @@ namespace Personel.Tests
 
         static void OK(Form okno)
         {
-            Pole<Button>(okno, "btn_ok").PerformClick();
-            Assert.Equal(DialogResult.OK, okno.DialogResult);
+            string komunikat = null;
+            TestDb.Odpowiedz<Form>(f => { komunikat = ModulTests.Tekst(f); f.DialogResult = DialogResult.OK; },
+                () => Pole<Button>(okno, "btn_ok").PerformClick(), f => f.GetType().Name == "MessageBoxForm");
+            Assert.True(okno.DialogResult == DialogResult.OK, komunikat);
         }
 
         /// <summary>Clicks OK on a dialog the procedure refuses; returns the title of the message shown.</summary>
