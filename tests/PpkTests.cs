@@ -46,7 +46,7 @@ namespace Personel.Tests
         /// Grants the rights for the action (the settings grant none) and takes them back: Mono builds
         /// AppSettings afresh from its loaded configuration on each read, so the loaded one is changed.
         /// </summary>
-        static void ZPrawami(string prawa, Action akcja)
+        internal static void ZPrawami(string prawa, Action akcja)
         {
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Configuration konfiguracja = (Configuration)system.GetType().GetProperty("Configuration", Prywatne).GetValue(system);

@@ -18,7 +18,7 @@ namespace Personel.Tests
     public class Pracownik2Tests : IDisposable
     {
         readonly Timer _odpowiedzi = new Timer { Interval = 100 };
-        static readonly List<string> Komunikaty = new List<string>();
+        internal static readonly List<string> Komunikaty = new List<string>();
         static readonly List<Form> Otwarte = new List<Form>();
 
         /// <summary>Every message box that opens during a test is answered: Yes to a question, OK otherwise.</summary>
