@@ -108,7 +108,7 @@ namespace RapidsBiznesPersonelModule.Forms
             if (tab.Contains(dtg_zuszwr)) dtg_zuszwr_load(p, 0);
             if (tab.Contains(btn_ppk_edit)) ppk_load(p);
             if (tab.Contains(dtg_rodzina)) dtg_rodzina_load(p, 0);
-            if (tab.Contains(dtg_kzp)) kzp_load(p);
+            if (tab.Contains(dtg_kzp)) { kzp_load(p); dtg_kzp_load(p, 0); }
             if (tab.Contains(dtg_pozyczka)) dtg_pozyczka_load(p, 0);
             if (tab.Contains(dtg_badania)) dtg_badania_load(p, 0);
             if (tab.Contains(dtg_szkolenia)) dtg_szkolenia_load(p, 0);
