@@ -32,7 +32,7 @@ namespace Personel.Tests
                 f.Dispose();
             }
             _okna.Dispose();
-            Assert.DoesNotContain(Komunikaty, m => m.StartsWith("Wystąpił"));
+            Assert.False(Komunikaty.Any(m => m.StartsWith("Wystąpił")), string.Join("\n", Komunikaty));
         }
 
         static void Pompuj() { for (int i = 0; i < 10; i++) Application.DoEvents(); }
@@ -129,15 +129,21 @@ namespace Personel.Tests
             PpkTests.KliknijMenu(pozycja);
         }
 
-        /// <summary>Runs the menu item that saves a file, answers the save dialog and returns the file written.</summary>
+        /// <summary>Runs the menu item that saves a file; the file written.</summary>
         static string Plik(Form f, string grid, string pozycja)
         {
-            string plik = Path.Combine(Path.GetTempPath(), "lista2_" + Guid.NewGuid() + ".xml");
+            return Zapisz(() => Menu(f, grid, pozycja));
+        }
+
+        /// <summary>Answers the save dialog the action opens with a new file and returns what was written to it.</summary>
+        static string Zapisz(Action akcja, string rozszerzenie = ".xml")
+        {
+            string plik = Path.Combine(Path.GetTempPath(), "lista2_" + Guid.NewGuid() + rozszerzenie);
             TestDb.Odpowiedz<Form>(x =>
             {
                 x.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
                 x.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            }, () => Menu(f, grid, pozycja), x => x.Text == "Save As");
+            }, akcja, x => x.Text == "Save As");
             Pompuj();
             Assert.True(File.Exists(plik), string.Join("\n", Komunikaty));
             string xml = File.ReadAllText(plik);
@@ -204,6 +210,10 @@ namespace Personel.Tests
             string tekst = null;
             TestDb.Odpowiedz<frm_tekst>(t => { tekst = t.Tekst; t.Close(); }, () => Menu(f, "dtg_rozliczenia", "Podgląd rozliczenia"));
             Assert.Contains("Do wypłaty", tekst);
+            TestDb.Sql("UPDATE dbo.Pracownik SET nr_konta = '61109010140000071219812874' WHERE pracownik_id = @p", "@p", p);
+            string przelew = null;
+            TestDb.Odpowiedz<frm_plc_lista_przelew>(d => przelew = Zapisz(() => K<Button>(d, "btn_ok").PerformClick(), ".csv"), () => Menu(f, "dtg_rozliczenia", "Generuj przelew"));
+            Assert.StartsWith("ListaRachunek Jan;61109010140000071219812874;" + ((decimal)PrcUmowaUcpRoz.pPrcUmowaUCPRoz_lst(App.SQLConnection, null, okno.Umowa_roz_id, 0).Rows[0]["wyplata"]).ToString("N2") + ";", przelew.Split('\n')[1]);
 
             // A posting group of the settlement, copied onto the other settlement, then deleted from it.
             Dodaj<frm_umowa_ucp_roz_dek_edit>(f, "dtg_ucp_roz_dek_grp", () => f.AddItemClick, "cmb_zmienna", "brutto", "txt_konto_wn", "402", "txt_konto_ma", "231");
@@ -237,6 +247,11 @@ namespace Personel.Tests
             string xml = Plik(f, "dtg_zua", "Generuj ZUA do płatnika");
             Assert.Contains("80010112345", xml);
             Assert.Contains("ZUA", xml);
+            // Edited into a deregistration (code 100): its ZWUA file.
+            Dodaj<frm_zus_zua_edit>(f, "dtg_zua", () => f.EditItemClick, "chb_czy_zwua", true, "cmb_zwua_kod", 100L);
+            Assert.Equal("ZWUA", PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, p, 0).Rows[0]["rodzaj_opis"]);
+            Wybierz(g, "zua_id", okno.Zua_id);
+            Assert.Contains("ZWUA", Plik(f, "dtg_zua", "Generuj ZWUA do płatnika"));
             Usun(f, "dtg_zua", "zua_id", okno.Zua_id);
             Assert.Equal(0, g.Rows.Count);
             Assert.Empty(PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, p, 0).Rows);
