@@ -58,7 +58,7 @@ namespace Personel.Tests
             Application.DoEvents();
         }
 
-        static long Umowa(long pracownik_id, bool czy_ubspol, decimal stawka, decimal kwota)
+        internal static long Umowa(long pracownik_id, bool czy_ubspol, decimal stawka, decimal kwota)
         {
             long id = 0; short blad = 0; string info = null;
             PrcUmowaUcp.pPrcUmowaUCP_add(App.SQLConnection, null, 0, ref id, 0, pracownik_id, 201, "", DateTime.Today, new DateTime(2049, 1, 1), null,
@@ -67,7 +67,7 @@ namespace Personel.Tests
             return id;
         }
 
-        static long Rozliczenie(long umowa_id, long okres_id, decimal kwota, decimal ilgodzin)
+        internal static long Rozliczenie(long umowa_id, long okres_id, decimal kwota, decimal ilgodzin)
         {
             long id = 0; short blad = 0; string info = null;
             PrcUmowaUcpRoz.pPrcUmowaUCPRoz(App.SQLConnection, null, 0, ref id, umowa_id, true, "", "", 0, okres_id, okres_id, kwota, 20, ilgodzin, 0, 0, 0, "", null, "test", ref blad, ref info);

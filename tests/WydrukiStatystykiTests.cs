@@ -14,7 +14,7 @@ namespace Personel.Tests
     /// <summary>B38: the HR statistics printouts of the employee list, through their print dialogs or reports.</summary>
     public class WydrukiStatystykiTests
     {
-        private static long Pracownik(string nazwisko, string stanowisko, bool kobieta, string zatr, string zwol = null)
+        internal static long Pracownik(string nazwisko, string stanowisko, bool kobieta, string zatr, string zwol = null)
         {
             long id = TestDb.NowyPracownik(nazwisko);
             TestDb.Sql("UPDATE dbo.Pracownik SET stanowisko = @s, plec = @p, data_zatr = @z, data_zwol = @w WHERE pracownik_id = @id",
@@ -22,7 +22,7 @@ namespace Personel.Tests
             return id;
         }
 
-        private static long Zbior(params long[] pracownicy)
+        internal static long Zbior(params long[] pracownicy)
         {
             TestDb.Sql("INSERT INTO dbo.PrcUsrLista (nazwa, usr_id) VALUES ('Statystyka', @u)", "@u", PS_Usr.UsrId);
             long lista = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
@@ -37,13 +37,13 @@ namespace Personel.Tests
                 "@p", pracownik, "@t", typ, "@o", DateTime.Parse(od), "@l", etatl, "@m", etatm, "@z", zawod);
         }
 
-        private static void Dzien(long pracownik, string data, decimal nom, decimal prc, long abs_id = 0, decimal absilg = 0, decimal n50 = 0)
+        internal static void Dzien(long pracownik, string data, decimal nom, decimal prc, long abs_id = 0, decimal absilg = 0, decimal n50 = 0)
         {
             TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, nomilgr, prcilgr, abs_id, absilg, prcilgn50) VALUES (0, @d, @p, @n, @r, @a, @ag, @n50)",
                 "@d", DateTime.Parse(data), "@p", pracownik, "@n", nom, "@r", prc, "@a", abs_id, "@ag", absilg, "@n50", n50);
         }
 
-        private static void Zaznacz(object forma, string lista, long id)
+        internal static void Zaznacz(object forma, string lista, long id)
         {
             var clb = ZasilekTests.Pole<CheckedListBox>(forma, lista);
             for (int i = 0; i < clb.Items.Count; i++)

@@ -23,7 +23,7 @@ namespace Personel.Tests
         public void Dispose() { okno.Close(); }
 
         /// <summary>Adds an employment contract (umowa_id_nad: the contract an annex amends) and returns its id.</summary>
-        static long Umowa(long pracownik_id, string symbol, DateTime od, long umowa_id_nad = 0, long typ = 3, string stanowisko = "Magazynier",
+        internal static long Umowa(long pracownik_id, string symbol, DateTime od, long umowa_id_nad = 0, long typ = 3, string stanowisko = "Magazynier",
             short etatl = 1, short etatm = 1, decimal stawka = 4500m, long zawod_id = 0)
         {
             TestDb.Sql(@"INSERT INTO dbo.PrcUmowaUPR (umowa_id_nad, pracownik_id, umowa_typ_id, symbol, data, data_od, umowa_od, etatl, etatm, stanowisko, stawka, zawod_id)
@@ -46,7 +46,7 @@ namespace Personel.Tests
         }
 
         /// <summary>The print-parameters dialog answered with a date and, when asked for, a signer.</summary>
-        static Action<frm_rap_sw_pracy> Data(DateTime data, string osoba = null)
+        internal static Action<frm_rap_sw_pracy> Data(DateTime data, string osoba = null)
         {
             return d =>
             {
