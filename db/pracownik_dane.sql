@@ -519,10 +519,10 @@ proc: BEGIN
   SET blad = 0, info = '';
 END$$
 
--- Contracts with their annexes (tree by umowa_id_nad); pracownik_id 0 = everybody's, umowa_id 0 = all.
+-- Contracts with their annexes (tree by umowa_id_nad, NULL for a contract); pracownik_id 0 = everybody's, umowa_id 0 = all.
 CREATE PROCEDURE pPrcUmowaUPR_lst(pracownik_id bigint, umowa_id bigint)
 BEGIN
-  SELECT u.umowa_id, u.umowa_id_nad, u.pracownik_id, u.umowa_typ_id, u.symbol, u.data, u.data_od, u.data_do, u.umowa_od,
+  SELECT u.umowa_id, NULLIF(u.umowa_id_nad, 0) AS umowa_id_nad, u.pracownik_id, u.umowa_typ_id, u.symbol, u.data, u.data_od, u.data_do, u.umowa_od,
     u.umowa_do, u.umowa_next, u.data_wdr, u.miejsce_wdr, u.podpisal, u.miejsce, u.etatl, u.etatm, u.nomgdob, u.nomgtyg,
     u.zawod_id, u.stanowisko, u.stawka_typ_id, u.stawka, u.opis, u.tryb_rozw_id, u.data_rozw_in, u.data_rozw, u.data_rozw_wdr,
     u.przyczyna_rozw, u.usr_ins, u.data_ins,

@@ -22,7 +22,7 @@ namespace Personel.Tests
 
         static T Pole<T>(object o, string nazwa) { return (T)o.GetType().GetField(nazwa, Prywatne).GetValue(o); }
 
-        static void Wywolaj(object o, string metoda, params object[] args) { o.GetType().GetMethod(metoda, Prywatne).Invoke(o, args); }
+        internal static void Wywolaj(object o, string metoda, params object[] args) { o.GetType().GetMethod(metoda, Prywatne).Invoke(o, args); }
 
         static long Id(string sql, params object[] args)
         {

@@ -31,7 +31,7 @@ namespace Personel.Tests
             return lista;
         }
 
-        private static void Umowa(long pracownik, long typ, string od, short etatl, short etatm, long zawod = 0)
+        internal static void Umowa(long pracownik, long typ, string od, short etatl, short etatm, long zawod = 0)
         {
             TestDb.Sql("INSERT INTO dbo.PrcUmowaUPR (pracownik_id, umowa_typ_id, data, data_od, umowa_od, etatl, etatm, zawod_id) VALUES (@p, @t, @o, @o, @o, @l, @m, @z)",
                 "@p", pracownik, "@t", typ, "@o", DateTime.Parse(od), "@l", etatl, "@m", etatm, "@z", zawod);

@@ -179,7 +179,7 @@ namespace RapidsBiznesPersonelModule.Forms
             if (row != null && aneks)
             {
                 // An annex of an annex amends the same contract.
-                umowa_id_nad = (long)row.Cells[dtg_umowy_umowa_id_nad.Index].Value;
+                umowa_id_nad = row.Cells[dtg_umowy_umowa_id_nad.Index].Value as long? ?? 0;
                 if (umowa_id_nad == 0) umowa_id_nad = (long)row.Cells[dtg_umowy_umowa_id.Index].Value;
             }
             else if (row != null)
