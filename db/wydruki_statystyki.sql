@@ -6,7 +6,7 @@
 -- The employee's organisational unit and employee group (the list's komorka and grupa).
 ALTER TABLE Pracownik ADD COLUMN IF NOT EXISTS komorka_id bigint NULL, ADD COLUMN IF NOT EXISTS grupa_id bigint NULL;
 
--- Disability decisions of an employee (stopien: '1 - lekki', '2 - umiarkowany', '3 - znaczny'),
+-- Disability decisions of an employee (stopien: the degree's code '1'-'3'),
 -- in force from npn_od (or data) to okres_do.
 CREATE TABLE IF NOT EXISTS PracownikNpn (
   prcnpn_id bigint AUTO_INCREMENT PRIMARY KEY,

@@ -177,7 +177,7 @@ namespace Personel.Tests
             WydrukiStatystykiTests.Dzien(a, d(1, 12).ToString("yyyy-MM-dd"), 8, 10, 0, 0, 2);
             TestDb.Sql("INSERT INTO dbo.PracownikZUA (pracownik_id, czy_ubwyp) VALUES (@a, 1)", "@a", a);
             TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, czy_rozl_godz) VALUES (@a, 1)", "@a", a);
-            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, symbol, data, stopien, npn_od) VALUES (@a, 'NL', @d, '1 - lekki', @d)", "@a", a, "@d", d(1, 10));
+            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, symbol, data, stopien, npn_od) VALUES (@a, 'NL', @d, '1', @d)", "@a", a, "@d", d(1, 10));
             long zbior = WydrukiStatystykiTests.Zbior(a);
             Otworz(a);
             RaportPodglad z05 = Drukuj("Dane do sprawozdania \"Z-05 Badanie popytu na pracę\"", f =>
@@ -259,10 +259,9 @@ namespace Personel.Tests
                 Otworz(p);
                 Wybierz("dtg_ucp", "umowa_id", u);
                 Action<Form> data = Data(new DateTime(2049, 8, 31));
-                Assert.Equal("Umowa cywilno prawna", Drukuj("Dane umowy cywilno-prawnej", data).Text);
-                RaportPodglad zl = Drukuj("Umowa cywilno-prawna", data);
-                Assert.Equal("Umowa zlecenie", zl.Text);
-                Assert.Equal("Zleceniobiorca Zbigniew", zl.DataSet.Tables["UCP_naglowek"].Rows[0]["pracownik"]);
+                RaportPodglad dane = Drukuj("Dane umowy cywilno-prawnej", data), zl = Drukuj("Umowa cywilno-prawna", data);
+                Assert.Equal(new[] { "Umowa cywilno prawna", "Umowa zlecenie" }, new[] { dane.Text, zl.Text });
+                Assert.All(new[] { dane, zl }, r => Assert.Equal("Zleceniobiorca Zbigniew", r.DataSet.Tables["UCP_naglowek"].Rows[0]["pracownik"]));
                 Wybierz("dtg_rozliczenia", "umowa_roz_id", roz);
                 Assert.Single(Drukuj("Rozliczenie", data).DataSet.Tables["UCP_rozliczenie"].Rows);
                 Assert.Equal(new DateTime(2049, 8, 31), Drukuj("Rachunek", data).DataSet.Tables["UCPRach"].Rows[0]["data"]);

@@ -105,7 +105,7 @@ namespace Personel.Tests
         {
             long a = Pracownik("Okresowa", "StatOkres", true, "2030-01-01");
             long b = Pracownik("Nowy", "StatOkres", false, "2030-02-27");
-            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, data, stopien) VALUES (@p, '2030-01-01', '2 - umiarkowany')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, data, stopien) VALUES (@p, '2030-01-01', '2')", "@p", a);
             long lista = Zbior(a, b);
             using (var f = new frm_prc_zb_stan_zatr_print(frm_prc_zb_stan_zatr_print.WdrTyp.ZbStanZatr))
             {
@@ -226,7 +226,7 @@ namespace Personel.Tests
         public void Niepelnosprawni()
         {
             long a = Pracownik("Npn", "", false, "2020-01-01");
-            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, symbol, data, stopien, npn_od, okres_do) VALUES (@a, 'N1', '2034-01-01', '1 - lekki', '2034-02-01', NULL), (@a, 'N0', '2030-01-01', '3 - znaczny', NULL, '2033-12-31')", "@a", a);
+            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, symbol, data, stopien, npn_od, okres_do) VALUES (@a, 'N1', '2034-01-01', '1', '2034-02-01', NULL), (@a, 'N0', '2030-01-01', '3', NULL, '2033-12-31')", "@a", a);
             using (Form okno = new Form())
             {
                 okno.Show();
@@ -234,7 +234,7 @@ namespace Personel.Tests
                 BezBledu(rap.PrepareRaport);
                 var ds = (ds_personel)rap.DataSet;
                 DataRow r = ds.NPN.Rows.Cast<DataRow>().Single(x => (long)x["pracownik_id"] == a);
-                Assert.Equal(new object[] { "N1", "1 - lekki", new DateTime(2034, 2, 1) }, new[] { "symbol", "stopien", "npn_od" }.Select(k => r[k]));
+                Assert.Equal(new object[] { "N1", "1", new DateTime(2034, 2, 1) }, new[] { "symbol", "stopien", "npn_od" }.Select(k => r[k]));
                 Assert.Equal(new DateTime(2034, 3, 1), ds.NPN_filtry.Rows[0]["data_od"]);
             }
         }
