@@ -57,7 +57,7 @@ namespace Personel.Tests
         void Wybierz(string grid, string kolumna, params long[] ids)
         {
             siatka = Pole<DataGridView>(lista, grid);
-            Pole<TabControl>(lista, "tabc_dane").SelectedTab = siatka.Parent as TabPage ?? Pole<TabControl>(lista, "tabc_dane").SelectedTab;
+            if (siatka.Parent is TabPage) Pole<TabControl>(lista, "tabc_dane").SelectedTab = (TabPage)siatka.Parent;
             Application.DoEvents();
             DataGridViewRow[] rows = ids.Select(id => PpkTests.Wiersz(siatka, kolumna, id)).ToArray();
             siatka.CurrentCell = rows[0].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
@@ -100,19 +100,20 @@ namespace Personel.Tests
 
         static Action<Form> Data(DateTime data) { return f => WydrukiUmowyTests.Data(data)((frm_rap_sw_pracy)f); }
 
+        /// <summary>Fills the dialog's fields (name, value pairs) and prints or confirms it.</summary>
         static Action<Form> Ok(params object[] pola)
         {
             return f =>
             {
                 for (int i = 0; i < pola.Length; i += 2)
                 {
-                    object c = f.GetType().GetField((string)pola[i], BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                    object c = Pole<object>(f, (string)pola[i]);
                     if (c is DateTimePicker) ((DateTimePicker)c).Value = (DateTime)pola[i + 1];
                     else if (c is ListControl) ((ListControl)c).SelectedValue = pola[i + 1];
                     else ((Control)c).Text = (string)pola[i + 1];
                 }
-                Button b = (Button)(f.GetType().GetField("btn_drukuj", BindingFlags.Instance | BindingFlags.NonPublic) ?? f.GetType().GetField("btn_ok", BindingFlags.Instance | BindingFlags.NonPublic))?.GetValue(f);
-                (b ?? (IButtonControl)f.AcceptButton).PerformClick();
+                FieldInfo b = f.GetType().GetField("btn_drukuj", BindingFlags.Instance | BindingFlags.NonPublic) ?? f.GetType().GetField("btn_ok", BindingFlags.Instance | BindingFlags.NonPublic);
+                ((IButtonControl)b?.GetValue(f) ?? f.AcceptButton).PerformClick();
             };
         }
 
@@ -231,14 +232,14 @@ namespace Personel.Tests
                 long u = WydrukiUmowyTests.Umowa(p, "UP/8/2031", new DateTime(2031, 1, 1), stanowisko: "Handlowiec");
                 long an = WydrukiUmowyTests.Umowa(p, "AN/8/2031", new DateTime(2031, 7, 1), umowa_id_nad: u);
                 TestDb.Sql("UPDATE dbo.PrcUmowaUPR SET data_rozw_in = '2031-08-01', data_rozw = '2031-08-31', przyczyna_rozw = 'Likwidacja' WHERE umowa_id = @u", "@u", an);
-                TestDb.Sql("INSERT INTO dbo.PrcPrmInfoKadr (numer, nazwa, tresc, czy_skip) VALUES (951, 'Info L', 'Czas pracy', 0)");
+                TestDb.Sql("INSERT INTO dbo.PrcPrmInfoKadr (numer, nazwa, tresc, czy_skip) VALUES (951, 'Warunki L', 'Czas pracy', 0)");
                 Otworz(p);
                 Wybierz("dtg_umowy", "umowa_id", u);
                 Action<Form> data = Data(new DateTime(2031, 1, 2));
                 foreach (string s in new[] { "Umowa o pracę", "Informacja kadrowa do umowy o pracę", "Świadectwo Pracy" })
                     Assert.Equal("UP/8/2031", Drukuj(s, data).DataSet.Tables["dane"].Rows[0]["UmowaSymbol"]);
                 Assert.Equal("Handlowiec", Drukuj("Umowa o zakazie konkurencji", data).DataSet.Tables["dane"].Rows[0]["UmowaStanowisko"]);
-                Assert.Contains(Drukuj("Informacja o warunkach zatrudnienia", data).DataSet.Tables["rPrcInfoKadr"].Rows.Cast<DataRow>(), r => (string)r["Nazwa"] == "Info L" && (string)r["UmowaSymbol"] == "UP/8/2031");
+                Assert.Contains(Drukuj("Informacja o warunkach zatrudnienia", data).DataSet.Tables["rPrcInfoKadr"].Rows.Cast<DataRow>(), r => (string)r["Nazwa"] == "Warunki L" && (string)r["UmowaSymbol"] == "UP/8/2031");
                 Assert.Throws<InvalidOperationException>(() => Drukuj("Rozwiązanie umowy o pracę", data));
                 Wybierz("dtg_umowy", "umowa_id", an);
                 Assert.Equal("UP/8/2031", Drukuj("Aneks do umowy", data).DataSet.Tables["dane"].Rows[0]["UmowaNadSymbol"]);

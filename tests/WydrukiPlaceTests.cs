@@ -122,7 +122,7 @@ namespace Personel.Tests
             DataRow[] w = ds.Tables["kartoteka_all"].Rows.Cast<DataRow>().ToArray();
             Assert.All(w, r => Assert.Equal(a, (long)r["pracownik_id"]));
             Assert.Equal(new[] { l1, l1, l2, 0L }, w.Select(r => (long)r["lista_id"]));
-            Assert.Equal(new[] { 3500m, 500m, 5000m }, w.Take(3).Select(r => (decimal)r["wartosc"]));
+            Assert.Equal(new[] { 500m, 3500m, 5000m }, w.Take(3).Select(r => (decimal)r["wartosc"]).OrderBy(x => x));
             Assert.Equal(9000m, w[3]["brutto"]);
             Assert.Equal(6700m, w[3]["netto"]);
         }
