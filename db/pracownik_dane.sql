@@ -519,7 +519,7 @@ proc: BEGIN
   SET blad = 0, info = '';
 END$$
 
--- Contracts with their annexes (tree by umowa_id_nad); pracownik_id 0 = everybody's, umowa_id 0 = all.
+-- Contracts with their annexes (tree by umowa_id_nad, NULL for a contract); pracownik_id 0 = everybody's, umowa_id 0 = all.
 CREATE PROCEDURE pPrcUmowaUPR_lst(pracownik_id bigint, umowa_id bigint)
 BEGIN
   SELECT u.umowa_id, NULLIF(u.umowa_id_nad, 0) AS umowa_id_nad, u.pracownik_id, u.umowa_typ_id, u.symbol, u.data, u.data_od, u.data_do, u.umowa_od,

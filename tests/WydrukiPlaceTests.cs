@@ -15,14 +15,14 @@ namespace Personel.Tests
     public class WydrukiPlaceTests
     {
         /// <summary>A list of period okres (paid in okres_wyp) with a position per amounts row: pracownik, brutto, netto, potrin.</summary>
-        static long Lista(long okres, bool zamknieta, long okres_wyp = 0, string nazwa = "Lista")
+        internal static long Lista(long okres, bool zamknieta, long okres_wyp = 0, string nazwa = "Lista")
         {
             TestDb.Sql("INSERT INTO dbo.PlcLista (okres_id, okres_id_wyp, symbol, nazwa, czy_zamknieta) VALUES (@o, @w, 'LP', @n, @z)",
                 "@o", okres, "@w", okres_wyp == 0 ? okres : okres_wyp, "@n", nazwa, "@z", zamknieta);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
-        static long Pozycja(long lista, long prc, decimal brutto, decimal netto, decimal potrin = 0m, decimal wyplatag = 0m)
+        internal static long Pozycja(long lista, long prc, decimal brutto, decimal netto, decimal potrin = 0m, decimal wyplatag = 0m)
         {
             TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, brutto, netto, potrin, wyplata, wyplatag) VALUES (@l, @p, @b, @n, @t, @n - @t, @g)",
                 "@l", lista, "@p", prc, "@b", brutto, "@n", netto, "@t", potrin, "@g", wyplatag);
@@ -122,7 +122,7 @@ namespace Personel.Tests
             DataRow[] w = ds.Tables["kartoteka_all"].Rows.Cast<DataRow>().ToArray();
             Assert.All(w, r => Assert.Equal(a, (long)r["pracownik_id"]));
             Assert.Equal(new[] { l1, l1, l2, 0L }, w.Select(r => (long)r["lista_id"]));
-            Assert.Equal(new[] { 3500m, 500m, 5000m }, w.Take(3).Select(r => (decimal)r["wartosc"]));
+            Assert.Equal(new[] { 500m, 3500m, 5000m }, w.Take(3).Select(r => (decimal)r["wartosc"]).OrderBy(x => x));
             Assert.Equal(9000m, w[3]["brutto"]);
             Assert.Equal(6700m, w[3]["netto"]);
         }

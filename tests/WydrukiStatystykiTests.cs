@@ -14,7 +14,7 @@ namespace Personel.Tests
     /// <summary>B38: the HR statistics printouts of the employee list, through their print dialogs or reports.</summary>
     public class WydrukiStatystykiTests
     {
-        private static long Pracownik(string nazwisko, string stanowisko, bool kobieta, string zatr, string zwol = null)
+        internal static long Pracownik(string nazwisko, string stanowisko, bool kobieta, string zatr, string zwol = null)
         {
             long id = TestDb.NowyPracownik(nazwisko);
             TestDb.Sql("UPDATE dbo.Pracownik SET stanowisko = @s, plec = @p, data_zatr = @z, data_zwol = @w WHERE pracownik_id = @id",
@@ -22,7 +22,7 @@ namespace Personel.Tests
             return id;
         }
 
-        private static long Zbior(params long[] pracownicy)
+        internal static long Zbior(params long[] pracownicy)
         {
             TestDb.Sql("INSERT INTO dbo.PrcUsrLista (nazwa, usr_id) VALUES ('Statystyka', @u)", "@u", PS_Usr.UsrId);
             long lista = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
@@ -31,19 +31,19 @@ namespace Personel.Tests
             return lista;
         }
 
-        private static void Umowa(long pracownik, long typ, string od, short etatl, short etatm, long zawod = 0)
+        internal static void Umowa(long pracownik, long typ, string od, short etatl, short etatm, long zawod = 0)
         {
             TestDb.Sql("INSERT INTO dbo.PrcUmowaUPR (pracownik_id, umowa_typ_id, data, data_od, umowa_od, etatl, etatm, zawod_id) VALUES (@p, @t, @o, @o, @o, @l, @m, @z)",
                 "@p", pracownik, "@t", typ, "@o", DateTime.Parse(od), "@l", etatl, "@m", etatm, "@z", zawod);
         }
 
-        private static void Dzien(long pracownik, string data, decimal nom, decimal prc, long abs_id = 0, decimal absilg = 0, decimal n50 = 0)
+        internal static void Dzien(long pracownik, string data, decimal nom, decimal prc, long abs_id = 0, decimal absilg = 0, decimal n50 = 0)
         {
             TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, nomilgr, prcilgr, abs_id, absilg, prcilgn50) VALUES (0, @d, @p, @n, @r, @a, @ag, @n50)",
                 "@d", DateTime.Parse(data), "@p", pracownik, "@n", nom, "@r", prc, "@a", abs_id, "@ag", absilg, "@n50", n50);
         }
 
-        private static void Zaznacz(object forma, string lista, long id)
+        internal static void Zaznacz(object forma, string lista, long id)
         {
             var clb = ZasilekTests.Pole<CheckedListBox>(forma, lista);
             for (int i = 0; i < clb.Items.Count; i++)
@@ -105,7 +105,7 @@ namespace Personel.Tests
         {
             long a = Pracownik("Okresowa", "StatOkres", true, "2030-01-01");
             long b = Pracownik("Nowy", "StatOkres", false, "2030-02-27");
-            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, data, stopien) VALUES (@p, '2030-01-01', '2 - umiarkowany')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, data, stopien) VALUES (@p, '2030-01-01', '2')", "@p", a);
             long lista = Zbior(a, b);
             using (var f = new frm_prc_zb_stan_zatr_print(frm_prc_zb_stan_zatr_print.WdrTyp.ZbStanZatr))
             {
@@ -226,7 +226,7 @@ namespace Personel.Tests
         public void Niepelnosprawni()
         {
             long a = Pracownik("Npn", "", false, "2020-01-01");
-            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, symbol, data, stopien, npn_od, okres_do) VALUES (@a, 'N1', '2034-01-01', '1 - lekki', '2034-02-01', NULL), (@a, 'N0', '2030-01-01', '3 - znaczny', NULL, '2033-12-31')", "@a", a);
+            TestDb.Sql("INSERT INTO dbo.PracownikNpn (pracownik_id, symbol, data, stopien, npn_od, okres_do) VALUES (@a, 'N1', '2034-01-01', '1', '2034-02-01', NULL), (@a, 'N0', '2030-01-01', '3', NULL, '2033-12-31')", "@a", a);
             using (Form okno = new Form())
             {
                 okno.Show();
@@ -234,7 +234,7 @@ namespace Personel.Tests
                 BezBledu(rap.PrepareRaport);
                 var ds = (ds_personel)rap.DataSet;
                 DataRow r = ds.NPN.Rows.Cast<DataRow>().Single(x => (long)x["pracownik_id"] == a);
-                Assert.Equal(new object[] { "N1", "1 - lekki", new DateTime(2034, 2, 1) }, new[] { "symbol", "stopien", "npn_od" }.Select(k => r[k]));
+                Assert.Equal(new object[] { "N1", "1", new DateTime(2034, 2, 1) }, new[] { "symbol", "stopien", "npn_od" }.Select(k => r[k]));
                 Assert.Equal(new DateTime(2034, 3, 1), ds.NPN_filtry.Rows[0]["data_od"]);
             }
         }
