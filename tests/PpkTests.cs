@@ -20,9 +20,9 @@ namespace Personel.Tests
     {
         const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
 
-        static T Pole<T>(object o, string nazwa) { return (T)o.GetType().GetField(nazwa, Prywatne).GetValue(o); }
+        internal static T Pole<T>(object o, string nazwa) { return (T)o.GetType().GetField(nazwa, Prywatne).GetValue(o); }
 
-        static void Wywolaj(object o, string metoda, params object[] args) { o.GetType().GetMethod(metoda, Prywatne).Invoke(o, args); }
+        internal static void Wywolaj(object o, string metoda, params object[] args) { o.GetType().GetMethod(metoda, Prywatne).Invoke(o, args); }
 
         static long Id(string sql, params object[] args)
         {
@@ -46,7 +46,7 @@ namespace Personel.Tests
         /// Grants the rights for the action (the settings grant none) and takes them back: Mono builds
         /// AppSettings afresh from its loaded configuration on each read, so the loaded one is changed.
         /// </summary>
-        static void ZPrawami(string prawa, Action akcja)
+        internal static void ZPrawami(string prawa, Action akcja)
         {
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Configuration konfiguracja = (Configuration)system.GetType().GetProperty("Configuration", Prywatne).GetValue(system);
@@ -69,24 +69,24 @@ namespace Personel.Tests
             return f;
         }
 
-        static DataGridViewRow Wiersz(DataGridView grid, string kolumna, object wartosc)
+        internal static DataGridViewRow Wiersz(DataGridView grid, string kolumna, object wartosc)
         {
             return grid.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == kolumna).Index].Value, wartosc));
         }
 
-        static object Komorka(DataGridView grid, DataGridViewRow r, string kolumna)
+        internal static object Komorka(DataGridView grid, DataGridViewRow r, string kolumna)
         {
             return r.Cells[grid.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == kolumna).Index].Value;
         }
 
-        static void Wybierz(DataGridView grid, DataGridViewRow r)
+        internal static void Wybierz(DataGridView grid, DataGridViewRow r)
         {
             grid.ClearSelection();
             r.Selected = true;
             Application.DoEvents();
         }
 
-        static void Skupienie(Form f, Control c)
+        internal static void Skupienie(Form f, Control c)
         {
             f.Activate();
             c.Focus();
@@ -95,7 +95,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Answers the message box the action shows and returns its text.</summary>
-        static string Komunikat(DialogResult odpowiedz, Action akcja)
+        internal static string Komunikat(DialogResult odpowiedz, Action akcja)
         {
             string tekst = null;
             TestDb.Odpowiedz<Form>(f =>
@@ -118,7 +118,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Clicks the item of the context menu on show (Mono keeps every tool strip in ToolStripManager).</summary>
-        static void KliknijMenu(string tekst)
+        internal static void KliknijMenu(string tekst)
         {
             IList paski = (IList)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             ToolStripItem pozycja = paski.Cast<WeakReference>().Select(w => w.Target).OfType<ContextMenuStrip>().Where(m => m.Visible)

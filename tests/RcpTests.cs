@@ -33,20 +33,20 @@ namespace Personel.Tests
             TestDb.Sql("CREATE TABLE IF NOT EXISTS dbo.PrcRCPKalendarzSwi (data datetime NOT NULL PRIMARY KEY)");
         }
 
-        static long Kod(string kod, string od, string @do, decimal ilgr)
+        internal static long Kod(string kod, string od, string @do, decimal ilgr)
         {
             TestDb.Sql("INSERT INTO dbo.PrcRCPKod (kod, nazwa, godz_od, godz_do, ilgr) VALUES (@k, @k, @od, @do, @g)", "@k", kod, "@od", od, "@do", @do, "@g", ilgr);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
-        static long Absencja(string kod)
+        internal static long Absencja(string kod)
         {
             TestDb.Sql("INSERT INTO dbo.PrcRCPAbs (kod, nazwa) VALUES (@k, @k)", "@k", kod);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
         /// <summary>Saves a day through pPrcRCP (as the day editor does) and returns its id.</summary>
-        static long Dzien(long prc, DateTime data, decimal nomilgr, decimal prcilgr, long abs_id = 0, decimal absilg = 0)
+        internal static long Dzien(long prc, DateTime data, decimal nomilgr, decimal prcilgr, long abs_id = 0, decimal absilg = 0)
         {
             long rcp_id = 0; short blad = 0; string info = null;
             PrcRCP.pPrcRCP(App.SQLConnection, null, 0, ref rcp_id, PS_Usr.UsrId, data.Year * 100 + data.Month, data, prc, 0, TimeSpan.Zero, TimeSpan.Zero, null, null,
@@ -55,7 +55,7 @@ namespace Personel.Tests
             return rcp_id;
         }
 
-        static DataTable Dni(long prc, long okres_id)
+        internal static DataTable Dni(long prc, long okres_id)
         {
             return PrcRCP.pPrcRCP_lst(App.SQLConnection, null, prc, okres_id, null, 0, PS_Usr.UsrId);
         }
