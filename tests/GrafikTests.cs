@@ -19,13 +19,13 @@ namespace Personel.Tests
             return (T)forma.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(forma);
         }
 
-        static long Kod(string kod, string od, string @do)
+        internal static long Kod(string kod, string od, string @do)
         {
             TestDb.Sql("INSERT INTO dbo.PrcRCPKod (kod, nazwa, godz_od, godz_do) VALUES (@k, @k, @od, @do)", "@k", kod, "@od", od, "@do", @do);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
-        static long Grafik(string nazwa, long kod1, long kod2)
+        internal static long Grafik(string nazwa, long kod1, long kod2)
         {
             long id = 0; short blad = 0; string info = null;
             PrcRCPGrafik.pPrcRCPGrafik(App.SQLConnection, null, ref id, nazwa, kod1, kod2, 0, 0, "", ref blad, ref info);

@@ -128,7 +128,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Opens the editor the action shows (an MDI child), lets the test fill it and clicks OK.</summary>
-        static void Edytuj<T>(Action akcja, Action<T> wypelnij) where T : Form
+        internal static void Edytuj<T>(Action akcja, Action<T> wypelnij) where T : Form
         {
             akcja();
             Application.DoEvents();

@@ -96,7 +96,7 @@ namespace Personel.Tests
                 .SelectMany(m => m.Items.Cast<ToolStripItem>()).LastOrDefault(i => i.Text == tekst);
         }
 
-        static void Parametr(string ustawienie, Action akcja)
+        internal static void Parametr(string ustawienie, Action akcja)
         {
             TestDb.Sql("UPDATE dbo.PrcParametry SET " + ustawienie);
             RapidsBiznesPersonelModul.ReloadParametry();
@@ -166,6 +166,34 @@ namespace Personel.Tests
                 });
                 Assert.Equal("16:00", Pole<TextBox>(f, "txt_nomilgr").Text);
             });
+        }
+
+        [Fact]
+        public void D2_DutyShiftAddedInTheDayEditorWhenEnabled()
+        {
+            long prc = TestDb.NowyPracownik("RcpFormaD2d");
+            long rcp = RcpTests.Dzien(prc, new DateTime(2035, 4, 10), 8, 8);
+            bool panel = false; int dyzury = 0;
+            Parametr("czy_dyzury = 1", () => Rcp(4, f =>
+            {
+                DataGridView dni = Pracownik(f, prc);
+                Assert.True(Pole<DataGridViewColumn>(f, "dtg_rcp_prcdyzp").Visible);
+                dni.Rows[0].Selected = true;
+                Skupienie(f, dni);
+                TestDb.Odpowiedz<frm_rcp_edit>(e =>
+                {
+                    Application.DoEvents();
+                    panel = Pole<Panel>(e, "pan_dyz").Visible;
+                    Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_dyz_od").Value = DateTime.Today.AddHours(22);
+                    Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_dyz_do").Value = DateTime.Today.AddHours(6);
+                    Pole<Button>(e, "btn_dyz_dodaj").PerformClick();
+                    dyzury = Pole<DataGridView>(e, "dtg_dyz").Rows.Count;
+                    Pole<Button>(e, "btn_ok").PerformClick();
+                }, () => f.EditItemClick(f, EventArgs.Empty));
+            }));
+            Assert.True(panel);
+            Assert.Equal(1, dyzury);
+            Assert.Equal(480, PrcRCPDyz.pPrcRCP_lst_dyz(App.SQLConnection, null, 0, rcp).Rows[0]["czas"]);
         }
 
         [Fact]
@@ -342,6 +370,7 @@ namespace Personel.Tests
                     Application.DoEvents();
                     Pole<Button>(u, "btn_ok").PerformClick();
                 }, () => wydruki["Karta urlopowa"].Drukuj(f, EventArgs.Empty)));
+                Assert.False(wydruki.ContainsKey("Dane DG1"));   // offered only where Excel is installed
                 Assert.Equal(new DateTime(2035, 12, 5), urlopowa.Tables["UrlopKarta"].Rows.Cast<DataRow>().Single()["urlop_od"]);
             });
         }
