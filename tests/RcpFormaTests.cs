@@ -86,6 +86,18 @@ namespace Personel.Tests
             Application.DoEvents();
         }
 
+        /// <summary>The data of the preview the action opens; the preview is closed.</summary>
+        static DataSet Podglad(Action drukuj)
+        {
+            drukuj();
+            Application.DoEvents();
+            using (RaportPodglad podglad = Application.OpenForms.OfType<RaportPodglad>().Single())
+            {
+                podglad.Close();
+                return podglad.DataSet;
+            }
+        }
+
         static int Kolumna(DataGridView g, string nazwa) { return g.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == nazwa).Index; }
 
         /// <summary>The item of a context menu on show, null when none is offered.</summary>
@@ -126,6 +138,12 @@ namespace Personel.Tests
                 Assert.Equal("14:00", Pole<TextBox>(f, "txt_prcilgr").Text);
                 Assert.Equal(Color.Red, Pole<TextBox>(f, "txt_prcilgr").ForeColor);
 
+                // The next month has no days; back again, his days return.
+                Pole<Button>(f, "btn_dalej").PerformClick();
+                Assert.Empty(dni.Rows);
+                Pole<Button>(f, "btn_wstecz").PerformClick();
+                Assert.Equal(2, dni.Rows.Count);
+
                 Pole<Button>(f, "btn_czy_rok").PerformClick();
                 Application.DoEvents();
                 DataGridView rok = Pole<DataGridView>(f, "dtg_rcpr");
@@ -135,6 +153,10 @@ namespace Personel.Tests
                 // A right click on May selects May in the yearly grid.
                 Klik(f, "dtg_rcpr", 4, Kolumna(rok, "prcil_gn"), MouseButtons.Right);
                 Assert.Equal(new[] { 4 }, rok.SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
+                // The time card prints the month selected in the yearly grid.
+                DataSet karta = Podglad(() => f.Reports.Single(r => r.Nazwa == "Karta pracy").Drukuj(f, EventArgs.Empty));
+                Assert.Equal(203505L, karta.Tables["KartaPracyNaglowek"].Rows.Cast<DataRow>().Single()["okres_id"]);
+                Assert.Single(karta.Tables["KartaPracyPozycje"].Rows);
                 KliknijMenu("Odśwież");
             });
         }
@@ -338,16 +360,7 @@ namespace Personel.Tests
             {
                 Pracownik(f, prc);
                 Dictionary<string, IReports.RaportFormPoz> wydruki = f.Reports.ToDictionary(r => r.Nazwa);
-                Func<string, Action, DataSet> drukuj = (nazwa, odpowiedz) =>
-                {
-                    (odpowiedz ?? (() => wydruki[nazwa].Drukuj(f, EventArgs.Empty)))();
-                    Application.DoEvents();
-                    RaportPodglad podglad = Application.OpenForms.OfType<RaportPodglad>().Single();
-                    DataSet ds = podglad.DataSet;
-                    podglad.Close();
-                    podglad.Dispose();
-                    return ds;
-                };
+                Func<string, Action, DataSet> drukuj = (nazwa, odpowiedz) => Podglad(odpowiedz ?? (() => wydruki[nazwa].Drukuj(f, EventArgs.Empty)));
                 DataSet karta = drukuj("Karta pracy", null);
                 Assert.Equal("RcpFormaD10 Jan", karta.Tables["KartaPracyNaglowek"].Rows.Cast<DataRow>().Single()["pracownik"]);
                 Assert.Equal(3, karta.Tables["KartaPracyPozycje"].Rows.Count);
