@@ -123,7 +123,7 @@ namespace Personel.Tests
         [Fact]
         public void D1_MonthAndYearOfTheChosenEmployee()
         {
-            long prc = TestDb.NowyPracownik("RcpFormaD1");
+            long prc = TestDb.NowyPracownik("RcpFormaD1"), bez = TestDb.NowyPracownik("RcpFormaD1bez");
             RcpTests.Dzien(prc, new DateTime(2035, 3, 1), 8, 8);
             RcpTests.Dzien(prc, new DateTime(2035, 3, 2), 8, 6);
             RcpTests.Dzien(prc, new DateTime(2035, 5, 2), 8, 8);
@@ -138,6 +138,14 @@ namespace Personel.Tests
                 Assert.Equal("14:00", Pole<TextBox>(f, "txt_prcilgr").Text);
                 Assert.Equal(Color.Red, Pole<TextBox>(f, "txt_prcilgr").ForeColor);
 
+                // Refreshed with the filter "with time records", the employee without days drops out.
+                DataGridView lista = Pole<DataGridView>(f, "dtg_pracownicy");
+                Assert.NotNull(Wiersz(lista, "pracownik_id", bez));
+                Pole<CheckBox>(f, "chb_czy_ecp").CheckState = CheckState.Checked;
+                f.RefreshItemClick(f, EventArgs.Empty);
+                Assert.DoesNotContain(lista.Rows.Cast<DataGridViewRow>(), r => Equals(Komorka(lista, r, "pracownik_id"), bez));
+                Assert.Equal(2, dni.Rows.Count);
+                Pole<CheckBox>(f, "chb_czy_ecp").CheckState = CheckState.Indeterminate;
                 // The next month has no days; back again, his days return.
                 Pole<Button>(f, "btn_dalej").PerformClick();
                 Assert.Empty(dni.Rows);
