@@ -95,7 +95,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Answers the message box the action shows and returns its text.</summary>
-        static string Komunikat(DialogResult odpowiedz, Action akcja)
+        internal static string Komunikat(DialogResult odpowiedz, Action akcja)
         {
             string tekst = null;
             TestDb.Odpowiedz<Form>(f =>
