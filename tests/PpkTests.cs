@@ -118,7 +118,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Clicks the item of the context menu on show (Mono keeps every tool strip in ToolStripManager).</summary>
-        static void KliknijMenu(string tekst)
+        internal static void KliknijMenu(string tekst)
         {
             IList paski = (IList)typeof(ToolStripManager).GetField("toolstrips", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             ToolStripItem pozycja = paski.Cast<WeakReference>().Select(w => w.Target).OfType<ContextMenuStrip>().Where(m => m.Visible)

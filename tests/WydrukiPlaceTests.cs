@@ -15,21 +15,21 @@ namespace Personel.Tests
     public class WydrukiPlaceTests
     {
         /// <summary>A list of period okres (paid in okres_wyp) with a position per amounts row: pracownik, brutto, netto, potrin.</summary>
-        static long Lista(long okres, bool zamknieta, long okres_wyp = 0, string nazwa = "Lista")
+        internal static long Lista(long okres, bool zamknieta, long okres_wyp = 0, string nazwa = "Lista")
         {
             TestDb.Sql("INSERT INTO dbo.PlcLista (okres_id, okres_id_wyp, symbol, nazwa, czy_zamknieta) VALUES (@o, @w, 'LP', @n, @z)",
                 "@o", okres, "@w", okres_wyp == 0 ? okres : okres_wyp, "@n", nazwa, "@z", zamknieta);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
-        static long Pozycja(long lista, long prc, decimal brutto, decimal netto, decimal potrin = 0m, decimal wyplatag = 0m)
+        internal static long Pozycja(long lista, long prc, decimal brutto, decimal netto, decimal potrin = 0m, decimal wyplatag = 0m)
         {
             TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, brutto, netto, potrin, wyplata, wyplatag) VALUES (@l, @p, @b, @n, @t, @n - @t, @g)",
                 "@l", lista, "@p", prc, "@b", brutto, "@n", netto, "@t", potrin, "@g", wyplatag);
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
-        static void Linia(long lista, long poz, long prc, decimal wartosc, decimal wartosc_nom)
+        internal static void Linia(long lista, long poz, long prc, decimal wartosc, decimal wartosc_nom)
         {
             TestDb.Sql("INSERT INTO dbo.PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, wartosc, wartosc_nom, usr_ins) VALUES (@l, @z, @p, 1, @w, @n, 'test')",
                 "@l", lista, "@z", poz, "@p", prc, "@w", wartosc, "@n", wartosc_nom);

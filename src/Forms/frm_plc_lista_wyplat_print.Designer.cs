@@ -38,6 +38,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.rb_prc_brak = new System.Windows.Forms.RadioButton();
             this.rb_bez_ppk = new System.Windows.Forms.RadioButton();
             this.rb_zb_grp = new System.Windows.Forms.RadioButton();
+            this.rb_zb = new System.Windows.Forms.RadioButton();
             this.lbl_data_wdr = new System.Windows.Forms.Label();
             this.dtp_data_wdr = new RapidsBiznes.Controls.DataPickerHiden();
             this.chb_podpis = new RapidsBiznes.Controls.BiznesCheckBox();
@@ -128,6 +129,14 @@ namespace RapidsBiznesPersonelModule.Forms
             this.rb_zb_grp.TabIndex = 14;
             this.rb_zb_grp.Text = "Zbiorówka";
             //
+            // rb_zb
+            //
+            this.rb_zb.Location = new System.Drawing.Point(132, 166);
+            this.rb_zb.Name = "rb_zb";
+            this.rb_zb.Size = new System.Drawing.Size(120, 20);
+            this.rb_zb.TabIndex = 15;
+            this.rb_zb.Text = "Zbiorówka z list";
+            //
             // lbl_data_wdr
             //
             this.lbl_data_wdr.Location = new System.Drawing.Point(12, 15);
@@ -189,6 +198,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.rb_prc_brak);
             this.Controls.Add(this.rb_bez_ppk);
             this.Controls.Add(this.rb_zb_grp);
+            this.Controls.Add(this.rb_zb);
             this.Controls.Add(this.lbl_data_wdr);
             this.Controls.Add(this.dtp_data_wdr);
             this.Controls.Add(this.chb_podpis);
@@ -213,6 +223,7 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.RadioButton rb_prc_brak;
         private System.Windows.Forms.RadioButton rb_bez_ppk;
         private System.Windows.Forms.RadioButton rb_zb_grp;
+        private System.Windows.Forms.RadioButton rb_zb;
         private System.Windows.Forms.Label lbl_data_wdr;
         private RapidsBiznes.Controls.DataPickerHiden dtp_data_wdr;
         private RapidsBiznes.Controls.BiznesCheckBox chb_podpis;

@@ -64,6 +64,12 @@ namespace RapidsBiznesPersonelModule.Forms
                 }
                 else if (rb_bez_ppk.Checked)
                     Drukuj(sender, e, new WdrPlcListaBezPPK(this));
+                else if (rb_zb.Checked)
+                {
+                    var rap = new WdrPlcListaWyplatZb(this);
+                    rap.Lista_id.Add(_lista_id);
+                    Drukuj(sender, e, rap);
+                }
                 else if (rb_zb_grp.Checked)
                     Drukuj(sender, e, new WdrPlcListaWyplatZbGrp(this, new DDane(_lista_id, null), null, 0, _nazwa_komorki ?? "", 0, 0, 0, 0, false));
                 else
