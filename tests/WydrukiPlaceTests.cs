@@ -29,7 +29,7 @@ namespace Personel.Tests
             return Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
         }
 
-        static void Linia(long lista, long poz, long prc, decimal wartosc, decimal wartosc_nom)
+        internal static void Linia(long lista, long poz, long prc, decimal wartosc, decimal wartosc_nom)
         {
             TestDb.Sql("INSERT INTO dbo.PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, wartosc, wartosc_nom, usr_ins) VALUES (@l, @z, @p, 1, @w, @n, 'test')",
                 "@l", lista, "@z", poz, "@p", prc, "@w", wartosc, "@n", wartosc_nom);
