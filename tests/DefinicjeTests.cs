@@ -27,12 +27,21 @@ namespace Personel.Tests
         }
 
         /// <summary>Shows the dialog, lets the test fill it, clicks OK and returns its DialogResult.</summary>
-        static DialogResult Zatwierdz(Form okno, Action<Form> wypelnij)
+        static DialogResult Zatwierdz(Form okno, Action<Form> wypelnij, bool oczekiwanyKomunikat = false)
         {
             okno.Show();
             Application.DoEvents();
             wypelnij(okno);
-            Pole<Button>(okno, "btn_ok").PerformClick();
+            Action klik = () => Pole<Button>(okno, "btn_ok").PerformClick();
+            if (oczekiwanyKomunikat)
+                klik();
+            else
+            {
+                // An unexpected message fails the test with its text instead of waiting for an answer.
+                string komunikat = null;
+                TestDb.Odpowiedz<Form>(f => { komunikat = ModulTests.Tekst(f); f.DialogResult = DialogResult.OK; }, klik, f => f.GetType().Name == "MessageBoxForm");
+                Assert.True(komunikat == null, komunikat);
+            }
             return okno.DialogResult;
         }
 
@@ -69,7 +78,7 @@ namespace Personel.Tests
             {
                 string tytul = null;
                 TestDb.Odpowiedz<Form>(f => { tytul = f.Text; f.DialogResult = DialogResult.OK; },
-                    () => Assert.NotEqual(DialogResult.OK, Zatwierdz(okno, f => Pole<TextBox>(f, "txt_symbol").Text = "G-DUP")),
+                    () => Assert.NotEqual(DialogResult.OK, Zatwierdz(okno, f => Pole<TextBox>(f, "txt_symbol").Text = "G-DUP", true)),
                     f => f.GetType().Name == "MessageBoxForm");
                 Assert.Equal("Zapis danych", tytul);
             }
@@ -286,7 +295,7 @@ namespace Personel.Tests
             }
             using (frm_plc_prm_zmi_edit okno = new frm_plc_prm_zmi_edit(0, 2))
                 TestDb.Odpowiedz<Form>(f => f.DialogResult = DialogResult.OK,
-                    () => Assert.NotEqual(DialogResult.OK, Zatwierdz(okno, f => Pole<DateTimePicker>(f, "dtp_data_od").Value = new DateTime(2029, 6, 1))),
+                    () => Assert.NotEqual(DialogResult.OK, Zatwierdz(okno, f => Pole<DateTimePicker>(f, "dtp_data_od").Value = new DateTime(2029, 6, 1), true)),
                     f => f.GetType().Name == "MessageBoxForm");
 
             DataTable wartosci = PlcPrmZmi.pPlcPrmZmi_lst(App.SQLConnection, null, 2, 0);
