@@ -70,9 +70,10 @@ namespace Personel.Tests
         [Fact]
         public void MailSettingsRoundTrip()
         {
-            PrcMailPrm.Update(App.SQLConnection, null, "127.0.0.1", "kadry@firma.pl", "kadry", "tajne", 2525, false, 10,
+            // Passwords stored encrypted, as the definitions form stores them.
+            PrcMailPrm.Update(App.SQLConnection, null, "127.0.0.1", "kadry@firma.pl", "kadry", App.HashAlgoritm.Encrypt("tajne"), 2525, false, 10,
                 "Pasek", "W załączeniu pasek", true, "", "", new byte[] { 1, 2, 3 }, "PIT", "W załączeniu PIT", false,
-                "RCP", "Ewidencja", false, "haslo", 8);
+                "RCP", "Ewidencja", false, App.HashAlgoritm.Encrypt("haslo"), 8);
             PrcMailPrm p = PrcMailPrm.Get(App.SQLConnection);
             Assert.Equal("kadry@firma.pl", p.Serwer_email);
             Assert.Equal(2525, p.Serwer_pop3);
