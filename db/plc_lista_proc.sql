@@ -265,7 +265,7 @@ END$$
 --   social insurance base (podeme = podren = podcho = podwyp) = brutto; employee contributions
 --              skleme 9.76 %, sklren 1.5 %, sklcho 2.45 % of it (rounded to grosze);
 --   health base podzdr = brutto - those contributions; sklzdrz = 9 % of podzdr;
---   koszty   = 250.00 monthly tax-deductible cost (at most podzdr);
+--   koszty   = 250.00 monthly tax-deductible cost (at most podzdr), unless typed on the position;
 --   tax base podpod = podzdr - koszty rounded to whole zloty (not below 0);
 --   podatek  = podpod * stawka % - podatek / 12 of the first bracket of PlcPrmPod for the latest
 --              year up to the list's year, rounded to whole zloty, not below 0;
@@ -327,8 +327,8 @@ BEGIN
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
-  SET z.sklzdrz = ROUND(z.podzdr * 0.09, 2), z.koszty = LEAST(250.00, GREATEST(z.podzdr, 0)),
-    z.podpod = GREATEST(ROUND(z.podzdr - LEAST(250.00, GREATEST(z.podzdr, 0)), 0), 0)
+  SET z.sklzdrz = ROUND(z.podzdr * 0.09, 2), z.koszty = IF(z.czy_edit_koszty, z.koszty, LEAST(250.00, GREATEST(z.podzdr, 0))),
+    z.podpod = GREATEST(ROUND(z.podzdr - z.koszty, 0), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z

@@ -13,7 +13,7 @@ namespace Personel.Tests
     /// <summary>Payroll list positions through the list form: editors, panels, postings, export, files and notes.</summary>
     public class PlcListaPozTests
     {
-        static frm_plc_listaplac_lista Forma(long lista)
+        internal static frm_plc_listaplac_lista Forma(long lista)
         {
             var f = new frm_plc_listaplac_lista();
             ZasilekTests.Pokaz(f);
@@ -29,7 +29,7 @@ namespace Personel.Tests
         static DataGridViewRow Poz(Form f) { return ZasilekTests.Pole<DataGridView>(f, "dtg_poz").Rows[0]; }
 
         /// <summary>A component with its own id (ids 1 and 2 stay undefined: pay to the other tests).</summary>
-        static long Definicja(long id, string nazwa, bool potracenie)
+        internal static long Definicja(long id, string nazwa, bool potracenie)
         {
             TestDb.Sql("INSERT INTO dbo.PlcListaSkl (skladnik_id, nazwa, czy_potracenie) VALUES (@id, @n, @p)", "@id", id, "@n", nazwa, "@p", potracenie);
             return id;
@@ -40,7 +40,7 @@ namespace Personel.Tests
             f.GetType().GetMethod(metoda, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, args);
         }
 
-        static DataGridViewRow[] Linie(Form f)
+        internal static DataGridViewRow[] Linie(Form f)
         {
             return ZasilekTests.Pole<DataGridView>(f, "dtg_szczegoly_poz").Rows.Cast<DataGridViewRow>().ToArray();
         }
@@ -50,7 +50,7 @@ namespace Personel.Tests
             return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Pola(k)));
         }
 
-        static object Pole(DataGridViewRow r, string kolumna) { return ((DataRowView)r.DataBoundItem)[kolumna]; }
+        internal static object Pole(DataGridViewRow r, string kolumna) { return ((DataRowView)r.DataBoundItem)[kolumna]; }
 
         // C3: a position's amounts edited in frm_plc_listaplac_poz_edit; refused once the list is approved.
         [Fact]

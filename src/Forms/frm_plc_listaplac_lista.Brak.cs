@@ -6,6 +6,8 @@ using RapidsBiznesPersonelModule.SQL;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RapidsBiznesPersonelModule.Forms
@@ -308,11 +310,17 @@ namespace RapidsBiznesPersonelModule.Forms
         #region Składniki pozycji
         private void dtg_szczegoly_poz_load()
         {
-            pokaz_kwoty(this, dtg_poz.SelectedRows.Count > 0 ? dtg_poz.SelectedRows[0].DataBoundItem as DataRowView : null);
+            DataRowView poz = dtg_poz.SelectedRows.Count > 0 ? dtg_poz.SelectedRows[0].DataBoundItem as DataRowView : null;
+            pokaz_kwoty(this, poz);
             try
             {
-                long lista_poz_id = dtg_poz.SelectedRows.Count > 0 ? (long)dtg_poz.SelectedRows[0].Cells[dtg_poz_lista_poz_id.Index].Value : 0;
-                DataSet ds = PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, lista_poz_id, 0, _grupa);
+                long lista_poz_id = poz != null ? (long)poz["lista_poz_id"] : 0, pracownik_id = poz != null ? (long)poz["pracownik_id"] : 0;
+                txt_kwolfss.Text = poz != null ? PlcListaPoz.get_kwfscbw(App.SQLConnection, null, lista_poz_id).ToString("N2") : "";
+                DataSet ds = _grupa == 7 || _grupa == 8 ? new DataSet() : PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, lista_poz_id, 0, _grupa);
+                if (_grupa == 7)
+                    ds.Tables.Add(PlcListaPoz.pPlcListaPoz_lst_ppk(App.SQLConnection, null, wybrana_lista_id(), lista_poz_id, pracownik_id));
+                else if (_grupa == 8)
+                    ds.Tables.Add(PlcListaPoz.pPlcListaPoz_lst_zwl(App.SQLConnection, null, wybrana_lista_id(), lista_poz_id, pracownik_id));
                 dtg_szczegoly_poz.DataSource = ds.Tables.Count > 0 ? new BindingSource(ds.Tables[0], null) : null;
             }
             catch (Exception ex)
@@ -420,6 +428,8 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 if (c is GlassTextBox && c.Name.StartsWith("txt_"))
                     c.Text = poz != null && poz.Row.Table.Columns.Contains(c.Name.Substring(4)) ? String.Format("{0:N2}", poz[c.Name.Substring(4)]) : "";
+                else if (c is BiznesCheckBox && c.Name.StartsWith("chb_"))
+                    ((BiznesCheckBox)c).Checked = poz != null && poz.Row.Table.Columns.Contains(c.Name.Substring(4)) && true.Equals(poz[c.Name.Substring(4)]);
                 else if (c is GroupBox)
                     pokaz_kwoty(c, poz);
             }
@@ -429,14 +439,91 @@ namespace RapidsBiznesPersonelModule.Forms
         private void btn_netto_Click(object sender, EventArgs e) { pokaz_grupe(2); }
         private void btn_potracenia_Click(object sender, EventArgs e) { pokaz_grupe(3); }
         private void btn_narzuty_Click(object sender, EventArgs e) { pokaz_grupe(4); }
-        private void btn_koszty_Click(object sender, EventArgs e) { pokaz_grupe(5); }
-        private void btn_wyplatag_Click(object sender, EventArgs e) { pokaz_grupe(6); }
         private void btn_ppkppod_Click(object sender, EventArgs e) { pokaz_grupe(7); }
         private void btn_ulgazwl_Click(object sender, EventArgs e) { pokaz_grupe(8); }
         private void btn_podnal_info_Click(object sender, EventArgs e) { pokaz_grupe(9); }
-        private void btn_godz_n_Click(object sender, EventArgs e) { pokaz_grupe(10); }
         private void btn_dni_godz_Click(object sender, EventArgs e) { pokaz_grupe(11); }
         private void btn_skl_add_Click(object sender, EventArgs e) { skl_edit(0); }
+
+        private delegate void ZapisPanelu(SqlTransaction transakcja, long lista_id, long lista_poz_id, long pracownik_id, ref short blad, ref string info);
+
+        /// <summary>
+        /// The edit button of a panel: the first click opens its fields (pola) for typing, the second saves them
+        /// with zapis (which recomputes the position) and closes them.
+        /// </summary>
+        private void edytuj_panel(ZapisPanelu zapis, params Control[] pola)
+        {
+            if (dtg_poz.SelectedRows.Count != 1)
+                return;
+            bool otworz = ((TextBoxBase)pola[0]).ReadOnly;
+            if (!otworz && pola.OfType<TextBoxBase>().Any(t => kwota(t) == null))
+            {
+                MessageBox.Show(this, "Proszę podać kwotę.", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            foreach (Control c in pola)
+                if (c is TextBoxBase) ((TextBoxBase)c).ReadOnly = !otworz; else ((BiznesCheckBox)c).ReadOnly = !otworz;
+            if (otworz)
+            {
+                pola[0].Select();
+                return;
+            }
+            long lista_id = wybrana_lista_id();
+            long lista_poz_id = (long)dtg_poz.SelectedRows[0].Cells[dtg_poz_lista_poz_id.Index].Value;
+            short blad = -255;
+            string info = "";
+            SqlTransaction transakcja = App.SQLConnection.BeginTransaction();
+            try
+            {
+                zapis(transakcja, lista_id, lista_poz_id, (long)dtg_poz.SelectedRows[0].Cells[dtg_poz_pracownik_id.Index].Value, ref blad, ref info);
+                if (blad <= -100)
+                {
+                    transakcja.Rollback();
+                    MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas zapisu danych !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                    transakcja.Commit();
+            }
+            catch (Exception ex)
+            {
+                try { transakcja.Rollback(); } catch { }
+                App.OnError(this, "zapisu pozycji listy", ex);
+            }
+            przeladuj(lista_id, lista_poz_id);
+        }
+
+        /// <summary>
+        /// An amount as shown (N2) or typed: its last dot or comma followed by at most two digits is the decimal
+        /// point, other separators are dropped (null when it is no amount).
+        /// </summary>
+        private static decimal? kwota(Control pole)
+        {
+            decimal wartosc;
+            string t = new string(pole.Text.Where(z => char.IsDigit(z) || z == ',' || z == '.' || z == '-').ToArray());
+            int i = t.LastIndexOfAny(new[] { ',', '.' });
+            t = i >= 0 && t.Length - i <= 3 ? t.Substring(0, i).Replace(",", "").Replace(".", "") + "." + t.Substring(i + 1) : t.Replace(",", "").Replace(".", "");
+            return decimal.TryParse(t, NumberStyles.Number, CultureInfo.InvariantCulture, out wartosc) ? wartosc : (decimal?)null;
+        }
+
+        private void btn_koszty_Click(object sender, EventArgs e)
+        {
+            edytuj_panel((SqlTransaction t, long l, long p, long prc, ref short b, ref string i) =>
+                PlcListaPoz.pPlcListaPozKoszty(App.SQLConnection, t, l, p, prc, kwota(txt_koszty).Value, ref b, ref i), txt_koszty);
+        }
+
+        private void btn_wyplatag_Click(object sender, EventArgs e)
+        {
+            edytuj_panel((SqlTransaction t, long l, long p, long prc, ref short b, ref string i) =>
+                PlcListaPoz.pPlcListaPozGotowka(App.SQLConnection, t, l, p, prc, kwota(txt_wyplatag).Value, ref b, ref i), txt_wyplatag);
+        }
+
+        private void btn_godz_n_Click(object sender, EventArgs e)
+        {
+            edytuj_panel((SqlTransaction t, long l, long p, long prc, ref short b, ref string i) =>
+                PlcListaPoz.pPlcListaPozGodzNadl(App.SQLConnection, t, l, p, prc, kwota(txt_godz_n050).Value, chb_godz_n050b.Checked, kwota(txt_godz_n100).Value,
+                    chb_godz_n100b.Checked, kwota(txt_godz_noc).Value, chb_godz_nocb.Checked, PS_Usr.Nazwa, ref b, ref i),
+                txt_godz_n050, txt_godz_n100, txt_godz_noc, chb_godz_n050b, chb_godz_n100b, chb_godz_nocb);
+        }
 
         private void btn_lista_info_Click(object sender, EventArgs e)
         {
