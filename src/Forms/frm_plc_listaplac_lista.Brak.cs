@@ -316,12 +316,10 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 long lista_poz_id = poz != null ? (long)poz["lista_poz_id"] : 0, pracownik_id = poz != null ? (long)poz["pracownik_id"] : 0;
                 txt_kwolfss.Text = poz != null ? PlcListaPoz.get_kwfscbw(App.SQLConnection, null, lista_poz_id).ToString("N2") : "";
-                DataSet ds = _grupa == 7 || _grupa == 8 ? new DataSet() : PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, lista_poz_id, 0, _grupa);
-                if (_grupa == 7)
-                    ds.Tables.Add(PlcListaPoz.pPlcListaPoz_lst_ppk(App.SQLConnection, null, wybrana_lista_id(), lista_poz_id, pracownik_id));
-                else if (_grupa == 8)
-                    ds.Tables.Add(PlcListaPoz.pPlcListaPoz_lst_zwl(App.SQLConnection, null, wybrana_lista_id(), lista_poz_id, pracownik_id));
-                dtg_szczegoly_poz.DataSource = ds.Tables.Count > 0 ? new BindingSource(ds.Tables[0], null) : null;
+                DataTable dt = _grupa == 7 ? PlcListaPoz.pPlcListaPoz_lst_ppk(App.SQLConnection, null, wybrana_lista_id(), lista_poz_id, pracownik_id)
+                    : _grupa == 8 ? PlcListaPoz.pPlcListaPoz_lst_zwl(App.SQLConnection, null, wybrana_lista_id(), lista_poz_id, pracownik_id)
+                    : PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, lista_poz_id, 0, _grupa).Tables.Cast<DataTable>().FirstOrDefault();
+                dtg_szczegoly_poz.DataSource = dt != null ? new BindingSource(dt, null) : null;
             }
             catch (Exception ex)
             {
