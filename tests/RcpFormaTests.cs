@@ -268,7 +268,7 @@ namespace Personel.Tests
                 Klik(f, "dtg_pracownicy", lista.SelectedRows[0].Index, Kolumna(lista, "pracownik"), MouseButtons.Right);
                 Komunikat(DialogResult.Yes, () => TestDb.Odpowiedz<frm_kalendarz_init>(k =>
                 {
-                    Application.DoEvents();
+                    if (Pole<ComboBox>(k, "cmb_kod").DataSource == null) return; // answered again once its codes are loaded
                     Pole<ComboBox>(k, "cmb_kod").SelectedValue = kod;
                     Pole<Button>(k, "btn_ok").PerformClick();
                 }, () => KliknijMenu("Inicjuj okres")));

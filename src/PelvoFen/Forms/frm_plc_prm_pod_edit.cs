@@ -59,7 +59,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // applied in CellEndEdit.
             if (_rok == -1)
             {
-                this.dtg_podatek[1, 0].Value = 0;
+                this.dtg_podatek[this.dtg_podatek_dochod_od.Index, 0].Value = 0;
                 this.dtg_podatek.Refresh();
             }
         }
