@@ -186,7 +186,7 @@ namespace Personel.Tests
         public void B6_B10_KategoriaKontoKalendarzOkresZwolnienie()
         {
             long p = TestDb.NowyPracownik("Słownikowy", "Listowy");
-            long kat = Id("INSERT INTO dbo.PrcSloKatZas (symbol, nazwa) VALUES ('K1', 'Kategoria listy')");
+            long kat = Id("INSERT INTO dbo.PrcSloKatZas (symbol, nazwa) VALUES ('KL1', 'Kategoria listy')");
             long kon = Id("INSERT INTO dbo.PrcSloKonKos (symbol, nazwa) VALUES ('501', 'Koszty listy')");
             long kal = Id("INSERT INTO dbo.PrcRCPKalendarz (nazwa) VALUES ('Kalendarz listy')");
             long okr = Id("INSERT INTO dbo.PrcRCPOkres (nazwa) VALUES ('Okres listy')");
