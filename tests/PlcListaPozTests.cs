@@ -45,7 +45,7 @@ namespace Personel.Tests
             return ZasilekTests.Pole<DataGridView>(f, "dtg_szczegoly_poz").Rows.Cast<DataGridViewRow>().ToArray();
         }
 
-        static System.Collections.Generic.IEnumerable<Control> Pola(Control c)
+        internal static System.Collections.Generic.IEnumerable<Control> Pola(Control c)
         {
             return c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Pola(k)));
         }

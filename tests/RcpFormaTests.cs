@@ -391,7 +391,15 @@ namespace Personel.Tests
                     Application.DoEvents();
                     Pole<Button>(u, "btn_ok").PerformClick();
                 }, () => wydruki["Karta urlopowa"].Drukuj(f, EventArgs.Empty)));
-                Assert.False(wydruki.ContainsKey("Dane DG1"));   // offered only where Excel is installed
+                // DG1 data exported to the spreadsheet file chosen in the save dialog.
+                string plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dg1_" + Guid.NewGuid().ToString("N") + ".xls");
+                TestDb.Odpowiedz<Form>(d =>
+                {
+                    PlcListaPozTests.Pola(d).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                    ((Button)d.AcceptButton).PerformClick();
+                }, () => wydruki["Dane DG1"].Drukuj(f, EventArgs.Empty), d => d.GetType().Name == "DialogForm");
+                Assert.Contains("godz_przepr", System.IO.File.ReadAllText(plik));
+                System.IO.File.Delete(plik);
                 Assert.Equal(new DateTime(2035, 12, 5), urlopowa.Tables["UrlopKarta"].Rows.Cast<DataRow>().Single()["urlop_od"]);
             });
         }

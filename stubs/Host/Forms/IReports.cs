@@ -43,7 +43,7 @@ namespace RapidsBiznes.Exporty
 {
     public static class Export
     {
-        /// <summary>The stand-in never has Excel.</summary>
-        public static bool IsExcelInstalled { get { return false; } }
+        /// <summary>The stand-in's ExportToExcel writes the spreadsheet itself, so the export is always there.</summary>
+        public static bool IsExcelInstalled { get { return true; } }
     }
 }
