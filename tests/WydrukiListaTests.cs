@@ -289,5 +289,28 @@ namespace Personel.Tests
             });
             Assert.Empty(komunikaty);
         }
+
+        /// <summary>B22: the four PPK forms printed for the selected employee from the PPK tab.</summary>
+        [Fact]
+        public void B22_FormularzePPK()
+        {
+            PpkTests.ZPrawami("Pra_Prcrcp_ppk", () =>
+            {
+                long p = TestDb.NowyPracownik("Oszczedny", "Piotr");
+                Otworz(p);
+                foreach (RaportPodglad s in Application.OpenForms.OfType<RaportPodglad>().ToList()) s.Close();
+                Pole<TabControl>(lista, "tabc_dane").SelectedTab = Pole<TabPage>(lista, "tabp_ppk");
+                Pole<Button>(lista, "btn_ppk_print").PerformClick();
+                Application.DoEvents();
+                RaportPodglad[] podglady = Application.OpenForms.OfType<RaportPodglad>().ToArray();
+                try
+                {
+                    Assert.Equal(4, podglady.Length);
+                    Assert.All(podglady, r => Assert.Equal("Piotr", r.DataSet.Tables["naglowek"].Rows.Cast<DataRow>().Single()["imie"]));
+                }
+                finally { foreach (RaportPodglad r in podglady) r.Close(); }
+            });
+            Assert.Empty(komunikaty);
+        }
     }
 }
