@@ -300,7 +300,8 @@ namespace Personel.Tests
                 Otworz(p);
                 foreach (RaportPodglad s in Application.OpenForms.OfType<RaportPodglad>().ToList()) s.Close();
                 Pole<TabControl>(lista, "tabc_dane").SelectedTab = Pole<TabPage>(lista, "tabp_ppk");
-                Pole<Button>(lista, "btn_ppk_print").PerformClick();
+                // The fourth form (resumption) asks for its date first.
+                TestDb.Odpowiedz<frm_ppk_wznowienie_print>(w => Pole<Button>(w, "btn_ok").PerformClick(), () => Pole<Button>(lista, "btn_ppk_print").PerformClick());
                 Application.DoEvents();
                 RaportPodglad[] podglady = Application.OpenForms.OfType<RaportPodglad>().ToArray();
                 try
