@@ -212,7 +212,8 @@ END$$
 
 -- The lines of a position (lista_skl_id 0 = all of them) of panel grupa: 0 = every component line, 1 (BRUTTO) = the
 -- pay lines, 3 (deductions) = the deduction lines; the other panels list the position's amounts that make them up
--- (2 NETTO, 4 employer charges, 5 costs, 6 payout, 7 PPK, 8 reliefs, 9 tax), rows with lista_skl_id 0 not editable.
+-- (2 NETTO, 4 employer charges, 5 costs, 6 payout, 7 PPK, 8 reliefs, 9 tax), rows with lista_skl_id 0 not editable;
+-- 11 (days and hours) = every line with its iloscd/iloscg, then the position's days and hours (the most of its lines).
 CREATE PROCEDURE pPlcListaPozSkl_lst(lista_poz_id bigint, lista_skl_id bigint, grupa smallint)
 BEGIN
   SELECT u.*, fPrcBool(u.lista_skl_id <> 0) AS czy_edit, fPrcBool(u.usr) AS czy_edit_usr FROM (
@@ -221,12 +222,14 @@ BEGIN
     k.czy_edit_usr AS usr, k.skladnik_id AS sort
   FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
   WHERE k.lista_poz_id = lista_poz_id AND (IFNULL(lista_skl_id, 0) = 0 OR k.lista_skl_id = lista_skl_id)
-    AND IFNULL(grupa, 0) IN (0, IF(IFNULL(s.czy_potracenie, 0), 3, 1))
+    AND IFNULL(grupa, 0) IN (0, 11, IF(IFNULL(s.czy_potracenie, 0), 3, 1))
   UNION ALL
   SELECT 0, z.lista_id, z.lista_poz_id, z.pracownik_id, 0, g.nazwa, 0, 0.00, 0.00, 0.00, 0.00, 0.00,
     CAST(ELT(g.n, z.brutto, z.skleme + z.sklren + z.sklcho, z.sklzdrz, z.podatek, z.netto, z.skleme_zak, z.sklren_zak, z.sklwyp_zak,
       z.sklfp_zak, z.sklfgsp_zak, z.sklfep_zak, z.koszty, z.wyplata, z.wyplatag, z.wyplatap, z.ppkspp, z.ppkspd, z.ppkszp, z.ppkszd,
-      z.ppkppod, z.ulgap, z.ulgakls, z.przych_zwl, z.ulgazwl, z.podpod, z.podnal) AS DECIMAL(12,2)), 0, g.n
+      z.ppkppod, z.ulgap, z.ulgakls, z.przych_zwl, z.ulgazwl, z.podpod, z.podnal,
+      (SELECT MAX(k.iloscd) FROM PlcListaPozSkl k WHERE k.lista_poz_id = z.lista_poz_id),
+      (SELECT MAX(k.iloscg) FROM PlcListaPozSkl k WHERE k.lista_poz_id = z.lista_poz_id)) AS DECIMAL(12,2)), 0, g.n
   FROM PlcListaPoz z JOIN (
     SELECT 2 AS grupa, 1 AS n, 'Brutto' AS nazwa UNION ALL SELECT 2, 2, 'Składki ZUS pracownika' UNION ALL SELECT 2, 3, 'Składka zdrowotna'
     UNION ALL SELECT 2, 4, 'Zaliczka na podatek' UNION ALL SELECT 2, 5, 'Netto'
@@ -240,9 +243,10 @@ BEGIN
     UNION ALL SELECT 8, 21, 'Ulga podatkowa' UNION ALL SELECT 8, 22, 'Ulga dla klasy średniej' UNION ALL SELECT 8, 23, 'Przychód zwolniony'
     UNION ALL SELECT 8, 24, 'Zwolnienie z podatku'
     UNION ALL SELECT 9, 12, 'Koszty uzyskania przychodu' UNION ALL SELECT 9, 25, 'Podstawa opodatkowania'
-    UNION ALL SELECT 9, 26, 'Podatek naliczony' UNION ALL SELECT 9, 4, 'Zaliczka na podatek') g ON g.grupa = grupa
+    UNION ALL SELECT 9, 26, 'Podatek naliczony' UNION ALL SELECT 9, 4, 'Zaliczka na podatek'
+    UNION ALL SELECT 11, 27, 'Dni przepracowane' UNION ALL SELECT 11, 28, 'Godziny przepracowane') g ON g.grupa = grupa
   WHERE z.lista_poz_id = lista_poz_id AND IFNULL(lista_skl_id, 0) = 0) u
-  ORDER BY u.sort, u.lista_skl_id;
+  ORDER BY u.lista_skl_id = 0, u.sort, u.lista_skl_id;
 END$$
 
 -- Saves the remarks of a position.
@@ -258,7 +262,9 @@ END$$
 
 -- Computes the positions of a list (lista_poz_id 0 = all of them) from the employees' pay
 -- components (PracownikSkl) in force in the list's period; refused on an approved list. Rule:
---   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its amount);
+--   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its amount, iloscd = the
+--              days of the employee's time records (PrcRCP) in the period with hours worked (prcilgr > 0),
+--              iloscg = the hours worked in them, SUM(prcilgr));
 --              a line edited by the user (czy_edit_usr) is kept and its component not added again;
 --   brutto   = sum of the components that are not deductions (PlcListaSkl.czy_potracenie = 0,
 --              an undefined component counts as pay); potrin = sum of the deductions;
@@ -284,9 +290,11 @@ proc: BEGIN
     SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
   END IF;
   DELETE k FROM PlcListaPozSkl k WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id) AND NOT k.czy_edit_usr;
-  INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, ilosc, wartosc_nom, wartosc, usr_ins)
-    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, s.skladnik_id, 1, s.wartosc, s.wartosc, IFNULL(usr_ins, '')
+  INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, iloscd, iloscg, ilosc, wartosc_nom, wartosc, usr_ins)
+    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, s.skladnik_id, IFNULL(r.dni, 0), IFNULL(r.godz, 0), 1, s.wartosc, s.wartosc, IFNULL(usr_ins, '')
     FROM PlcListaPoz z JOIN PracownikSkl s ON s.pracownik_id = z.pracownik_id
+      LEFT JOIN (SELECT c.pracownik_id, SUM(c.prcilgr > 0) AS dni, SUM(c.prcilgr) AS godz FROM PrcRCP c
+        WHERE c.data BETWEEN v_od AND v_do GROUP BY c.pracownik_id) r ON r.pracownik_id = z.pracownik_id
     WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
       AND s.data_od <= v_do AND IFNULL(s.data_do, v_od) >= v_od
       AND NOT EXISTS (SELECT 1 FROM PlcListaPozSkl e WHERE e.lista_poz_id = z.lista_poz_id AND e.skladnik_id = s.skladnik_id);
