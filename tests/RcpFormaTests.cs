@@ -183,7 +183,7 @@ namespace Personel.Tests
                 Skupienie(f, dni);
                 TestDb.Odpowiedz<frm_rcp_edit>(e =>
                 {
-                    Application.DoEvents();
+                    if (Pole<DataRow>(e, "_rcp") == null) return; // answered again once the day is loaded
                     Pole<ComboBox>(e, "cmb_prckod").SelectedValue = kod;
                     Pole<NumericUpDown>(e, "num_nomilgr").Value = 8;
                     Pole<NumericUpDown>(e, "num_prcilgr").Value = 7.5m;
@@ -212,7 +212,7 @@ namespace Personel.Tests
                 Skupienie(f, dni);
                 TestDb.Odpowiedz<frm_rcp_edit>(e =>
                 {
-                    Application.DoEvents();
+                    if (Pole<DataRow>(e, "_rcp") == null) return; // answered again once the day is loaded
                     panel = Pole<Panel>(e, "pan_dyz").Visible;
                     Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_dyz_od").Value = DateTime.Today.AddHours(22);
                     Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_dyz_do").Value = DateTime.Today.AddHours(6);
