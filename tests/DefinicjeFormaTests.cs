@@ -19,19 +19,19 @@ namespace Personel.Tests
     public class DefinicjeFormaTests
     {
         const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
-        readonly List<string> komunikaty = new List<string>();
+        internal readonly List<string> komunikaty = new List<string>();
 
-        static T Pole<T>(object o, string nazwa)
+        internal static T Pole<T>(object o, string nazwa)
         {
             FieldInfo p = null;
             for (Type t = o.GetType(); p == null && t != null; t = t.BaseType) p = t.GetField(nazwa, Prywatne);
             return (T)p.GetValue(o);
         }
 
-        static void Pompuj() { for (int i = 0; i < 10; i++) Application.DoEvents(); }
+        internal static void Pompuj() { for (int i = 0; i < 10; i++) Application.DoEvents(); }
 
         /// <summary>Opens the form as the menu does, answers every message box (Yes, else OK) recording its text, and closes all it opened.</summary>
-        void ZDefinicjami(Action<frm_prc_definicje> test, bool symbole = true)
+        internal void ZDefinicjami(Action<frm_prc_definicje> test, bool symbole = true)
         {
             if (symbole) TestDb.Sql("UPDATE dbo.PrcParametry SET umowa_prc_symbol = 'UP', aneks_prc_symbol = 'AN', umowa_ucp_symbol = 'UC', urlop_karta_symbol = 'KU'");
             if (!App.OknoGlowne.Visible) App.OknoGlowne.Show();
@@ -64,7 +64,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Selects the tab (and the inner tabs given after it).</summary>
-        static void Zakladka(Form f, params string[] strony)
+        internal static void Zakladka(Form f, params string[] strony)
         {
             foreach (string s in strony)
             {
@@ -87,7 +87,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Selects the row (if given), focuses the grid and runs the form's handler ("AddItemClick", "EditItemClick", "DellItemClick").</summary>
-        static DataGridView Akcja(Form f, string siatka, string obsluga, string kolumna = null, object wartosc = null)
+        internal static DataGridView Akcja(Form f, string siatka, string obsluga, string kolumna = null, object wartosc = null)
         {
             DataGridView g = Pole<DataGridView>(f, siatka);
             if (kolumna != null)
@@ -107,7 +107,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Fills the dialog the form opened (an MDI child) and clicks OK; the form reloads its grid on close.</summary>
-        static void Dialog<T>(Action<T> wypelnij) where T : Form
+        internal static void Dialog<T>(Action<T> wypelnij) where T : Form
         {
             T okno = App.OknoGlowne.MdiChildren.OfType<T>().Last();
             Pompuj();

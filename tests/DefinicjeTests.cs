@@ -204,9 +204,7 @@ namespace Personel.Tests
             Assert.Equal((short)2, Wiersz(z, "zawod_id", obok)["numer"]);
         }
 
-        // The two editors of G8/G9 (frm_plc_prm_pod_edit, frm_plc_prm_pod_uks_edit) cannot open yet:
-        // their designers read images from resources the build does not embed. Their save
-        // procedures are tried through the wrappers the editors call.
+        // Save rules of G8/G9 through the wrappers their editors call (the editors: DefinicjePodatekTests).
         static dTabPod Skala(decimal od)
         {
             dTabPod skala = new dTabPod();
