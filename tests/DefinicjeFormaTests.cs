@@ -643,13 +643,14 @@ namespace Personel.Tests
                 Zakladka(f, "tsb_deklaracje");
                 DataGridView g = Pole<DataGridView>(f, "dtg_deklaracje");
                 g.CurrentCell = Wiersz(g, "status_id", 3L).Cells["dtg_deklaracje_nazwa"];
+                // Mono's colour dialog is a form holding its ColorDialog.
+                Func<Form, ColorDialog> kolory = d => d.GetType().BaseType.GetFields(Prywatne).Concat(d.GetType().GetFields(Prywatne)).Select(p => p.GetValue(d)).OfType<ColorDialog>().FirstOrDefault();
                 TestDb.Odpowiedz<Form>(d =>
                 {
-                    ColorDialog c = (ColorDialog)d.GetType().BaseType.GetFields(Prywatne).Concat(d.GetType().GetFields(Prywatne)).Select(p => p.GetValue(d)).First(v => v is ColorDialog);
-                    c.Color = System.Drawing.Color.FromArgb(255, 128, 0);
+                    kolory(d).Color = System.Drawing.Color.FromArgb(255, 128, 0);
                     d.DialogResult = DialogResult.OK;
                 }, () => f.GetType().GetMethod("deklaracje_MouseDoubleClick", Prywatne).Invoke(f, new object[] { g, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) }),
-                    d => d.GetType().Name != "MessageBoxForm" && d != f && d != App.OknoGlowne);
+                    d => kolory(d) != null);
                 Assert.Equal("#FF8000", Wiersz(Pole<DataGridView>(f, "dtg_deklaracje"), "status_id", 3L).Cells["dtg_deklaracje_kolor"].Value);
             });
             Assert.Equal("#FF8000", PlcPitStatus.pPlcPitStatus_lst(App.SQLConnection, null, 3).Rows[0]["kolor"]);
