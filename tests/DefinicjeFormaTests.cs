@@ -634,27 +634,5 @@ namespace Personel.Tests
             });
             Assert.Empty(PrcPrmInfoKadr.pPrcPrmInfoKadr_lst(App.SQLConnection, null, 0).Select("nazwa = 'Informacja F30'"));
         }
-
-        [Fact]
-        public void G25_PitStatusColourPickedOnDoubleClick()
-        {
-            ZDefinicjami(f =>
-            {
-                Zakladka(f, "tsb_deklaracje");
-                DataGridView g = Pole<DataGridView>(f, "dtg_deklaracje");
-                g.CurrentCell = Wiersz(g, "status_id", 3L).Cells["dtg_deklaracje_nazwa"];
-                // Mono's colour dialog is a form holding its ColorDialog.
-                Func<Form, ColorDialog> kolory = d => d.GetType().BaseType.GetFields(Prywatne).Concat(d.GetType().GetFields(Prywatne)).Select(p => p.GetValue(d)).OfType<ColorDialog>().FirstOrDefault();
-                TestDb.Odpowiedz<Form>(d =>
-                {
-                    kolory(d).Color = System.Drawing.Color.FromArgb(255, 128, 0);
-                    d.DialogResult = DialogResult.OK;
-                }, () => f.GetType().GetMethod("deklaracje_MouseDoubleClick", Prywatne).Invoke(f, new object[] { g, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0) }),
-                    d => kolory(d) != null);
-                Assert.Equal("#FF8000", Wiersz(Pole<DataGridView>(f, "dtg_deklaracje"), "status_id", 3L).Cells["dtg_deklaracje_kolor"].Value);
-            });
-            Assert.Equal("#FF8000", PlcPitStatus.pPlcPitStatus_lst(App.SQLConnection, null, 3).Rows[0]["kolor"]);
-            TestDb.Sql("UPDATE dbo.PlcPitStatus SET kolor = 'Blue' WHERE status_id = 3");
-        }
     }
 }

@@ -78,7 +78,8 @@ namespace Personel.Tests
             var frm = new frm_prc_abs_zla_lista();
             Pokaz(frm);
 
-            Assert.Contains("Nieprawidłowy login lub hasło", Pobierz(frm, new DateTime(2025, 2, 1), "zle-haslo"));
+            string odmowa = Pobierz(frm, new DateTime(2025, 2, 1), "zle-haslo");
+            Assert.True(odmowa.Contains("Nieprawidłowy login lub hasło"), odmowa);
             Assert.Null(Wiersz("200001"));
 
             Assert.StartsWith("Pobrano zaświadczeń:", Pobierz(frm, new DateTime(2025, 2, 1), "ezla-haslo"));
