@@ -467,4 +467,5 @@ DELIMITER ;
 
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_plc_listaplac_edit', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
-  ('frm_plc_listaplac_edit', 'cmb_okres_wyp', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id');
+  ('frm_plc_listaplac_edit', 'cmb_okres_wyp', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
+  ('frm_plc_listaplac_lista', 'filtr_cmb_pracownik', 'SELECT p.pracownik_id, CONCAT(p.nazwisko, '' '', p.imie) AS pracownik FROM Pracownik p ORDER BY p.nazwisko, p.imie');

@@ -313,6 +313,17 @@ namespace Personel.Tests
                 poz.Selected = true;
                 Application.DoEvents();
                 Assert.Equal(2, ZasilekTests.Pole<DataGridView>(f, "dtg_szczegoly_poz").Rows.Count);
+
+                // The employee filter keeps the lists he is on.
+                long c = TestDb.NowyPracownik("Nieobecny");
+                var filtr = ZasilekTests.Pole<ComboBox>(f, "filtr_cmb_pracownik");
+                f.GetType().GetMethod("filtr_cmb_pracownik_DropDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { filtr, EventArgs.Empty });
+                filtr.SelectedValue = c;
+                Application.DoEvents();
+                Assert.Equal(0, dtg_lista.Rows.Count);
+                filtr.SelectedValue = a;
+                Application.DoEvents();
+                Assert.Contains(dtg_lista.Rows.Cast<DataGridViewRow>(), r => ((DataRowView)r.DataBoundItem)["lista_id"].Equals(lista));
                 f.Close();
             }
         }

@@ -280,15 +280,27 @@ namespace RapidsBiznesPersonelModule.Forms
                 e.Handled = true;
         }
 
+        /// <summary>The employees are loaded when the filter is first opened.</summary>
         private void filtr_cmb_pracownik_DropDown(object sender, EventArgs e)
         {
+            if (filtr_cmb_pracownik.DataSource != null) return;
+            try
+            {
+                App.ComboLoad(App.SQLConnection, null, filtr_cmb_pracownik);
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania pracowników", ex);
+            }
         }
 
+        /// <summary>A chosen employee limits the lists to his; an empty filter shows them all.</summary>
         private void filtr_cmb_pracownik_TextChanged(object sender, EventArgs e)
         {
-            if (String.IsNullOrEmpty(filtr_cmb_pracownik.Text) && _filtr_pracownik_id != 0)
+            long pracownik_id = String.IsNullOrEmpty(filtr_cmb_pracownik.Text) || !(filtr_cmb_pracownik.SelectedValue is long) ? 0 : (long)filtr_cmb_pracownik.SelectedValue;
+            if (pracownik_id != _filtr_pracownik_id)
             {
-                _filtr_pracownik_id = 0;
+                _filtr_pracownik_id = pracownik_id;
                 dtg_lista_load(wybrana_lista_id());
             }
         }
@@ -329,10 +341,12 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_szczegoly_SelectionChanged(object sender, EventArgs e)
         {
+            OnTopMenuItemsChanged();
         }
 
         private void dtg_szczegoly_poz_SelectionChanged(object sender, EventArgs e)
         {
+            OnTopMenuItemsChanged();
         }
 
         private void dtg_szczegoly_poz_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
