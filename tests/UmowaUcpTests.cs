@@ -290,17 +290,22 @@ namespace Personel.Tests
             string blad = null, plik = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "przelew_" + Guid.NewGuid() + ".csv");
             TestDb.Odpowiedz<frm_plc_lista_przelew>(d =>
             {
+                if (Pole<DataGridView>(d, "dtg_przelew").DataSource == null) return; // answered again once loaded
                 Komunikat("Przelew", DialogResult.OK, () => Pole<Button>(d, "btn_ok").PerformClick(), t => blad = t);
                 d.Close();
             }, () => przelew.PerformClick());
             Assert.Contains("Brak numeru konta: Zgłaszany Jan", blad);
 
             TestDb.Sql("UPDATE dbo.Pracownik SET nr_konta = '61109010140000071219812874' WHERE pracownik_id = @p", "@p", p);
-            TestDb.Odpowiedz<frm_plc_lista_przelew>(d => TestDb.Odpowiedz<Form>(x =>
+            TestDb.Odpowiedz<frm_plc_lista_przelew>(d =>
             {
-                x.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
-                x.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
-            }, () => Pole<Button>(d, "btn_ok").PerformClick(), x => x.Text == "Save As"), () => przelew.PerformClick());
+                if (Pole<DataGridView>(d, "dtg_przelew").DataSource == null) return; // answered again once loaded
+                TestDb.Odpowiedz<Form>(x =>
+                {
+                    x.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = plik;
+                    x.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                }, () => Pole<Button>(d, "btn_ok").PerformClick(), x => x.Text == "Save As");
+            }, () => przelew.PerformClick());
             string[] linie = System.IO.File.ReadAllLines(plik);
             System.IO.File.Delete(plik);
             Assert.Equal("Zgłaszany Jan;61109010140000071219812874;" + ((decimal)Roz(roz)["wyplata"]).ToString("N2") + ";Rachunek za 2049-06 do umowy "
