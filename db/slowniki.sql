@@ -473,7 +473,7 @@ BEGIN
 END$$
 
 -- rok 0: the tree of all years (a year row with rok and no nad_id, its brackets under it with
--- nad_id = the year); a year: that year's brackets.
+-- nad_id = the year); -1 (a new year): one empty starting bracket; a year: that year's brackets.
 CREATE PROCEDURE pPlcPrmPod_lst(rok bigint)
 BEGIN
   IF rok = 0 THEN
@@ -485,6 +485,10 @@ BEGIN
       UNION ALL
       SELECT p.rok, NULL, p.dane_id, p.dochod_od, p.dochod_do, p.stawka, p.podatek, p.rok, p.dochod_od FROM PlcPrmPod p
     ) t ORDER BY t.sort_rok DESC, t.sort_od;
+  ELSEIF rok = -1 THEN
+    SELECT CAST(NULL AS signed) AS nad_id, CAST(NULL AS signed) AS rok, CAST(NULL AS signed) AS dane_id,
+      CAST(NULL AS decimal(12,2)) AS dochod_od, CAST(NULL AS decimal(12,2)) AS dochod_do,
+      CAST(NULL AS decimal(6,2)) AS stawka, CAST(NULL AS decimal(12,2)) AS podatek;
   ELSE
     SELECT p.rok AS nad_id, p.rok, p.dane_id, p.dochod_od, p.dochod_do, p.stawka, p.podatek
     FROM PlcPrmPod p WHERE p.rok = rok ORDER BY p.dochod_od;
@@ -516,7 +520,7 @@ END$$
 -- Yearly tax reliefs ---------------------------------------------------------------------------
 
 -- rok 0: the tree of all years (a year row with dane_id = the year, its brackets under it with
--- nad_id = the year); a year: that year's brackets.
+-- nad_id = the year); -1 (a new year): one empty starting bracket; a year: that year's brackets.
 CREATE PROCEDURE pPlcPrmPodUks_lst(rok int)
 BEGIN
   IF rok = 0 THEN
@@ -528,6 +532,9 @@ BEGIN
       UNION ALL
       SELECT NULL, CAST(u.rok AS signed), u.przychod_od, u.przychod_do, u.procent, u.kwota, u.rok, u.przychod_od FROM PlcPrmPodUks u
     ) t ORDER BY t.sort_rok DESC, t.sort_od;
+  ELSEIF rok = -1 THEN
+    SELECT CAST(NULL AS signed) AS dane_id, CAST(NULL AS signed) AS nad_id, CAST(NULL AS decimal(12,2)) AS przychod_od,
+      CAST(NULL AS decimal(12,2)) AS przychod_do, CAST(NULL AS decimal(6,2)) AS procent, CAST(NULL AS decimal(12,2)) AS kwota;
   ELSE
     SELECT u.dane_id, CAST(u.rok AS signed) AS nad_id, u.przychod_od, u.przychod_do, u.procent, u.kwota
     FROM PlcPrmPodUks u WHERE u.rok = rok ORDER BY u.przychod_od;

@@ -19,7 +19,7 @@ namespace Personel.Tests
     public class DefinicjeFormaTests
     {
         const BindingFlags Prywatne = BindingFlags.NonPublic | BindingFlags.Instance;
-        internal readonly List<string> komunikaty = new List<string>();
+        readonly List<string> komunikaty = new List<string>();
 
         internal static T Pole<T>(object o, string nazwa)
         {
@@ -80,7 +80,7 @@ namespace Personel.Tests
             return g.Rows.Cast<DataGridViewRow>().Single(r => Equals(r.Cells[k].Value, wartosc));
         }
 
-        static bool Jest(DataGridView g, string kolumna, object wartosc)
+        internal static bool Jest(DataGridView g, string kolumna, object wartosc)
         {
             int k = g.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == kolumna).Index;
             return g.Rows.Cast<DataGridViewRow>().Any(r => Equals(r.Cells[k].Value, wartosc));

@@ -74,5 +74,41 @@ namespace Personel.Tests
             });
             Assert.Equal(0, PlcPrmPodUks.pPlcPrmPodUks_lst(App.SQLConnection, null, 2035).Rows.Count);
         }
+
+        /// <summary>A new year through "Dodaj": the editor starts with one bracket from 0 (Mono's grid can't add rows through its new row, so the year has one bracket).</summary>
+        [Fact]
+        public void G8G9_NewYearAdded()
+        {
+            TestDb.Sql("DELETE FROM dbo.PlcPrmPod WHERE rok = 2041");
+            TestDb.Sql("DELETE FROM dbo.PlcPrmPodUks WHERE rok = 2042");
+            DefinicjeFormaTests t = new DefinicjeFormaTests();
+            t.ZDefinicjami(f =>
+            {
+                Zakladka(f, "tsb_deklaracje");
+                Pole<DataGridView>(f, "tgv_skala").ClearSelection();
+                Akcja(f, "tgv_skala", "AddItemClick");
+                Dialog<frm_plc_prm_pod_edit>(o =>
+                {
+                    Pole<TextBox>(o, "txt_rok").Text = "2041";
+                    Wpisz(o, "dtg_podatek_procent", 0, "12");
+                    Wpisz(o, "dtg_podatek_podatek", 0, "0");
+                });
+                DataTable rok = PlcPrmPod.pPlcPrmPod_lst(App.SQLConnection, null, 2041);
+                Assert.Equal(0m, rok.Rows[0]["dochod_od"]);
+                Assert.Equal(12m, rok.Rows[0]["stawka"]);
+                Assert.True(Jest(Pole<DataGridView>(f, "tgv_skala"), "rok", 2041L));
+
+                Akcja(f, "tgv_poduks", "AddItemClick");
+                Dialog<frm_plc_prm_pod_uks_edit>(o =>
+                {
+                    Pole<TextBox>(o, "txt_rok").Text = "2042";
+                    Wpisz(o, "dtg_podatek_procent", 0, "10");
+                    Wpisz(o, "dtg_podatek_kwota", 0, "500");
+                });
+                rok = PlcPrmPodUks.pPlcPrmPodUks_lst(App.SQLConnection, null, 2042);
+                Assert.Equal(0m, rok.Rows[0]["przychod_od"]);
+                Assert.Equal(500m, rok.Rows[0]["kwota"]);
+            });
+        }
     }
 }
