@@ -56,7 +56,7 @@ proc: BEGIN
 END$$
 
 -- Lists: lista_id 0 = all lists of the period okres_id (0 = every period), with the totals of
--- their positions, their state (status) and the list a correction corrects (korekta); pracownik_id <> 0 keeps the lists the employee is on.
+-- their positions, their state (status; status_id 0 open, 1 approved, 2 booked, 3 paid) and the list a correction corrects (korekta); pracownik_id <> 0 keeps the lists the employee is on.
 CREATE PROCEDURE pPlcLista_lst(lista_id bigint, okres_id bigint, okres_id_wyp bigint, pracownik_id bigint,
   czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint, lista_osob_id bigint)
 BEGIN
@@ -65,6 +65,7 @@ BEGIN
     CAST(IFNULL(p.ile, 0) AS SIGNED) AS ilosc, IFNULL(p.brutto, 0.00) AS brutto, IFNULL(p.netto, 0.00) AS netto,
     IFNULL(p.wyplata, 0.00) AS wyplata, l.data_ins, l.usr_ins,
     CASE WHEN l.data_wyp IS NOT NULL THEN 'Wypłacona' WHEN l.czy_ksi THEN 'Zaksięgowana' WHEN l.czy_zamknieta THEN 'Zatwierdzona' ELSE 'Otwarta' END AS status,
+    CAST(CASE WHEN l.data_wyp IS NOT NULL THEN 3 WHEN l.czy_ksi THEN 2 WHEN l.czy_zamknieta THEN 1 ELSE 0 END AS SIGNED) AS status_id,
     fPrcBool(l.lista_id_kor <> 0) AS czy_korekta, IFNULL(k.nazwa, '') AS korekta
   FROM PlcLista l
   JOIN Okres o ON o.okres_id = l.okres_id
