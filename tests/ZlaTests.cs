@@ -64,8 +64,9 @@ namespace Personel.Tests
             Zaswiadczenie(numer, od, pesel, od, @do);
             var frm = new frm_prc_abs_zla_lista();
             Pokaz(frm);
-            Pobierz(frm, od, "ezla-haslo");
+            string komunikat = Pobierz(frm, od, "ezla-haslo");
             frm.Close();
+            Assert.True(komunikat.StartsWith("Pobrano zaświadczeń: 1"), komunikat);
         }
 
         [Fact]
