@@ -219,7 +219,9 @@ proc: BEGIN
 END$$
 
 -- Time-record mailing for period okres_id: one item per employee in dPracownik, or, when none are
--- given, per employee employed in the period. The items carry no attachment text.
+-- given, per employee employed in the period. Each item's attachment text is the employee's time
+-- record of the period: one line per stored day (planned hours, worked hours, absence code and
+-- hours) and the period's totals of the three.
 CREATE PROCEDURE pPrcMailGenRCP(INOUT mail_id bigint, nazwa varchar(250), okres_id bigint, lista_osob_id bigint, tresc text,
   czy_html boolean, usr_id bigint, OUT blad smallint, OUT info varchar(250))
 BEGIN
@@ -234,6 +236,22 @@ BEGIN
     SELECT r.pracownik_id FROM Pracownik r JOIN Okres o ON o.okres_id = okres_id
     WHERE r.data_zatr <= o.okres_do AND (r.data_zwol IS NULL OR r.data_zwol >= o.okres_od);
   END IF;
+  UPDATE mailPracownik t
+  JOIN Pracownik r ON r.pracownik_id = t.pracownik_id
+  JOIN Okres o ON o.okres_id = okres_id
+  LEFT JOIN (SELECT c.pracownik_id, SUM(c.nomilgr) AS nomilgr, SUM(c.prcilgr) AS prcilgr, SUM(c.absilg) AS absilg,
+      GROUP_CONCAT(CONCAT(RPAD(DATE_FORMAT(c.data, '%Y-%m-%d'), 12), LPAD(c.nomilgr, 9), LPAD(c.prcilgr, 9),
+        IF(c.abs_id <> 0, CONCAT('  ', IFNULL(a.kod, ''), ' ', c.absilg), '')) ORDER BY c.data SEPARATOR '\n') AS dni
+    FROM PrcRCP c LEFT JOIN PrcRCPAbs a ON a.abs_id = c.abs_id
+    WHERE c.okres_id = okres_id
+    GROUP BY c.pracownik_id) s ON s.pracownik_id = t.pracownik_id
+  SET t.tekst = CONCAT_WS(CHAR(10),
+    CONCAT('Ewidencja czasu pracy: ', o.nazwa),
+    CONCAT('Pracownik: ', r.nazwisko, ' ', r.imie),
+    '',
+    CONCAT(RPAD('Dzień', 12), LPAD('Nominał', 9), LPAD('Praca', 9), '  Absencja'),
+    s.dni,
+    CONCAT(RPAD('Razem', 12), LPAD(IFNULL(s.nomilgr, 0.00), 9), LPAD(IFNULL(s.prcilgr, 0.00), 9), '  ', IFNULL(s.absilg, 0.00)));
   CALL pPrcMailGen(mail_id, nazwa, lista_osob_id, tresc, czy_html, usr_id, FALSE,
     CONCAT('ewidencja_', (SELECT o.nazwa FROM Okres o WHERE o.okres_id = okres_id), '.pdf'), blad, info);
 END$$

@@ -4,7 +4,11 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Content;
+using PdfSharp.Pdf.Content.Objects;
 using PdfSharp.Pdf.IO;
 using RapidsBiznes;
 using RapidsBiznes.Forms;
@@ -176,12 +180,27 @@ namespace Personel.Tests
             Assert.Equal(przed, TestDb.Sql("SELECT * FROM dbo.PrcMail").Rows.Count);
         }
 
+        /// <summary>The text of a PDF's first page: the glyphs of each text operator read back through its fonts' ToUnicode maps.</summary>
+        static string PdfTekst(byte[] pdf, string haslo)
+        {
+            PdfPage strona = PdfReader.Open(new MemoryStream(pdf), haslo, PdfDocumentOpenMode.Import).Pages[0];
+            Dictionary<int, char> znaki = new Dictionary<int, char>();
+            PdfDictionary fonty = strona.Resources.Elements.GetDictionary("/Font");
+            foreach (string font in fonty.Elements.Keys)
+                foreach (Match m in Regex.Matches(fonty.Elements.GetDictionary(font).Elements.GetDictionary("/ToUnicode").Stream.ToString(), @"<(\w{4})>\s*<\w{4}>\s*<(\w{4})>"))
+                    znaki[Convert.ToInt32(m.Groups[1].Value, 16)] = (char)Convert.ToInt32(m.Groups[2].Value, 16);
+            return string.Join("\n", ContentReader.ReadContent(strona).OfType<COperator>().Where(o => o.OpCode.Name == "Tj").Select(o => ((CString)o.Operands[0]).Value)
+                .Select(g => new string(Enumerable.Range(0, g.Length / 2).Select(i => znaki[g[2 * i] << 8 | g[2 * i + 1]]).ToArray())));
+        }
+
         [Fact]
         public void EwidencjaDlaWybranychPracownikow()
         {
             Ustawienia();
-            long p = Pracownik("Ewidencyjny", "ewid@localhost", "");
+            long p = Pracownik("Ewidencyjny", "ewid@localhost", "77070712345");
             Pracownik("Niewybrany", "niewyb@localhost", "");
+            RcpTests.Dzien(p, new DateTime(2026, 11, 2), 8, 6, RcpTests.Absencja("EW"), 2);
+            RcpTests.Dzien(p, new DateTime(2026, 11, 3), 8, 8);
             using (frm_prc_mail_create okno = new frm_prc_mail_create(0, 0, 202611, new RapidsBiznes.SQL.Typy.DDane(p, "Ewidencyjny Jan")))
             {
                 okno.Show();
@@ -190,7 +209,11 @@ namespace Personel.Tests
                 Pole<Button>(okno, "btn_ok").PerformClick();
                 DataTable poz = PrcMail.pPrcMail_lst_poz(App.SQLConnection, null, PS_Usr.UsrId, okno.Mail_id, 0, 0, null);
                 Assert.Equal("Ewidencyjny Jan", poz.Rows.Cast<DataRow>().Single()["pracownik"]);
-                Assert.False((bool)poz.Rows[0]["czy_zalacznik"]);
+                Assert.True((bool)poz.Rows[0]["czy_zalacznik"]);
+                string tekst = PdfTekst((byte[])PrcMail.pPrcMail_lst_zalacznik(App.SQLConnection, null, (long)poz.Rows[0]["mailpoz_id"]).Rows[0]["zalacznik"], "77070712345");
+                Assert.Contains("2026-11-02       8.00     6.00  EW 2.00", tekst);
+                Assert.Contains("2026-11-03       8.00     8.00", tekst);
+                Assert.Contains("Razem           16.00    14.00  2.00", tekst);
             }
         }
 
