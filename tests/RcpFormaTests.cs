@@ -176,6 +176,7 @@ namespace Personel.Tests
             long kod = RcpTests.Kod("FD2", "1900-01-01 07:00", "1900-01-01 15:00", 8);
             RcpTests.Dzien(prc, new DateTime(2035, 4, 2), 0, 0);
             RcpTests.Dzien(prc, new DateTime(2035, 4, 3), 0, 0);
+            bool uwagi = false;
             Rcp(4, f =>
             {
                 DataGridView dni = Pracownik(f, prc);
@@ -184,6 +185,7 @@ namespace Personel.Tests
                 TestDb.Odpowiedz<frm_rcp_edit>(e =>
                 {
                     if (Pole<DataRow>(e, "_rcp") == null) return; // answered again once the day is loaded
+                    uwagi = Pole<TextBox>(e, "txt_prcinf").ReadOnly;   // the remark is set by function keys, not saved here
                     Pole<ComboBox>(e, "cmb_prckod").SelectedValue = kod;
                     Pole<NumericUpDown>(e, "num_nomilgr").Value = 8;
                     Pole<NumericUpDown>(e, "num_prcilgr").Value = 7.5m;
@@ -196,6 +198,7 @@ namespace Personel.Tests
                 });
                 Assert.Equal("16:00", Pole<TextBox>(f, "txt_nomilgr").Text);
             });
+            Assert.True(uwagi);
         }
 
         [Fact]
@@ -286,6 +289,8 @@ namespace Personel.Tests
             long prc = TestDb.NowyPracownik("RcpFormaD5");
             RcpTests.Dzien(prc, new DateTime(2035, 7, 30), 8, 8);   // a Monday
             RcpTests.Dzien(prc, new DateTime(2035, 7, 31), 4, 4);   // a Tuesday
+            RcpTests.Dzien(prc, new DateTime(2035, 7, 25), 8, 8);   // a Wednesday
+            TestDb.Sql("INSERT IGNORE INTO dbo.PrcRCPKalendarzSwi (data) VALUES ('2035-08-15')");   // a holiday, a Wednesday
             Parametr("czy_ecp_init_dnityg = 1", () => Rcp(8, f =>
             {
                 Pracownik(f, prc);
@@ -296,7 +301,10 @@ namespace Personel.Tests
                 Assert.Equal(31, dni.Rows.Count);
                 Assert.Equal(8m, Komorka(dni, dni.Rows[5], "nomilgr"));   // 2035-08-06, a Monday
                 Assert.Equal(4m, Komorka(dni, dni.Rows[6], "godziny"));
-                Assert.Equal(0m, Komorka(dni, dni.Rows[7], "nomilgr"));
+                Assert.Equal(0m, Komorka(dni, dni.Rows[8], "nomilgr"));   // a Thursday
+                Assert.Equal(8m, Komorka(dni, dni.Rows[7], "nomilgr"));
+                Assert.Equal(0m, Komorka(dni, dni.Rows[14], "nomilgr"));
+                Assert.Equal(0m, Komorka(dni, dni.Rows[14], "godziny"));
             }));
         }
 
