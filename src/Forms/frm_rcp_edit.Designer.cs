@@ -354,6 +354,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.txt_prcinf.Name = "txt_prcinf";
             this.txt_prcinf.Size = new System.Drawing.Size(420, 20);
             this.txt_prcinf.MaxLength = 250;
+            this.txt_prcinf.ReadOnly = true;
             // 
             // lbl_abs
             // 
