@@ -15,7 +15,7 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 Enabled = true;
                 if (!IsDisposed && okno.DialogResult == DialogResult.OK)
-                    dtg_ucp_load(okno.Pracownik_id, okno.Umowa_id);
+                    dtg_ucp_load(pracownik_id, okno.Umowa_id);
             };
             Enabled = false;
         }
@@ -43,7 +43,9 @@ namespace RapidsBiznesPersonelModule.Forms
         private void dtg_ucp_roz_dek_grp_edit(DataGridViewRow row, long umowa_roz_id, long umowa_id, long plan_id, long grupa_id)
         {
             if (row != null) grupa_id = (long)row.Cells[dtg_ucp_roz_dek_grp_grupa_id.Index].Value;
-            frm_umowa_ucp_roz_dek_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_roz_dek_edit(umowa_roz_id, umowa_id, plan_id, grupa_id, 0), this);
+            // The group's first line: edited in place, or (negative) the preset of a new line in a new group.
+            long dek_id = grupa_id == 0 ? 0 : (long)RapidsBiznesPersonelModule.SQL.PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, umowa_roz_id).Tables[2].Select("grupa_id = " + grupa_id)[0]["umowa_roz_dek_id"];
+            frm_umowa_ucp_roz_dek_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_umowa_ucp_roz_dek_edit(umowa_roz_id, umowa_id, plan_id, row != null ? grupa_id : 0, row != null ? dek_id : -dek_id), this);
             okno.FormClosed += (sender, e) =>
             {
                 Enabled = true;

@@ -3741,7 +3741,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.groupBox18.Location = new System.Drawing.Point(10, 2196);
             this.groupBox18.Name = "groupBox18";
             this.tabp_ppk.Controls.Add(this.groupBox18);
-            this.filtr_cmb_lista_osob.Location = new System.Drawing.Point(10, 2426);
+            this.filtr_cmb_lista_osob.Location = new System.Drawing.Point(720, 6);
             this.filtr_cmb_lista_osob.Name = "filtr_cmb_lista_osob";
             this.Controls.Add(this.filtr_cmb_lista_osob);
             this.label122.Location = new System.Drawing.Point(10, 2452);
@@ -3768,7 +3768,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtg_kat.Location = new System.Drawing.Point(10, 570);
             this.dtg_kat.Name = "dtg_kat";
             this.tabp_upr.Controls.Add(this.dtg_kat);
-            this.filtr_czy_pracownik.Location = new System.Drawing.Point(10, 800);
+            this.filtr_czy_pracownik.Location = new System.Drawing.Point(720, 33);
             this.filtr_czy_pracownik.Name = "filtr_czy_pracownik";
             this.Controls.Add(this.filtr_czy_pracownik);
             this.lbl_rozliczenia_data_wdr.Location = new System.Drawing.Point(10, 826);

@@ -6,7 +6,8 @@ namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
     /// Edits one posting line of a UCP settlement: the amount it posts (zmienna) and its accounts
-    /// of the plan plan_id; grupa_id 0 puts a new line into a new group.
+    /// of the plan plan_id; grupa_id 0 puts a new line into a new group; a negative umowa_roz_dek_id
+    /// presets a new line from that line.
     /// </summary>
     public partial class frm_umowa_ucp_roz_dek_edit : RapidsBiznes.Controls.BaseForm
     {
@@ -48,9 +49,9 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
                 RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_zmienna);
-                if (_umowa_roz_dek_id > 0)
+                if (_umowa_roz_dek_id != 0)
                 {
-                    DataTable dt = RapidsBiznesPersonelModule.SQL.PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(RapidsBiznes.App.SQLConnection, null, _umowa_roz_dek_id, _umowa_roz_id).Tables[2];
+                    DataTable dt = RapidsBiznesPersonelModule.SQL.PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(RapidsBiznes.App.SQLConnection, null, Math.Abs(_umowa_roz_dek_id), _umowa_roz_id).Tables[2];
                     if (dt.Rows.Count != 1)
                         throw new ArgumentOutOfRangeException("Procedura pPrcUmowaUCPRozDek_lst zwróciła nieprawidłową liczbę wierszy (" + dt.Rows.Count.ToString() + ")");
                     txt_nazwa.Text = dt.Rows[0]["nazwa"].ToString();

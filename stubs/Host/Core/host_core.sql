@@ -59,6 +59,8 @@ CREATE TABLE SysRodoCel (
   cel_id bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
   nazwa varchar(250) NOT NULL
 );
+INSERT INTO SysRodoCel (nazwa) VALUES
+  ('Rekrutacja do przyszłych naborów'), ('Publikacja wizerunku'), ('Kontakt pod prywatnym numerem telefonu i adresem e-mail');
 CREATE TABLE SysRodo (
   rodo_id bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
   pracownik_id bigint NOT NULL,
