@@ -29,6 +29,8 @@ CREATE TABLE Pracownik (
   data_zatr datetime NULL,
   data_zwol datetime NULL,
   opis varchar(250) NOT NULL DEFAULT '',
+  kodpocz varchar(10) NOT NULL DEFAULT '', poczta varchar(100) NOT NULL DEFAULT '', ulica varchar(100) NOT NULL DEFAULT '',
+  nrdom varchar(20) NOT NULL DEFAULT '', nrlokal varchar(20) NOT NULL DEFAULT '', gmina varchar(100) NOT NULL DEFAULT '',
   data_ins datetime NOT NULL DEFAULT CURRENT_TIMESTAMP,
   usr_ins varchar(100) NOT NULL DEFAULT ''
 );

@@ -115,7 +115,8 @@ CREATE TABLE PracownikZUA (
 DELIMITER $$
 
 -- A registration needs at least one insurance checked; a deregistration needs its code and date.
--- tryb (the confirmation of a warning) is not needed: no save raises a warning.
+-- tryb (the confirmation of a warning) is not needed: no save raises a warning. The NFZ branch and the
+-- insurance titles come as the pick list's text ('07R - mazowiecki'): their code part is stored.
 CREATE PROCEDURE pPracownikZUA(tryb smallint, INOUT zua_id bigint, pracownik_id bigint, umowa_id_prc bigint, umowa_id_ucp bigint,
   rodzaj smallint, identyfikator varchar(1), czy_ubeme boolean, czy_ubren boolean, czy_ubcho boolean, czy_ubwyp boolean,
   ubsp_od datetime, czy_ubzdr boolean, ubzd_od datetime, czy_ubemed boolean, czy_ubrend boolean, czy_ubchod boolean,
@@ -141,7 +142,8 @@ proc: BEGIN
     z.czy_ubeme = czy_ubeme, z.czy_ubren = czy_ubren, z.czy_ubcho = czy_ubcho, z.czy_ubwyp = czy_ubwyp, z.ubsp_od = ubsp_od,
     z.czy_ubzdr = czy_ubzdr, z.ubzd_od = ubzd_od, z.czy_ubemed = czy_ubemed, z.czy_ubrend = czy_ubrend, z.czy_ubchod = czy_ubchod,
     z.czy_ubwypd = czy_ubwypd, z.ubspd_od = ubspd_od, z.czy_ubzdrd = czy_ubzdrd, z.ubzdd_od = ubzdd_od,
-    z.nfz = IFNULL(nfz, ''), z.nfz_od = nfz_od, z.tytub = IFNULL(tytub, ''), z.tytubp = IFNULL(tytubp, ''), z.tytubn = IFNULL(tytubn, ''),
+    z.nfz = SUBSTRING_INDEX(IFNULL(nfz, ''), ' - ', 1), z.nfz_od = nfz_od, z.tytub = SUBSTRING_INDEX(IFNULL(tytub, ''), ' - ', 1),
+    z.tytubp = SUBSTRING_INDEX(IFNULL(tytubp, ''), ' - ', 1), z.tytubn = SUBSTRING_INDEX(IFNULL(tytubn, ''), ' - ', 1),
     z.tytubn_od = tytubn_od, z.tytubn_do = tytubn_do, z.zawod = IFNULL(zawod, ''), z.warunki = IFNULL(warunki, ''),
     z.warunki_od = warunki_od, z.warunki_do = warunki_do, z.czy_zwua = czy_zwua, z.zwua_kod = IFNULL(zwua_kod, ''),
     z.zwua_data = zwua_data, z.zwua_data_rozw = zwua_data_rozw, z.zwua_tryb = IFNULL(zwua_tryb, ''), z.zwua_tryb_pp = IFNULL(zwua_tryb_pp, ''),

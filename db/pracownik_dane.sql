@@ -136,6 +136,13 @@ CREATE TABLE PrcUrlopDane (
   czy_ponad_info boolean NOT NULL DEFAULT 0
 );
 
+-- The contract editor's pick lists: kind of contract, occupation, rate type and mode of termination.
+INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
+  ('frm_prc_umowa_upr_edit', 'cmb_umowa_typ', 'SELECT t.umowa_typ_id, t.nazwa FROM PrcUmowaTyp t WHERE t.typ = ''UOP'' ORDER BY t.umowa_typ_id'),
+  ('frm_prc_umowa_upr_edit', 'cmb_zawod', 'SELECT z.zawod_id, CONCAT(z.symbol, '' - '', z.nazwa) AS nazwa FROM PrcSloZawod z WHERE z.aktywny AND z.numer = 5 ORDER BY z.symbol'),
+  ('frm_prc_umowa_upr_edit', 'cmb_stawka_typ', 'SELECT s.stawka_typ_id, s.nazwa FROM (SELECT fPrcLong(1) AS stawka_typ_id, ''Miesięczna'' AS nazwa UNION ALL SELECT fPrcLong(2), ''Godzinowa'') s'),
+  ('frm_prc_umowa_upr_edit', 'cmb_tryb_rozw', 'SELECT t.tryb_rozw_id, t.nazwa FROM (SELECT fPrcLong(1) AS tryb_rozw_id, ''Za porozumieniem stron'' AS nazwa UNION ALL SELECT fPrcLong(2), ''Za wypowiedzeniem pracodawcy'' UNION ALL SELECT fPrcLong(3), ''Za wypowiedzeniem pracownika'' UNION ALL SELECT fPrcLong(4), ''Bez wypowiedzenia'' UNION ALL SELECT fPrcLong(5), ''Z upływem czasu, na który była zawarta'') t');
+
 DELIMITER $$
 
 -- Typed constants for result columns (a literal would come back as a plain integer).
@@ -149,7 +156,8 @@ CREATE PROCEDURE pPracownik(INOUT pracownik_id bigint, nrewid varchar(20), nazwi
   imie2 varchar(50), nazwrod varchar(100), plec boolean, urodzd datetime, urodzm varchar(100), pesel varchar(11),
   nip varchar(13), dowod varchar(20), stanowisko varchar(100), email varchar(100), bank varchar(100),
   nr_konta varchar(34), czy_przelew boolean, czy_pracownik boolean, data_zatr datetime, data_zwol datetime,
-  opis varchar(250), usr_nazwa varchar(100), OUT blad smallint, OUT info varchar(250))
+  opis varchar(250), kodpocz varchar(10), poczta varchar(100), ulica varchar(100), nrdom varchar(20), nrlokal varchar(20),
+  gmina varchar(100), usr_nazwa varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF TRIM(IFNULL(nazwisko, '')) = '' OR TRIM(IFNULL(imie, '')) = '' THEN
     SET blad = -100, info = 'Podaj nazwisko i imię pracownika !'; LEAVE proc;
@@ -163,9 +171,16 @@ proc: BEGIN
     p.pesel = IFNULL(pesel, ''), p.nip = IFNULL(nip, ''), p.dowod = IFNULL(dowod, ''), p.stanowisko = IFNULL(stanowisko, ''),
     p.email = IFNULL(email, ''), p.bank = IFNULL(bank, ''), p.nr_konta = IFNULL(nr_konta, ''),
     p.czy_przelew = IFNULL(czy_przelew, 0), p.czy_pracownik = IFNULL(czy_pracownik, 1), p.data_zatr = data_zatr,
-    p.data_zwol = data_zwol, p.opis = IFNULL(opis, '')
+    p.data_zwol = data_zwol, p.opis = IFNULL(opis, ''), p.kodpocz = IFNULL(kodpocz, ''), p.poczta = IFNULL(poczta, ''),
+    p.ulica = IFNULL(ulica, ''), p.nrdom = IFNULL(nrdom, ''), p.nrlokal = IFNULL(nrlokal, ''), p.gmina = IFNULL(gmina, '')
   WHERE p.pracownik_id = pracownik_id;
   SET blad = 0, info = '';
+END$$
+
+-- The employee's address (the one the employee editor stores; every kind typ gives it).
+CREATE PROCEDURE f_prc_adres_get(pracownik_id bigint, typ int)
+BEGIN
+  SELECT p.kodpocz, p.poczta, p.ulica, p.nrdom, p.nrlokal, p.gmina FROM Pracownik p WHERE p.pracownik_id = pracownik_id;
 END$$
 
 -- The employee list: pracownik_id 0 = everybody in the person set lista_osob_id (0 = all);

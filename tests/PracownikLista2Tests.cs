@@ -176,6 +176,38 @@ namespace Personel.Tests
             Assert.Empty(PrcRodzina.pPrcRodzina_lst(App.SQLConnection, null, p, 0).Rows);
         }
 
+        /// <summary>The address entered in the employee editor is copied into a family member by "Wspólne gospodarstwo".</summary>
+        [Fact]
+        public void X1_AdresPracownikaSkopiowanyDoRodziny()
+        {
+            long p = TestDb.NowyPracownik("ListaAdresRodzina");
+            frm_pracownik_lista f = Lista(p, "tabp_rodzina");
+            Dodaj<frm_pracownik_edit>(f, "dtg_lista", () => f.EditItemClick, "txt_kodpocz", "00-950", "txt_poczta", "Warszawa", "txt_ulica", "Prosta",
+                "txt_nrdom", "5", "txt_nrlokal", "12", "txt_gmina", "Śródmieście");
+            Akcja(f, "dtg_rodzina", () => f.AddItemClick);
+            Edytor<frm_pracownik_rodzina_edit>(o =>
+            {
+                K<TextBox>(o, "txt_imie").Text = "Ola";
+                K<RapidsBiznes.Controls.DataPickerHiden>(o, "dtp_urodzd").Value = new DateTime(2015, 3, 4);
+                K<TextBox>(o, "txt_pesel").Text = "15230412341";
+                K<CheckBox>(o, "chb_r_czy_gosp").Checked = true;
+            });
+            DataRow r = PrcRodzina.pPrcRodzina_lst(App.SQLConnection, null, p, 0).Rows[0];
+            Assert.Equal(new object[] { "00-950", "Warszawa", "Prosta", "5", "12", "Śródmieście" },
+                new[] { "kodpocz", "poczta", "ulica", "nrdom", "nrlokal", "gmina" }.Select(c => r[c]));
+        }
+
+        /// <summary>A contract saved for another person chosen in the editor leaves the current employee's grid.</summary>
+        [Fact]
+        public void B14_UmowaInnejOsobyNiePokazanaPracownikowi()
+        {
+            long p = TestDb.NowyPracownik("ListaUcpBiezacy"), q = TestDb.NowyPracownik("ListaUcpInny");
+            frm_pracownik_lista f = Lista(p, "tabp_ucp");
+            frm_umowa_ucp_edit okno = Dodaj<frm_umowa_ucp_edit>(f, "dtg_ucp", () => f.AddItemClick, "cmb_pracownik", q, "cmb_umowa_typ", 202L, "num_kwota", 3000);
+            Assert.Equal(0, G(f, "dtg_ucp").Rows.Count);
+            Assert.Equal(q, PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, okno.Umowa_id, 0, 0, 0).Rows[0]["pracownik_id"]);
+        }
+
         [Fact]
         public void B14_UmowaCywilnaDodanaZmienionaUsunieta()
         {
@@ -218,6 +250,19 @@ namespace Personel.Tests
             // A posting group of the settlement, copied onto the other settlement, then deleted from it.
             Dodaj<frm_umowa_ucp_roz_dek_edit>(f, "dtg_ucp_roz_dek_grp", () => f.AddItemClick, "cmb_zmienna", "brutto", "txt_konto_wn", "402", "txt_konto_ma", "231");
             Assert.Equal(1, grp.Rows.Count);
+            // B16: the group edited in place (its line loaded), then duplicated into a new group preset from it.
+            Wybierz(grp, "grupa_id", 1L);
+            Akcja(f, "dtg_ucp_roz_dek_grp", () => f.EditItemClick);
+            Edytor<frm_umowa_ucp_roz_dek_edit>(d => { Assert.Equal("402", K<TextBox>(d, "txt_konto_wn").Text); K<TextBox>(d, "txt_konto_ma").Text = "232"; });
+            Assert.Equal(1, grp.Rows.Count);
+            Wybierz(grp, "grupa_id", 1L);
+            Menu(f, "dtg_ucp_roz_dek_grp", "Powiel");
+            Edytor<frm_umowa_ucp_roz_dek_edit>(d => { });
+            Assert.Equal(new[] { "402 / 232", "402 / 232" }, PrcUmowaUcpRozDek.pPrcUmowaUCPRozDek_lst(App.SQLConnection, null, 0, okno.Umowa_roz_id).Tables[2].Rows.Cast<DataRow>().Select(r => r["pozycja"]));
+            Assert.Equal(2, grp.Rows.Count);
+            Wybierz(grp, "grupa_id", 2L);
+            Akcja(f, "dtg_ucp_roz_dek_grp", () => f.DellItemClick);
+            Assert.Equal(1, grp.Rows.Count);
             Menu(f, "dtg_rozliczenia", "Kopiuj dekretację");
             Wybierz(roz, "umowa_roz_id", r2);
             Assert.Equal(0, grp.Rows.Count);
@@ -240,8 +285,11 @@ namespace Personel.Tests
             long p = TestDb.NowyPracownik("ListaZus", "Jan", "80010112345");
             frm_pracownik_lista f = Lista(p, "tabp_zus");
             DataGridView g = G(f, "dtg_zua");
-            frm_zus_zua_edit okno = Dodaj<frm_zus_zua_edit>(f, "dtg_zua", () => f.AddItemClick);
+            frm_zus_zua_edit okno = Dodaj<frm_zus_zua_edit>(f, "dtg_zua", () => f.AddItemClick, "cmb_nfz", "07R", "cmb_tytub", "0110");
             Assert.Equal(1, g.Rows.Count);
+            // X2: the codes of the NFZ branch and the insurance title are stored, not the pick list's text.
+            DataRow z = PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, p, 0).Rows[0];
+            Assert.Equal(new object[] { "07R", "0110" }, new[] { z["nfz"], z["tytub"] });
             Assert.Equal("ZUA", PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, p, 0).Rows[0]["rodzaj_opis"]);
             Wybierz(g, "zua_id", okno.Zua_id);
             string xml = Plik(f, "dtg_zua", "Generuj ZUA do płatnika");
@@ -443,13 +491,13 @@ namespace Personel.Tests
         public void B32_ZgodaRodoDodanaIUsunieta()
         {
             long p = TestDb.NowyPracownik("ListaRodo");
-            TestDb.Sql("INSERT INTO dbo.SysRodoCel (nazwa) VALUES ('Lista2 cel')");
-            long cel = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            long cel = 0;
             frm_pracownik_lista f = Lista(p, "tabp_rodo");
             DataGridView g = G(f, "dtg_zgoda");
+            // The first of the purposes the host ships.
             TestDb.Odpowiedz<RapidsBiznes.Forms.frm_rodo_cel_select>(d =>
             {
-                d.Cel_id = cel;
+                cel = d.Cel_id;
                 PpkTests.Kontrolki(d).OfType<Button>().First(b => b.Text == "OK").PerformClick();
             }, () => Akcja(f, "dtg_zgoda", () => f.AddItemClick));
             Assert.Equal(1, g.Rows.Count);

@@ -159,6 +159,44 @@ namespace Personel.Tests
             Assert.Single(PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows);
         }
 
+        /// <summary>The contract's kind, occupation and rate type chosen in its editor; its termination recorded by an edit and printed.</summary>
+        [Fact]
+        public void B4_B5_RodzajUmowyIRozwiazanieWydrukowane()
+        {
+            long p = TestDb.NowyPracownik("Rozwiązywany", "Listowy");
+            long zawod = Id("INSERT INTO dbo.PrcSloZawod (numer, symbol, nazwa) VALUES (5, '411004', 'Pracownik biurowy')");
+            DataGridView umowy = Na(p, "dtg_umowy");
+            Edytuj<frm_prc_umowa_upr_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_symbol").Text = "UP/8/2030";
+                foreach (string d in new[] { "dtp_data", "dtp_data_od", "dtp_umowa_od" }) K<DateTimePicker>(e, d).Value = D(1, 1);
+                K<ComboBox>(e, "cmb_umowa_typ").SelectedValue = 3L;
+                K<ComboBox>(e, "cmb_zawod").SelectedValue = zawod;
+                K<ComboBox>(e, "cmb_stawka_typ").SelectedValue = 2L;
+            });
+            W(umowy, "symbol", "UP/8/2030");
+            Edytuj<frm_prc_umowa_upr_edit>(() => _f.EditItemClick(_f, EventArgs.Empty), e =>
+            {
+                Assert.Equal(zawod, K<ComboBox>(e, "cmb_zawod").SelectedValue);
+                K<ComboBox>(e, "cmb_tryb_rozw").SelectedValue = 2L;
+                Data(e, "dtp_data_rozw_in", D(6, 1));
+                Data(e, "dtp_data_rozw", D(6, 30));
+                K<TextBox>(e, "txt_przyczyna_rozw").Text = "Likwidacja stanowiska";
+            });
+            DataRow r = PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows[0];
+            Assert.Equal(new object[] { 3L, zawod, 2L, 2L, D(6, 30) }, new[] { r["umowa_typ_id"], r["zawod_id"], r["stawka_typ_id"], r["tryb_rozw_id"], r["data_rozw"] });
+
+            W(umowy, "symbol", "UP/8/2030");
+            _f.PrintItemClick(_f, EventArgs.Empty);
+            Application.DoEvents();
+            TestDb.Odpowiedz<frm_rap_sw_pracy>(d => Pole<Button>(d, "btn_ok").PerformClick(), () => KliknijMenu("Rozwiązanie umowy o pracę"));
+            var podglad = Application.OpenForms.OfType<RapidsBiznes.Controls.RaportPodglad>().Last();
+            podglad.Close();
+            DataRow w = podglad.DataSet.Tables["UPREnd"].Rows[0];
+            Assert.Equal("Umowa o pracę na czas nieokreślony", w["UmowaNazwa"]);
+            Assert.Equal("Likwidacja stanowiska", w["PrzyczynaRozw"]);
+        }
+
         /// <summary>Adds an entry through the grid's add, edits it (the grid shows the change), deletes it (gone from grid and database).</summary>
         void Cykl<T>(long p, string grid, Action<T> dodaj, Action<T> popraw, string kolumna, object poprawione, Func<int> wBazie) where T : Form
         {

@@ -55,6 +55,18 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtp_data_zwol = new System.Windows.Forms.DateTimePicker();
             this.label18 = new System.Windows.Forms.Label();
             this.txt_opis = new System.Windows.Forms.TextBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.txt_kodpocz = new System.Windows.Forms.TextBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.txt_poczta = new System.Windows.Forms.TextBox();
+            this.label21 = new System.Windows.Forms.Label();
+            this.txt_ulica = new System.Windows.Forms.TextBox();
+            this.label22 = new System.Windows.Forms.Label();
+            this.txt_nrdom = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.txt_nrlokal = new System.Windows.Forms.TextBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.txt_gmina = new System.Windows.Forms.TextBox();
             this.btn_ok = new System.Windows.Forms.Button();
             this.btn_anuluj = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -313,6 +325,84 @@ namespace RapidsBiznesPersonelModule.Forms
             this.txt_opis.Name = "txt_opis";
             this.txt_opis.Size = new System.Drawing.Size(240, 21);
             // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(420, 15);
+            this.label19.Name = "label19";
+            this.label19.Text = "Kod pocztowy";
+            // 
+            // txt_kodpocz
+            // 
+            this.txt_kodpocz.Location = new System.Drawing.Point(520, 12);
+            this.txt_kodpocz.Name = "txt_kodpocz";
+            this.txt_kodpocz.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(420, 43);
+            this.label20.Name = "label20";
+            this.label20.Text = "Poczta";
+            // 
+            // txt_poczta
+            // 
+            this.txt_poczta.Location = new System.Drawing.Point(520, 40);
+            this.txt_poczta.Name = "txt_poczta";
+            this.txt_poczta.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.Location = new System.Drawing.Point(420, 71);
+            this.label21.Name = "label21";
+            this.label21.Text = "Ulica";
+            // 
+            // txt_ulica
+            // 
+            this.txt_ulica.Location = new System.Drawing.Point(520, 68);
+            this.txt_ulica.Name = "txt_ulica";
+            this.txt_ulica.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label22
+            // 
+            this.label22.AutoSize = true;
+            this.label22.Location = new System.Drawing.Point(420, 99);
+            this.label22.Name = "label22";
+            this.label22.Text = "Nr domu";
+            // 
+            // txt_nrdom
+            // 
+            this.txt_nrdom.Location = new System.Drawing.Point(520, 96);
+            this.txt_nrdom.Name = "txt_nrdom";
+            this.txt_nrdom.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label23
+            // 
+            this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(420, 127);
+            this.label23.Name = "label23";
+            this.label23.Text = "Nr lokalu";
+            // 
+            // txt_nrlokal
+            // 
+            this.txt_nrlokal.Location = new System.Drawing.Point(520, 124);
+            this.txt_nrlokal.Name = "txt_nrlokal";
+            this.txt_nrlokal.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label24
+            // 
+            this.label24.AutoSize = true;
+            this.label24.Location = new System.Drawing.Point(420, 155);
+            this.label24.Name = "label24";
+            this.label24.Text = "Gmina";
+            // 
+            // txt_gmina
+            // 
+            this.txt_gmina.Location = new System.Drawing.Point(520, 152);
+            this.txt_gmina.Name = "txt_gmina";
+            this.txt_gmina.Size = new System.Drawing.Size(240, 21);
+            // 
             // btn_ok
             // 
             this.btn_ok.Location = new System.Drawing.Point(230, 582);
@@ -333,7 +423,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             this.AcceptButton = this.btn_ok;
             this.CancelButton = this.btn_anuluj;
-            this.ClientSize = new System.Drawing.Size(420, 617);
+            this.ClientSize = new System.Drawing.Size(780, 617);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_nrewid);
             this.Controls.Add(this.label2);
@@ -372,6 +462,18 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.dtp_data_zwol);
             this.Controls.Add(this.label18);
             this.Controls.Add(this.txt_opis);
+            this.Controls.Add(this.label19);
+            this.Controls.Add(this.txt_kodpocz);
+            this.Controls.Add(this.label20);
+            this.Controls.Add(this.txt_poczta);
+            this.Controls.Add(this.label21);
+            this.Controls.Add(this.txt_ulica);
+            this.Controls.Add(this.label22);
+            this.Controls.Add(this.txt_nrdom);
+            this.Controls.Add(this.label23);
+            this.Controls.Add(this.txt_nrlokal);
+            this.Controls.Add(this.label24);
+            this.Controls.Add(this.txt_gmina);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_anuluj);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -423,6 +525,18 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.DateTimePicker dtp_data_zwol;
         private System.Windows.Forms.Label label18;
         private System.Windows.Forms.TextBox txt_opis;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.TextBox txt_kodpocz;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.TextBox txt_poczta;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TextBox txt_ulica;
+        private System.Windows.Forms.Label label22;
+        private System.Windows.Forms.TextBox txt_nrdom;
+        private System.Windows.Forms.Label label23;
+        private System.Windows.Forms.TextBox txt_nrlokal;
+        private System.Windows.Forms.Label label24;
+        private System.Windows.Forms.TextBox txt_gmina;
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Button btn_anuluj;
     }

@@ -56,6 +56,13 @@ namespace RapidsBiznesPersonelModule.Forms
                 dtp_data_zwol.Checked = dr["data_zwol"] is DateTime;
                 if (dr["data_zwol"] is DateTime) dtp_data_zwol.Value = (DateTime)dr["data_zwol"];
                 txt_opis.Text = dr["opis"].ToString();
+                DataTable adres = RapidsBiznes.SQL.Funkcje.f_prc_adres_get(RapidsBiznes.App.SQLConnection, null, _pracownik_id, -1);
+                txt_kodpocz.Text = adres.Rows[0]["kodpocz"].ToString();
+                txt_poczta.Text = adres.Rows[0]["poczta"].ToString();
+                txt_ulica.Text = adres.Rows[0]["ulica"].ToString();
+                txt_nrdom.Text = adres.Rows[0]["nrdom"].ToString();
+                txt_nrlokal.Text = adres.Rows[0]["nrlokal"].ToString();
+                txt_gmina.Text = adres.Rows[0]["gmina"].ToString();
             }
             catch (Exception ex)
             {
@@ -78,7 +85,8 @@ namespace RapidsBiznesPersonelModule.Forms
                     dtp_urodzd.Value.Date, txt_urodzm.Text, txt_pesel.Text, txt_nip.Text, txt_dowod.Text, txt_stanowisko.Text,
                     txt_email.Text, txt_bank.Text, txt_nr_konta.Text, chb_czy_przelew.Checked, chb_czy_pracownik.Checked,
                     dtp_data_zatr.Checked ? dtp_data_zatr.Value.Date : (DateTime?)null, dtp_data_zwol.Checked ? dtp_data_zwol.Value.Date : (DateTime?)null,
-                    txt_opis.Text, RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
+                    txt_opis.Text, txt_kodpocz.Text, txt_poczta.Text, txt_ulica.Text, txt_nrdom.Text, txt_nrlokal.Text, txt_gmina.Text,
+                    RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
 
                 if (blad_wynik <= -100)
                 {

@@ -15,7 +15,7 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 Enabled = true;
                 if (!IsDisposed && okno.DialogResult == DialogResult.OK)
-                    dtg_ucp_load(pracownik_id, okno.Umowa_id);
+                    dtg_ucp_load(pracownik_id, okno.Pracownik_id == pracownik_id ? okno.Umowa_id : 0);
             };
             Enabled = false;
         }

@@ -44,6 +44,22 @@ namespace RapidsBiznesPersonelModule.Forms
             this.num_stawka = new System.Windows.Forms.NumericUpDown();
             this.label13 = new System.Windows.Forms.Label();
             this.txt_opis = new System.Windows.Forms.TextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cmb_umowa_typ = new SoftinControls.SoftinCombo();
+            this.label15 = new System.Windows.Forms.Label();
+            this.cmb_zawod = new SoftinControls.SoftinCombo();
+            this.label16 = new System.Windows.Forms.Label();
+            this.cmb_stawka_typ = new SoftinControls.SoftinCombo();
+            this.label17 = new System.Windows.Forms.Label();
+            this.cmb_tryb_rozw = new SoftinControls.SoftinCombo();
+            this.label18 = new System.Windows.Forms.Label();
+            this.dtp_data_rozw_in = new System.Windows.Forms.DateTimePicker();
+            this.label19 = new System.Windows.Forms.Label();
+            this.dtp_data_rozw = new System.Windows.Forms.DateTimePicker();
+            this.label20 = new System.Windows.Forms.Label();
+            this.dtp_data_rozw_wdr = new System.Windows.Forms.DateTimePicker();
+            this.label21 = new System.Windows.Forms.Label();
+            this.txt_przyczyna_rozw = new System.Windows.Forms.TextBox();
             this.btn_ok = new System.Windows.Forms.Button();
             this.btn_anuluj = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -238,6 +254,123 @@ namespace RapidsBiznesPersonelModule.Forms
             this.txt_opis.Name = "txt_opis";
             this.txt_opis.Size = new System.Drawing.Size(240, 21);
             // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Location = new System.Drawing.Point(420, 43);
+            this.label14.Name = "label14";
+            this.label14.Text = "Rodzaj umowy";
+            // 
+            // cmb_umowa_typ
+            // 
+            this.cmb_umowa_typ.Location = new System.Drawing.Point(560, 40);
+            this.cmb_umowa_typ.Name = "cmb_umowa_typ";
+            this.cmb_umowa_typ.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_umowa_typ.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Location = new System.Drawing.Point(420, 71);
+            this.label15.Name = "label15";
+            this.label15.Text = "Zawód";
+            // 
+            // cmb_zawod
+            // 
+            this.cmb_zawod.Location = new System.Drawing.Point(560, 68);
+            this.cmb_zawod.Name = "cmb_zawod";
+            this.cmb_zawod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_zawod.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Location = new System.Drawing.Point(420, 99);
+            this.label16.Name = "label16";
+            this.label16.Text = "Rodzaj stawki";
+            // 
+            // cmb_stawka_typ
+            // 
+            this.cmb_stawka_typ.Location = new System.Drawing.Point(560, 96);
+            this.cmb_stawka_typ.Name = "cmb_stawka_typ";
+            this.cmb_stawka_typ.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_stawka_typ.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label17
+            // 
+            this.label17.AutoSize = true;
+            this.label17.Location = new System.Drawing.Point(420, 127);
+            this.label17.Name = "label17";
+            this.label17.Text = "Tryb rozwiązania";
+            // 
+            // cmb_tryb_rozw
+            // 
+            this.cmb_tryb_rozw.Location = new System.Drawing.Point(560, 124);
+            this.cmb_tryb_rozw.Name = "cmb_tryb_rozw";
+            this.cmb_tryb_rozw.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_tryb_rozw.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label18
+            // 
+            this.label18.AutoSize = true;
+            this.label18.Location = new System.Drawing.Point(420, 155);
+            this.label18.Name = "label18";
+            this.label18.Text = "Data wypowiedzenia";
+            // 
+            // dtp_data_rozw_in
+            // 
+            this.dtp_data_rozw_in.Location = new System.Drawing.Point(560, 152);
+            this.dtp_data_rozw_in.Name = "dtp_data_rozw_in";
+            this.dtp_data_rozw_in.Size = new System.Drawing.Size(130, 21);
+            this.dtp_data_rozw_in.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_rozw_in.ShowCheckBox = true;
+            this.dtp_data_rozw_in.Checked = false;
+            // 
+            // label19
+            // 
+            this.label19.AutoSize = true;
+            this.label19.Location = new System.Drawing.Point(420, 183);
+            this.label19.Name = "label19";
+            this.label19.Text = "Data rozwiązania";
+            // 
+            // dtp_data_rozw
+            // 
+            this.dtp_data_rozw.Location = new System.Drawing.Point(560, 180);
+            this.dtp_data_rozw.Name = "dtp_data_rozw";
+            this.dtp_data_rozw.Size = new System.Drawing.Size(130, 21);
+            this.dtp_data_rozw.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_rozw.ShowCheckBox = true;
+            this.dtp_data_rozw.Checked = false;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(420, 211);
+            this.label20.Name = "label20";
+            this.label20.Text = "Data dokumentu";
+            // 
+            // dtp_data_rozw_wdr
+            // 
+            this.dtp_data_rozw_wdr.Location = new System.Drawing.Point(560, 208);
+            this.dtp_data_rozw_wdr.Name = "dtp_data_rozw_wdr";
+            this.dtp_data_rozw_wdr.Size = new System.Drawing.Size(130, 21);
+            this.dtp_data_rozw_wdr.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_rozw_wdr.ShowCheckBox = true;
+            this.dtp_data_rozw_wdr.Checked = false;
+            // 
+            // label21
+            // 
+            this.label21.AutoSize = true;
+            this.label21.Location = new System.Drawing.Point(420, 239);
+            this.label21.Name = "label21";
+            this.label21.Text = "Przyczyna rozwiązania";
+            // 
+            // txt_przyczyna_rozw
+            // 
+            this.txt_przyczyna_rozw.Location = new System.Drawing.Point(560, 236);
+            this.txt_przyczyna_rozw.Name = "txt_przyczyna_rozw";
+            this.txt_przyczyna_rozw.Size = new System.Drawing.Size(240, 21);
+            // 
             // btn_ok
             // 
             this.btn_ok.Location = new System.Drawing.Point(230, 414);
@@ -258,7 +391,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             this.AcceptButton = this.btn_ok;
             this.CancelButton = this.btn_anuluj;
-            this.ClientSize = new System.Drawing.Size(420, 449);
+            this.ClientSize = new System.Drawing.Size(820, 449);
             this.Controls.Add(this.lbl_pracownik);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_symbol);
@@ -286,6 +419,22 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.num_stawka);
             this.Controls.Add(this.label13);
             this.Controls.Add(this.txt_opis);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.cmb_umowa_typ);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.cmb_zawod);
+            this.Controls.Add(this.label16);
+            this.Controls.Add(this.cmb_stawka_typ);
+            this.Controls.Add(this.label17);
+            this.Controls.Add(this.cmb_tryb_rozw);
+            this.Controls.Add(this.label18);
+            this.Controls.Add(this.dtp_data_rozw_in);
+            this.Controls.Add(this.label19);
+            this.Controls.Add(this.dtp_data_rozw);
+            this.Controls.Add(this.label20);
+            this.Controls.Add(this.dtp_data_rozw_wdr);
+            this.Controls.Add(this.label21);
+            this.Controls.Add(this.txt_przyczyna_rozw);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_anuluj);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -326,6 +475,22 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.NumericUpDown num_stawka;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.TextBox txt_opis;
+        private System.Windows.Forms.Label label14;
+        private SoftinControls.SoftinCombo cmb_umowa_typ;
+        private System.Windows.Forms.Label label15;
+        private SoftinControls.SoftinCombo cmb_zawod;
+        private System.Windows.Forms.Label label16;
+        private SoftinControls.SoftinCombo cmb_stawka_typ;
+        private System.Windows.Forms.Label label17;
+        private SoftinControls.SoftinCombo cmb_tryb_rozw;
+        private System.Windows.Forms.Label label18;
+        private System.Windows.Forms.DateTimePicker dtp_data_rozw_in;
+        private System.Windows.Forms.Label label19;
+        private System.Windows.Forms.DateTimePicker dtp_data_rozw;
+        private System.Windows.Forms.Label label20;
+        private System.Windows.Forms.DateTimePicker dtp_data_rozw_wdr;
+        private System.Windows.Forms.Label label21;
+        private System.Windows.Forms.TextBox txt_przyczyna_rozw;
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Button btn_anuluj;
     }

@@ -6,7 +6,8 @@ namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
     /// An employment contract (UPR) of an employee (B4): a new contract, a new annex of the
-    /// contract umowa_id_nad (the annex starts as a copy of it), or an edit of umowa_id.
+    /// contract umowa_id_nad (the annex starts as a copy of it), or an edit of umowa_id, which
+    /// also records the termination (B5).
     /// </summary>
     public partial class frm_prc_umowa_upr_edit : RapidsBiznes.Controls.BaseForm
     {
@@ -37,9 +38,17 @@ namespace RapidsBiznesPersonelModule.Forms
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (_umowa_id == 0 && _umowa_id_nad == 0) return;
             try
             {
+                foreach (ComboBox cmb in new ComboBox[] { cmb_umowa_typ, cmb_zawod, cmb_stawka_typ, cmb_tryb_rozw })
+                {
+                    RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb);
+                    cmb.SelectedIndex = -1;
+                }
+                // The termination is saved only by an edit of a stored contract.
+                foreach (Control c in new Control[] { cmb_tryb_rozw, dtp_data_rozw_in, dtp_data_rozw, dtp_data_rozw_wdr, txt_przyczyna_rozw })
+                    c.Enabled = _umowa_id > 0;
+                if (_umowa_id == 0 && _umowa_id_nad == 0) return;
                 long umowa_id = _umowa_id > 0 ? _umowa_id : _umowa_id_nad;
                 DataTable dt = RapidsBiznesPersonelModule.SQL.PrcUmowaUPR.pPrcUmowaUPR_lst(RapidsBiznes.App.SQLConnection, null, _pracownik_id, umowa_id);
                 DataRow[] rows = dt.Select("umowa_id = " + umowa_id.ToString());
@@ -63,11 +72,43 @@ namespace RapidsBiznesPersonelModule.Forms
                 txt_stanowisko.Text = _dr["stanowisko"].ToString();
                 num_stawka.Value = (decimal)_dr["stawka"];
                 txt_opis.Text = _umowa_id > 0 ? _dr["opis"].ToString() : "";
+                Wybierz(cmb_umowa_typ, _dr["umowa_typ_id"]);
+                Wybierz(cmb_zawod, _dr["zawod_id"]);
+                Wybierz(cmb_stawka_typ, _dr["stawka_typ_id"]);
+                if (_umowa_id > 0)
+                {
+                    Wybierz(cmb_tryb_rozw, _dr["tryb_rozw_id"]);
+                    Data(dtp_data_rozw_in, _dr["data_rozw_in"]);
+                    Data(dtp_data_rozw, _dr["data_rozw"]);
+                    Data(dtp_data_rozw_wdr, _dr["data_rozw_wdr"]);
+                    txt_przyczyna_rozw.Text = _dr["przyczyna_rozw"].ToString();
+                }
             }
             catch (Exception ex)
             {
                 RapidsBiznes.App.OnError(this, "odczytu danych", ex);
             }
+        }
+
+        private static void Wybierz(ComboBox cmb, object id)
+        {
+            if (id is long && (long)id > 0) cmb.SelectedValue = id;
+        }
+
+        private static long Id(ComboBox cmb)
+        {
+            return cmb.SelectedValue is long ? (long)cmb.SelectedValue : 0;
+        }
+
+        private static void Data(DateTimePicker dtp, object data)
+        {
+            dtp.Checked = data is DateTime;
+            if (data is DateTime) dtp.Value = (DateTime)data;
+        }
+
+        private static DateTime? Data(DateTimePicker dtp)
+        {
+            return dtp.Checked ? dtp.Value.Date : (DateTime?)null;
         }
 
         private static T? Wart<T>(DataRow dr, string kolumna) where T : struct
@@ -93,19 +134,19 @@ namespace RapidsBiznesPersonelModule.Forms
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
                 if (_umowa_id == 0)
                     RapidsBiznesPersonelModule.SQL.PrcUmowaUPR.pPrcUmowaUPR_add(RapidsBiznes.App.SQLConnection, transaction, 0, ref umowa_id,
-                        _umowa_id_nad, _pracownik_id, Wart<long>(_dr, "umowa_typ_id") ?? 0, txt_symbol.Text, dtp_data.Value.Date, dtp_data_od.Value.Date,
+                        _umowa_id_nad, _pracownik_id, Id(cmb_umowa_typ), txt_symbol.Text, dtp_data.Value.Date, dtp_data_od.Value.Date,
                         dtp_umowa_od.Value.Date, umowa_do, Tekst(_dr, "umowa_next"), Wart<DateTime>(_dr, "data_wdr"), Tekst(_dr, "miejsce_wdr"),
                         Tekst(_dr, "podpisal"), txt_miejsce.Text, (short)num_etatl.Value, (short)num_etatm.Value, num_nomgdob.Value, num_nomgtyg.Value,
-                        Wart<long>(_dr, "zawod_id") ?? 0, txt_stanowisko.Text, Wart<long>(_dr, "stawka_typ_id") ?? 0, num_stawka.Value, txt_opis.Text,
+                        Id(cmb_zawod), txt_stanowisko.Text, Id(cmb_stawka_typ), num_stawka.Value, txt_opis.Text,
                         RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
                 else
                     RapidsBiznesPersonelModule.SQL.PrcUmowaUPR.pPrcUmowaUPR_edit(RapidsBiznes.App.SQLConnection, transaction, 0, umowa_id,
-                        _pracownik_id, (long)_dr["umowa_typ_id"], txt_symbol.Text, dtp_data.Value.Date, dtp_data_od.Value.Date, Wart<DateTime>(_dr, "data_do"),
+                        _pracownik_id, Id(cmb_umowa_typ), txt_symbol.Text, dtp_data.Value.Date, dtp_data_od.Value.Date, Wart<DateTime>(_dr, "data_do"),
                         dtp_umowa_od.Value.Date, umowa_do, Tekst(_dr, "umowa_next"), Wart<DateTime>(_dr, "data_wdr"), Tekst(_dr, "miejsce_wdr"),
                         Tekst(_dr, "podpisal"), txt_miejsce.Text, (short)num_etatl.Value, (short)num_etatm.Value, num_nomgdob.Value, num_nomgtyg.Value,
-                        (long)_dr["zawod_id"], txt_stanowisko.Text, (long)_dr["stawka_typ_id"], num_stawka.Value, txt_opis.Text,
-                        (long)_dr["tryb_rozw_id"], Wart<DateTime>(_dr, "data_rozw_in"), Wart<DateTime>(_dr, "data_rozw"), Wart<DateTime>(_dr, "data_rozw_wdr"),
-                        Tekst(_dr, "przyczyna_rozw"), RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
+                        Id(cmb_zawod), txt_stanowisko.Text, Id(cmb_stawka_typ), num_stawka.Value, txt_opis.Text,
+                        Id(cmb_tryb_rozw), Data(dtp_data_rozw_in), Data(dtp_data_rozw), Data(dtp_data_rozw_wdr),
+                        txt_przyczyna_rozw.Text, RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
 
                 if (blad_wynik <= -100)
                 {

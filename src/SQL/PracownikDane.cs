@@ -38,8 +38,8 @@ namespace RapidsBiznesPersonelModule.SQL
         public static void pPracownik(SoftinSQLConnection connection, SqlTransaction transakcja, ref long pracownik_id,
             string nrewid, string nazwisko, string imie, string imie2, string nazwrod, bool plec, DateTime? urodzd, string urodzm,
             string pesel, string nip, string dowod, string stanowisko, string email, string bank, string nr_konta,
-            bool czy_przelew, bool czy_pracownik, DateTime? data_zatr, DateTime? data_zwol, string opis, string usr_nazwa,
-            ref short blad, ref string info)
+            bool czy_przelew, bool czy_pracownik, DateTime? data_zatr, DateTime? data_zwol, string opis, string kodpocz, string poczta,
+            string ulica, string nrdom, string nrlokal, string gmina, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -67,6 +67,12 @@ namespace RapidsBiznesPersonelModule.SQL
                 cmd.Parameters.AddWithValue("@data_zatr", (object)data_zatr ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@data_zwol", (object)data_zwol ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@opis", opis);
+                cmd.Parameters.AddWithValue("@kodpocz", kodpocz);
+                cmd.Parameters.AddWithValue("@poczta", poczta);
+                cmd.Parameters.AddWithValue("@ulica", ulica);
+                cmd.Parameters.AddWithValue("@nrdom", nrdom);
+                cmd.Parameters.AddWithValue("@nrlokal", nrlokal);
+                cmd.Parameters.AddWithValue("@gmina", gmina);
                 cmd.Parameters.AddWithValue("@usr_nazwa", usr_nazwa);
                 cmd.Parameters.Add("@blad", SqlDbType.SmallInt).Direction = ParameterDirection.Output;
                 cmd.Parameters.Add("@info", SqlDbType.VarChar, 250).Direction = ParameterDirection.Output;
