@@ -272,10 +272,13 @@ END$$
 --   social insurance base (podeme = podren = podcho = podwyp) = brutto; employee contributions
 --              skleme 9.76 %, sklren 1.5 %, sklcho 2.45 % of it (rounded to grosze);
 --   health base podzdr = brutto - those contributions; sklzdrz = 9 % of podzdr;
---   koszty   = 250.00 monthly tax-deductible cost (at most podzdr), unless typed on the position;
+--   koszty   = monthly tax-deductible cost of the employee's costs type (PracownikPlc.koszty_typ:
+--              0 basic 250.00, 1 raised 300.00, 2 none; at most podzdr), unless typed on the position;
 --   tax base podpod = podzdr - koszty rounded to whole zloty (not below 0);
---   podatek  = podpod * stawka % - podatek / 12 of the first bracket of PlcPrmPod for the latest
---              year up to the list's year, rounded to whole zloty, not below 0;
+--   ulgap    = podatek of the first bracket of PlcPrmPod for the latest year up to the list's year
+--              divided by the employee's ulga (12, 24 or 36), 0 without relief (czy_ulgap);
+--              no PracownikPlc row: basic costs and 1/12;
+--   podatek  = podpod * stawka % of that bracket - ulgap, rounded to whole zloty, not below 0;
 --   netto    = brutto - employee contributions - sklzdrz - podatek; wyplata = netto - potrin;
 --   employer contributions: skleme_zak 9.76 %, sklren_zak 6.5 %, sklwyp_zak and sklfp_zak at the
 --              rates of parameters 4 and 5 (PlcPrmZmi, in force at the period's end) of the base.
@@ -336,12 +339,15 @@ BEGIN
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
-  SET z.sklzdrz = ROUND(z.podzdr * 0.09, 2), z.koszty = IF(z.czy_edit_koszty, z.koszty, LEAST(250.00, GREATEST(z.podzdr, 0))),
+  SET z.sklzdrz = ROUND(z.podzdr * 0.09, 2), z.koszty = IF(z.czy_edit_koszty, z.koszty, LEAST(IFNULL((SELECT CASE p.koszty_typ
+      WHEN 1 THEN 300.00 WHEN 2 THEN 0 ELSE 250.00 END FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id), 250.00), GREATEST(z.podzdr, 0))),
     z.podpod = GREATEST(ROUND(z.podzdr - z.koszty, 0), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
-  SET z.podatek = GREATEST(ROUND(z.podpod * IFNULL(v_stawka, 0) / 100 - IFNULL(v_kwota, 0) / 12, 0), 0)
+  SET z.ulgap = IFNULL((SELECT IF(p.czy_ulgap, ROUND(IFNULL(v_kwota, 0) / p.ulga, 2), 0) FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id),
+      ROUND(IFNULL(v_kwota, 0) / 12, 2)),
+    z.podatek = GREATEST(ROUND(z.podpod * IFNULL(v_stawka, 0) / 100 - z.ulgap, 0), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z

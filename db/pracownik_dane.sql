@@ -2,7 +2,7 @@
 -- accounts, work calendars, RCP settlement periods, tax exemptions, payroll settings, pay
 -- components and leave balances. A refusal is blad -100 with the message in info.
 -- The dictionaries (categories, cost accounts, calendars, RCP periods, exemptions, components)
--- belong to the definitions area: the assignments keep only their ids.
+-- belong to the definitions area: the assignments keep their ids, the lists show their names.
 
 -- More of the employee's own data, kept by the employee editor.
 ALTER TABLE Pracownik
@@ -74,7 +74,17 @@ CREATE TABLE PracownikPlc (
   godz_nadl_rok int NOT NULL DEFAULT 0,
   termin_wyplaty smallint NOT NULL DEFAULT 0,
   zus_infoprzekrocz varchar(10) NOT NULL DEFAULT '',
-  zus_infoprzekrocz_od datetime NULL
+  zus_infoprzekrocz_od datetime NULL,
+  -- Tax (pPracownikPlcPod): koszty_typ 0 basic, 1 raised, 2 no costs; ulga = the part (1/12, 1/24,
+  -- 1/36) of the year's tax-reducing amount taken monthly while czy_ulgap.
+  koszty_typ smallint NOT NULL DEFAULT 0,
+  czy_koszty_zarzad boolean NOT NULL DEFAULT 0, czy_koszty_rada boolean NOT NULL DEFAULT 0,
+  czy_ulgap boolean NOT NULL DEFAULT 1, czy_ulga_podwojna boolean NOT NULL DEFAULT 0, ulga bigint NOT NULL DEFAULT 12,
+  czy_ulga_ucp_nie boolean NOT NULL DEFAULT 0, czy_obniz_podatek boolean NOT NULL DEFAULT 0,
+  czy_ulga_kls_nie boolean NOT NULL DEFAULT 0, czy_podatek_ucp_nie boolean NOT NULL DEFAULT 0,
+  czy_podprc boolean NOT NULL DEFAULT 0, podprc decimal(5,2) NOT NULL DEFAULT 0, czy_rozlicz boolean NOT NULL DEFAULT 0,
+  czy_pitzero_nie boolean NOT NULL DEFAULT 0, pitzero_data datetime NULL, pitzero_rok int NULL,
+  pitzero_przychod decimal(12,2) NULL, czy_przes_zal_nie boolean NOT NULL DEFAULT 0
 );
 
 -- Pay component of an employee: a value over a period, optionally split to a cost account.
@@ -229,9 +239,9 @@ END$$
 
 CREATE PROCEDURE pPracownikKat_lst(pracownik_id bigint, prckat_id bigint)
 BEGIN
-  SELECT k.prckat_id, k.pracownik_id, k.katzas_id, CAST(k.katzas_id AS CHAR) AS kategoria, k.data_od,
+  SELECT k.prckat_id, k.pracownik_id, k.katzas_id, IFNULL(z.nazwa, '') AS kategoria, k.data_od,
     CONCAT('od ', DATE_FORMAT(k.data_od, '%Y-%m-%d')) AS okres
-  FROM PracownikKat k
+  FROM PracownikKat k LEFT JOIN PrcSloKatZas z ON z.katzas_id = k.katzas_id
   WHERE k.pracownik_id = pracownik_id AND (prckat_id = 0 OR k.prckat_id = prckat_id)
   ORDER BY k.data_od DESC;
 END$$
@@ -261,9 +271,9 @@ END$$
 
 CREATE PROCEDURE pPracownikKon_lst(pracownik_id bigint, prckon_id bigint, okres_id bigint)
 BEGIN
-  SELECT k.prckon_id, k.pracownik_id, k.konkos_id, CAST(k.konkos_id AS CHAR) AS nazwa, k.data_od, k.data_do, k.wartosc,
+  SELECT k.prckon_id, k.pracownik_id, k.konkos_id, IFNULL(CONCAT(z.symbol, ' ', z.nazwa), '') AS nazwa, k.data_od, k.data_do, k.wartosc,
     CONCAT(DATE_FORMAT(k.data_od, '%Y-%m-%d'), ' - ', DATE_FORMAT(k.data_do, '%Y-%m-%d')) AS okres
-  FROM PracownikKon k
+  FROM PracownikKon k LEFT JOIN PrcSloKonKos z ON z.konkos_id = k.konkos_id
   WHERE k.pracownik_id = pracownik_id AND (prckon_id = 0 OR k.prckon_id = prckon_id)
     AND (okres_id = 0 OR EXISTS (SELECT 1 FROM Okres o WHERE o.okres_id = okres_id AND k.data_od <= o.okres_do AND k.data_do >= o.okres_od))
   ORDER BY k.data_od DESC;
@@ -293,9 +303,9 @@ END$$
 
 CREATE PROCEDURE pPracownikKal_lst(pracownik_id bigint, prckal_id bigint)
 BEGIN
-  SELECT k.prckal_id, k.pracownik_id, k.kalendarz_id, CAST(k.kalendarz_id AS CHAR) AS kalendarz, k.data_od,
+  SELECT k.prckal_id, k.pracownik_id, k.kalendarz_id, IFNULL(z.nazwa, '') AS kalendarz, k.data_od,
     (SELECT MIN(n.data_od) - INTERVAL 1 DAY FROM PracownikKal n WHERE n.pracownik_id = k.pracownik_id AND n.data_od > k.data_od) AS data_do
-  FROM PracownikKal k
+  FROM PracownikKal k LEFT JOIN PrcRCPKalendarz z ON z.kalendarz_id = k.kalendarz_id
   WHERE k.pracownik_id = pracownik_id AND (prckal_id = 0 OR k.prckal_id = prckal_id)
   ORDER BY k.data_od DESC;
 END$$
@@ -328,8 +338,8 @@ END$$
 
 CREATE PROCEDURE pPracownikOkr_lst(pracownik_id bigint, prcrcpokr_id bigint)
 BEGIN
-  SELECT o.prcrcpokr_id, o.pracownik_id, o.rcpokr_id, CAST(o.rcpokr_id AS CHAR) AS nazwa, o.data_od, o.data_do
-  FROM PracownikOkr o
+  SELECT o.prcrcpokr_id, o.pracownik_id, o.rcpokr_id, IFNULL(z.nazwa, '') AS nazwa, o.data_od, o.data_do
+  FROM PracownikOkr o LEFT JOIN PrcRCPOkres z ON z.rcpokr_id = o.rcpokr_id
   WHERE o.pracownik_id = pracownik_id AND (prcrcpokr_id = 0 OR o.prcrcpokr_id = prcrcpokr_id)
   ORDER BY o.data_od DESC;
 END$$
@@ -385,21 +395,37 @@ BEGIN
   SET blad = 0, info = '';
 END$$
 
--- Payroll settings of an employee; the first read makes his row with the defaults. Flags kept
--- by other areas read false.
+-- Tax settings: saved into the employee's one row (made on the first save).
+CREATE PROCEDURE pPracownikPlcPod(pracownik_id bigint, koszty_typ smallint, czy_koszty_zarzad boolean, czy_koszty_rada boolean,
+  czy_ulgap boolean, czy_ulga_podwojna boolean, ulga bigint, czy_ulga_ucp_nie boolean, czy_obniz_podatek boolean,
+  czy_ulga_kls_nie boolean, czy_podatek_ucp_nie boolean, czy_podprc boolean, podprc decimal(5,2), czy_rozlicz boolean,
+  czy_pitzero_nie boolean, pitzero_data datetime, pitzero_rok int, pitzero_przychod decimal(12,2), czy_przes_zal_nie boolean,
+  OUT blad smallint, OUT info varchar(250))
+BEGIN
+  INSERT IGNORE INTO PracownikPlc (pracownik_id) VALUES (pracownik_id);
+  UPDATE PracownikPlc p SET p.koszty_typ = koszty_typ, p.czy_koszty_zarzad = czy_koszty_zarzad, p.czy_koszty_rada = czy_koszty_rada,
+    p.czy_ulgap = czy_ulgap, p.czy_ulga_podwojna = czy_ulga_podwojna, p.ulga = ulga, p.czy_ulga_ucp_nie = czy_ulga_ucp_nie,
+    p.czy_obniz_podatek = czy_obniz_podatek, p.czy_ulga_kls_nie = czy_ulga_kls_nie, p.czy_podatek_ucp_nie = czy_podatek_ucp_nie,
+    p.czy_podprc = czy_podprc, p.podprc = podprc, p.czy_rozlicz = czy_rozlicz, p.czy_pitzero_nie = czy_pitzero_nie,
+    p.pitzero_data = pitzero_data, p.pitzero_rok = pitzero_rok, p.pitzero_przychod = pitzero_przychod, p.czy_przes_zal_nie = czy_przes_zal_nie
+  WHERE p.pracownik_id = pracownik_id;
+  SET blad = 0, info = '';
+END$$
+
+-- Payroll and tax settings of an employee; the first read makes his row with the defaults.
 CREATE PROCEDURE pPracownikPlc_lst(pracownik_id bigint)
 BEGIN
   INSERT IGNORE INTO PracownikPlc (pracownik_id) SELECT e.pracownik_id FROM Pracownik e WHERE e.pracownik_id = pracownik_id;
-  SELECT e.pracownik_id, '' AS koszty_uzysk, fPrcBool(0) AS czy_ulga_ucp_nie, fPrcBool(0) AS czy_obniz_podatek, fPrcBool(0) AS czy_ulgap,
-    fPrcBool(0) AS czy_ulga_podwojna, '' AS ulga, fPrcBool(0) AS czy_koszty_zarzad, fPrcBool(0) AS czy_koszty_rada, fPrcBool(0) AS czy_podprc,
-    fPrcBool(0) AS czy_rozlicz, fPrcBool(0) AS czy_ulga_kls_nie, p.czy_skl_fp_minwyn AS czy_skl_fp_minwyn, '' AS podprc,
+  SELECT e.pracownik_id, p.koszty_typ, IFNULL(ELT(p.koszty_typ + 1, 'Podstawowe', 'Podwyższone', 'Bez kosztów'), '') AS koszty_uzysk,
+    p.czy_ulga_ucp_nie, p.czy_obniz_podatek, p.czy_ulgap, p.czy_ulga_podwojna, p.ulga, p.czy_koszty_zarzad, p.czy_koszty_rada, p.czy_podprc,
+    p.czy_rozlicz, p.czy_ulga_kls_nie, p.czy_skl_fp_minwyn AS czy_skl_fp_minwyn, p.podprc,
     p.kwolfsc AS kwolfsc, p.kwolfsc AS kwolfscw, p.kwolzap AS kwolzap,
     p.kwolzap AS kwolzapw, p.il_msc_dop_zmn_url AS il_msc_dop_zmn_url,
     p.skl_fp_brak, p.skl_fgsp_brak, p.podemer_rok, p.podemer_kwota, p.zus_chor_zak_rok, p.zus_chor_zak_dni,
     p.nomkod_id AS nomkod_id, p.czy_rozl_godz AS czy_rozl_godz,
     p.czy_rozl_godz_wyp_msc AS czy_rozl_godz_wyp_msc, p.godz_nadl_rok AS godz_nadl_rok,
-    p.termin_wyplaty AS termin_wyplaty, fPrcBool(0) AS czy_pitzero_nie, fPrcBool(0) AS czy_podatek_ucp_nie,
-    fPrcBool(0) AS czy_przes_zal_nie, NULL AS pitzero_data, NULL AS pitzero_rok, NULL AS pitzero_przychod,
+    p.termin_wyplaty AS termin_wyplaty, p.czy_pitzero_nie, p.czy_podatek_ucp_nie,
+    p.czy_przes_zal_nie, p.pitzero_data, p.pitzero_rok, p.pitzero_przychod,
     CAST(p.termin_wyplaty AS CHAR) AS termin_wyplaty_opis, CAST(p.nomkod_id AS CHAR) AS nomkod,
     p.zus_infoprzekrocz AS zus_infoprzekrocz, p.zus_infoprzekrocz_od,
     p.zus_infoprzekrocz AS zus_infoprzekrocz_txt
@@ -407,12 +433,16 @@ BEGIN
   WHERE p.pracownik_id = pracownik_id;
 END$$
 
--- Pay components: prcskladnik_id 0 adds the component to every employee in dPracownik.
+-- Pay components: prcskladnik_id 0 adds the component to every employee in dPracownik; a component
+-- without a definition (PlcListaSkl) is refused.
 CREATE PROCEDURE pPracownikSkl(INOUT prcskladnik_id bigint, skladnik_id bigint, wartosc decimal(12,2), data_od datetime,
   data_do datetime, konkos_id bigint, konkos_wrt decimal(12,2), czy_nowe_dane boolean, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF data_do < data_od THEN
     SET blad = -100, info = 'Data do jest wcześniejsza niż data od !'; LEAVE proc;
+  END IF;
+  IF NOT EXISTS (SELECT 1 FROM PlcListaSkl d WHERE d.skladnik_id = skladnik_id) THEN
+    SET blad = -100, info = 'Nie ma takiego składnika płacowego !'; LEAVE proc;
   END IF;
   IF prcskladnik_id = 0 THEN
     INSERT INTO PracownikSkl (pracownik_id, skladnik_id, wartosc, data_od, data_do, konkos_id, konkos_wrt)
@@ -433,14 +463,13 @@ BEGIN
 END$$
 
 -- Components of an employee; okres_id 0 = all, otherwise those in force in the period.
--- skladnik_grp_id: 901 deductions (ids from 900), 902 additions (ids from 500), 0 the base ones.
+-- skladnik_grp_id and nazwa from the definition (PlcListaSkl): 901 deductions, 902 additions, 0 the base ones.
 CREATE PROCEDURE pPracownikSkl_lst(prcskladnik_id bigint, pracownik_id bigint, okres_id bigint)
 BEGIN
-  SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id,
-    fPrcLong(CASE WHEN s.skladnik_id >= 900 THEN 901 WHEN s.skladnik_id >= 500 THEN 902 ELSE 0 END) AS skladnik_grp_id,
-    fPrcBool(0) AS czy_system, CONCAT('Składnik ', s.skladnik_id) AS nazwa, s.prcskladnik_id AS dane_id, fPrcLong(0) AS dane_id_nad,
+  SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, fPrcLong(IFNULL(d.skladnik_grp_id, 0)) AS skladnik_grp_id,
+    fPrcBool(0) AS czy_system, IFNULL(d.nazwa, '') AS nazwa, s.prcskladnik_id AS dane_id, fPrcLong(0) AS dane_id_nad,
     s.wartosc, s.wartosc AS wartosc_jedn, s.data_od, s.data_do, '' AS skladnik_kwo, s.wartosc AS wartosc_nal, '' AS skladnik_typ
-  FROM PracownikSkl s
+  FROM PracownikSkl s LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id
   WHERE (prcskladnik_id = 0 OR s.prcskladnik_id = prcskladnik_id) AND (pracownik_id = 0 OR s.pracownik_id = pracownik_id)
     AND (okres_id = 0 OR EXISTS (SELECT 1 FROM Okres o WHERE o.okres_id = okres_id AND s.data_od <= o.okres_do AND IFNULL(s.data_do, o.okres_od) >= o.okres_od))
   ORDER BY s.skladnik_id, s.data_od;
@@ -449,9 +478,9 @@ END$$
 -- The fast editor's rows: the employee's components in force in the period okres_id.
 CREATE PROCEDURE pPracownikSklFast_lst(pracownik_id bigint, okres_id bigint)
 BEGIN
-  SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, CONCAT('Składnik ', s.skladnik_id) AS nazwa, s.wartosc,
+  SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, IFNULL(d.nazwa, '') AS nazwa, s.wartosc,
     s.data_od, s.data_do, s.konkos_id, s.konkos_wrt
-  FROM PracownikSkl s JOIN Okres o ON o.okres_id = okres_id
+  FROM PracownikSkl s JOIN Okres o ON o.okres_id = okres_id LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id
   WHERE s.pracownik_id = pracownik_id AND s.data_od <= o.okres_do AND IFNULL(s.data_do, o.okres_od) >= o.okres_od
   ORDER BY s.skladnik_id;
 END$$
@@ -600,7 +629,8 @@ DELIMITER ;
 -- relief split of the payroll tab.
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_pracownik_lista', 'filtr_cmb_lista_osob', 'SELECT fPrcLong(0) AS lista_id, ''Wszystkie osoby'' AS nazwa UNION ALL SELECT l.lista_id, l.nazwa FROM PrcUsrLista l WHERE l.usr_id = @usr_id OR l.lista_id IN (SELECT u.lista_id FROM PrcUsrListaUsr u WHERE u.usr_id = @usr_id)'),
-  ('frm_pracownik_lista', 'cmb_plc_ulga', 'SELECT ''1/12'' AS ulga, ''1/12 kwoty zmniejszającej podatek'' AS nazwa UNION ALL SELECT ''1/24'', ''1/24 kwoty zmniejszającej podatek'' UNION ALL SELECT ''1/36'', ''1/36 kwoty zmniejszającej podatek''');
+  ('frm_pracownik_lista', 'cmb_plc_ulga', 'SELECT fPrcLong(12) AS ulga, ''1/12 kwoty zmniejszającej podatek'' AS nazwa UNION ALL SELECT 24, ''1/24 kwoty zmniejszającej podatek'' UNION ALL SELECT 36, ''1/36 kwoty zmniejszającej podatek'''),
+  ('frm_pracownik_plc_edit', 'cmb_ulga', 'SELECT fPrcLong(12) AS ulga, ''1/12 kwoty zmniejszającej podatek'' AS nazwa UNION ALL SELECT 24, ''1/24 kwoty zmniejszającej podatek'' UNION ALL SELECT 36, ''1/36 kwoty zmniejszającej podatek''');
 
 -- The dialogs' pick lists: the dictionaries are the definitions area's tables; the tax exemptions
 -- (PIT-0 reliefs) have no table of their own.

@@ -159,12 +159,17 @@ namespace Personel.Tests
             Assert.Single(PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows);
         }
 
-        /// <summary>Adds an entry through the grid's add, edits it (the grid shows the change), deletes it (gone from grid and database).</summary>
-        void Cykl<T>(long p, string grid, Action<T> dodaj, Action<T> popraw, string kolumna, object poprawione, Func<int> wBazie) where T : Form
+        /// <summary>
+        /// Adds an entry through the grid's add (the grid shows the dictionary's name in column nazwa), edits it
+        /// (the grid shows the change), deletes it (gone from grid and database).
+        /// </summary>
+        void Cykl<T>(long p, string grid, Action<T> dodaj, Action<T> popraw, string kolumna, object poprawione, Func<int> wBazie,
+            string nazwa = null, string pokazana = null) where T : Form
         {
             DataGridView g = Na(p, grid);
             Edytuj(() => _f.AddItemClick(_f, EventArgs.Empty), dodaj);
             Assert.Equal(1, wBazie());
+            if (nazwa != null) Assert.Equal(pokazana, Komorka(g, g.Rows.Cast<DataGridViewRow>().Single(), nazwa));
             Wybierz(g, g.Rows.Cast<DataGridViewRow>().Single());
             Skupienie(_f, g);
             Edytuj(() => _f.EditItemClick(_f, EventArgs.Empty), popraw);
@@ -191,22 +196,26 @@ namespace Personel.Tests
             long kal = Id("INSERT INTO dbo.PrcRCPKalendarz (nazwa) VALUES ('Kalendarz listy')");
             long okr = Id("INSERT INTO dbo.PrcRCPOkres (nazwa) VALUES ('Okres listy')");
             Cykl<frm_pracownik_kat_edit>(p, "dtg_kat", e => { K<ComboBox>(e, "cmb_katzas").SelectedValue = kat; Data(e, "dtp_data_od", D(2, 1)); },
-                e => Data(e, "dtp_data_od", D(3, 1)), "okres", "od 2030-03-01", () => PracownikKat.pPracownikKat_lst(App.SQLConnection, null, p, 0).Rows.Count);
+                e => Data(e, "dtp_data_od", D(3, 1)), "okres", "od 2030-03-01", () => PracownikKat.pPracownikKat_lst(App.SQLConnection, null, p, 0).Rows.Count,
+                "kategoria", "Kategoria listy");
             Cykl<frm_pracownik_kon_edit>(p, "dtg_kon", e =>
             {
                 K<ComboBox>(e, "cmb_konkos").SelectedValue = kon;
                 Data(e, "dtp_data_od", D(1, 1));
                 Data(e, "dtp_data_do", D(12, 31));
                 K<NumericUpDown>(e, "num_wartosc").Value = 100;
-            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 60, "wartosc", 60m, () => PracownikKon.pPracownikKon_lst(App.SQLConnection, null, p, 0, 0).Rows.Count);
+            }, e => K<NumericUpDown>(e, "num_wartosc").Value = 60, "wartosc", 60m, () => PracownikKon.pPracownikKon_lst(App.SQLConnection, null, p, 0, 0).Rows.Count,
+                "nazwa", "501 Koszty listy");
             Cykl<frm_pracownik_kal_edit>(p, "dtg_kal", e => { K<ComboBox>(e, "cmb_kalendarz").SelectedValue = kal; Data(e, "dtp_data_od", D(1, 1)); },
-                e => Data(e, "dtp_data_od", D(2, 1)), "data_od", D(2, 1), () => PracownikKal.pPracownikKal_lst(App.SQLConnection, null, p, 0).Rows.Count);
+                e => Data(e, "dtp_data_od", D(2, 1)), "data_od", D(2, 1), () => PracownikKal.pPracownikKal_lst(App.SQLConnection, null, p, 0).Rows.Count,
+                "kalendarz", "Kalendarz listy");
             Cykl<frm_pracownik_okr_edit>(p, "dtg_prcrcpokr", e =>
             {
                 K<ComboBox>(e, "cmb_rcpokr").SelectedValue = okr;
                 Data(e, "dtp_data_od", D(1, 1));
                 Data(e, "dtp_data_do", null);
-            }, e => Data(e, "dtp_data_do", D(12, 31)), "data_do", D(12, 31), () => PracownikOkr.pPracownikOkr_lst(App.SQLConnection, null, p, 0).Rows.Count);
+            }, e => Data(e, "dtp_data_do", D(12, 31)), "data_do", D(12, 31), () => PracownikOkr.pPracownikOkr_lst(App.SQLConnection, null, p, 0).Rows.Count,
+                "nazwa", "Okres listy");
             Cykl<frm_pracownik_pod_zwl_edit>(p, "dtg_podzwl", e =>
             {
                 K<ComboBox>(e, "cmb_podzwl").SelectedValue = 1L;
@@ -230,10 +239,25 @@ namespace Personel.Tests
             {
                 K<NumericUpDown>(e, "num_kwolzap").Value = 250;
                 K<CheckBox>(e, "chb_czy_rozl_godz").Checked = true;
+                K<ComboBox>(e, "cmb_koszty_typ").SelectedIndex = 1;
+                K<ComboBox>(e, "cmb_ulga").SelectedValue = 24L;
+                K<CheckBox>(e, "chb_czy_rozlicz").Checked = true;
             });
             Assert.Equal(250m, decimal.Parse(Tekst("txt_plc_kwolzap")));
             Assert.True(Pole<CheckBox>(_f, "chb_plc_czy_rozl_godz").Checked);
             Assert.Equal(250m, PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, p).Rows[0]["kwolzap"]);
+            Assert.Equal("Podwyższone", Tekst("txt_plc_koszt_typ"));
+            Assert.Equal(24L, Pole<ComboBox>(_f, "cmb_plc_ulga").SelectedValue);
+            Assert.True(Pole<CheckBox>(_f, "chb_plc_czy_rozlicz").Checked);
+
+            // March 2024, 5000 gross: tax base 4314.50 - 300 raised costs -> 4015; tax 481.80 - 3600 / 24 -> 332.
+            PlcListaTests.Skladnik(p, PlcListaTests.Definicja("Płaca B11", false), 5000m, "2024-01-01");
+            long lista = PlcListaTests.NowaLista("Lista B11", 202403);
+            PlcListaTests.Dodaj(lista, p);
+            short blad = -255; string info = "";
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref blad, ref info);
+            DataRow r = PlcListaTests.Pozycja(lista, p);
+            Assert.Equal(300m, r["koszty"]); Assert.Equal(150m, r["ulgap"]); Assert.Equal(332m, r["podatek"]);
         }
 
         /// <summary>An addition added, edited and deleted in its grid; then changed in the fast editor the hotkey opens.</summary>
@@ -242,9 +266,10 @@ namespace Personel.Tests
         {
             long p = TestDb.NowyPracownik("Składnikowy", "Listowy");
             DateTime od = new DateTime(App.OkresBierzacy.Rok, App.OkresBierzacy.Msc, 1);
-            Action<frm_pracownikskl_edit> dodaj = e => { K<NumericUpDown>(e, "num_wartosc").Value = 300; Data(e, "dtp_data_od", od); };
+            long s = Id("INSERT INTO dbo.PlcListaSkl (skladnik_grp_id, nazwa) VALUES (902, 'Dodatek listy')");
+            Action<frm_pracownikskl_edit> dodaj = e => { K<NumericUpDown>(e, "num_skladnik_id").Value = s; K<NumericUpDown>(e, "num_wartosc").Value = 300; Data(e, "dtp_data_od", od); };
             Cykl<frm_pracownikskl_edit>(p, "dtg_pracownikskl_dop", dodaj, e => K<NumericUpDown>(e, "num_wartosc").Value = 350, "wartosc", 350m,
-                () => PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, p, 0).Select("skladnik_grp_id = 902").Length);
+                () => PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, p, 0).Select("skladnik_grp_id = 902").Length, "nazwa", "Dodatek listy");
             Skupienie(_f, G("dtg_pracownikskl_dop"));
             Edytuj(() => _f.AddItemClick(_f, EventArgs.Empty), dodaj);
 
@@ -264,6 +289,29 @@ namespace Personel.Tests
             }
             DataGridView dop = G("dtg_pracownikskl_dop");
             Assert.Equal(450m, Komorka(dop, dop.Rows[0], "wartosc"));
+        }
+
+        /// <summary>A deduction added with two employees selected reaches both; a component with no definition is refused.</summary>
+        [Fact]
+        public void B12_SkladnikDlaDwochIOdmowaBezDefinicji()
+        {
+            long a = TestDb.NowyPracownik("Zbiorowy", "Adam"), b = TestDb.NowyPracownik("Zbiorowy", "Bartosz");
+            long s = Id("INSERT INTO dbo.PlcListaSkl (skladnik_grp_id, nazwa, czy_potracenie) VALUES (901, 'Potrącenie zbiorowe', 1)");
+            DataGridView pot = Na(a, "dtg_pracownikskl_pot");
+            G("dtg_lista").Rows[Wiersz(G("dtg_lista"), "pracownik_id", b).Index].Selected = true;
+            Skupienie(_f, pot);
+            Edytuj<frm_pracownikskl_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<NumericUpDown>(e, "num_skladnik_id").Value = s;
+                K<NumericUpDown>(e, "num_wartosc").Value = 40;
+            });
+            foreach (long p in new[] { a, b })
+                Assert.Equal("Potrącenie zbiorowe", PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, p, 0).Select("skladnik_grp_id = 901").Single()["nazwa"]);
+
+            Na(a, "dtg_pracownikskl");
+            Edytuj<frm_pracownikskl_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e => K<NumericUpDown>(e, "num_skladnik_id").Value = 99999);
+            Assert.Contains("Nie ma takiego składnika płacowego !", _komunikaty);
+            Assert.Single(PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, a, 0).Rows);
         }
 
         /// <summary>Balances initialised from the edit button (asked first), edited, and the next year added.</summary>

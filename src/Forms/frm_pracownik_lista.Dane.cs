@@ -245,8 +245,8 @@ namespace RapidsBiznesPersonelModule.Forms
         }
 
         /// <summary>
-        /// Opens the pay-component editor for the selected employee: a new component of group
-        /// skladnik_grp_id (row null) or the row's component from any of the three grids.
+        /// Opens the pay-component editor: a new component of group skladnik_grp_id (row null) for
+        /// each selected employee, or the row's component from any of the three grids.
         /// </summary>
         private void EdytujPracownikSkl(DataGridViewRow row, long skladnik_grp_id)
         {
@@ -258,8 +258,16 @@ namespace RapidsBiznesPersonelModule.Forms
                     : row.DataGridView == dtg_pracownikskl_pot ? dtg_pracownikskl_pot_prcskladnik_id : dtg_pracownikskl_prcskladnik_id;
                 prcskladnik_id = (long)row.Cells[kolumna.Index].Value;
             }
+            RapidsBiznes.SQL.Typy.DDane pracownicy = new RapidsBiznes.SQL.Typy.DDane();
+            string nazwy = "";
+            foreach (DataGridViewRow r in dtg_lista.SelectedRows)
+                if (row == null || r == dtg_lista.SelectedRows[0])
+                {
+                    pracownicy.Add((long)r.Cells[dtg_lista_pracownik_id.Index].Value);
+                    nazwy += (nazwy == "" ? "" : ", ") + r.Cells[dtg_lista_pracownik.Index].Value.ToString();
+                }
             frm_pracownikskl_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_pracownikskl_edit(pracownik_id,
-                dtg_lista.SelectedRows[0].Cells[dtg_lista_pracownik.Index].Value.ToString(), prcskladnik_id, skladnik_grp_id), this);
+                nazwy, prcskladnik_id, skladnik_grp_id, pracownicy), this);
             okno.FormClosed += (sender, e) =>
             {
                 Enabled = true;

@@ -31,6 +31,28 @@ namespace RapidsBiznesPersonelModule.Forms
             this.num_godz_nadl_rok = new System.Windows.Forms.NumericUpDown();
             this.label5 = new System.Windows.Forms.Label();
             this.num_termin_wyplaty = new System.Windows.Forms.NumericUpDown();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cmb_koszty_typ = new System.Windows.Forms.ComboBox();
+            this.chb_czy_koszty_zarzad = new System.Windows.Forms.CheckBox();
+            this.chb_czy_koszty_rada = new System.Windows.Forms.CheckBox();
+            this.chb_czy_ulgap = new System.Windows.Forms.CheckBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.cmb_ulga = new System.Windows.Forms.ComboBox();
+            this.chb_czy_ulga_podwojna = new System.Windows.Forms.CheckBox();
+            this.chb_czy_ulga_ucp_nie = new System.Windows.Forms.CheckBox();
+            this.chb_czy_obniz_podatek = new System.Windows.Forms.CheckBox();
+            this.chb_czy_ulga_kls_nie = new System.Windows.Forms.CheckBox();
+            this.chb_czy_podatek_ucp_nie = new System.Windows.Forms.CheckBox();
+            this.chb_czy_podprc = new System.Windows.Forms.CheckBox();
+            this.num_podprc = new System.Windows.Forms.NumericUpDown();
+            this.chb_czy_rozlicz = new System.Windows.Forms.CheckBox();
+            this.chb_czy_pitzero_nie = new System.Windows.Forms.CheckBox();
+            this.chb_czy_przes_zal_nie = new System.Windows.Forms.CheckBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.dtp_pitzero_data = new System.Windows.Forms.DateTimePicker();
+            this.label9 = new System.Windows.Forms.Label();
+            this.num_pitzero_rok = new System.Windows.Forms.NumericUpDown();
+            this.num_pitzero_przychod = new System.Windows.Forms.NumericUpDown();
             this.btn_ok = new System.Windows.Forms.Button();
             this.btn_anuluj = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -137,9 +159,171 @@ namespace RapidsBiznesPersonelModule.Forms
             this.num_termin_wyplaty.DecimalPlaces = 0;
             this.num_termin_wyplaty.Maximum = new decimal(new int[] { 31, 0, 0, 0 });
             // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(440, 43);
+            this.label6.Name = "label6";
+            this.label6.Text = "Koszty uzyskania";
+            // 
+            // cmb_koszty_typ
+            // 
+            this.cmb_koszty_typ.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_koszty_typ.Items.AddRange(new object[] {
+            "Podstawowe (250,00 zł)",
+            "Podwyższone (300,00 zł)",
+            "Bez kosztów"});
+            this.cmb_koszty_typ.Location = new System.Drawing.Point(600, 40);
+            this.cmb_koszty_typ.Name = "cmb_koszty_typ";
+            this.cmb_koszty_typ.Size = new System.Drawing.Size(240, 21);
+            // 
+            // chb_czy_koszty_zarzad
+            // 
+            this.chb_czy_koszty_zarzad.Location = new System.Drawing.Point(440, 68);
+            this.chb_czy_koszty_zarzad.Name = "chb_czy_koszty_zarzad";
+            this.chb_czy_koszty_zarzad.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_koszty_zarzad.Text = "Koszty członka zarządu";
+            // 
+            // chb_czy_koszty_rada
+            // 
+            this.chb_czy_koszty_rada.Location = new System.Drawing.Point(440, 96);
+            this.chb_czy_koszty_rada.Name = "chb_czy_koszty_rada";
+            this.chb_czy_koszty_rada.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_koszty_rada.Text = "Koszty członka rady nadzorczej";
+            // 
+            // chb_czy_ulgap
+            // 
+            this.chb_czy_ulgap.Location = new System.Drawing.Point(440, 124);
+            this.chb_czy_ulgap.Name = "chb_czy_ulgap";
+            this.chb_czy_ulgap.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_ulgap.Text = "Ulga podatkowa (PIT-2)";
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(440, 155);
+            this.label7.Name = "label7";
+            this.label7.Text = "Część kwoty zmniejszającej";
+            // 
+            // cmb_ulga
+            // 
+            this.cmb_ulga.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_ulga.Location = new System.Drawing.Point(600, 152);
+            this.cmb_ulga.Name = "cmb_ulga";
+            this.cmb_ulga.Size = new System.Drawing.Size(240, 21);
+            // 
+            // chb_czy_ulga_podwojna
+            // 
+            this.chb_czy_ulga_podwojna.Location = new System.Drawing.Point(440, 180);
+            this.chb_czy_ulga_podwojna.Name = "chb_czy_ulga_podwojna";
+            this.chb_czy_ulga_podwojna.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_ulga_podwojna.Text = "Ulga podwójna";
+            // 
+            // chb_czy_ulga_ucp_nie
+            // 
+            this.chb_czy_ulga_ucp_nie.Location = new System.Drawing.Point(440, 208);
+            this.chb_czy_ulga_ucp_nie.Name = "chb_czy_ulga_ucp_nie";
+            this.chb_czy_ulga_ucp_nie.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_ulga_ucp_nie.Text = "Bez ulgi na umowach cywilnych";
+            // 
+            // chb_czy_obniz_podatek
+            // 
+            this.chb_czy_obniz_podatek.Location = new System.Drawing.Point(440, 236);
+            this.chb_czy_obniz_podatek.Name = "chb_czy_obniz_podatek";
+            this.chb_czy_obniz_podatek.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_obniz_podatek.Text = "Obniżenie zaliczki na podatek";
+            // 
+            // chb_czy_ulga_kls_nie
+            // 
+            this.chb_czy_ulga_kls_nie.Location = new System.Drawing.Point(440, 264);
+            this.chb_czy_ulga_kls_nie.Name = "chb_czy_ulga_kls_nie";
+            this.chb_czy_ulga_kls_nie.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_ulga_kls_nie.Text = "Bez ulgi dla klasy średniej";
+            // 
+            // chb_czy_podatek_ucp_nie
+            // 
+            this.chb_czy_podatek_ucp_nie.Location = new System.Drawing.Point(440, 292);
+            this.chb_czy_podatek_ucp_nie.Name = "chb_czy_podatek_ucp_nie";
+            this.chb_czy_podatek_ucp_nie.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_podatek_ucp_nie.Text = "Bez podatku od umów cywilnych";
+            // 
+            // chb_czy_podprc
+            // 
+            this.chb_czy_podprc.Location = new System.Drawing.Point(440, 320);
+            this.chb_czy_podprc.Name = "chb_czy_podprc";
+            this.chb_czy_podprc.Size = new System.Drawing.Size(150, 21);
+            this.chb_czy_podprc.Text = "Podatek według stawki %";
+            // 
+            // num_podprc
+            // 
+            this.num_podprc.Location = new System.Drawing.Point(600, 320);
+            this.num_podprc.Name = "num_podprc";
+            this.num_podprc.Size = new System.Drawing.Size(80, 21);
+            this.num_podprc.DecimalPlaces = 2;
+            this.num_podprc.Maximum = new decimal(new int[] { 100, 0, 0, 0 });
+            // 
+            // chb_czy_rozlicz
+            // 
+            this.chb_czy_rozlicz.Location = new System.Drawing.Point(440, 348);
+            this.chb_czy_rozlicz.Name = "chb_czy_rozlicz";
+            this.chb_czy_rozlicz.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_rozlicz.Text = "Rozliczenie roczne przez płatnika";
+            // 
+            // chb_czy_pitzero_nie
+            // 
+            this.chb_czy_pitzero_nie.Location = new System.Drawing.Point(440, 376);
+            this.chb_czy_pitzero_nie.Name = "chb_czy_pitzero_nie";
+            this.chb_czy_pitzero_nie.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_pitzero_nie.Text = "Bez zwolnienia PIT-0";
+            // 
+            // chb_czy_przes_zal_nie
+            // 
+            this.chb_czy_przes_zal_nie.Location = new System.Drawing.Point(440, 460);
+            this.chb_czy_przes_zal_nie.Name = "chb_czy_przes_zal_nie";
+            this.chb_czy_przes_zal_nie.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_przes_zal_nie.Text = "Bez przesunięcia zaliczki";
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Location = new System.Drawing.Point(440, 407);
+            this.label8.Name = "label8";
+            this.label8.Text = "Oświadczenie PIT-0 z dnia";
+            // 
+            // dtp_pitzero_data
+            // 
+            this.dtp_pitzero_data.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_pitzero_data.Location = new System.Drawing.Point(600, 404);
+            this.dtp_pitzero_data.Name = "dtp_pitzero_data";
+            this.dtp_pitzero_data.ShowCheckBox = true;
+            this.dtp_pitzero_data.Size = new System.Drawing.Size(130, 21);
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Location = new System.Drawing.Point(440, 435);
+            this.label9.Name = "label9";
+            this.label9.Text = "Rok i przychód PIT-0";
+            // 
+            // num_pitzero_rok
+            // 
+            this.num_pitzero_rok.Location = new System.Drawing.Point(600, 432);
+            this.num_pitzero_rok.Name = "num_pitzero_rok";
+            this.num_pitzero_rok.Size = new System.Drawing.Size(60, 21);
+            this.num_pitzero_rok.DecimalPlaces = 0;
+            this.num_pitzero_rok.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
+            // 
+            // num_pitzero_przychod
+            // 
+            this.num_pitzero_przychod.Location = new System.Drawing.Point(670, 432);
+            this.num_pitzero_przychod.Name = "num_pitzero_przychod";
+            this.num_pitzero_przychod.Size = new System.Drawing.Size(130, 21);
+            this.num_pitzero_przychod.DecimalPlaces = 2;
+            this.num_pitzero_przychod.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            // 
             // btn_ok
             // 
-            this.btn_ok.Location = new System.Drawing.Point(230, 274);
+            this.btn_ok.Location = new System.Drawing.Point(660, 500);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(80, 25);
             this.btn_ok.Text = "OK";
@@ -147,7 +331,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // btn_anuluj
             // 
-            this.btn_anuluj.Location = new System.Drawing.Point(320, 274);
+            this.btn_anuluj.Location = new System.Drawing.Point(750, 500);
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(80, 25);
             this.btn_anuluj.Text = "Anuluj";
@@ -157,7 +341,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             this.AcceptButton = this.btn_ok;
             this.CancelButton = this.btn_anuluj;
-            this.ClientSize = new System.Drawing.Size(420, 309);
+            this.ClientSize = new System.Drawing.Size(850, 535);
             this.Controls.Add(this.lbl_pracownik);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.num_kwolfsc);
@@ -172,6 +356,28 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.num_godz_nadl_rok);
             this.Controls.Add(this.label5);
             this.Controls.Add(this.num_termin_wyplaty);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.cmb_koszty_typ);
+            this.Controls.Add(this.chb_czy_koszty_zarzad);
+            this.Controls.Add(this.chb_czy_koszty_rada);
+            this.Controls.Add(this.chb_czy_ulgap);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.cmb_ulga);
+            this.Controls.Add(this.chb_czy_ulga_podwojna);
+            this.Controls.Add(this.chb_czy_ulga_ucp_nie);
+            this.Controls.Add(this.chb_czy_obniz_podatek);
+            this.Controls.Add(this.chb_czy_ulga_kls_nie);
+            this.Controls.Add(this.chb_czy_podatek_ucp_nie);
+            this.Controls.Add(this.chb_czy_podprc);
+            this.Controls.Add(this.num_podprc);
+            this.Controls.Add(this.chb_czy_rozlicz);
+            this.Controls.Add(this.chb_czy_pitzero_nie);
+            this.Controls.Add(this.chb_czy_przes_zal_nie);
+            this.Controls.Add(this.label8);
+            this.Controls.Add(this.dtp_pitzero_data);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.num_pitzero_rok);
+            this.Controls.Add(this.num_pitzero_przychod);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_anuluj);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -199,6 +405,28 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.NumericUpDown num_godz_nadl_rok;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.NumericUpDown num_termin_wyplaty;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.ComboBox cmb_koszty_typ;
+        private System.Windows.Forms.CheckBox chb_czy_koszty_zarzad;
+        private System.Windows.Forms.CheckBox chb_czy_koszty_rada;
+        private System.Windows.Forms.CheckBox chb_czy_ulgap;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.ComboBox cmb_ulga;
+        private System.Windows.Forms.CheckBox chb_czy_ulga_podwojna;
+        private System.Windows.Forms.CheckBox chb_czy_ulga_ucp_nie;
+        private System.Windows.Forms.CheckBox chb_czy_obniz_podatek;
+        private System.Windows.Forms.CheckBox chb_czy_ulga_kls_nie;
+        private System.Windows.Forms.CheckBox chb_czy_podatek_ucp_nie;
+        private System.Windows.Forms.CheckBox chb_czy_podprc;
+        private System.Windows.Forms.NumericUpDown num_podprc;
+        private System.Windows.Forms.CheckBox chb_czy_rozlicz;
+        private System.Windows.Forms.CheckBox chb_czy_pitzero_nie;
+        private System.Windows.Forms.CheckBox chb_czy_przes_zal_nie;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.DateTimePicker dtp_pitzero_data;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.NumericUpDown num_pitzero_rok;
+        private System.Windows.Forms.NumericUpDown num_pitzero_przychod;
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Button btn_anuluj;
     }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 namespace RapidsBiznesPersonelModule.Forms
 {
-    /// <summary>Payroll and tax settings of an employee (B11).</summary>
+    /// <summary>Payroll and tax settings of an employee (B11): the tax part is saved by pPracownikPlcPod.</summary>
     public partial class frm_pracownik_plc_edit : RapidsBiznes.Controls.BaseForm
     {
         private long _pracownik_id;
@@ -26,6 +26,7 @@ namespace RapidsBiznesPersonelModule.Forms
             base.OnShown(e);
             try
             {
+                RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_ulga);
                 DataTable dt = RapidsBiznesPersonelModule.SQL.PracownikPlc.pPracownikPlc_lst(RapidsBiznes.App.SQLConnection, null, _pracownik_id);
                 if (dt.Rows.Count != 1)
                     throw new ArgumentOutOfRangeException("Procedura pPracownikPlc_lst zwróciła nieprawidłową liczbę wierszy (" + dt.Rows.Count.ToString() + ")");
@@ -38,6 +39,17 @@ namespace RapidsBiznesPersonelModule.Forms
                 chb_czy_rozl_godz_wyp_msc.Checked = (bool)_dr["czy_rozl_godz_wyp_msc"];
                 num_godz_nadl_rok.Value = Convert.ToDecimal(_dr["godz_nadl_rok"]);
                 num_termin_wyplaty.Value = Convert.ToDecimal(_dr["termin_wyplaty"]);
+                cmb_koszty_typ.SelectedIndex = (short)_dr["koszty_typ"];
+                cmb_ulga.SelectedValue = _dr["ulga"];
+                num_podprc.Value = (decimal)_dr["podprc"];
+                foreach (CheckBox chb in new[] { chb_czy_koszty_zarzad, chb_czy_koszty_rada, chb_czy_ulgap, chb_czy_ulga_podwojna, chb_czy_ulga_ucp_nie,
+                    chb_czy_obniz_podatek, chb_czy_ulga_kls_nie, chb_czy_podatek_ucp_nie, chb_czy_podprc, chb_czy_rozlicz, chb_czy_pitzero_nie, chb_czy_przes_zal_nie })
+                    chb.Checked = (bool)_dr[chb.Name.Substring(4)];
+                // The PIT-0 statement's year and income go with its date.
+                dtp_pitzero_data.Checked = _dr["pitzero_data"] is DateTime;
+                if (dtp_pitzero_data.Checked) dtp_pitzero_data.Value = (DateTime)_dr["pitzero_data"];
+                num_pitzero_rok.Value = Wart<int>(_dr, "pitzero_rok") ?? 0;
+                num_pitzero_przychod.Value = Wart<decimal>(_dr, "pitzero_przychod") ?? 0;
             }
             catch (Exception ex)
             {
@@ -67,6 +79,16 @@ namespace RapidsBiznesPersonelModule.Forms
                     (int)num_godz_nadl_rok.Value, (short)num_termin_wyplaty.Value,
                     _dr != null ? _dr["zus_infoprzekrocz"].ToString() : "", Wart<DateTime>(_dr, "zus_infoprzekrocz_od"),
                     ref blad_wynik, ref komunikat);
+                if (blad_wynik > -100)
+                    RapidsBiznesPersonelModule.SQL.PracownikPlc.pPracownikPlcPod(RapidsBiznes.App.SQLConnection, transaction, _pracownik_id,
+                        (short)cmb_koszty_typ.SelectedIndex, chb_czy_koszty_zarzad.Checked, chb_czy_koszty_rada.Checked, chb_czy_ulgap.Checked,
+                        chb_czy_ulga_podwojna.Checked, cmb_ulga.SelectedValue is long ? (long)cmb_ulga.SelectedValue : 12, chb_czy_ulga_ucp_nie.Checked,
+                        chb_czy_obniz_podatek.Checked, chb_czy_ulga_kls_nie.Checked, chb_czy_podatek_ucp_nie.Checked, chb_czy_podprc.Checked,
+                        num_podprc.Value, chb_czy_rozlicz.Checked, chb_czy_pitzero_nie.Checked,
+                        dtp_pitzero_data.Checked ? dtp_pitzero_data.Value.Date : (DateTime?)null,
+                        dtp_pitzero_data.Checked ? (int)num_pitzero_rok.Value : (int?)null,
+                        dtp_pitzero_data.Checked ? num_pitzero_przychod.Value : (decimal?)null,
+                        chb_czy_przes_zal_nie.Checked, ref blad_wynik, ref komunikat);
 
                 if (blad_wynik <= -100)
                 {

@@ -5,27 +5,28 @@ using System.Windows.Forms;
 namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
-    /// A pay component of an employee (B12): the group (0 base, 902 additions, 901 deductions) of
-    /// a new one comes from the grid it was added from.
+    /// A pay component of an employee (B12): a new one is added to each of the employees given
+    /// (pracownicy, else the one employee); its group (0 base, 902 additions, 901 deductions) comes
+    /// from its definition.
     /// </summary>
     public partial class frm_pracownikskl_edit : RapidsBiznes.Controls.BaseForm
     {
         private long _pracownik_id;
         private long _prcskladnik_id;
+        private RapidsBiznes.SQL.Typy.DDane _pracownicy;
 
         public long Pracownik_id { get { return _pracownik_id; } }
         public long Prcskladnik_id { get { return _prcskladnik_id; } }
 
-        public frm_pracownikskl_edit(long pracownik_id, string pracownik, long prcskladnik_id, long skladnik_grp_id)
+        public frm_pracownikskl_edit(long pracownik_id, string pracownik, long prcskladnik_id, long skladnik_grp_id,
+            RapidsBiznes.SQL.Typy.DDane pracownicy = null)
         {
             InitializeComponent();
             _pracownik_id = pracownik_id;
             _prcskladnik_id = prcskladnik_id;
+            _pracownicy = pracownicy ?? new RapidsBiznes.SQL.Typy.DDane(pracownik_id, "");
             lbl_pracownik.Text = pracownik;
             this.Text = prcskladnik_id > 0 ? "Składnik płacowy - edycja" : "Składnik płacowy - nowy";
-            // A new component starts in its group's range of ids (see pPracownikSkl_lst).
-            if (skladnik_grp_id == 901) num_skladnik_id.Value = 900;
-            else if (skladnik_grp_id == 902) num_skladnik_id.Value = 500;
             dtp_data_do.Checked = false;
         }
 
@@ -62,7 +63,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 this.Cursor = Cursors.WaitCursor;
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
                 RapidsBiznesPersonelModule.SQL.PracownikSkl.pPracownikSkl(RapidsBiznes.App.SQLConnection, transaction, ref prcskladnik_id,
-                    new RapidsBiznes.SQL.Typy.DDane(_pracownik_id, ""), (long)num_skladnik_id.Value, num_wartosc.Value, dtp_data_od.Value.Date,
+                    _pracownicy, (long)num_skladnik_id.Value, num_wartosc.Value, dtp_data_od.Value.Date,
                     dtp_data_do.Checked ? dtp_data_do.Value.Date : (DateTime?)null, 0, 0, _prcskladnik_id == 0, ref blad_wynik, ref komunikat);
 
                 if (blad_wynik <= -100)
