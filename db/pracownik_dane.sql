@@ -467,7 +467,7 @@ END$$
 CREATE PROCEDURE pPracownikSkl_lst(prcskladnik_id bigint, pracownik_id bigint, okres_id bigint)
 BEGIN
   SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, fPrcLong(IFNULL(d.skladnik_grp_id, 0)) AS skladnik_grp_id,
-    fPrcBool(0) AS czy_system, IFNULL(d.nazwa, '') AS nazwa, s.prcskladnik_id AS dane_id, fPrcLong(0) AS dane_id_nad,
+    fPrcBool(0) AS czy_system, IFNULL(d.nazwa, CONCAT('Składnik ', s.skladnik_id)) AS nazwa, s.prcskladnik_id AS dane_id, fPrcLong(0) AS dane_id_nad,
     s.wartosc, s.wartosc AS wartosc_jedn, s.data_od, s.data_do, '' AS skladnik_kwo, s.wartosc AS wartosc_nal, '' AS skladnik_typ
   FROM PracownikSkl s LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id
   WHERE (prcskladnik_id = 0 OR s.prcskladnik_id = prcskladnik_id) AND (pracownik_id = 0 OR s.pracownik_id = pracownik_id)
@@ -478,7 +478,7 @@ END$$
 -- The fast editor's rows: the employee's components in force in the period okres_id.
 CREATE PROCEDURE pPracownikSklFast_lst(pracownik_id bigint, okres_id bigint)
 BEGIN
-  SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, IFNULL(d.nazwa, '') AS nazwa, s.wartosc,
+  SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, IFNULL(d.nazwa, CONCAT('Składnik ', s.skladnik_id)) AS nazwa, s.wartosc,
     s.data_od, s.data_do, s.konkos_id, s.konkos_wrt
   FROM PracownikSkl s JOIN Okres o ON o.okres_id = okres_id LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id
   WHERE s.pracownik_id = pracownik_id AND s.data_od <= o.okres_do AND IFNULL(s.data_do, o.okres_od) >= o.okres_od

@@ -280,7 +280,11 @@ namespace Personel.Tests
             {
                 Na(p, "dtg_lista");
                 Edytuj<frm_pracownikskl_fast_edit>(() => Assert.True((bool)_f.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_f, new object[] { skrot })),
-                    e => K<DataGridView>(e, "dtg_skl").Rows[0].Cells["dtg_skl_wartosc"].Value = 450m);
+                    e =>
+                    {
+                        Assert.Equal("Dodatek listy", K<DataGridView>(e, "dtg_skl").Rows[0].Cells["dtg_skl_nazwa"].Value);
+                        K<DataGridView>(e, "dtg_skl").Rows[0].Cells["dtg_skl_wartosc"].Value = 450m;
+                    });
             }
             finally
             {
