@@ -5,6 +5,15 @@
 
 ALTER TABLE PlcListaPoz ADD COLUMN uwagi varchar(1000) NOT NULL DEFAULT '';
 
+-- The list-kind flags the header editor sets (pPlcLista).
+ALTER TABLE PlcLista ADD COLUMN czy_generowac boolean NOT NULL DEFAULT 0, ADD COLUMN czy_rozliczenie boolean NOT NULL DEFAULT 0,
+  ADD COLUMN czy_wypgnadl boolean NOT NULL DEFAULT 0, ADD COLUMN czy_wypgnoc boolean NOT NULL DEFAULT 0,
+  ADD COLUMN czy_wypgrown boolean NOT NULL DEFAULT 0, ADD COLUMN czy_rozlokr boolean NOT NULL DEFAULT 0,
+  ADD COLUMN czy_wypsam boolean NOT NULL DEFAULT 0, ADD COLUMN czy_kzp boolean NOT NULL DEFAULT 0,
+  ADD COLUMN czy_egzekucje boolean NOT NULL DEFAULT 0, ADD COLUMN czy_ppk_podpod boolean NOT NULL DEFAULT 0,
+  ADD COLUMN czy_ppk_skl_nie boolean NOT NULL DEFAULT 0, ADD COLUMN czy_lpkor_zus_dwyp boolean NOT NULL DEFAULT 0,
+  ADD COLUMN czy_ulgap boolean NOT NULL DEFAULT 0;
+
 -- The component lines of a position: one per pay component the position was computed from.
 CREATE TABLE PlcListaPozSkl (
   lista_skl_id bigint AUTO_INCREMENT PRIMARY KEY,
@@ -49,33 +58,72 @@ proc: BEGIN
   UPDATE PlcLista l SET l.wyplata_id = IFNULL(wyplata_id, 0), l.okres_id = okres_id,
     l.okres_id_wyp = IF(IFNULL(okres_id_wyp, 0) = 0, okres_id, okres_id_wyp), l.data_wyp_ = data_wyp_, l.data_ksi = data_ksi,
     l.data_zus = data_zus, l.data_ppk = data_ppk, l.symbol = IFNULL(symbol, ''), l.nazwa = TRIM(nazwa),
-    l.czy_prywatna = IFNULL(czy_prywatna, 0), l.opis = IFNULL(opis, '')
+    l.czy_prywatna = IFNULL(czy_prywatna, 0), l.opis = IFNULL(opis, ''), l.czy_generowac = IFNULL(czy_generowac, 0),
+    l.czy_rozliczenie = IFNULL(czy_rozliczenie, 0), l.czy_wypgnadl = IFNULL(czy_wypgnadl, 0), l.czy_wypgnoc = IFNULL(czy_wypgnoc, 0),
+    l.czy_wypgrown = IFNULL(czy_wypgrown, 0), l.czy_rozlokr = IFNULL(czy_rozlokr, 0), l.czy_wypsam = IFNULL(czy_wypsam, 0),
+    l.czy_kzp = IFNULL(czy_kzp, 0), l.czy_egzekucje = IFNULL(czy_egzekucje, 0), l.czy_ppk_podpod = IFNULL(czy_ppk_podpod, 0),
+    l.czy_ppk_skl_nie = IFNULL(czy_ppk_skl_nie, 0), l.czy_lpkor_zus_dwyp = IFNULL(czy_lpkor_zus_dwyp, 0), l.czy_ulgap = IFNULL(czy_ulgap, 0)
   WHERE l.lista_id = lista_id;
   SELECT l.* FROM PlcLista l WHERE l.lista_id = lista_id;
   SET blad = 0, info = '';
 END$$
 
--- Lists: lista_id 0 = all lists of the period okres_id (0 = every period), with the totals of
--- their positions, their state (status; status_id 0 open, 1 approved, 2 booked, 3 paid) and the list a correction corrects (korekta); pracownik_id <> 0 keeps the lists the employee is on.
+-- Lists: lista_id 0 = all lists, with the totals of their positions (ilosc = zlicz persons, to pay wyplata, of it in cash
+-- wyplatag and by transfer wyplatap; czy_przelew = some paid by transfer, czy_blad = a position with a message of
+-- pPlcListaInfo_lst, czy_edit_koszty = costs typed on a position), their state (status; status_id 0 open, 1 approved,
+-- 2 booked, 3 paid), the list a correction corrects (korekta, lista_id_skor; korekta_typ K = a correction, S = corrected)
+-- and czy_umowy (a payout of a civil-contract kind). Each filter applies when given: okres_id / okres_id_wyp the period
+-- (a year takes its months), pracownik_id the lists the employee is on, lista_osob_id those with an employee of the person
+-- set, dKomorka those with an employee of the units, dWyplata those of the payouts, dRodzaj those whose payout is of the
+-- kinds; czy_zasadnicza (a line of a component marked czy_zasadnicza), czy_korekta (a correction) and czy_skoryg
+-- (corrected by another list) keep the lists that are (1) or are not (0) so.
 CREATE PROCEDURE pPlcLista_lst(lista_id bigint, okres_id bigint, okres_id_wyp bigint, pracownik_id bigint,
   czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint, lista_osob_id bigint)
 BEGIN
-  SELECT l.lista_id, l.tryb, l.lista_id_kor, l.wyplata_id, l.okres_id, l.okres_id_wyp, o.nazwa AS okres, l.symbol, l.nazwa,
-    l.opis, l.czy_prywatna, l.czy_zamknieta, l.czy_ksi, l.data_wyp_, l.data_wyp, l.data_ksi, l.data_zus, l.data_ppk,
-    CAST(IFNULL(p.ile, 0) AS SIGNED) AS ilosc, IFNULL(p.brutto, 0.00) AS brutto, IFNULL(p.netto, 0.00) AS netto,
-    IFNULL(p.wyplata, 0.00) AS wyplata, l.data_ins, l.usr_ins,
+  CREATE TEMPORARY TABLE IF NOT EXISTS dWyplata (dane_id bigint, opis text);
+  CREATE TEMPORARY TABLE IF NOT EXISTS dRodzaj (dane_id bigint, opis text);
+  CREATE TEMPORARY TABLE IF NOT EXISTS dKomorka (dane_id bigint, opis text);
+  SELECT v.*, fPrcBool(v.lista_id_kor <> 0) AS czy_korekta, CASE WHEN v.lista_id_kor <> 0 THEN 'K' WHEN v.skoryg THEN 'S' ELSE '' END AS korekta_typ
+  FROM (SELECT l.lista_id, l.tryb, l.lista_id_kor, l.lista_id_kor AS lista_id_skor, l.wyplata_id, l.okres_id, l.okres_id_wyp, o.nazwa AS okres,
+    l.symbol, l.nazwa, l.opis, l.czy_prywatna, l.czy_zamknieta, l.czy_ksi, l.data_wyp_, l.data_wyp, l.data_ksi, l.data_zus, l.data_ppk,
+    l.czy_generowac, l.czy_rozliczenie, l.czy_wypgnadl, l.czy_wypgnoc, l.czy_wypgrown, l.czy_rozlokr, l.czy_wypsam, l.czy_kzp,
+    l.czy_egzekucje, l.czy_ppk_podpod, l.czy_ppk_skl_nie, l.czy_lpkor_zus_dwyp, l.czy_ulgap,
+    CAST(IFNULL(p.ile, 0) AS SIGNED) AS ilosc, CAST(IFNULL(p.ile, 0) AS SIGNED) AS zlicz, IFNULL(p.brutto, 0.00) AS brutto,
+    IFNULL(p.netto, 0.00) AS netto, IFNULL(p.wyplata, 0.00) AS wyplata, IFNULL(p.wyplatag, 0.00) AS wyplatag,
+    IFNULL(p.wyplatap, 0.00) AS wyplatap, fPrcBool(IFNULL(p.wyplatap, 0) > 0) AS czy_przelew, fPrcBool(IFNULL(p.bledy, 0) > 0) AS czy_blad,
+    fPrcBool(IFNULL(p.koszty, 0)) AS czy_edit_koszty, fPrcBool(IFNULL(r.czy_umowy_cywilne, 0)) AS czy_umowy, '' AS kolor,
+    l.data_ins, l.usr_ins,
     CASE WHEN l.data_wyp IS NOT NULL THEN 'Wypłacona' WHEN l.czy_ksi THEN 'Zaksięgowana' WHEN l.czy_zamknieta THEN 'Zatwierdzona' ELSE 'Otwarta' END AS status,
-    CAST(CASE WHEN l.data_wyp IS NOT NULL THEN 3 WHEN l.czy_ksi THEN 2 WHEN l.czy_zamknieta THEN 1 ELSE 0 END AS SIGNED) AS status_id,
-    fPrcBool(l.lista_id_kor <> 0) AS czy_korekta, IFNULL(k.nazwa, '') AS korekta
+    fPrcLong(CASE WHEN l.data_wyp IS NOT NULL THEN 3 WHEN l.czy_ksi THEN 2 WHEN l.czy_zamknieta THEN 1 ELSE 0 END) AS status_id,
+    IFNULL(k.nazwa, '') AS korekta, w.rodzaj_id,
+    fPrcBool(EXISTS (SELECT 1 FROM PlcListaPozSkl x JOIN PlcListaSkl s ON s.skladnik_id = x.skladnik_id WHERE x.lista_id = l.lista_id AND s.czy_zasadnicza)) AS czy_zasadnicza,
+    fPrcBool(EXISTS (SELECT 1 FROM PlcLista s WHERE s.lista_id_kor = l.lista_id)) AS skoryg
   FROM PlcLista l
   JOIN Okres o ON o.okres_id = l.okres_id
+  JOIN Okres ow ON ow.okres_id = l.okres_id_wyp
   LEFT JOIN PlcLista k ON k.lista_id = l.lista_id_kor
-  LEFT JOIN (SELECT z.lista_id, COUNT(*) AS ile, SUM(z.brutto) AS brutto, SUM(z.netto) AS netto, SUM(z.wyplata) AS wyplata
+  LEFT JOIN PrcSloWyplata w ON w.wyplata_id = l.wyplata_id
+  LEFT JOIN PlcListaRodz r ON r.rodzaj_id = w.rodzaj_id
+  LEFT JOIN (SELECT z.lista_id, COUNT(*) AS ile, SUM(z.brutto) AS brutto, SUM(z.netto) AS netto, SUM(z.wyplata) AS wyplata,
+               SUM(z.wyplatag) AS wyplatag, SUM(z.wyplatap) AS wyplatap, MAX(z.czy_edit_koszty) AS koszty,
+               SUM(z.netto < 0 OR z.wyplata < 0 OR NOT EXISTS (SELECT 1 FROM PlcListaPozSkl x WHERE x.lista_poz_id = z.lista_poz_id)) AS bledy
              FROM PlcListaPoz z GROUP BY z.lista_id) p ON p.lista_id = l.lista_id
-  WHERE (IFNULL(lista_id, 0) = 0 OR l.lista_id = lista_id) AND (IFNULL(okres_id, 0) = 0 OR l.okres_id = okres_id)
-    AND (IFNULL(okres_id_wyp, 0) = 0 OR l.okres_id_wyp = okres_id_wyp)
+  WHERE (IFNULL(lista_id, 0) = 0 OR l.lista_id = lista_id)
+    AND (IFNULL(okres_id, 0) = 0 OR okres_id IN (o.okres_id, o.okres_id_nad))
+    AND (IFNULL(okres_id_wyp, 0) = 0 OR okres_id_wyp IN (ow.okres_id, ow.okres_id_nad))
     AND (IFNULL(pracownik_id, 0) = 0 OR EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_id = l.lista_id AND z.pracownik_id = pracownik_id))
-  ORDER BY l.okres_id DESC, l.lista_id;
+    AND (IFNULL(lista_osob_id, 0) = 0 OR EXISTS (SELECT 1 FROM PlcListaPoz z JOIN PrcUsrListaPoz u ON u.pracownik_id = z.pracownik_id
+      WHERE z.lista_id = l.lista_id AND u.lista_id = lista_osob_id))
+    AND (NOT EXISTS (SELECT 1 FROM dKomorka) OR EXISTS (SELECT 1 FROM PlcListaPoz z JOIN Pracownik e ON e.pracownik_id = z.pracownik_id
+      WHERE z.lista_id = l.lista_id AND e.komorka_id IN (SELECT d.dane_id FROM dKomorka d)))
+    AND (NOT EXISTS (SELECT 1 FROM dWyplata) OR l.wyplata_id IN (SELECT d.dane_id FROM dWyplata d))
+    AND (NOT EXISTS (SELECT 1 FROM dRodzaj) OR w.rodzaj_id IN (SELECT d.dane_id FROM dRodzaj d))) v
+  WHERE (czy_zasadnicza IS NULL OR v.czy_zasadnicza = czy_zasadnicza) AND (czy_korekta IS NULL OR (v.lista_id_kor <> 0) = czy_korekta)
+    AND (czy_skoryg IS NULL OR v.skoryg = czy_skoryg)
+  ORDER BY v.okres_id DESC, v.lista_id;
+  DROP TEMPORARY TABLE IF EXISTS dWyplata;
+  DROP TEMPORARY TABLE IF EXISTS dRodzaj;
+  DROP TEMPORARY TABLE IF EXISTS dKomorka;
 END$$
 
 -- Deletes a list with its positions and their lines; an approved or booked list is refused.
@@ -200,12 +248,52 @@ proc: BEGIN
   SET blad = 0, info = '';
 END$$
 
--- Positions: lista_poz_id 0 = every position of the list (and of the employee when pracownik_id <> 0).
+-- Positions: lista_poz_id 0 = every position of the list (and of the employee when pracownik_id <> 0), with the employee's
+-- data (no file number is kept: nrakt ''), unit, group, bank account and latest insurance title (tytub; tytub_blad = none),
+-- the amount to pay (do_wyplaty), czy_przelew (a part paid by transfer), czy_blad (a message of pPlcListaInfo_lst),
+-- czy_skoryg (on a correction of the list), usr_mod (who last edited a line), the pay of components marked czy_zasadnicza
+-- (grpwyn) and czy_dodatkowa (grpdod) - no component is marked as a bonus, sick pay or benefit, so grppre, grpcho, grpzus
+-- are 0 -, the insurance bases (podem, podre, podch, podwy), kosztyp (costs typed on the position), the tax rate of the
+-- list's year (podprc) and the days and hours of the list's period from the time records: nominal (nom), worked (prc),
+-- absences (PrcRCPAbsPrm) of leave (url), of benefit (zas), other paid (nbp) and unpaid (nbn).
 CREATE PROCEDURE pPlcListaPoz_lst(lista_poz_id bigint, lista_id bigint, pracownik_id bigint, lista_osob_id bigint,
   czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint)
 BEGIN
-  SELECT z.*, p.nrewid, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.pesel
+  SELECT z.*, p.nrewid, '' AS nrakt, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.pesel, p.data_zatr, p.data_zwol, p.bank, p.nr_konta,
+    IFNULL(km.nazwa, '') AS komorka, IFNULL(gr.symbol, '') AS grupa, z.wyplata AS do_wyplaty, fPrcBool(z.wyplatap > 0) AS czy_przelew,
+    fPrcBool(z.netto < 0 OR z.wyplata < 0 OR g.lista_poz_id IS NULL) AS czy_blad,
+    fPrcBool(EXISTS (SELECT 1 FROM PlcLista k JOIN PlcListaPoz kz ON kz.lista_id = k.lista_id WHERE k.lista_id_kor = z.lista_id AND kz.pracownik_id = z.pracownik_id)) AS czy_skoryg,
+    IFNULL(g.usr_mod, '') AS usr_mod, IFNULL(g.grpwyn, 0.00) AS grpwyn, 0.00 AS grppre, IFNULL(g.grpdod, 0.00) AS grpdod, 0.00 AS grpcho, 0.00 AS grpzus,
+    z.podeme AS podem, z.podren AS podre, z.podcho AS podch, z.podwyp AS podwy, z.czy_edit_koszty AS kosztyp, 'Koszty uzyskania' AS koszty_lbl,
+    IFNULL((SELECT t.stawka FROM PlcPrmPod t WHERE t.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= o.rok) ORDER BY t.dochod_od LIMIT 1), 0.00) AS podprc,
+    IFNULL((SELECT a.tytub FROM PracownikZUA a WHERE a.pracownik_id = z.pracownik_id ORDER BY a.zua_id DESC LIMIT 1), '') AS tytub,
+    fPrcBool(NOT EXISTS (SELECT 1 FROM PracownikZUA a WHERE a.pracownik_id = z.pracownik_id AND a.tytub <> '')) AS tytub_blad,
+    CAST(IFNULL(d.dni_nom, 0) AS DECIMAL(12,2)) AS dni_nom, CAST(IFNULL(d.godz_nom, 0) AS DECIMAL(12,2)) AS godz_nom,
+    CAST(IFNULL(d.dni_prc, 0) AS DECIMAL(12,2)) AS dni_prc, CAST(IFNULL(d.godz_prc, 0) AS DECIMAL(12,2)) AS godz_prc,
+    CAST(IFNULL(d.dni_url, 0) AS DECIMAL(12,2)) AS dni_url, CAST(IFNULL(d.godz_url, 0) AS DECIMAL(12,2)) AS godz_url,
+    CAST(IFNULL(d.dni_zas, 0) AS DECIMAL(12,2)) AS dni_zas, CAST(IFNULL(d.godz_zas, 0) AS DECIMAL(12,2)) AS godz_zas,
+    CAST(IFNULL(d.dni_nbp, 0) AS DECIMAL(12,2)) AS dni_nbp, CAST(IFNULL(d.godz_nbp, 0) AS DECIMAL(12,2)) AS godz_nbp,
+    CAST(IFNULL(d.dni_nbn, 0) AS DECIMAL(12,2)) AS dni_nbn, CAST(IFNULL(d.godz_nbn, 0) AS DECIMAL(12,2)) AS godz_nbn
   FROM PlcListaPoz z JOIN Pracownik p ON p.pracownik_id = z.pracownik_id
+    JOIN PlcLista l ON l.lista_id = z.lista_id JOIN Okres o ON o.okres_id = l.okres_id
+    LEFT JOIN PrcSloKomorka km ON km.komorka_id = p.komorka_id
+    LEFT JOIN PrcSloGrupa gr ON gr.grupa_id = p.grupa_id
+    LEFT JOIN (SELECT k.lista_poz_id, SUM(IF(s.czy_zasadnicza AND NOT s.czy_potracenie, k.wartosc, 0)) AS grpwyn,
+                 SUM(IF(s.czy_dodatkowa AND NOT s.czy_potracenie, k.wartosc, 0)) AS grpdod,
+                 SUBSTRING_INDEX(GROUP_CONCAT(IF(k.czy_edit_usr, k.usr_ins, NULL) ORDER BY k.lista_skl_id DESC), ',', 1) AS usr_mod
+               FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
+               WHERE IFNULL(lista_id, 0) = 0 OR k.lista_id = lista_id GROUP BY k.lista_poz_id) g ON g.lista_poz_id = z.lista_poz_id
+    LEFT JOIN (SELECT c.lista_poz_id, SUM(c.nomilgr > 0) AS dni_nom, SUM(c.nomilgr) AS godz_nom, SUM(c.prcilgr > 0) AS dni_prc,
+                 SUM(c.prcilgr) AS godz_prc, SUM(c.t = 1) AS dni_url, SUM(IF(c.t = 1, c.absilg, 0)) AS godz_url, SUM(c.t = 2) AS dni_zas,
+                 SUM(IF(c.t = 2, c.absilg, 0)) AS godz_zas, SUM(c.t = 3) AS dni_nbp, SUM(IF(c.t = 3, c.absilg, 0)) AS godz_nbp,
+                 SUM(c.t = 4) AS dni_nbn, SUM(IF(c.t = 4, c.absilg, 0)) AS godz_nbn
+               FROM (SELECT y.lista_poz_id, r.nomilgr, r.prcilgr, r.absilg,
+                       CASE WHEN r.abs_id = 0 THEN 0 WHEN a.czy_urlop THEN 1 WHEN a.czy_zasilek THEN 2 WHEN a.czy_platne THEN 3 ELSE 4 END AS t
+                     FROM PlcListaPoz y JOIN PlcLista yl ON yl.lista_id = y.lista_id JOIN Okres yo ON yo.okres_id = yl.okres_id
+                       JOIN PrcRCP r ON r.pracownik_id = y.pracownik_id AND r.data BETWEEN yo.okres_od AND yo.okres_do
+                       LEFT JOIN PrcRCPAbsPrm a ON a.abs_id = r.abs_id
+                     WHERE IFNULL(lista_id, 0) = 0 OR y.lista_id = lista_id) c
+               GROUP BY c.lista_poz_id) d ON d.lista_poz_id = z.lista_poz_id
   WHERE (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id) AND (IFNULL(lista_id, 0) = 0 OR z.lista_id = lista_id)
     AND (IFNULL(pracownik_id, 0) = 0 OR z.pracownik_id = pracownik_id)
   ORDER BY p.nazwisko, p.imie, z.lista_poz_id;
@@ -469,4 +557,11 @@ DELIMITER ;
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_plc_listaplac_edit', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
   ('frm_plc_listaplac_edit', 'cmb_okres_wyp', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
-  ('frm_plc_listaplac_lista', 'filtr_cmb_pracownik', 'SELECT p.pracownik_id, CONCAT(p.nazwisko, '' '', p.imie) AS pracownik FROM Pracownik p ORDER BY p.nazwisko, p.imie');
+  ('frm_plc_listaplac_lista', 'filtr_cmb_pracownik', 'SELECT p.pracownik_id, CONCAT(p.nazwisko, '' '', p.imie) AS pracownik FROM Pracownik p ORDER BY p.nazwisko, p.imie'),
+  ('frm_plc_listaplac_lista', 'cmb_filtr_okres', 'SELECT fPrcLong(0) AS okres_id, ''(wszystkie)'' AS nazwa, NULL AS okres_id_nad UNION ALL SELECT o.okres_id, o.nazwa, o.okres_id_nad FROM Okres o ORDER BY 1'),
+  ('frm_plc_listaplac_lista', 'cmb_filtr_okres_wyp', 'SELECT fPrcLong(0) AS okres_id, ''(wszystkie)'' AS nazwa, NULL AS okres_id_nad UNION ALL SELECT o.okres_id, o.nazwa, o.okres_id_nad FROM Okres o ORDER BY 1'),
+  ('frm_plc_listaplac_lista', 'cmb_filtr_wyplata', 'SELECT w.wyplata_id, w.symbol FROM PrcSloWyplata w ORDER BY w.symbol'),
+  ('frm_plc_listaplac_lista', 'cmb_filtr_rodzaj', 'SELECT r.rodzaj_id, r.opis FROM PlcListaRodz r ORDER BY r.rodzaj_id'),
+  ('frm_plc_listaplac_lista', 'cmb_filtr_komorka', 'SELECT k.komorka_id, k.nazwa FROM PrcSloKomorka k WHERE k.aktywny = 1 ORDER BY k.nazwa'),
+  ('frm_plc_listaplac_lista', 'cmb_filtr_lista_osob', 'SELECT fPrcLong(0) AS lista_id, ''(wszyscy)'' AS nazwa UNION ALL SELECT l.lista_id, l.nazwa FROM PrcUsrLista l WHERE l.usr_id = @usr_id OR f_prc_usr_lista_usr(l.lista_id, @usr_id)'),
+  ('frm_plc_listaplac_edit', 'cmb_wyplata', 'SELECT fPrcLong(0) AS wyplata_id, '''' AS symbol UNION ALL SELECT w.wyplata_id, w.symbol FROM PrcSloWyplata w');

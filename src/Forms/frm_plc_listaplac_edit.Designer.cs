@@ -41,6 +41,27 @@ namespace RapidsBiznesPersonelModule.Forms
             this.lbl_opis = new System.Windows.Forms.Label();
             this.txt_opis = new RapidsBiznes.Controls.GlassTextBox();
             this.chb_czy_prywatna = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.lbl_data_ksi = new System.Windows.Forms.Label();
+            this.dtp_data_ksi = new RapidsBiznes.Controls.DataPickerHiden();
+            this.lbl_data_zus = new System.Windows.Forms.Label();
+            this.dtp_data_zus = new RapidsBiznes.Controls.DataPickerHiden();
+            this.lbl_data_ppk = new System.Windows.Forms.Label();
+            this.dtp_data_ppk = new RapidsBiznes.Controls.DataPickerHiden();
+            this.lbl_wyplata = new System.Windows.Forms.Label();
+            this.cmb_wyplata = new SoftinControls.SoftinCombo();
+            this.chb_czy_generowac = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_rozliczenie = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_wypgnadl = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_wypgnoc = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_wypgrown = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_rozlokr = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_wypsam = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_kzp = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_egzekucje = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_ppk_podpod = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_ppk_skl_nie = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_lpkor_zus_dwyp = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_czy_ulgap = new RapidsBiznes.Controls.BiznesCheckBox();
             this.btn_ok = new SoftinControls.SoftinPanelButton();
             this.btn_anuluj = new SoftinControls.SoftinPanelButton();
             this.SuspendLayout();
@@ -142,27 +163,188 @@ namespace RapidsBiznesPersonelModule.Forms
             this.chb_czy_prywatna.TabIndex = 6;
             this.chb_czy_prywatna.Text = "Lista prywatna";
             //
+            // lbl_data_ksi
+            //
+            this.lbl_data_ksi.Location = new System.Drawing.Point(290, 67);
+            this.lbl_data_ksi.Name = "lbl_data_ksi";
+            this.lbl_data_ksi.Size = new System.Drawing.Size(90, 20);
+            this.lbl_data_ksi.Text = "Data księgowania";
+            //
+            // dtp_data_ksi
+            //
+            this.dtp_data_ksi.Location = new System.Drawing.Point(380, 64);
+            this.dtp_data_ksi.Name = "dtp_data_ksi";
+            this.dtp_data_ksi.Size = new System.Drawing.Size(88, 20);
+            this.dtp_data_ksi.TabIndex = 9;
+            //
+            // lbl_data_zus
+            //
+            this.lbl_data_zus.Location = new System.Drawing.Point(290, 94);
+            this.lbl_data_zus.Name = "lbl_data_zus";
+            this.lbl_data_zus.Size = new System.Drawing.Size(90, 20);
+            this.lbl_data_zus.Text = "Data ZUS";
+            //
+            // dtp_data_zus
+            //
+            this.dtp_data_zus.Location = new System.Drawing.Point(380, 91);
+            this.dtp_data_zus.Name = "dtp_data_zus";
+            this.dtp_data_zus.Size = new System.Drawing.Size(88, 20);
+            this.dtp_data_zus.TabIndex = 10;
+            //
+            // lbl_data_ppk
+            //
+            this.lbl_data_ppk.Location = new System.Drawing.Point(290, 121);
+            this.lbl_data_ppk.Name = "lbl_data_ppk";
+            this.lbl_data_ppk.Size = new System.Drawing.Size(90, 20);
+            this.lbl_data_ppk.Text = "Data PPK";
+            //
+            // dtp_data_ppk
+            //
+            this.dtp_data_ppk.Location = new System.Drawing.Point(380, 118);
+            this.dtp_data_ppk.Name = "dtp_data_ppk";
+            this.dtp_data_ppk.Size = new System.Drawing.Size(88, 20);
+            this.dtp_data_ppk.TabIndex = 11;
+            //
+            // lbl_wyplata
+            //
+            this.lbl_wyplata.Location = new System.Drawing.Point(12, 199);
+            this.lbl_wyplata.Name = "lbl_wyplata";
+            this.lbl_wyplata.Size = new System.Drawing.Size(110, 20);
+            this.lbl_wyplata.Text = "Wypłata";
+            //
+            // cmb_wyplata
+            //
+            this.cmb_wyplata.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_wyplata.Location = new System.Drawing.Point(128, 196);
+            this.cmb_wyplata.Name = "cmb_wyplata";
+            this.cmb_wyplata.Size = new System.Drawing.Size(150, 21);
+            this.cmb_wyplata.TabIndex = 12;
+            //
+            // chb_czy_generowac
+            //
+            this.chb_czy_generowac.Location = new System.Drawing.Point(12, 226);
+            this.chb_czy_generowac.Name = "chb_czy_generowac";
+            this.chb_czy_generowac.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_generowac.TabIndex = 13;
+            this.chb_czy_generowac.Text = "Generuj nadliczbowe";
+            //
+            // chb_czy_rozliczenie
+            //
+            this.chb_czy_rozliczenie.Location = new System.Drawing.Point(250, 226);
+            this.chb_czy_rozliczenie.Name = "chb_czy_rozliczenie";
+            this.chb_czy_rozliczenie.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_rozliczenie.TabIndex = 14;
+            this.chb_czy_rozliczenie.Text = "Dołącz rozliczenie";
+            //
+            // chb_czy_wypgnadl
+            //
+            this.chb_czy_wypgnadl.Location = new System.Drawing.Point(12, 248);
+            this.chb_czy_wypgnadl.Name = "chb_czy_wypgnadl";
+            this.chb_czy_wypgnadl.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_wypgnadl.TabIndex = 15;
+            this.chb_czy_wypgnadl.Text = "Wypłata nadliczbowych";
+            //
+            // chb_czy_wypgnoc
+            //
+            this.chb_czy_wypgnoc.Location = new System.Drawing.Point(250, 248);
+            this.chb_czy_wypgnoc.Name = "chb_czy_wypgnoc";
+            this.chb_czy_wypgnoc.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_wypgnoc.TabIndex = 16;
+            this.chb_czy_wypgnoc.Text = "Wypłata godzin nocnych";
+            //
+            // chb_czy_wypgrown
+            //
+            this.chb_czy_wypgrown.Location = new System.Drawing.Point(12, 270);
+            this.chb_czy_wypgrown.Name = "chb_czy_wypgrown";
+            this.chb_czy_wypgrown.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_wypgrown.TabIndex = 17;
+            this.chb_czy_wypgrown.Text = "Wyrównania";
+            //
+            // chb_czy_rozlokr
+            //
+            this.chb_czy_rozlokr.Location = new System.Drawing.Point(250, 270);
+            this.chb_czy_rozlokr.Name = "chb_czy_rozlokr";
+            this.chb_czy_rozlokr.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_rozlokr.TabIndex = 18;
+            this.chb_czy_rozlokr.Text = "Rozlicz okres";
+            //
+            // chb_czy_wypsam
+            //
+            this.chb_czy_wypsam.Location = new System.Drawing.Point(12, 292);
+            this.chb_czy_wypsam.Name = "chb_czy_wypsam";
+            this.chb_czy_wypsam.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_wypsam.TabIndex = 19;
+            this.chb_czy_wypsam.Text = "Wypłata samego zróżnicowania";
+            //
+            // chb_czy_kzp
+            //
+            this.chb_czy_kzp.Location = new System.Drawing.Point(250, 292);
+            this.chb_czy_kzp.Name = "chb_czy_kzp";
+            this.chb_czy_kzp.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_kzp.TabIndex = 20;
+            this.chb_czy_kzp.Text = "Naliczaj KZP";
+            //
+            // chb_czy_egzekucje
+            //
+            this.chb_czy_egzekucje.Location = new System.Drawing.Point(12, 314);
+            this.chb_czy_egzekucje.Name = "chb_czy_egzekucje";
+            this.chb_czy_egzekucje.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_egzekucje.TabIndex = 21;
+            this.chb_czy_egzekucje.Text = "Uwzględnij egzekucje";
+            //
+            // chb_czy_ppk_podpod
+            //
+            this.chb_czy_ppk_podpod.Location = new System.Drawing.Point(250, 314);
+            this.chb_czy_ppk_podpod.Name = "chb_czy_ppk_podpod";
+            this.chb_czy_ppk_podpod.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_ppk_podpod.TabIndex = 22;
+            this.chb_czy_ppk_podpod.Text = "PPK z podstawy wymiaru składek";
+            //
+            // chb_czy_ppk_skl_nie
+            //
+            this.chb_czy_ppk_skl_nie.Location = new System.Drawing.Point(12, 336);
+            this.chb_czy_ppk_skl_nie.Name = "chb_czy_ppk_skl_nie";
+            this.chb_czy_ppk_skl_nie.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_ppk_skl_nie.TabIndex = 23;
+            this.chb_czy_ppk_skl_nie.Text = "Bez składek PPK";
+            //
+            // chb_czy_lpkor_zus_dwyp
+            //
+            this.chb_czy_lpkor_zus_dwyp.Location = new System.Drawing.Point(250, 336);
+            this.chb_czy_lpkor_zus_dwyp.Name = "chb_czy_lpkor_zus_dwyp";
+            this.chb_czy_lpkor_zus_dwyp.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_lpkor_zus_dwyp.TabIndex = 24;
+            this.chb_czy_lpkor_zus_dwyp.Text = "Korekta dat ZUS wg daty wypłaty";
+            //
+            // chb_czy_ulgap
+            //
+            this.chb_czy_ulgap.Location = new System.Drawing.Point(12, 358);
+            this.chb_czy_ulgap.Name = "chb_czy_ulgap";
+            this.chb_czy_ulgap.Size = new System.Drawing.Size(225, 20);
+            this.chb_czy_ulgap.TabIndex = 25;
+            this.chb_czy_ulgap.Text = "Ulga tylko dla wypłacanych";
+            //
             // btn_ok
             //
-            this.btn_ok.Location = new System.Drawing.Point(222, 204);
+            this.btn_ok.Location = new System.Drawing.Point(222, 384);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(120, 30);
-            this.btn_ok.TabIndex = 7;
+            this.btn_ok.TabIndex = 30;
             this.btn_ok.Text = "Zapisz";
             this.btn_ok.Click += new System.EventHandler(this.btn_ok_Click);
             //
             // btn_anuluj
             //
-            this.btn_anuluj.Location = new System.Drawing.Point(348, 204);
+            this.btn_anuluj.Location = new System.Drawing.Point(348, 384);
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
-            this.btn_anuluj.TabIndex = 8;
+            this.btn_anuluj.TabIndex = 31;
             this.btn_anuluj.Text = "Anuluj";
             this.btn_anuluj.Click += new System.EventHandler(this.btn_anuluj_Click);
             //
             // frm_plc_listaplac_edit
             //
-            this.ClientSize = new System.Drawing.Size(484, 246);
+            this.ClientSize = new System.Drawing.Size(484, 426);
             this.Controls.Add(this.lbl_symbol);
             this.Controls.Add(this.txt_symbol);
             this.Controls.Add(this.lbl_nazwa);
@@ -176,6 +358,27 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.lbl_opis);
             this.Controls.Add(this.txt_opis);
             this.Controls.Add(this.chb_czy_prywatna);
+            this.Controls.Add(this.lbl_data_ksi);
+            this.Controls.Add(this.dtp_data_ksi);
+            this.Controls.Add(this.lbl_data_zus);
+            this.Controls.Add(this.dtp_data_zus);
+            this.Controls.Add(this.lbl_data_ppk);
+            this.Controls.Add(this.dtp_data_ppk);
+            this.Controls.Add(this.lbl_wyplata);
+            this.Controls.Add(this.cmb_wyplata);
+            this.Controls.Add(this.chb_czy_generowac);
+            this.Controls.Add(this.chb_czy_rozliczenie);
+            this.Controls.Add(this.chb_czy_wypgnadl);
+            this.Controls.Add(this.chb_czy_wypgnoc);
+            this.Controls.Add(this.chb_czy_wypgrown);
+            this.Controls.Add(this.chb_czy_rozlokr);
+            this.Controls.Add(this.chb_czy_wypsam);
+            this.Controls.Add(this.chb_czy_kzp);
+            this.Controls.Add(this.chb_czy_egzekucje);
+            this.Controls.Add(this.chb_czy_ppk_podpod);
+            this.Controls.Add(this.chb_czy_ppk_skl_nie);
+            this.Controls.Add(this.chb_czy_lpkor_zus_dwyp);
+            this.Controls.Add(this.chb_czy_ulgap);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_anuluj);
             this.Name = "frm_plc_listaplac_edit";
@@ -199,6 +402,27 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.Label lbl_opis;
         private RapidsBiznes.Controls.GlassTextBox txt_opis;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_prywatna;
+        private System.Windows.Forms.Label lbl_data_ksi;
+        private RapidsBiznes.Controls.DataPickerHiden dtp_data_ksi;
+        private System.Windows.Forms.Label lbl_data_zus;
+        private RapidsBiznes.Controls.DataPickerHiden dtp_data_zus;
+        private System.Windows.Forms.Label lbl_data_ppk;
+        private RapidsBiznes.Controls.DataPickerHiden dtp_data_ppk;
+        private System.Windows.Forms.Label lbl_wyplata;
+        private SoftinControls.SoftinCombo cmb_wyplata;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_generowac;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_rozliczenie;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypgnadl;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypgnoc;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypgrown;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_rozlokr;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypsam;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_kzp;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_egzekucje;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_ppk_podpod;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_ppk_skl_nie;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_lpkor_zus_dwyp;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_ulgap;
         private SoftinControls.SoftinPanelButton btn_ok;
         private SoftinControls.SoftinPanelButton btn_anuluj;
     }

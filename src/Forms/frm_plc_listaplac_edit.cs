@@ -52,6 +52,10 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 cmb_okres.SelectedValue = RapidsBiznes.App.OkresBierzacy.Okres_id;
                 cmb_okres_wyp.SelectedValue = RapidsBiznes.App.OkresBierzacy.Okres_id;
+                // A new list has no booking, ZUS or PPK date until one is given.
+                dtp_data_ksi.Value = null;
+                dtp_data_zus.Value = null;
+                dtp_data_ppk.Value = null;
             }
         }
 
@@ -62,6 +66,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 this.Cursor = Cursors.WaitCursor;
                 RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_okres);
                 RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_okres_wyp);
+                RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_wyplata);
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -92,6 +97,13 @@ namespace RapidsBiznesPersonelModule.Forms
                     dtp_data_wyp.Value = null;
                 else
                     dtp_data_wyp.Value = (DateTime)r["data_wyp_"];
+                dtp_data_ksi.Value = r.IsNull("data_ksi") ? (DateTime?)null : (DateTime)r["data_ksi"];
+                dtp_data_zus.Value = r.IsNull("data_zus") ? (DateTime?)null : (DateTime)r["data_zus"];
+                dtp_data_ppk.Value = r.IsNull("data_ppk") ? (DateTime?)null : (DateTime)r["data_ppk"];
+                cmb_wyplata.SelectedValue = (long)r["wyplata_id"];
+                foreach (Control c in Controls)
+                    if (c is RapidsBiznes.Controls.BiznesCheckBox && c != chb_czy_prywatna)
+                        ((RapidsBiznes.Controls.BiznesCheckBox)c).Checked = (bool)r[c.Name.Substring(4)];
                 if ((bool)r["czy_zamknieta"])
                     btn_ok.Enabled = false;
                 this.Cursor = Cursors.Default;
@@ -131,9 +143,11 @@ namespace RapidsBiznesPersonelModule.Forms
                 this.Cursor = Cursors.WaitCursor;
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
 
-                RapidsBiznesPersonelModule.SQL.PlcLista.pPlcLista(RapidsBiznes.App.SQLConnection, transaction, 0, ref lista_id, 0, okres_id, okres_id_wyp,
-                    data_wyp, data_wyp, data_wyp, data_wyp, txt_symbol.Text, txt_nazwa.Text.Trim(), chb_czy_prywatna.Checked, txt_opis.Text,
-                    false, false, false, false, false, false, false, false, false, false, false, false, false,
+                RapidsBiznesPersonelModule.SQL.PlcLista.pPlcLista(RapidsBiznes.App.SQLConnection, transaction, 0, ref lista_id, cmb_wyplata.SelectedValue is Int64 ? (Int64)cmb_wyplata.SelectedValue : 0,
+                    okres_id, okres_id_wyp, data_wyp, dtp_data_ksi.Value, dtp_data_zus.Value, dtp_data_ppk.Value, txt_symbol.Text, txt_nazwa.Text.Trim(),
+                    chb_czy_prywatna.Checked, txt_opis.Text, chb_czy_generowac.Checked, chb_czy_rozliczenie.Checked, chb_czy_wypgnadl.Checked,
+                    chb_czy_wypgnoc.Checked, chb_czy_wypgrown.Checked, chb_czy_rozlokr.Checked, chb_czy_wypsam.Checked, chb_czy_kzp.Checked,
+                    chb_czy_egzekucje.Checked, chb_czy_ppk_podpod.Checked, chb_czy_ppk_skl_nie.Checked, chb_czy_lpkor_zus_dwyp.Checked, chb_czy_ulgap.Checked,
                     RapidsBiznes.PS_Usr.UsrId, RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
 
                 if (blad_wynik <= -100)

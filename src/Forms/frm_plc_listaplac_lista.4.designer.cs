@@ -828,7 +828,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // dtg_poz_podwy
             // 
-            this.dtg_poz_podwy.DataPropertyName = "pocwy";
+            this.dtg_poz_podwy.DataPropertyName = "podwy";
             this.dtg_poz_podwy.HeaderText = "podwy";
             this.dtg_poz_podwy.Name = "dtg_poz_podwy";
             this.dtg_poz_podwy.ReadOnly = true;

@@ -39,7 +39,53 @@ namespace RapidsBiznesPersonelModule.Forms
         private void frm_plc_listaplac_lista_Shown(object sender, EventArgs e)
         {
             Application.DoEvents();
+            filtry_load();
             dtg_lista_load(0);
+        }
+
+        /// <summary>Fills the list filters; a changed filter loads the lists again.</summary>
+        private void filtry_load()
+        {
+            try
+            {
+                foreach (ComboBox c in new ComboBox[] { cmb_filtr_okres, cmb_filtr_okres_wyp, cmb_filtr_lista_osob, cmb_filtr_wyplata, cmb_filtr_rodzaj, cmb_filtr_komorka })
+                {
+                    App.ComboLoad(App.SQLConnection, null, c);
+                    // A checked combo starts with nothing checked; its text shows the checked items.
+                    if (c is SoftinControls.CheckedComboBox)
+                    {
+                        c.SelectedIndex = -1;
+                        c.TextChanged += delegate { dtg_lista_load(wybrana_lista_id()); };
+                    }
+                    c.SelectedIndexChanged += delegate { dtg_lista_load(wybrana_lista_id()); };
+                }
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania filtrów", ex);
+            }
+            foreach (CheckBox c in new[] { filtr_czy_zasadnicza, filtr_czy_korekta, filtr_czy_skor })
+                c.CheckStateChanged += delegate { dtg_lista_load(wybrana_lista_id()); };
+        }
+
+        private static long filtr(ComboBox c)
+        {
+            return c.SelectedValue is long ? (long)c.SelectedValue : 0;
+        }
+
+        /// <summary>A three-state filter: not set (null), checked or unchecked.</summary>
+        private static bool? filtr(CheckBox c)
+        {
+            return c.CheckState == CheckState.Indeterminate ? (bool?)null : c.Checked;
+        }
+
+        /// <summary>The checked items of a filter (none = no filter).</summary>
+        private static DDane filtr(SoftinControls.CheckedComboBox c)
+        {
+            DDane d = new DDane();
+            foreach (object v in c.SelectedValues)
+                if (v is long) d.Add((long)v);
+            return d;
         }
 
         #region Listy
@@ -49,7 +95,9 @@ namespace RapidsBiznesPersonelModule.Forms
             try
             {
                 this.Cursor = Cursors.WaitCursor;
-                DataTable dt = PlcLista.pPlcLista_lst(App.SQLConnection, null, 0, 0, 0, _filtr_pracownik_id, null, null, null, PS_Usr.UsrId, 0, null, null, null);
+                DataTable dt = PlcLista.pPlcLista_lst(App.SQLConnection, null, 0, filtr(cmb_filtr_okres), filtr(cmb_filtr_okres_wyp), _filtr_pracownik_id,
+                    filtr(filtr_czy_zasadnicza), filtr(filtr_czy_korekta), filtr(filtr_czy_skor), PS_Usr.UsrId, filtr(cmb_filtr_lista_osob),
+                    filtr(cmb_filtr_wyplata), filtr(cmb_filtr_rodzaj), filtr(cmb_filtr_komorka));
                 dtg_lista.DataSource = new BindingSource(dt, null);
                 dtg_lista_FilterChange(null, EventArgs.Empty);
                 if (lista_id != 0)
@@ -145,6 +193,7 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_poz_load()
         {
+            pokaz_sumy();
             try
             {
                 DataTable dt = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, wybrana_lista_id(), 0, 0, false, false, false, PS_Usr.UsrId);
@@ -155,6 +204,23 @@ namespace RapidsBiznesPersonelModule.Forms
                 App.OnError(this, "pobierania pozycji listy płac", ex);
             }
             dtg_szczegoly_poz_load();
+        }
+
+        /// <summary>The summary under the lists: the persons and the payout (in cash, by transfer) of the chosen lists.</summary>
+        private void pokaz_sumy()
+        {
+            decimal zlicz = 0, wyplata = 0, wyplatag = 0, wyplatap = 0;
+            foreach (DataGridViewRow r in dtg_lista.SelectedRows)
+            {
+                zlicz += Convert.ToDecimal(r.Cells[dtg_lista_zlicz.Index].Value);
+                wyplata += Convert.ToDecimal(r.Cells[dtg_lista_wyplata.Index].Value);
+                wyplatag += Convert.ToDecimal(r.Cells[dtg_lista_wyplatag.Index].Value);
+                wyplatap += Convert.ToDecimal(r.Cells[dtg_lista_wyplatap.Index].Value);
+            }
+            lbl_zlicz.Text = zlicz.ToString("N0");
+            lbl_wyplata.Text = wyplata.ToString("N2");
+            lbl_wyplatag.Text = wyplatag.ToString("N2");
+            lbl_wyplatap.Text = wyplatap.ToString("N2");
         }
 
         private void dtg_poz_filtr_FilterChange(object sender, GridFiltrChangedEventArgs e)

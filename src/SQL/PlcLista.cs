@@ -41,7 +41,7 @@ namespace RapidsBiznesPersonelModule.SQL
         /// <param name="blad">kod ewentualnego błędu</param>
         /// <param name="info">ewentualna informacja zwrócona</param>
         /// <returns>DataTable zawierający dodany rekord</returns>
-        public static System.Data.DataTable pPlcLista(SoftinControls.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, short tryb, ref long lista_id, long wyplata_id, long okres_id, long okres_id_wyp, DateTime data_wyp_, DateTime data_ksi, DateTime data_zus, DateTime data_ppk, string symbol, string nazwa, bool czy_prywatna, string opis, bool czy_generowac, bool czy_rozliczenie, bool czy_wypgnadl, bool czy_wypgnoc, bool czy_wypgrown, bool czy_rozlokr, bool czy_wypsam, bool czy_kzp, bool czy_egzekucje, bool czy_ppk_podpod, bool czy_ppk_skl_nie, bool czy_lpkor_zus_dwyp, bool czy_ulgap, long usr_id, string usr_ins, ref short blad, ref string info)
+        public static System.Data.DataTable pPlcLista(SoftinControls.SoftinSQLConnection connection, System.Data.SqlClient.SqlTransaction transakcja, short tryb, ref long lista_id, long wyplata_id, long okres_id, long okres_id_wyp, DateTime data_wyp_, DateTime? data_ksi, DateTime? data_zus, DateTime? data_ppk, string symbol, string nazwa, bool czy_prywatna, string opis, bool czy_generowac, bool czy_rozliczenie, bool czy_wypgnadl, bool czy_wypgnoc, bool czy_wypgrown, bool czy_rozlokr, bool czy_wypsam, bool czy_kzp, bool czy_egzekucje, bool czy_ppk_podpod, bool czy_ppk_skl_nie, bool czy_lpkor_zus_dwyp, bool czy_ulgap, long usr_id, string usr_ins, ref short blad, ref string info)
         {
             // The returned table holds whatever the procedure's first result set contains. It is
             // empty, not null, when the procedure returns no rows.
@@ -60,9 +60,9 @@ namespace RapidsBiznesPersonelModule.SQL
                 sqlCmd.Parameters.AddWithValue("@okres_id", okres_id);
                 sqlCmd.Parameters.AddWithValue("@okres_id_wyp", okres_id_wyp);
                 sqlCmd.Parameters.AddWithValue("@data_wyp_", data_wyp_);
-                sqlCmd.Parameters.AddWithValue("@data_ksi", data_ksi);
-                sqlCmd.Parameters.AddWithValue("@data_zus", data_zus);
-                sqlCmd.Parameters.AddWithValue("@data_ppk", data_ppk);
+                sqlCmd.Parameters.AddWithValue("@data_ksi", (object)data_ksi ?? System.DBNull.Value);
+                sqlCmd.Parameters.AddWithValue("@data_zus", (object)data_zus ?? System.DBNull.Value);
+                sqlCmd.Parameters.AddWithValue("@data_ppk", (object)data_ppk ?? System.DBNull.Value);
                 sqlCmd.Parameters.AddWithValue("@symbol", symbol);
                 sqlCmd.Parameters.AddWithValue("@nazwa", nazwa);
                 sqlCmd.Parameters.AddWithValue("@czy_prywatna", czy_prywatna);
