@@ -17,7 +17,8 @@ namespace Personel.Tests
         public void C13_DniIGodziny()
         {
             long a = TestDb.NowyPracownik("Godzinowy");
-            L.Skladnik(a, 9104, 5000m, "2024-01-01");
+            long placa = L.Definicja("Płaca godzinowa D", false);
+            L.Skladnik(a, placa, 5000m, "2024-01-01");
             long lista = L.NowaLista("Lista Godzinowy", 202510);
             L.Dodaj(lista, a);
             RcpTests.Dzien(a, new DateTime(2025, 10, 1), 8m, 8m);
@@ -31,7 +32,7 @@ namespace Personel.Tests
             {
                 ZasilekTests.Pole<Button>(f, "btn_dni_godz").PerformClick();
                 Assert.True(ZasilekTests.Pole<Panel>(f, "pan_szczegoly").Visible);
-                Assert.Equal(new[] { "Składnik 9104|2.00|14.50|5000.00", "Dni przepracowane|0.00|0.00|2.00", "Godziny przepracowane|0.00|0.00|14.50" },
+                Assert.Equal(new[] { "Płaca godzinowa D|2.00|14.50|5000.00", "Dni przepracowane|0.00|0.00|2.00", "Godziny przepracowane|0.00|0.00|14.50" },
                     P.Linie(f).Select(r => String.Join("|", new[] { "nazwa", "iloscd", "iloscg", "wartosc" }.Select(k => String.Format(System.Globalization.CultureInfo.InvariantCulture, "{0}", P.Pole(r, k))))).ToArray());
                 f.Close();
             }
