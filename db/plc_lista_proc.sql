@@ -120,6 +120,12 @@ proc: BEGIN
 END$$
 
 -- Books an approved list (data_ksi = the date set on the list, else today); refused otherwise.
+-- It writes the list's postings (FinDekret, document type 2200, poz_id = the position) from the
+-- component posting rules: for each component line of a position with a value other than 0 whose
+-- component is posted (PlcListaSkl.czy_dekret), one posting per active rule of that component
+-- (PlcListaSklDek, in its order) that names the list's payout or names no payout: the rule's Wn and
+-- Ma accounts, the line's value (negated for a czy_minus rule), the rule's description, else the
+-- component's name.
 CREATE PROCEDURE pPlcLista_ksi(lista_id bigint, usr_id bigint, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
@@ -129,15 +135,26 @@ proc: BEGIN
     SET blad = -100, info = 'Lista płac jest już zaksięgowana !'; LEAVE proc;
   END IF;
   UPDATE PlcLista l SET l.czy_ksi = 1, l.data_ksi = IFNULL(l.data_ksi, CURDATE()) WHERE l.lista_id = lista_id;
+  INSERT INTO FinDekret (obiekt, dok_id, poz_id, konto_wn, konto_ma, kwota, opis)
+    SELECT 2200, lista_id, k.lista_poz_id, d.konto_wn, d.konto_ma, IF(d.czy_minus, -k.wartosc, k.wartosc), IF(d.opis = '', s.nazwa, d.opis)
+    FROM PlcListaPozSkl k JOIN PlcLista l ON l.lista_id = k.lista_id
+    JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id AND s.czy_dekret
+    JOIN PlcListaSklDek d ON d.skladnik_id = k.skladnik_id AND d.aktywny
+    WHERE k.lista_id = lista_id AND k.wartosc <> 0
+      AND (NOT EXISTS (SELECT 1 FROM PlcListaSklDekWyplata w WHERE w.skladnik_dek_id = d.skladnik_dek_id)
+        OR EXISTS (SELECT 1 FROM PlcListaSklDekWyplata w WHERE w.skladnik_dek_id = d.skladnik_dek_id AND w.wyplata_id = l.wyplata_id))
+    ORDER BY k.lista_poz_id, d.sort, d.skladnik_dek_id;
   SET blad = 0, info = '';
 END$$
 
+-- Un-books a booked list and removes the postings its booking wrote.
 CREATE PROCEDURE pPlcLista_ksi_undo(lista_id bigint, usr_id bigint, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_ksi) THEN
     SET blad = -100, info = 'Lista płac nie jest zaksięgowana !'; LEAVE proc;
   END IF;
   UPDATE PlcLista l SET l.czy_ksi = 0 WHERE l.lista_id = lista_id;
+  DELETE FROM FinDekret WHERE FinDekret.obiekt = 2200 AND FinDekret.dok_id = lista_id;
   SET blad = 0, info = '';
 END$$
 

@@ -5,7 +5,7 @@ CREATE TABLE SysPlik (plik_id bigint AUTO_INCREMENT PRIMARY KEY, obiekt int NOT 
   nazwa varchar(250) NOT NULL, dane longblob NULL, usr_ins varchar(100) NOT NULL DEFAULT '', data_ins datetime NOT NULL DEFAULT CURRENT_TIMESTAMP);
 CREATE TABLE SysNota (nota_id bigint AUTO_INCREMENT PRIMARY KEY, obiekt int NOT NULL, id bigint NOT NULL,
   tresc text NOT NULL, usr_ins varchar(100) NOT NULL DEFAULT '', data_ins datetime NOT NULL DEFAULT CURRENT_TIMESTAMP);
--- Entries are made by the host's accounting, outside the module.
+-- Entries are made by the host's accounting and by the module's booking of a payroll list (pPlcLista_ksi).
 CREATE TABLE FinDekret (dekret_id bigint AUTO_INCREMENT PRIMARY KEY, obiekt int NOT NULL, dok_id bigint NOT NULL,
   poz_id bigint NOT NULL DEFAULT 0, konto_wn varchar(50) NOT NULL DEFAULT '', konto_ma varchar(50) NOT NULL DEFAULT '',
   kwota decimal(12,2) NOT NULL DEFAULT 0, opis varchar(250) NOT NULL DEFAULT '');
