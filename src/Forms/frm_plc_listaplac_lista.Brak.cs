@@ -99,10 +99,83 @@ namespace RapidsBiznesPersonelModule.Forms
             OnTopMenuItemsChanged();
         }
 
+        /// <summary>
+        /// The context menu of the lists: the form's actions, then for one list its payout (and its undo), PPK
+        /// transfer date, correction list and, with the mail licence feature, its payslips by e-mail.
+        /// </summary>
         private void dtg_lista_MouseClick(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
-                PrepareContextMenu().Show(dtg_lista, e.Location);
+            dtg_lista.Focus();
+            if (e.Button != MouseButtons.Right || e.Clicks != 1)
+                return;
+            DataGridView.HitTestInfo hit = dtg_lista.HitTest(e.X, e.Y);
+            if (hit.RowIndex >= 0)
+            {
+                if (!dtg_lista.Rows[hit.RowIndex].Selected)
+                    dtg_lista.ClearSelection();
+                dtg_lista.Rows[hit.RowIndex].Selected = true;
+            }
+            ContextMenuStrip menu = PrepareContextMenu();
+            if (dtg_lista.SelectedRows.Count == 1)
+            {
+                DataGridViewRow row = dtg_lista.SelectedRows[0];
+                long lista_id = (long)row.Cells[dtg_lista_lista_id.Index].Value;
+                if (menu.Items.Count > 0)
+                    menu.Items.Add(new ToolStripSeparator());
+                menu.Items.Add("Wypłać listę", null, delegate { Wyplac(row); });
+                menu.Items.Add("Cofnij wypłatę", null, delegate
+                {
+                    if (MessageBox.Show(this, "Czy cofnąć wypłatę listy " + row.Cells[dtg_lista_nazwa.Index].Value + " ?", "Wypłata", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                        zapisz_liste(lista_id, (SqlTransaction t, ref short b, ref string i) => PlcLista.pPlcLista_wyplata_undo(App.SQLConnection, t, 0, lista_id, PS_Usr.UsrId, ref b, ref i));
+                });
+                menu.Items.Add("Data przelewu PPK", null, delegate
+                {
+                    using (frm_data fd = new frm_data("Data przelewu PPK dla listy : " + row.Cells[dtg_lista_nazwa.Index].Value, DateTime.Today, null))
+                    {
+                        if (fd.ShowDialog() == DialogResult.OK)
+                            zapisz_liste(lista_id, (SqlTransaction t, ref short b, ref string i) => PlcLista.pPlcLista_dppk(App.SQLConnection, t, 0, lista_id, fd.SelectedData, PS_Usr.UsrId, ref b, ref i));
+                    }
+                });
+                menu.Items.Add("Utwórz listę korygującą", null, delegate
+                {
+                    using (frm_plc_lista_korekta fk = new frm_plc_lista_korekta(lista_id, row.Cells[dtg_lista_nazwa.Index].Value.ToString(), row.Cells[dtg_lista_okres.Index].Value.ToString()))
+                    {
+                        if (fk.ShowDialog(this) == DialogResult.OK)
+                            dtg_lista_load(fk.Lista_kor_id);
+                    }
+                });
+                // E-mail needs the mail licence feature, as the module's other mailings do
+                if (App.License.FunkcPrcMail)
+                    menu.Items.Add("Wyślij paski e-mailem", null, delegate { App.OknoGlowne.ShowMdiChildForm<frm_prc_mail_create>(new frm_prc_mail_create(0, lista_id, 0, null), this); });
+            }
+            menu.Show(dtg_lista, e.Location);
+        }
+
+        private delegate void ZapisListy(SqlTransaction transakcja, ref short blad, ref string info);
+
+        /// <summary>Runs zapis on list lista_id in a transaction (blad -100 or lower refuses, with info) and reloads the list.</summary>
+        private void zapisz_liste(long lista_id, ZapisListy zapis)
+        {
+            short blad = -255;
+            string info = "";
+            SqlTransaction transakcja = App.SQLConnection.BeginTransaction();
+            try
+            {
+                zapis(transakcja, ref blad, ref info);
+                if (blad <= -100)
+                {
+                    transakcja.Rollback();
+                    MessageBox.Show(this, String.IsNullOrEmpty(info) ? "Wystąpił nieoczekiwany błąd podczas zapisu danych !" : info, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+                else
+                    transakcja.Commit();
+            }
+            catch (Exception ex)
+            {
+                try { transakcja.Rollback(); } catch { }
+                App.OnError(this, "zapisu listy płac", ex);
+            }
+            dtg_lista_load(lista_id);
         }
 
         /// <summary>
@@ -186,10 +259,38 @@ namespace RapidsBiznesPersonelModule.Forms
             OnTopMenuItemsChanged();
         }
 
+        /// <summary>The context menu of the positions: the form's actions, then the remarks of one position.</summary>
         private void dtg_poz_MouseClick(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
-                PrepareContextMenu().Show(dtg_poz, e.Location);
+            dtg_poz.Focus();
+            if (e.Button != MouseButtons.Right || e.Clicks != 1)
+                return;
+            DataGridView.HitTestInfo hit = dtg_poz.HitTest(e.X, e.Y);
+            if (hit.RowIndex >= 0)
+            {
+                if (!dtg_poz.Rows[hit.RowIndex].Selected)
+                    dtg_poz.ClearSelection();
+                dtg_poz.Rows[hit.RowIndex].Selected = true;
+            }
+            ContextMenuStrip menu = PrepareContextMenu();
+            if (dtg_poz.SelectedRows.Count == 1)
+            {
+                DataGridViewRow row = dtg_poz.SelectedRows[0];
+                long lista_id = wybrana_lista_id(), lista_poz_id = (long)row.Cells[dtg_poz_lista_poz_id.Index].Value;
+                if (menu.Items.Count > 0)
+                    menu.Items.Add(new ToolStripSeparator());
+                menu.Items.Add("Uwagi", null, delegate
+                {
+                    using (frm_tekst ft = new frm_tekst("Uwagi : " + row.Cells[dtg_poz_pracownik.Index].Value, row.Cells[dtg_poz_uwagi.Index].Value.ToString(), 1000))
+                    {
+                        if (ft.ShowDialog() == DialogResult.OK)
+                            zapisz_liste(lista_id, (SqlTransaction t, ref short b, ref string i) =>
+                                PlcLista.pPlcListaPozUwagi(App.SQLConnection, t, lista_id, lista_poz_id, (long)row.Cells[dtg_poz_pracownik_id.Index].Value, ft.Tekst, ref b, ref i));
+                    }
+                    AppUtils.SelectDataGridViewRowById(dtg_poz, dtg_poz_lista_poz_id, lista_poz_id);
+                });
+            }
+            menu.Show(dtg_poz, e.Location);
         }
 
         private void dtg_poz_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
