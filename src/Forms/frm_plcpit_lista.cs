@@ -234,9 +234,11 @@ namespace RapidsBiznesPersonelModule.Forms
             String przyczyna = "";
             if (czy_korekta)
             {
-                frm_tekst okno = new frm_tekst("Przyczyna korekty", "", 250);
-                if (okno.ShowDialog(this) != DialogResult.OK) return;
-                przyczyna = okno.Tekst.Trim();
+                using (frm_tekst okno = new frm_tekst("Przyczyna korekty", "", 250))
+                {
+                    if (okno.ShowDialog(this) != DialogResult.OK) return;
+                    przyczyna = okno.Tekst.Trim();
+                }
                 if (String.IsNullOrEmpty(przyczyna))
                 {
                     MessageBox.Show(this, "Proszę podać przyczynę korekty.", "Brak wymaganego pola", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -373,13 +375,15 @@ namespace RapidsBiznesPersonelModule.Forms
                 return;
             }
 
-            frm_tekst okno = new frm_tekst("Deklaracja " + dt.Rows[0]["symbol"], dt.Rows[0]["danexml"].ToString(), ESqlDataType.Text, false);
-            okno.OKClick += delegate (object sender, System.ComponentModel.CancelEventArgs e)
+            using (frm_tekst okno = new frm_tekst("Deklaracja " + dt.Rows[0]["symbol"], dt.Rows[0]["danexml"].ToString(), ESqlDataType.Text, false))
             {
-                e.Cancel = !this.pit_zapisz_xml(okno, pit_id, okno.Tekst);
-            };
-            if (okno.ShowDialog(this) == DialogResult.OK)
-                this.dtg_pit_load(this.dtg_lista.SelectedRows.Count == 1 ? (Int64)this.dtg_lista.SelectedRows[0].Cells[this.dtg_lista_pracownik_id.Index].Value : 0);
+                okno.OKClick += delegate (object sender, System.ComponentModel.CancelEventArgs e)
+                {
+                    e.Cancel = !this.pit_zapisz_xml(okno, pit_id, okno.Tekst);
+                };
+                if (okno.ShowDialog(this) == DialogResult.OK)
+                    this.dtg_pit_load(this.dtg_lista.SelectedRows.Count == 1 ? (Int64)this.dtg_lista.SelectedRows[0].Cells[this.dtg_lista_pracownik_id.Index].Value : 0);
+            }
         }
 
         private Boolean pit_zapisz_xml(Form okno, Int64 pit_id, String danexml)
@@ -536,9 +540,11 @@ namespace RapidsBiznesPersonelModule.Forms
         // Zestawienie podatku za okres wypłaty wskazany datą
         private void tsmi_pit4_Click(object sender, EventArgs e)
         {
-            frm_data okno = new frm_data("Okres wypłaty", App.BierzacaDataDok, "Zestawienie podatku za miesiąc wypłaty");
-            if (okno.ShowDialog(this) != DialogResult.OK) return;
-            this.Drukuj(sender, e, new WdrPIT4(this, okno.SelectedData.Year * 100 + okno.SelectedData.Month));
+            using (frm_data okno = new frm_data("Okres wypłaty", App.BierzacaDataDok, "Zestawienie podatku za miesiąc wypłaty"))
+            {
+                if (okno.ShowDialog(this) != DialogResult.OK) return;
+                this.Drukuj(sender, e, new WdrPIT4(this, okno.SelectedData.Year * 100 + okno.SelectedData.Month));
+            }
         }
 
         #endregion Drukowanie

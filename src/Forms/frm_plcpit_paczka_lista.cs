@@ -195,13 +195,15 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_lista_edit(Int64 paczka_id)
         {
-            frm_plcpit_paczka_edit okno = new frm_plcpit_paczka_edit(paczka_id, (Int32)this.nud_rok.Value);
-            if (okno.ShowDialog(this) == DialogResult.OK && !this.IsDisposed)
+            using (frm_plcpit_paczka_edit okno = new frm_plcpit_paczka_edit(paczka_id, (Int32)this.nud_rok.Value))
             {
-                this.dtg_lista.ClearSelection();
-                this.dtg_lista_load();
-                foreach (DataGridViewRow row in this.dtg_lista.Rows)
-                    if ((Int64)row.Cells[this.dtg_lista_paczka_id.Index].Value == okno.Paczka_id) row.Selected = true;
+                if (okno.ShowDialog(this) == DialogResult.OK && !this.IsDisposed)
+                {
+                    this.dtg_lista.ClearSelection();
+                    this.dtg_lista_load();
+                    foreach (DataGridViewRow row in this.dtg_lista.Rows)
+                        if ((Int64)row.Cells[this.dtg_lista_paczka_id.Index].Value == okno.Paczka_id) row.Selected = true;
+                }
             }
         }
 
