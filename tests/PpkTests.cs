@@ -46,13 +46,16 @@ namespace Personel.Tests
         /// Grants the rights for the action (the settings grant none) and takes them back: Mono builds
         /// AppSettings afresh from its loaded configuration on each read, so the loaded one is changed.
         /// </summary>
-        internal static void ZPrawami(string prawa, Action akcja)
+        internal static void ZPrawami(string prawa, Action akcja) { ZUstawieniem("Prawa", prawa, akcja); }
+
+        /// <summary>Runs the action with the setting klucz changed to wartosc (as ZPrawami the rights).</summary>
+        internal static void ZUstawieniem(string klucz, string wartosc, Action akcja)
         {
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Configuration konfiguracja = (Configuration)system.GetType().GetProperty("Configuration", Prywatne).GetValue(system);
-            KeyValueConfigurationElement ustawienie = konfiguracja.AppSettings.Settings["Prawa"];
+            KeyValueConfigurationElement ustawienie = konfiguracja.AppSettings.Settings[klucz];
             string byly = ustawienie.Value;
-            ustawienie.Value = prawa;
+            ustawienie.Value = wartosc;
             try { akcja(); }
             finally { ustawienie.Value = byly; }
         }
