@@ -156,6 +156,13 @@ namespace Personel.Tests
             byte[] pdf = (byte[])PrcMail.pPrcMail_lst_zalacznik(App.SQLConnection, null, (long)poz.Rows[0]["mailpoz_id"]).Rows[0]["zalacznik"];
             Assert.Throws<PdfReaderException>(() => PdfReader.Open(new MemoryStream(pdf), PdfDocumentOpenMode.Import));
             Assert.Equal(1, PdfReader.Open(new MemoryStream(pdf), "90020254321", PdfDocumentOpenMode.Import).PageCount);
+            // The header (the subject), the payslip's lines and the footer each on a line of its own: the text
+            // moves (Td) add up to heights that differ.
+            var strona = PdfReader.Open(new MemoryStream(pdf), "90020254321", PdfDocumentOpenMode.Import).Pages[0];
+            double y = 0;
+            List<double> wysokosci = System.Text.RegularExpressions.Regex.Matches(System.Text.Encoding.ASCII.GetString(strona.Contents.CreateSingleContent().Stream.UnfilteredValue), @"\S+ (\S+) Td")
+                .Cast<System.Text.RegularExpressions.Match>().Select(m => y += double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture)).ToList();
+            Assert.Equal(wysokosci.Count, wysokosci.Distinct().Count());
         }
 
         [Fact]

@@ -177,7 +177,7 @@ namespace sBiznes
             XBrush kolor=XBrushes.Black;
 
             // zawartość rozpoczyna się za nagłówkiem
-            XPoint zawartoscPoczatek = new XPoint(margines, dokument.Pages[0].Height * NaglowekProcent / 100);
+            XPoint zawartoscPoczatek = new XPoint(margines, dokument.Pages[0].Height * NaglowekProcent / 100 + (string.IsNullOrEmpty(naglowekString) ? 0 : 1.05 * _czcionka.Size));
             // koniec obszaru zawartości
             XPoint zawartoscKoniec = new XPoint(margines, (dokument.Pages[0].Height - (dokument.Pages[0].Height * StopkaProcent / 100)));
 
@@ -345,8 +345,8 @@ namespace sBiznes
             if (!string.IsNullOrEmpty(naglowekString))
             {
                 XPoint positionNaglowek = new XPoint();
-                // The header is drawn at the same height where content begins. Content lines
-                // therefore start on the header's baseline.
+                // The header is drawn on the first line of the page; the content begins on the
+                // line under it.
                 positionNaglowek.Y = dokument.Pages[0].Height * NaglowekProcent / 100;
                 positionNaglowek.X = margines;
                 graphics.DrawString(naglowekString, _czcionka, XBrushes.Brown, positionNaglowek);
