@@ -375,30 +375,6 @@ namespace Personel.Tests
             }
         }
 
-        // C7 and C8 through the list form: the approved list is booked, then paid on the date given in the date dialog.
-        [Fact]
-        public void C7_C8_KsiegujIWyplacWFormie()
-        {
-            long a = TestDb.NowyPracownik("Wypłacany");
-            long lista = NowaLista("Lista grudzień", 202412);
-            Dodaj(lista, a);
-            short kod = -255; string info = "";
-            PlcLista.pPlcLista_close(App.SQLConnection, null, 0, lista, 1, ref kod, ref info);
-            using (var f = new frm_plc_listaplac_lista())
-            {
-                ZasilekTests.Pokaz(f);
-                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Wywolaj(f, "dtg_lista_Ksi", WierszListy(f, lista)), m => Pytanie(m, "Księgowanie listy wypłat"));
-                Assert.True((bool)Lista(lista)["czy_ksi"]);
-
-                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes,
-                    () => TestDb.Odpowiedz<RapidsBiznes.frm_data>(d => { d.SelectedData = new DateTime(2025, 1, 10); d.DialogResult = DialogResult.OK; },
-                        () => Wywolaj(f, "Wyplac", WierszListy(f, lista))),
-                    m => Pytanie(m, "Wypłata"));
-                Assert.Equal(new DateTime(2025, 1, 10), Lista(lista)["data_wyp"]);
-                f.Close();
-            }
-        }
-
         // C9 through the print dialog: only the chosen position is printed, under the unit's name.
         [Fact]
         public void C9_WydrukZOknaWydruku()

@@ -110,8 +110,12 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Cursor = Cursors.WaitCursor;
             try
             {
+                DateTime dataOd = dtp_data_od.Value.Date;
+                string login = txt_login.Text, haslo = txt_haslo.Text;
+                // The call runs off the window's thread: Mono's web client continues its reads on the
+                // caller's synchronisation context, which the waiting window thread never pumps.
                 using (PlatnikRaportyZlaClient klient = new PlatnikRaportyZlaClient("PlatnikRaportyZla"))
-                    raporty = klient.PobierzRaporty(dtp_data_od.Value.Date, txt_login.Text, txt_haslo.Text, App.Firma.Nip) ?? new string[0];
+                    raporty = System.Threading.Tasks.Task.Run(() => klient.PobierzRaporty(dataOd, login, haslo, App.Firma.Nip)).GetAwaiter().GetResult() ?? new string[0];
             }
             catch (FaultException err)
             {
