@@ -185,7 +185,7 @@ CREATE FUNCTION fPrcAbsBool(x int) RETURNS boolean DETERMINISTIC RETURN x <> 0$$
 CREATE FUNCTION fPrcAbsSmallint(x int) RETURNS smallint DETERMINISTIC RETURN x$$
 
 -- Save of a benefit (zasilek_id 0 = new). A new benefit, or one saved with stawkam 0, gets its
--- basis computed (pPrcAbsZasilekPodNalicz) and its rate taken from it.
+-- basis computed (pPrcAbsZasilekPodNalicz); one saved with stawkam 0 also its rate taken from it.
 CREATE PROCEDURE pPrcAbsZasilek(IN tryb smallint, INOUT zasilek_id bigint, IN pracownik_id bigint,
   IN zasilek_typ smallint, IN symbol varchar(50), IN data_wys datetime, IN data_wpl datetime,
   IN rodzaj_id bigint, IN czy_ciaza boolean, IN czy_alkohol boolean, IN data_od datetime,
@@ -195,6 +195,7 @@ CREATE PROCEDURE pPrcAbsZasilek(IN tryb smallint, INOUT zasilek_id bigint, IN pr
   IN stawkad decimal(12,2), IN stawkam decimal(12,2), IN opis varchar(250), IN usr_ins varchar(100),
   OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
+  DECLARE v_nowy boolean DEFAULT zasilek_id = 0;
   SET blad = 0, info = '';
   IF zasilek_od > zasilek_do THEN
     SET blad = -100, info = 'Data początku zasiłku jest późniejsza niż data końca.'; LEAVE proc;
@@ -220,8 +221,8 @@ proc: BEGIN
       z.pokrew_nazwa = IFNULL(pokrew_nazwa, ''), z.stawkad = stawkad, z.stawkam = stawkam, z.opis = IFNULL(opis, '')
     WHERE z.zasilek_id = zasilek_id;
   END IF;
-  IF stawkam = 0 THEN
-    CALL pPrcAbsZasilekPodNalicz(zasilek_id, NULL, NULL, 1, 0, usr_ins);
+  IF v_nowy OR stawkam = 0 THEN
+    CALL pPrcAbsZasilekPodNalicz(zasilek_id, NULL, NULL, stawkam = 0, 0, usr_ins);
   END IF;
 END$$
 

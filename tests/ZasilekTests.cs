@@ -94,6 +94,7 @@ namespace Personel.Tests
             Pole<Button>(frm, "btn_rozlicz").PerformClick();
             DataRow z = Zasilki(prc).Rows.Cast<DataRow>().Single();
             Assert.Equal(Podstawa, (decimal)z["stawkam"]);
+            Assert.Equal(12, PrcAbsZasilek.pPrcAbsZasilekPod_lst(App.SQLConnection, null, 0, (long)z["zasilek_id"], 0).Rows.Count);
             // basis / 30 x days x 80 %: January 17 days, February 10 days
             DataTable roz = PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, (long)z["zasilek_id"], 0, 0);
             Assert.Equal(new[] { 202401L, 202402L }, roz.Rows.Cast<DataRow>().Select(r => (long)r["okres_id"]));
