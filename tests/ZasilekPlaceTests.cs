@@ -46,7 +46,11 @@ namespace Personel.Tests
                 ZasilekTests.DodajListe(prc, rok * 100 + m, true, brutto, brutto * 0.0976m, brutto * 0.015m, brutto * 0.0245m);
             }
             ZasilekTests.DodajListe(prc, rok * 100 + 4, false, 9000m, 0m, 0m, 0m);
-            var f = Pokaz(new frm_prc_abs_zasilek_pod_lista(0, prc));
+            // A new benefit, not yet saved: its "Podstawa" button opens the employee's balance.
+            var zas = Pokaz(new frm_prc_abs_zasilek_edit(0, prc));
+            ZasilekTests.Pole<Button>(zas, "btn_podstawa").PerformClick();
+            Pompuj();
+            var f = App.OknoGlowne.MdiChildren.OfType<frm_prc_abs_zasilek_pod_lista>().Last();
             try
             {
                 Inicjuj(f, rok * 100 + 1, rok * 100 + 4);
@@ -62,8 +66,9 @@ namespace Personel.Tests
                 Assert.NotNull(pytanie);
                 Assert.Equal(2, PrcAbsZasilek.pPrcAbsZasilekPod_lst(App.SQLConnection, null, 0, 0, prc).Rows.Count);
                 Assert.Equal(3883.05m, f.StawkaMsc);
+                Assert.Equal(0, ZasilekTests.Zasilki(prc).Rows.Count);
             }
-            finally { f.Close(); }
+            finally { f.Close(); zas.Close(); }
         }
 
         // C9: the list form's print dialog prints the summary of the chosen list.

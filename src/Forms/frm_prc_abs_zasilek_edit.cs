@@ -226,12 +226,12 @@ namespace RapidsBiznesPersonelModule.Forms
         /// </summary>
         private void btn_podstawa_Click(object sender, EventArgs e)
         {
-            if (_zasilek_id == 0)
-                if (!zapisz() || _zasilek_id == 0) return;
+            // A benefit not yet saved opens the employee's basis balance (zasilek_id 0).
+            if (_pracownik_id == 0) { MessageBox.Show(this, "Proszę wybrać pracownika !", "Brak wymaganych danych", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
 
             var okno = App.OknoGlowne.ShowMdiChildForm<frm_prc_abs_zasilek_pod_lista>(new frm_prc_abs_zasilek_pod_lista(_zasilek_id, _pracownik_id), this);
             // The basis may change the rate, so the benefit is read again.
-            okno.FormClosed += (s, ee) => { if (!IsDisposed) data_load(); };
+            okno.FormClosed += (s, ee) => { if (!IsDisposed && _zasilek_id != 0) data_load(); };
         }
 
         /// <summary>
