@@ -106,8 +106,9 @@ CREATE TABLE ZusDokDRAWys (
 DELIMITER $$
 
 -- Sums the person reports of declaration dra_id into its header: the number of insured
--- (persons with an RCA or RZA report), every base and contribution of the RCA rows, the health
--- contributions of RCA and RZA, the RSA benefits; due = social + health + labour funds.
+-- (persons with an RCA or RZA report, and those with only an RPA one), every base and
+-- contribution of the RCA and RPA rows, the health contributions of RCA and RZA, the RSA
+-- benefits; due = social + health + labour funds.
 CREATE PROCEDURE pZusDokDRA_sumuj(p_dra_id bigint)
 BEGIN
   UPDATE ZusDokDRA d
@@ -121,15 +122,20 @@ BEGIN
     LEFT JOIN (SELECT COUNT(*) AS n, SUM(z.podzdr) AS podzdr, SUM(z.sklzdr_u + z.sklzdr_p + z.sklzdr_b) AS sklzdr
       FROM ZusDokRZA z WHERE z.dra_id = p_dra_id) z ON 1 = 1
     LEFT JOIN (SELECT SUM(s.kwota) AS kwota FROM ZusDokRSA s WHERE s.dra_id = p_dra_id) s ON 1 = 1
-  SET d.liczba_ubezp = c.n + z.n,
-    d.podemr = IFNULL(c.podemr, 0), d.podcho = IFNULL(c.podcho, 0), d.podwyp = IFNULL(c.podwyp, 0),
-    d.skleme_u = IFNULL(c.skleme_u, 0), d.sklren_u = IFNULL(c.sklren_u, 0), d.sklcho_u = IFNULL(c.sklcho_u, 0), d.sklwyp_u = IFNULL(c.sklwyp_u, 0),
+    LEFT JOIN (SELECT SUM(p.podemr) AS podemr, SUM(p.skleme_b) AS skleme, SUM(p.sklren_b) AS sklren,
+        SUM(NOT EXISTS (SELECT 1 FROM ZusDokRCA r WHERE r.dra_id = p_dra_id AND r.pracownik_id = p.pracownik_id)
+          AND NOT EXISTS (SELECT 1 FROM ZusDokRZA z WHERE z.dra_id = p_dra_id AND z.pracownik_id = p.pracownik_id)) AS n
+      FROM ZusDokRPA p WHERE p.dra_id = p_dra_id) a ON 1 = 1
+  SET d.liczba_ubezp = c.n + z.n + IFNULL(a.n, 0),
+    d.podemr = IFNULL(c.podemr, 0) + IFNULL(a.podemr, 0), d.podcho = IFNULL(c.podcho, 0), d.podwyp = IFNULL(c.podwyp, 0),
+    d.skleme_u = IFNULL(c.skleme_u, 0) + IFNULL(a.skleme, 0), d.sklren_u = IFNULL(c.sklren_u, 0) + IFNULL(a.sklren, 0),
+    d.sklcho_u = IFNULL(c.sklcho_u, 0), d.sklwyp_u = IFNULL(c.sklwyp_u, 0),
     d.skleme_p = IFNULL(c.skleme_p, 0), d.sklren_p = IFNULL(c.sklren_p, 0), d.sklcho_p = IFNULL(c.sklcho_p, 0), d.sklwyp_p = IFNULL(c.sklwyp_p, 0),
-    d.sklspolsum = IFNULL(c.sklspolsum, 0),
+    d.sklspolsum = IFNULL(c.sklspolsum, 0) + IFNULL(a.skleme, 0) + IFNULL(a.sklren, 0),
     d.podzdr = IFNULL(c.podzdr, 0) + IFNULL(z.podzdr, 0), d.sklzdrsum = IFNULL(c.sklzdr, 0) + IFNULL(z.sklzdr, 0),
     d.kw_fp = IFNULL(c.kw_fp, 0), d.kw_fgsp = IFNULL(c.kw_fgsp, 0), d.kw_fep = IFNULL(c.kw_fep, 0),
     d.swiadczenia = IFNULL(s.kwota, 0),
-    d.do_zaplaty = IFNULL(c.sklspolsum, 0) + IFNULL(c.sklzdr, 0) + IFNULL(z.sklzdr, 0)
+    d.do_zaplaty = IFNULL(c.sklspolsum, 0) + IFNULL(a.skleme, 0) + IFNULL(a.sklren, 0) + IFNULL(c.sklzdr, 0) + IFNULL(z.sklzdr, 0)
       + IFNULL(c.kw_fp, 0) + IFNULL(c.kw_fgsp, 0) + IFNULL(c.kw_fep, 0)
   WHERE d.dra_id = p_dra_id;
 END$$
@@ -142,12 +148,20 @@ END$$
 --   sklwyp_zak, PPK of the payer ppkspp + ppkspd, health sklzdrz, labour funds sklf*_zak;
 -- RZA for persons with a health base only: podzdr and sklzdrz.
 -- RSA for the benefit and break settlements of the month in force (kod = their RSA code, days,
--- the benefit's amount). RPA rows are not built from stored rows. Then the header is summed
--- (pZusDokDRA_sumuj).
+-- the benefit's amount).
+-- RPA for persons on parental leave in the month (break settlements in force with RSA code 121):
+--   podemr = 60 % of the average wage (PlcPrmZmi parameter 2 in force at the month's end) times
+--   the leave's days over the month's days; the budget pays the pension skleme_b (9.76 % of the
+--   insured + 9.76 % of the payer) and disability sklren_b (1.5 % + 6.5 %) of it, as RCA rates.
+-- Then the header is summed (pZusDokDRA_sumuj).
 CREATE PROCEDURE pZusDokDRA_buduj(p_dra_id bigint, p_pracownik_id bigint, p_korekta boolean)
 BEGIN
   DECLARE v_okres bigint;
-  SELECT d.rok * 100 + d.msc INTO v_okres FROM ZusDokDRA d WHERE d.dra_id = p_dra_id;
+  DECLARE v_koniec datetime;
+  DECLARE v_pod decimal(12,2);
+  SELECT d.rok * 100 + d.msc, LAST_DAY(MAKEDATE(d.rok, 1) + INTERVAL d.msc - 1 MONTH) INTO v_okres, v_koniec
+    FROM ZusDokDRA d WHERE d.dra_id = p_dra_id;
+  SET v_pod = 0.6 * IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 2 AND z.data_od <= v_koniec ORDER BY z.data_od DESC LIMIT 1), 0);
   DROP TEMPORARY TABLE IF EXISTS tZusPlc;
   CREATE TEMPORARY TABLE tZusPlc AS
     SELECT p.pracownik_id, SUM(p.podeme) AS podemr, SUM(p.podcho) AS podcho, SUM(p.podwyp) AS podwyp, SUM(p.podzdr) AS podzdr,
@@ -183,6 +197,14 @@ BEGIN
       r.kodrsa, r.przerwa_od, r.przerwa_do, r.przerwa_dni, 0, p_korekta
     FROM PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwa b ON b.przerwa_id = r.przerwa_id JOIN Pracownik w ON w.pracownik_id = b.pracownik_id
     WHERE r.okres_id = v_okres AND NOT r.czy_anuluj AND NOT r.czy_skoryg AND (p_pracownik_id = 0 OR b.pracownik_id = p_pracownik_id);
+  INSERT INTO ZusDokRPA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator, tytub, podemr, skleme_b, sklren_b)
+    SELECT p_dra_id, t.pracownik_id, w.nazwisko, w.imie, IF(w.pesel = '', 'N', 'P'), IF(w.pesel = '', w.nip, w.pesel), '1240',
+      t.podemr, ROUND(t.podemr * (0.0976 + 0.0976), 2), ROUND(t.podemr * (0.015 + 0.065), 2)
+    FROM (SELECT b.pracownik_id, ROUND(v_pod * LEAST(SUM(r.przerwa_dni), DAY(v_koniec)) / DAY(v_koniec), 2) AS podemr
+          FROM PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwa b ON b.przerwa_id = r.przerwa_id
+          WHERE r.okres_id = v_okres AND r.kodrsa = '121' AND NOT r.czy_anuluj AND NOT r.czy_skoryg
+            AND (p_pracownik_id = 0 OR b.pracownik_id = p_pracownik_id)
+          GROUP BY b.pracownik_id) t JOIN Pracownik w ON w.pracownik_id = t.pracownik_id;
   DROP TEMPORARY TABLE tZusPlc;
   CALL pZusDokDRA_sumuj(p_dra_id);
 END$$
@@ -349,6 +371,7 @@ proc: BEGIN
   DELETE FROM ZusDokRCA WHERE ZusDokRCA.dra_id = dra_id AND ZusDokRCA.pracownik_id = v_prc;
   DELETE FROM ZusDokRSA WHERE ZusDokRSA.dra_id = dra_id AND ZusDokRSA.pracownik_id = v_prc;
   DELETE FROM ZusDokRZA WHERE ZusDokRZA.dra_id = dra_id AND ZusDokRZA.pracownik_id = v_prc;
+  DELETE FROM ZusDokRPA WHERE ZusDokRPA.dra_id = dra_id AND ZusDokRPA.pracownik_id = v_prc;
   CALL pZusDokDRA_buduj(dra_id, v_prc, 1);
 END$$
 
