@@ -107,8 +107,9 @@ DELIMITER $$
 
 -- Sums the person reports of declaration dra_id into its header: the number of insured
 -- (persons with an RCA or RZA report, and those with only an RPA one), every base and
--- contribution of the RCA and RPA rows, the health contributions of RCA and RZA, the RSA
--- benefits; due = social + health + labour funds.
+-- contribution of the RCA rows, the RPA bases and contributions (paid by the budget, as the
+-- RCA's *_b, into the *_u columns), the health contributions of RCA and RZA, the RSA benefits;
+-- due = social (RCA sklspolsum) + health + labour funds.
 CREATE PROCEDURE pZusDokDRA_sumuj(p_dra_id bigint)
 BEGIN
   UPDATE ZusDokDRA d
@@ -131,11 +132,11 @@ BEGIN
     d.skleme_u = IFNULL(c.skleme_u, 0) + IFNULL(a.skleme, 0), d.sklren_u = IFNULL(c.sklren_u, 0) + IFNULL(a.sklren, 0),
     d.sklcho_u = IFNULL(c.sklcho_u, 0), d.sklwyp_u = IFNULL(c.sklwyp_u, 0),
     d.skleme_p = IFNULL(c.skleme_p, 0), d.sklren_p = IFNULL(c.sklren_p, 0), d.sklcho_p = IFNULL(c.sklcho_p, 0), d.sklwyp_p = IFNULL(c.sklwyp_p, 0),
-    d.sklspolsum = IFNULL(c.sklspolsum, 0) + IFNULL(a.skleme, 0) + IFNULL(a.sklren, 0),
+    d.sklspolsum = IFNULL(c.sklspolsum, 0),
     d.podzdr = IFNULL(c.podzdr, 0) + IFNULL(z.podzdr, 0), d.sklzdrsum = IFNULL(c.sklzdr, 0) + IFNULL(z.sklzdr, 0),
     d.kw_fp = IFNULL(c.kw_fp, 0), d.kw_fgsp = IFNULL(c.kw_fgsp, 0), d.kw_fep = IFNULL(c.kw_fep, 0),
     d.swiadczenia = IFNULL(s.kwota, 0),
-    d.do_zaplaty = IFNULL(c.sklspolsum, 0) + IFNULL(a.skleme, 0) + IFNULL(a.sklren, 0) + IFNULL(c.sklzdr, 0) + IFNULL(z.sklzdr, 0)
+    d.do_zaplaty = IFNULL(c.sklspolsum, 0) + IFNULL(c.sklzdr, 0) + IFNULL(z.sklzdr, 0)
       + IFNULL(c.kw_fp, 0) + IFNULL(c.kw_fgsp, 0) + IFNULL(c.kw_fep, 0)
   WHERE d.dra_id = p_dra_id;
 END$$
