@@ -138,7 +138,7 @@ namespace Personel.Tests
         [Fact]
         public void C4_LinieZObslugi()
         {
-            long placa = P.Definicja(9111, "Płaca C4 forma", false), premia = P.Definicja(9112, "Premia C4 forma", false);
+            long placa = L.Definicja("Płaca C4 forma", false), premia = L.Definicja("Premia C4 forma", false);
             long a = TestDb.NowyPracownik("Liniowy");
             L.Skladnik(a, placa, 4000m, "2024-01-01");
             L.Skladnik(a, premia, 500m, "2024-01-01");
