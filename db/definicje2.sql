@@ -130,6 +130,19 @@ CREATE TABLE PrcUrlopTyp (
   czy_urlop_opieka boolean NOT NULL DEFAULT 0,
   czy_zalegly boolean NOT NULL DEFAULT 0
 );
+-- Standard leave types of the Labour Code (1: annual leave, as pPrcUrlop_lst names it); days a year
+-- where the code fixes them, 0 where the entitlement comes from elsewhere.
+INSERT INTO PrcUrlopTyp (urlop_typ_id, nazwa, dni_w_roku, czy_wypoczynkowy, czy_urlop_opieka) VALUES
+  (1, 'Wypoczynkowy', 0, 1, 0),
+  (2, 'Na żądanie', 4, 0, 0),
+  (3, 'Opieka nad dzieckiem', 2, 0, 1),
+  (4, 'Opiekuńczy', 5, 0, 0),
+  (5, 'Zwolnienie z powodu siły wyższej', 2, 0, 0),
+  (6, 'Bezpłatny', 0, 0, 0),
+  (7, 'Macierzyński', 0, 0, 0),
+  (8, 'Ojcowski', 0, 0, 0),
+  (9, 'Rodzicielski', 0, 0, 0),
+  (10, 'Wychowawczy', 0, 0, 0);
 
 CREATE TABLE PrcSloKodRSA (
   kod varchar(10) NOT NULL PRIMARY KEY,
@@ -189,7 +202,7 @@ INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_prm_klawfun_edit', 'cmb_abs', 'SELECT CAST(0 AS SIGNED) AS abs_id, '''' AS nazwa UNION ALL SELECT a.abs_id, CONCAT(a.kod, '' - '', a.nazwa) FROM PrcRCPAbs a'),
   ('frm_plc_lista_skl_edit', 'cmb_skladnik_kwo', 'SELECT CAST(0 AS SIGNED) AS skladnik_kwo_id, '''' AS nazwa UNION ALL SELECT k.skladnik_kwo_id, k.nazwa FROM PlcListaSklKwo k'),
   ('frm_prc_mail_usr_edit', 'cmb_usr', 'SELECT u.usr_id, u.nazwa FROM PrcUsr u ORDER BY u.nazwa'),
-  ('frm_prc_definicje', 'cmb_skl_atrybut', 'SELECT CAST(0 AS SIGNED) AS atrybut_id, ''Wszystkie'' AS nazwa UNION ALL SELECT 1, ''Dodatkowe'' UNION ALL SELECT 2, ''Umowy cywilnoprawne'' UNION ALL SELECT 3, ''Potrącenia'' UNION ALL SELECT 4, ''Fundusz socjalny''');
+  ('frm_prc_definicje', 'cmb_skl_atrybut', 'SELECT fPrcLong(0) AS atrybut_id, ''Wszystkie'' AS nazwa UNION ALL SELECT fPrcLong(1), ''Dodatkowe'' UNION ALL SELECT fPrcLong(2), ''Umowy cywilnoprawne'' UNION ALL SELECT fPrcLong(3), ''Potrącenia'' UNION ALL SELECT fPrcLong(4), ''Fundusz socjalny''');
 
 DELIMITER $$
 

@@ -496,6 +496,36 @@ namespace Personel.Tests
         }
 
         [Fact]
+        public void G18_ComponentsFilteredByAttributeAndName()
+        {
+            TestDb.Sql("INSERT INTO dbo.PlcListaSkl (nazwa, czy_potracenie) VALUES ('Potrącenie F18', 1), ('Dodatek F18A', 0)");
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tabp_skladniki");
+                ComboBox atrybut = Pole<ComboBox>(f, "cmb_skl_atrybut");
+                atrybut.SelectedIndex = atrybut.FindStringExact("Potrącenia");
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", Prywatne).Invoke(atrybut, new object[] { EventArgs.Empty });
+                DataGridView g = Pole<DataGridView>(f, "dtg_PlcListaSkl");
+                Assert.True(Jest(g, "nazwa", "Potrącenie F18"));
+                Assert.False(Jest(g, "nazwa", "Dodatek F18A"));
+                Pole<TextBox>(f, "filtr_plclistaskl_nazwa").Text = "Inne";
+                Assert.False(Jest(g, "nazwa", "Potrącenie F18"));
+            });
+        }
+
+        [Fact]
+        public void G31_HourlyRateUntickedWithZeroStoredSavedOnClose()
+        {
+            TestDb.Sql("UPDATE dbo.PrcParametry SET stawkag_godz = 0");
+            ZDefinicjami(f =>
+            {
+                Pole<CheckBox>(f, "chb_czy_stawkag_godz").Checked = false;
+                Pole<TextBox>(f, "txt_pit_nazwisko").Text = "Stawka G31";
+            });
+            Assert.Equal("Stawka G31", RapidsBiznes.SQL.ParametryPrc.Load(App.SQLConnection).Pit_osoba_nazwisko);
+        }
+
+        [Fact]
         public void G19_ComponentAmountAddedAndDeleted()
         {
             DodajUsun<frm_plc_lista_skl_kwo_edit>("tabp_skladniki", "dtg_PlcListaSklKwo", "nazwa", "KWOTA_F19", o => { Pole<TextBox>(o, "txt_nazwa").Text = "KWOTA_F19"; Pole<NumericUpDown>(o, "num_wartosc").Value = 7m; });
@@ -563,15 +593,15 @@ namespace Personel.Tests
         [Fact]
         public void G23_LeaveTypeEdited()
         {
-            TestDb.Sql("INSERT INTO dbo.PrcUrlopTyp (nazwa, dni_w_roku) VALUES ('Urlop F23', 1)");
+            // A standard type that db/ seeds.
             ZDefinicjami(f =>
             {
                 Zakladka(f, "tabPage1");
-                Akcja(f, "dtg_urlop_typ", "EditItemClick", "nazwa", "Urlop F23");
+                Akcja(f, "dtg_urlop_typ", "EditItemClick", "nazwa", "Opiekuńczy");
                 Dialog<frm_slo_urlop_typ_edit>(o => Pole<NumericUpDown>(o, "num_dni_w_roku").Value = 3);
-                Assert.Equal((short)3, Wiersz(Pole<DataGridView>(f, "dtg_urlop_typ"), "nazwa", "Urlop F23").Cells["dtg_urlop_typ_dni_w_roku"].Value);
+                Assert.Equal((short)3, Wiersz(Pole<DataGridView>(f, "dtg_urlop_typ"), "nazwa", "Opiekuńczy").Cells["dtg_urlop_typ_dni_w_roku"].Value);
             });
-            Assert.Equal((short)3, PrcUrlop.pPrcUrlopTyp_lst(App.SQLConnection, null, 0).Select("nazwa = 'Urlop F23'")[0]["dni_w_roku"]);
+            Assert.Equal((short)3, PrcUrlop.pPrcUrlopTyp_lst(App.SQLConnection, null, 0).Select("nazwa = 'Opiekuńczy'")[0]["dni_w_roku"]);
         }
 
         [Fact]

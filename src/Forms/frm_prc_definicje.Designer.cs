@@ -2078,7 +2078,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tabPage1.Controls.Add(this.groupBox22);
             this.chb_plclstskl_czy_system.Location = new System.Drawing.Point(10, 216);
             this.chb_plclstskl_czy_system.Name = "chb_plclstskl_czy_system";
-            this.tabp_nalicz_I.Controls.Add(this.chb_plclstskl_czy_system);
+            this.tabp_skladniki.Controls.Add(this.chb_plclstskl_czy_system);
+            this.chb_plclstskl_czy_system.CheckStateChanged += new System.EventHandler(this.dtg_PlcListaSkl_FiltrChenged);
             this.groupBox24.Location = new System.Drawing.Point(10, 1326);
             this.groupBox24.Name = "groupBox24";
             this.tabPage1.Controls.Add(this.groupBox24);
@@ -2155,6 +2156,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tabPage1.Controls.Add(this.groupBox29);
             this.num_stawkag_godz.Location = new System.Drawing.Point(10, 576);
             this.num_stawkag_godz.Name = "num_stawkag_godz";
+            this.num_stawkag_godz.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.tabp_nalicz_I.Controls.Add(this.num_stawkag_godz);
             this.label11.Location = new System.Drawing.Point(10, 1716);
             this.label11.Name = "label11";
@@ -2238,10 +2240,14 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tab_rcp_abs.Controls.Add(this.dtg_rcp_abspoz);
             this.filtr_plclistaskl_nazwa.Location = new System.Drawing.Point(10, 2076);
             this.filtr_plclistaskl_nazwa.Name = "filtr_plclistaskl_nazwa";
-            this.tabPage1.Controls.Add(this.filtr_plclistaskl_nazwa);
+            this.filtr_plclistaskl_nazwa.DataColumn = "nazwa";
+            this.filtr_plclistaskl_nazwa.FilterChange += new System.EventHandler(this.dtg_PlcListaSkl_FiltrChenged);
+            this.tabp_skladniki.Controls.Add(this.filtr_plclistaskl_nazwa);
             this.filtr_plclistaskl_grupa.Location = new System.Drawing.Point(10, 2106);
             this.filtr_plclistaskl_grupa.Name = "filtr_plclistaskl_grupa";
-            this.tabPage1.Controls.Add(this.filtr_plclistaskl_grupa);
+            this.filtr_plclistaskl_grupa.DataColumn = "grupa";
+            this.filtr_plclistaskl_grupa.FilterChange += new System.EventHandler(this.dtg_PlcListaSkl_FiltrChenged);
+            this.tabp_skladniki.Controls.Add(this.filtr_plclistaskl_grupa);
             this.groupBox36.Location = new System.Drawing.Point(10, 2136);
             this.groupBox36.Name = "groupBox36";
             this.tabPage1.Controls.Add(this.groupBox36);
@@ -2661,6 +2667,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tabp_skladniki.Controls.Add(this.cmb_skl_atrybut);
             this.filtr_plclistaskl_atrybut.Location = new System.Drawing.Point(10, 696);
             this.filtr_plclistaskl_atrybut.Name = "filtr_plclistaskl_atrybut";
+            this.filtr_plclistaskl_atrybut.DataColumn = "atrybut";
+            this.filtr_plclistaskl_atrybut.FilterChange += new System.EventHandler(this.dtg_PlcListaSkl_FiltrChenged);
             this.tabp_skladniki.Controls.Add(this.filtr_plclistaskl_atrybut);
             this.groupBox67.Location = new System.Drawing.Point(10, 4866);
             this.groupBox67.Name = "groupBox67";
