@@ -498,7 +498,7 @@ namespace Personel.Tests
         [Fact]
         public void G18_ComponentsFilteredByAttributeAndName()
         {
-            TestDb.Sql("INSERT INTO dbo.PlcListaSkl (nazwa, czy_potracenie) VALUES ('Potrącenie F18', 1), ('Dodatek F18A', 0)");
+            TestDb.Sql("INSERT INTO dbo.PlcListaSkl (skladnik_id, nazwa, czy_potracenie) VALUES (7181, 'Potrącenie F18', 1), (7182, 'Dodatek F18A', 0)");
             ZDefinicjami(f =>
             {
                 Zakladka(f, "tabp_skladniki");
