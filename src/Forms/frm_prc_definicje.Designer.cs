@@ -2318,6 +2318,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label12.Name = "label12";
             this.tabPage3.Controls.Add(this.label12);
             this.dtp_noc_do.Location = new System.Drawing.Point(218, 8);
+            this.dtp_noc_do.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_noc_do.ShowUpDown = true;
             this.dtp_noc_do.Size = new System.Drawing.Size(260, 20);
             this.dtp_noc_do.Name = "dtp_noc_do";
             this.tabPage7.Controls.Add(this.dtp_noc_do);
@@ -2327,6 +2329,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label14.Name = "label14";
             this.tabPage3.Controls.Add(this.label14);
             this.dtp_noc_od.Location = new System.Drawing.Point(218, 34);
+            this.dtp_noc_od.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_noc_od.ShowUpDown = true;
             this.dtp_noc_od.Size = new System.Drawing.Size(260, 20);
             this.dtp_noc_od.Name = "dtp_noc_od";
             this.tabPage7.Controls.Add(this.dtp_noc_od);
@@ -2476,6 +2480,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.groupBox44.Name = "groupBox44";
             this.tabPage1.Controls.Add(this.groupBox44);
             this.dtp_zm3_do.Location = new System.Drawing.Point(218, 86);
+            this.dtp_zm3_do.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_zm3_do.ShowUpDown = true;
             this.dtp_zm3_do.Size = new System.Drawing.Size(260, 20);
             this.dtp_zm3_do.Name = "dtp_zm3_do";
             this.tabPage7.Controls.Add(this.dtp_zm3_do);
@@ -2485,6 +2491,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label23.Name = "label23";
             this.tabPage4.Controls.Add(this.label23);
             this.dtp_zm3_od.Location = new System.Drawing.Point(218, 112);
+            this.dtp_zm3_od.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_zm3_od.ShowUpDown = true;
             this.dtp_zm3_od.Size = new System.Drawing.Size(260, 20);
             this.dtp_zm3_od.Name = "dtp_zm3_od";
             this.tabPage7.Controls.Add(this.dtp_zm3_od);
@@ -2494,6 +2502,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label24.Name = "label24";
             this.tabPage4.Controls.Add(this.label24);
             this.dtp_zm2_do.Location = new System.Drawing.Point(218, 138);
+            this.dtp_zm2_do.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_zm2_do.ShowUpDown = true;
             this.dtp_zm2_do.Size = new System.Drawing.Size(260, 20);
             this.dtp_zm2_do.Name = "dtp_zm2_do";
             this.tabPage7.Controls.Add(this.dtp_zm2_do);
@@ -2503,6 +2513,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label21.Name = "label21";
             this.tabPage4.Controls.Add(this.label21);
             this.dtp_zm2_od.Location = new System.Drawing.Point(218, 164);
+            this.dtp_zm2_od.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_zm2_od.ShowUpDown = true;
             this.dtp_zm2_od.Size = new System.Drawing.Size(260, 20);
             this.dtp_zm2_od.Name = "dtp_zm2_od";
             this.tabPage7.Controls.Add(this.dtp_zm2_od);
@@ -2512,6 +2524,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label22.Name = "label22";
             this.tabPage4.Controls.Add(this.label22);
             this.dtp_zm1_do.Location = new System.Drawing.Point(218, 190);
+            this.dtp_zm1_do.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_zm1_do.ShowUpDown = true;
             this.dtp_zm1_do.Size = new System.Drawing.Size(260, 20);
             this.dtp_zm1_do.Name = "dtp_zm1_do";
             this.tabPage7.Controls.Add(this.dtp_zm1_do);
@@ -2521,6 +2535,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label19.Name = "label19";
             this.tabPage5.Controls.Add(this.label19);
             this.dtp_zm1_od.Location = new System.Drawing.Point(218, 216);
+            this.dtp_zm1_od.Format = System.Windows.Forms.DateTimePickerFormat.Time;
+            this.dtp_zm1_od.ShowUpDown = true;
             this.dtp_zm1_od.Size = new System.Drawing.Size(260, 20);
             this.dtp_zm1_od.Name = "dtp_zm1_od";
             this.tabPage7.Controls.Add(this.dtp_zm1_od);
