@@ -263,7 +263,7 @@ namespace Personel.Tests
         {
             long p = TestDb.NowyPracownik("Składnikowy");
             TestDb.Sql("INSERT INTO dbo.PlcListaSkl (skladnik_grp_id, nazwa) VALUES (902, 'Dodatek B12')");
-            frm_pracownikskl_edit okno = Pokaz(new frm_pracownikskl_edit(p, "Składnikowy Jan", 0, 902));
+            frm_pracownikskl_edit okno = Pokaz(new frm_pracownikskl_edit(p, "Składnikowy Jan", 0));
             K<NumericUpDown>(okno, "num_skladnik_id").Value = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
             K<NumericUpDown>(okno, "num_wartosc").Value = 300;
             K<DateTimePicker>(okno, "dtp_data_od").Value = new DateTime(App.OkresBierzacy.Rok, App.OkresBierzacy.Msc, 1);

@@ -245,8 +245,9 @@ namespace RapidsBiznesPersonelModule.Forms
         }
 
         /// <summary>
-        /// Opens the pay-component editor: a new component of group skladnik_grp_id (row null) for
-        /// each selected employee, or the row's component from any of the three grids.
+        /// Opens the pay-component editor: a new component (row null) for each selected employee, or the
+        /// row's component from any of the three grids. A new component's group comes from its definition,
+        /// whichever grid (skladnik_grp_id) it was added from.
         /// </summary>
         private void EdytujPracownikSkl(DataGridViewRow row, long skladnik_grp_id)
         {
@@ -267,7 +268,7 @@ namespace RapidsBiznesPersonelModule.Forms
                     nazwy += (nazwy == "" ? "" : ", ") + r.Cells[dtg_lista_pracownik.Index].Value.ToString();
                 }
             frm_pracownikskl_edit okno = App.OknoGlowne.ShowMdiChildForm(new frm_pracownikskl_edit(pracownik_id,
-                nazwy, prcskladnik_id, skladnik_grp_id, pracownicy), this);
+                nazwy, prcskladnik_id, pracownicy), this);
             okno.FormClosed += (sender, e) =>
             {
                 Enabled = true;

@@ -18,8 +18,7 @@ namespace RapidsBiznesPersonelModule.Forms
         public long Pracownik_id { get { return _pracownik_id; } }
         public long Prcskladnik_id { get { return _prcskladnik_id; } }
 
-        public frm_pracownikskl_edit(long pracownik_id, string pracownik, long prcskladnik_id, long skladnik_grp_id,
-            RapidsBiznes.SQL.Typy.DDane pracownicy = null)
+        public frm_pracownikskl_edit(long pracownik_id, string pracownik, long prcskladnik_id, RapidsBiznes.SQL.Typy.DDane pracownicy = null)
         {
             InitializeComponent();
             _pracownik_id = pracownik_id;
