@@ -285,7 +285,7 @@ END$$
 
 -- Initialises period okres_id for the employees in dPracownik (all employed in the period when
 -- none are given) from the previous period's weekdays: each day takes the planned and worked
--- values of the last day of the same weekday in the previous month; a holiday stays empty.
+-- values of the last day of the same weekday in the previous month that is no holiday; a holiday stays empty.
 -- Employees without rows in the previous month are left out and listed in the result. tryb 0 asks -201 when day rows exist
 -- already (201 replaces them, -201 keeps them).
 CREATE PROCEDURE pPrcRCPInitDniTyg(tryb smallint, okres_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
@@ -322,7 +322,7 @@ proc: BEGIN
       WHILE v_dzien <= (SELECT t.data_do FROM rcpInit t WHERE t.pracownik_id = v_prc) DO
         SET v_wzor = (SELECT MAX(c.data) FROM PrcRCP c WHERE c.pracownik_id = v_prc AND c.data < v_od
           AND c.data >= v_od - INTERVAL 1 MONTH AND WEEKDAY(c.data) = WEEKDAY(v_dzien)
-          AND NOT EXISTS (SELECT 1 FROM PrcRCPKalendarzSwi s WHERE s.data = v_dzien));
+          AND NOT EXISTS (SELECT 1 FROM PrcRCPKalendarzSwi s WHERE s.data IN (v_dzien, c.data)));
         CALL pPrcRCPInitDzien(okres_id, v_dzien, v_prc,
           (SELECT c.nomkod_id FROM PrcRCP c WHERE c.pracownik_id = v_prc AND c.data = v_wzor),
           (SELECT c.nomgod FROM PrcRCP c WHERE c.pracownik_id = v_prc AND c.data = v_wzor),

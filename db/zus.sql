@@ -150,9 +150,10 @@ END$$
 -- RZA for persons with a health base only: podzdr and sklzdrz.
 -- RSA for the benefit and break settlements of the month in force (kod = their RSA code, days,
 -- the benefit's amount).
--- RPA for persons on parental leave in the month (break settlements in force with RSA code 121):
---   podemr = 60 % of the average wage (PlcPrmZmi parameter 2 in force at the month's end) times
---   the leave's days over the month's days; the budget pays the pension skleme_b (9.76 % of the
+-- RPA for persons on parental leave in the month (break settlements in force with RSA code 121),
+--   title 1211: podemr = the break's base (poderwych) where one was entered, else 60 % of the average
+--   wage (PlcPrmZmi parameter 2 in force at the month's end), times the leave's days over the month's
+--   days (at most the whole base); the budget pays the pension skleme_b (9.76 % of the
 --   insured + 9.76 % of the payer) and disability sklren_b (1.5 % + 6.5 %) of it, as RCA rates.
 -- Then the header is summed (pZusDokDRA_sumuj).
 CREATE PROCEDURE pZusDokDRA_buduj(p_dra_id bigint, p_pracownik_id bigint, p_korekta boolean)
@@ -199,9 +200,9 @@ BEGIN
     FROM PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwa b ON b.przerwa_id = r.przerwa_id JOIN Pracownik w ON w.pracownik_id = b.pracownik_id
     WHERE r.okres_id = v_okres AND NOT r.czy_anuluj AND NOT r.czy_skoryg AND (p_pracownik_id = 0 OR b.pracownik_id = p_pracownik_id);
   INSERT INTO ZusDokRPA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator, tytub, podemr, skleme_b, sklren_b)
-    SELECT p_dra_id, t.pracownik_id, w.nazwisko, w.imie, IF(w.pesel = '', 'N', 'P'), IF(w.pesel = '', w.nip, w.pesel), '1240',
+    SELECT p_dra_id, t.pracownik_id, w.nazwisko, w.imie, IF(w.pesel = '', 'N', 'P'), IF(w.pesel = '', w.nip, w.pesel), '1211',
       t.podemr, ROUND(t.podemr * (0.0976 + 0.0976), 2), ROUND(t.podemr * (0.015 + 0.065), 2)
-    FROM (SELECT b.pracownik_id, ROUND(v_pod * LEAST(SUM(r.przerwa_dni), DAY(v_koniec)) / DAY(v_koniec), 2) AS podemr
+    FROM (SELECT b.pracownik_id, ROUND(SUM(IF(b.poderwych > 0, b.poderwych, v_pod) * r.przerwa_dni) / GREATEST(SUM(r.przerwa_dni), DAY(v_koniec)), 2) AS podemr
           FROM PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwa b ON b.przerwa_id = r.przerwa_id
           WHERE r.okres_id = v_okres AND r.kodrsa = '121' AND NOT r.czy_anuluj AND NOT r.czy_skoryg
             AND (p_pracownik_id = 0 OR b.pracownik_id = p_pracownik_id)

@@ -232,6 +232,10 @@ namespace Personel.Tests
             // September 2032: Monday the 27th has 8 hours, Tuesday the 28th 4 hours.
             Dzien(prc, new DateTime(2032, 9, 27), 8, 8);
             Dzien(prc, new DateTime(2032, 9, 28), 4, 4);
+            // The last Friday, the 24th, is a holiday: the Friday before it is the pattern.
+            Dzien(prc, new DateTime(2032, 9, 17), 8, 8);
+            Dzien(prc, new DateTime(2032, 9, 24), 0, 0);
+            TestDb.Sql("INSERT IGNORE INTO dbo.PrcRCPKalendarzSwi (data) VALUES ('2032-09-24')");
             short blad = 0; string info = null;
 
             PrcRCP.pPrcRCPInitDniTyg(App.SQLConnection, null, 0, 203210, "test", new DDane(prc, ""), ref blad, ref info);
@@ -241,6 +245,7 @@ namespace Personel.Tests
             Assert.Equal(8m, (decimal)dni.Select("data = #2032-10-04#")[0]["nomilgr"]);   // a Monday
             Assert.Equal(4m, (decimal)dni.Select("data = #2032-10-05#")[0]["godziny"]);   // a Tuesday
             Assert.Equal(0m, (decimal)dni.Select("data = #2032-10-06#")[0]["nomilgr"]);
+            Assert.Equal(8m, (decimal)dni.Select("data = #2032-10-29#")[0]["godziny"]);   // a Friday
         }
 
         [Fact]

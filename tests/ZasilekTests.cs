@@ -212,6 +212,34 @@ namespace Personel.Tests
         }
 
         [Fact]
+        public void PrzerwaWychowawczaZCzlonkiemRodzinyEdytowanaIZapisanaDwaRazy()
+        {
+            long prc = TestDb.NowyPracownik("Wychowawczy");
+            var frm = new frm_prc_abs_przerwa_edit(0, prc);
+            Pokaz(frm);
+            Pole<ComboBox>(frm, "cmb_rodzaj").SelectedValue = 3L; // urlop wychowawczy
+            Pole<ComboBox>(frm, "cmb_kod_pokrewienstwa").SelectedIndex = 1; // 11 - syn, córka
+            Pole<TextBox>(frm, "txt_pokrew_nazwa").Text = "Ola";
+            Pole<DateTimePicker>(frm, "dtp_data_od").Value = new DateTime(2024, 5, 1);
+            Pole<DateTimePicker>(frm, "dtp_data_do").Value = new DateTime(2024, 5, 31);
+            Pole<Button>(frm, "btn_ok").PerformClick();
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            foreach (string nazwa in new[] { "Ola Nowak", "Ola Kowalska" })
+                using (var edit = new frm_prc_abs_przerwa_edit(frm.Przerwa_id, prc))
+                {
+                    Pokaz(edit);
+                    Assert.Equal("11 - syn, córka", Pole<ComboBox>(edit, "cmb_kod_pokrewienstwa").Text);
+                    Pole<TextBox>(edit, "txt_pokrew_nazwa").Text = nazwa;
+                    Pole<Button>(edit, "btn_ok").PerformClick();
+                    Assert.Equal(DialogResult.OK, edit.DialogResult);
+                }
+            DataRow r = PrcAbsPrzerwa.pPrcAbsPrzerwa_lst(App.SQLConnection, null, frm.Przerwa_id, 0, 0, 0, null, null, 0, 0, PS_Usr.UsrId).Rows[0];
+            Assert.Equal("11", r["pokrew"]);
+            Assert.Equal("Ola Kowalska", r["pokrew_nazwa"]);
+            frm.Dispose();
+        }
+
+        [Fact]
         public void WydrukiZasilkuIPrzerwyZBazy()
         {
             long prc = PracownikZPlacami("Drukowany");

@@ -279,14 +279,17 @@ namespace Personel.Tests
             }
         }
 
-        // N5: a person on parental leave (RSA code 121) 22-31 January gets an RPA row: 60 % of the average wage 8000 for 10 of 31 days.
+        // N5: a person on parental leave (RSA code 121) 22-31 January gets an RPA row under title 1211: 60 % of the average wage 8000
+        // for 10 of 31 days, or the break's own base where one was entered.
         [Fact]
         public void F_DeclarationSetExportedAsPlatnikXml()
         {
             long a = TestDb.NowyPracownik("ZusXml", "Adam", "47010112345"), b = TestDb.NowyPracownik("ZusXmlZdr", "Beata", "47010154321");
-            long c = TestDb.NowyPracownik("ZusXmlWych", "Celina", "47010111111");
+            long c = TestDb.NowyPracownik("ZusXmlWych", "Celina", "47010111111"), d = TestDb.NowyPracownik("ZusXmlWychPod", "Dorota", "47010122222");
             Lista(204701, true, new object[] { a, 5000m, 388.22m }, new object[] { b, 0m, 90m });
             TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwa (pracownik_id, data_wys, data_wpl, rodzaj_id, przerwa_od, przerwa_do) VALUES (@p, '2047-01-01', '2047-01-01', 3, '2047-01-22', '2047-03-31')", "@p", c);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwaRoz (przerwa_id, okres_id, przerwa_od, przerwa_do, przerwa_dni, kodrsa) VALUES (LAST_INSERT_ID(), 204701, '2047-01-22', '2047-01-31', 10, '121')");
+            TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwa (pracownik_id, data_wys, data_wpl, rodzaj_id, przerwa_od, przerwa_do, poderwych) VALUES (@p, '2047-01-01', '2047-01-01', 3, '2047-01-22', '2047-03-31', 3100)", "@p", d);
             TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwaRoz (przerwa_id, okres_id, przerwa_od, przerwa_do, przerwa_dni, kodrsa) VALUES (LAST_INSERT_ID(), 204701, '2047-01-22', '2047-01-31', 10, '121')");
             TestDb.Sql("INSERT INTO dbo.PlcPrmZmi (numer, data_od, wartosc) VALUES (2, '2047-01-01', 8000)");
             string plik = Path.Combine(Path.GetTempPath(), "zus_dra_" + Guid.NewGuid().ToString("N") + ".xml");
@@ -295,24 +298,26 @@ namespace Personel.Tests
                 long id;
                 try { id = Nowa(f, 2047, 1); }
                 finally { TestDb.Sql("DELETE FROM dbo.PlcPrmZmi WHERE numer = 2 AND data_od = '2047-01-01'"); }
-                Assert.Equal(1, Kontrolka<DataGridView>(f, "dtg_rpa").Rows.Count);
+                Assert.Equal(2, Kontrolka<DataGridView>(f, "dtg_rpa").Rows.Count);
 
                 Assert.Contains("pomyślnie", Komunikat(DialogResult.OK, () => Zapisz(plik, () => f.TopMenuExportItemClick(f, EventArgs.Empty))));
             }
             XElement kedu = XDocument.Load(plik).Root;
             File.Delete(plik);
             Assert.Equal("KEDU", kedu.Name.LocalName);
-            Assert.Equal("3", (string)kedu.Element("ZUSDRA").Element("liczba_ubezp"));
-            Assert.Equal("6548.39", (string)kedu.Element("ZUSDRA").Element("podemr"));
+            Assert.Equal("4", (string)kedu.Element("ZUSDRA").Element("liczba_ubezp"));
+            Assert.Equal("7548.39", (string)kedu.Element("ZUSDRA").Element("podemr"));
             Assert.Equal("5000.00", (string)kedu.Element("ZUSRCA").Element("podemr"));
             Assert.Equal("47010154321", (string)kedu.Element("ZUSRZA").Element("identyfikator"));
-            XElement rpa = kedu.Elements("ZUSRPA").Single();
-            Assert.Equal("47010111111", (string)rpa.Element("identyfikator"));
-            Assert.Equal("1240", (string)rpa.Element("tytub"));
+            XElement rpa = kedu.Elements("ZUSRPA").Single(e => (string)e.Element("identyfikator") == "47010111111");
+            Assert.Equal("1211", (string)rpa.Element("tytub"));
             Assert.Equal("1548.39", (string)rpa.Element("podemr"));
             Assert.Equal("302.25", (string)rpa.Element("skleme_b"));
             Assert.Equal("123.87", (string)rpa.Element("sklren_b"));
             Assert.Null(rpa.Element("rca_id"));
+            rpa = kedu.Elements("ZUSRPA").Single(e => (string)e.Element("identyfikator") == "47010122222");
+            Assert.Equal("1211", (string)rpa.Element("tytub"));
+            Assert.Equal("1000.00", (string)rpa.Element("podemr"));   // 3100 for 10 of 31 days
         }
 
         [Fact]

@@ -269,7 +269,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 // date clears the nullable picker.
                 if (!string.IsNullOrEmpty(tabela.Rows[0].ItemArray[tabela.Columns["pokrew_nazwa"].Ordinal].ToString()))
                 {
-                    cmb_kod_pokrewienstwa.SelectedValue = tabela.Rows[0].ItemArray[tabela.Columns["pokrew"].Ordinal].ToString();
+                    cmb_kod_pokrewienstwa.SelectedValue = Convert.ToInt32(tabela.Rows[0].ItemArray[tabela.Columns["pokrew"].Ordinal].ToString());
                     txt_pokrew_nazwa.Text = tabela.Rows[0].ItemArray[tabela.Columns["pokrew_nazwa"].Ordinal].ToString();
                     if (tabela.Rows[0].IsNull(tabela.Columns["pokrew_data"].Ordinal))
                         dtp_data_ur_czl.Value = null;
