@@ -270,9 +270,12 @@ END$$
 -- the amount to pay (do_wyplaty), czy_przelew (a part paid by transfer), czy_blad (a message of pPlcListaInfo_lst),
 -- czy_skoryg (on a correction of the list), usr_mod (who last edited a line), the pay of components marked czy_zasadnicza
 -- (grpwyn) and czy_dodatkowa (grpdod) - no component is marked as a bonus, sick pay or benefit, so grppre, grpcho, grpzus
--- are 0 -, the insurance bases (podem, podre, podch, podwy), kosztyp (costs typed on the position), the tax rate of the
--- list's year (podprc) and the days and hours of the list's period from the time records: nominal (nom), worked (prc),
--- absences (PrcRCPAbsPrm) of leave (url), of benefit (zas), other paid (nbp) and unpaid (nbn).
+-- are 0 -, the insurance bases (podem, podre, podch, podwy), kosztyp (costs typed on the position), the tax rate the position
+-- is computed with (podprc: the employee's own rate when czy_podprc, else the list's year's), the sums of the employee's
+-- social contributions (suma_skl), of the employer's (suma_skl_zak) and of all the employer's charges (suma_sklfp_zak), and the
+-- days and hours of the list's period from the time records: nominal (nom), worked (prc), absences (PrcRCPAbsPrm) of leave
+-- (url), of benefit (zas), other paid (nbp) and unpaid (nbn), standby hours (godz_pos, prcilgp) and the settlement's plus
+-- (godz_rozl, prcrozlp) and minus (godz_rozl_n, prcrozlm) hours.
 CREATE PROCEDURE pPlcListaPoz_lst(lista_poz_id bigint, lista_id bigint, pracownik_id bigint, lista_osob_id bigint,
   czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint)
 BEGIN
@@ -282,7 +285,10 @@ BEGIN
     fPrcBool(EXISTS (SELECT 1 FROM PlcLista k JOIN PlcListaPoz kz ON kz.lista_id = k.lista_id WHERE k.lista_id_kor = z.lista_id AND kz.pracownik_id = z.pracownik_id)) AS czy_skoryg,
     IFNULL(g.usr_mod, '') AS usr_mod, IFNULL(g.grpwyn, 0.00) AS grpwyn, 0.00 AS grppre, IFNULL(g.grpdod, 0.00) AS grpdod, 0.00 AS grpcho, 0.00 AS grpzus,
     z.podeme AS podem, z.podren AS podre, z.podcho AS podch, z.podwyp AS podwy, z.czy_edit_koszty AS kosztyp, 'Koszty uzyskania' AS koszty_lbl,
-    IFNULL((SELECT t.stawka FROM PlcPrmPod t WHERE t.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= o.rok) ORDER BY t.dochod_od LIMIT 1), 0.00) AS podprc,
+    IFNULL((SELECT pp.podprc FROM PracownikPlc pp WHERE pp.pracownik_id = z.pracownik_id AND pp.czy_podprc),
+      IFNULL((SELECT t.stawka FROM PlcPrmPod t WHERE t.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= o.rok) ORDER BY t.dochod_od LIMIT 1), 0.00)) AS podprc,
+    z.skleme + z.sklren + z.sklcho AS suma_skl, z.skleme_zak + z.sklren_zak + z.sklwyp_zak AS suma_skl_zak,
+    z.skleme_zak + z.sklren_zak + z.sklwyp_zak + z.sklfp_zak + z.sklfgsp_zak + z.sklfep_zak AS suma_sklfp_zak,
     IFNULL((SELECT a.tytub FROM PracownikZUA a WHERE a.pracownik_id = z.pracownik_id ORDER BY a.zua_id DESC LIMIT 1), '') AS tytub,
     fPrcBool(NOT EXISTS (SELECT 1 FROM PracownikZUA a WHERE a.pracownik_id = z.pracownik_id AND a.tytub <> '')) AS tytub_blad,
     CAST(IFNULL(d.dni_nom, 0) AS DECIMAL(12,2)) AS dni_nom, CAST(IFNULL(d.godz_nom, 0) AS DECIMAL(12,2)) AS godz_nom,
@@ -290,7 +296,9 @@ BEGIN
     CAST(IFNULL(d.dni_url, 0) AS DECIMAL(12,2)) AS dni_url, CAST(IFNULL(d.godz_url, 0) AS DECIMAL(12,2)) AS godz_url,
     CAST(IFNULL(d.dni_zas, 0) AS DECIMAL(12,2)) AS dni_zas, CAST(IFNULL(d.godz_zas, 0) AS DECIMAL(12,2)) AS godz_zas,
     CAST(IFNULL(d.dni_nbp, 0) AS DECIMAL(12,2)) AS dni_nbp, CAST(IFNULL(d.godz_nbp, 0) AS DECIMAL(12,2)) AS godz_nbp,
-    CAST(IFNULL(d.dni_nbn, 0) AS DECIMAL(12,2)) AS dni_nbn, CAST(IFNULL(d.godz_nbn, 0) AS DECIMAL(12,2)) AS godz_nbn
+    CAST(IFNULL(d.dni_nbn, 0) AS DECIMAL(12,2)) AS dni_nbn, CAST(IFNULL(d.godz_nbn, 0) AS DECIMAL(12,2)) AS godz_nbn,
+    CAST(IFNULL(d.godz_pos, 0) AS DECIMAL(12,2)) AS godz_pos, CAST(IFNULL(d.godz_rozl, 0) AS DECIMAL(12,2)) AS godz_rozl,
+    CAST(IFNULL(d.godz_rozl_n, 0) AS DECIMAL(12,2)) AS godz_rozl_n
   FROM PlcListaPoz z JOIN Pracownik p ON p.pracownik_id = z.pracownik_id
     JOIN PlcLista l ON l.lista_id = z.lista_id JOIN Okres o ON o.okres_id = l.okres_id
     LEFT JOIN PrcSloKomorka km ON km.komorka_id = p.komorka_id
@@ -303,8 +311,9 @@ BEGIN
     LEFT JOIN (SELECT c.lista_poz_id, SUM(c.nomilgr > 0) AS dni_nom, SUM(c.nomilgr) AS godz_nom, SUM(c.prcilgr > 0) AS dni_prc,
                  SUM(c.prcilgr) AS godz_prc, SUM(c.t = 1) AS dni_url, SUM(IF(c.t = 1, c.absilg, 0)) AS godz_url, SUM(c.t = 2) AS dni_zas,
                  SUM(IF(c.t = 2, c.absilg, 0)) AS godz_zas, SUM(c.t = 3) AS dni_nbp, SUM(IF(c.t = 3, c.absilg, 0)) AS godz_nbp,
-                 SUM(c.t = 4) AS dni_nbn, SUM(IF(c.t = 4, c.absilg, 0)) AS godz_nbn
-               FROM (SELECT y.lista_poz_id, r.nomilgr, r.prcilgr, r.absilg,
+                 SUM(c.t = 4) AS dni_nbn, SUM(IF(c.t = 4, c.absilg, 0)) AS godz_nbn, SUM(c.prcilgp) AS godz_pos,
+                 SUM(c.prcrozlp) AS godz_rozl, SUM(c.prcrozlm) AS godz_rozl_n
+               FROM (SELECT y.lista_poz_id, r.nomilgr, r.prcilgr, r.absilg, r.prcilgp, r.prcrozlp, r.prcrozlm,
                        CASE WHEN r.abs_id = 0 THEN 0 WHEN a.czy_urlop THEN 1 WHEN a.czy_zasilek THEN 2 WHEN a.czy_platne THEN 3 ELSE 4 END AS t
                      FROM PlcListaPoz y JOIN PlcLista yl ON yl.lista_id = y.lista_id JOIN Okres yo ON yo.okres_id = yl.okres_id
                        JOIN PrcRCP r ON r.pracownik_id = y.pracownik_id AND r.data BETWEEN yo.okres_od AND yo.okres_do
@@ -383,10 +392,13 @@ END$$
 --   ulgap    = podatek of the first bracket of PlcPrmPod for the latest year up to the list's year
 --              divided by the employee's ulga (12, 24 or 36), 0 without relief (czy_ulgap);
 --              no PracownikPlc row: basic costs and 1/12;
---   podatek  = podpod * stawka % of that bracket - ulgap, rounded to whole zloty, not below 0;
+--   podnal   = podpod * stawka % of that bracket (the employee's own podprc when czy_podprc), rounded to grosze;
+--   podatek  = podnal - ulgap, rounded to whole zloty, not below 0;
 --   netto    = brutto - employee contributions - sklzdrz - podatek; wyplata = netto - potrin;
 --   employer contributions: skleme_zak 9.76 %, sklren_zak 6.5 %, sklwyp_zak and sklfp_zak at the
---              rates of parameters 4 and 5 (PlcPrmZmi, in force at the period's end) of the base.
+--              rates of parameters 4 and 5 (PlcPrmZmi, in force at the period's end) of the base;
+--   overtime hours 50 % (godz_n050), 100 % (godz_n100) and night hours (godz_noc) = the sums of prcilgn50,
+--              prcilgn100 and prcilgn of the time records in the period, unless set by hand (their b flag).
 CREATE PROCEDURE pPlcLista_przelicz(lista_id bigint, lista_poz_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   DECLARE v_od, v_do datetime;
@@ -407,6 +419,11 @@ proc: BEGIN
     WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
       AND s.data_od <= v_do AND IFNULL(s.data_do, v_od) >= v_od
       AND NOT EXISTS (SELECT 1 FROM PlcListaPozSkl e WHERE e.lista_poz_id = z.lista_poz_id AND e.skladnik_id = s.skladnik_id);
+  UPDATE PlcListaPoz z LEFT JOIN (SELECT c.pracownik_id, SUM(c.prcilgn50) AS n050, SUM(c.prcilgn100) AS n100, SUM(c.prcilgn) AS noc
+      FROM PrcRCP c WHERE c.data BETWEEN v_od AND v_do GROUP BY c.pracownik_id) r ON r.pracownik_id = z.pracownik_id
+  SET z.godz_n050 = IF(z.godz_n050b, z.godz_n050, IFNULL(r.n050, 0)), z.godz_n100 = IF(z.godz_n100b, z.godz_n100, IFNULL(r.n100, 0)),
+    z.godz_noc = IF(z.godz_nocb, z.godz_noc, IFNULL(r.noc, 0))
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
   CALL pPlcListaPozOblicz(lista_id, lista_poz_id);
   SET blad = 0, info = '';
 END$$
@@ -452,7 +469,8 @@ BEGIN
   UPDATE PlcListaPoz z
   SET z.ulgap = IFNULL((SELECT IF(p.czy_ulgap, ROUND(IFNULL(v_kwota, 0) / p.ulga, 2), 0) FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id),
       ROUND(IFNULL(v_kwota, 0) / 12, 2)),
-    z.podatek = GREATEST(ROUND(z.podpod * IFNULL(v_stawka, 0) / 100 - z.ulgap, 0), 0)
+    z.podnal = ROUND(z.podpod * IFNULL((SELECT p.podprc FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id AND p.czy_podprc), IFNULL(v_stawka, 0)) / 100, 2),
+    z.podatek = GREATEST(ROUND(z.podnal - z.ulgap, 0), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
@@ -506,24 +524,29 @@ proc: BEGIN
 END$$
 
 -- The positions a printout of list lista_id takes: those of dListaPoz (dane_id = lista_poz_id) when
--- it has rows, else all of them.
+-- it has rows, else all of them; of the employees of the units of dKomorka (dane_id = komorka_id) when it has rows.
 CREATE PROCEDURE pPlcListaWdrPoz(lista_id bigint)
 BEGIN
   CREATE TEMPORARY TABLE IF NOT EXISTS dListaPoz (dane_id bigint, opis text);
+  CREATE TEMPORARY TABLE IF NOT EXISTS dKomorka (dane_id bigint, opis text);
   DROP TEMPORARY TABLE IF EXISTS tWdrPoz;
   CREATE TEMPORARY TABLE tWdrPoz AS
-    SELECT z.lista_poz_id FROM PlcListaPoz z
-    WHERE z.lista_id = lista_id AND (NOT EXISTS (SELECT 1 FROM dListaPoz) OR z.lista_poz_id IN (SELECT d.dane_id FROM dListaPoz d));
+    SELECT z.lista_poz_id FROM PlcListaPoz z JOIN Pracownik p ON p.pracownik_id = z.pracownik_id
+    WHERE z.lista_id = lista_id AND (NOT EXISTS (SELECT 1 FROM dListaPoz) OR z.lista_poz_id IN (SELECT d.dane_id FROM dListaPoz d))
+      AND (NOT EXISTS (SELECT 1 FROM dKomorka) OR p.komorka_id IN (SELECT d.dane_id FROM dKomorka d));
   -- A set not sent by the next call must not be this call's set.
-  DROP TEMPORARY TABLE IF EXISTS dListaPoz;
+  DROP TEMPORARY TABLE IF EXISTS dListaPoz, dKomorka;
 END$$
 
--- The payroll list printout: header, positions (by name), their component lines, civil contracts (none).
+-- The payroll list printout: header (komorka = the names of the units of dKomorka), positions (by name), their
+-- component lines, civil contracts (none).
 CREATE PROCEDURE rPlcLista(lista_id bigint, czy_sort_komorka boolean)
 BEGIN
-  CALL pPlcListaWdrPoz(lista_id);
-  SELECT l.lista_id, l.symbol, l.nazwa, o.nazwa AS okres, l.data_wyp, '' AS komorka, NOW() AS data_wdr
+  CREATE TEMPORARY TABLE IF NOT EXISTS dKomorka (dane_id bigint, opis text);
+  SELECT l.lista_id, l.symbol, l.nazwa, o.nazwa AS okres, l.data_wyp, IFNULL((SELECT GROUP_CONCAT(k.nazwa ORDER BY k.nazwa SEPARATOR ', ')
+      FROM PrcSloKomorka k WHERE k.komorka_id IN (SELECT d.dane_id FROM dKomorka d)), '') AS komorka, NOW() AS data_wdr
     FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
+  CALL pPlcListaWdrPoz(lista_id);
   SELECT z.lista_poz_id, z.pracownik_id, p.nrewid, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, z.brutto, z.skleme, z.sklren,
       z.sklcho, z.sklzdrz, z.koszty, z.podpod, z.podatek, z.netto, z.potrin, z.wyplata, z.wyplatag, '' AS wyplatag_slownie
     FROM PlcListaPoz z JOIN tWdrPoz t ON t.lista_poz_id = z.lista_poz_id JOIN Pracownik p ON p.pracownik_id = z.pracownik_id

@@ -46,6 +46,16 @@ namespace Personel.Tests
             return f;
         }
 
+        /// <summary>Checks unit komorka (named nazwa) alone in the form's unit filter.</summary>
+        static void Komorka(Form f, long komorka, string nazwa)
+        {
+            var kom = ZasilekTests.Pole<SoftinControls.CheckedComboBox>(f, "cmb_filtr_komorka");
+            var pozycje = (CheckedListBox)typeof(SoftinControls.CheckedComboBox).GetField("_lista", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(kom);
+            foreach (object item in kom.Items)
+                pozycje.Items.Add(item, ((DataRowView)item)["komorka_id"].Equals(komorka));
+            kom.Text = nazwa; // as the drop-down closes
+        }
+
         static void Wybierz(DataGridView g, string kolumna, object wartosc)
         {
             g.ClearSelection();
@@ -210,11 +220,7 @@ namespace Personel.Tests
                 okres.SelectedValue = 2030L;
                 Assert.Equal(new[] { styczen, luty }, listy().OrderBy(x => x).ToArray());
 
-                var kom = ZasilekTests.Pole<SoftinControls.CheckedComboBox>(f, "cmb_filtr_komorka");
-                var pozycje = (CheckedListBox)typeof(SoftinControls.CheckedComboBox).GetField("_lista", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(kom);
-                foreach (object item in kom.Items)
-                    pozycje.Items.Add(item, ((DataRowView)item)["komorka_id"].Equals(komorka));
-                kom.Text = "Dział filtrowany"; // as the drop-down closes
+                Komorka(f, komorka, "Dział filtrowany");
                 Assert.Equal(new[] { styczen }, listy());
 
                 ZasilekTests.Pole<CheckBox>(f, "filtr_czy_korekta").CheckState = CheckState.Checked;
@@ -222,5 +228,33 @@ namespace Personel.Tests
                 f.Close();
             }
         }
-    }
+    
+        // C9 from the toolbar with a unit chosen in the filter, "only the chosen units" answered Yes: the printout holds that unit's positions.
+        [Fact]
+        public void C9_WydrukWybranejKomorki()
+        {
+            TestDb.Sql("INSERT INTO dbo.PrcSloKomorka (nazwa) VALUES ('Dział drukowany')");
+            long komorka = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            long a = TestDb.NowyPracownik("Drukowany w dziale"), b = TestDb.NowyPracownik("Drukowany poza działem");
+            TestDb.Sql("UPDATE dbo.Pracownik SET komorka_id = @k WHERE pracownik_id = @p", "@k", komorka, "@p", a);
+            L.Skladnik(a, 9104, 5000m, "2024-01-01");
+            L.Skladnik(b, 9104, 4000m, "2024-01-01");
+            long lista = L.NowaLista("Lista C9 komórka", 204203);
+            L.Dodaj(lista, a, b);
+            if (!App.OknoGlowne.Visible) App.OknoGlowne.Show();
+            using (var f = Forma(lista))
+            {
+                Komorka(f, komorka, "Dział drukowany");
+                L.WierszListy(f, lista);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Obsluga(f, "dtg_lista", "PrintItemClick"), m => L.Pytanie(m, "Wydruk listy płac"));
+                var druk = App.OknoGlowne.MdiChildren.OfType<frm_plc_lista_wyplat_print>().Last();
+                ZasilekTests.Pole<Button>(druk, "btn_drukuj").PerformClick();
+                DataSet ds = ZasilekTests.Podglad();
+                druk.Close();
+                Assert.Equal(new[] { a }, ds.Tables["pozycje"].Rows.Cast<DataRow>().Select(r => (long)r["pracownik_id"]).ToArray());
+                Assert.Equal(5000m, ds.Tables["pozycje_suma"].Rows[0]["brutto"]);
+                f.Close();
+            }
+        }
+}
 }

@@ -141,5 +141,26 @@ namespace Personel.Tests
                 f.Close();
             }
         }
-    }
+    
+        // A computed position's panels: the tax before the relief at the list's rate, the contribution sums and the hours of its time records.
+        [Fact]
+        public void C13_PodatekSkladkiGodziny()
+        {
+            long a, lista = Lista("Nadliczbowy", 202511, out a);
+            TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, prcilgr, prcilgp, prcilgn, prcilgn50, prcilgn100, prcrozlp, prcrozlm) VALUES " +
+                "(202511, '2025-11-03', @p, 10, 1.5, 3, 2, 1, 2, 0), (202511, '2025-11-04', @p, 8, 0, 0, 1.5, 0, 0, 0.5)", "@p", a);
+            short kod = -255; string info = "";
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref kod, ref info);
+            using (var f = P.Forma(lista))
+            {
+                // 5000 gross: 4065 * 12 % before the relief of 300; contributions 488.00 + 75.00 + 122.50, the employer's
+                // 488.00 + 325.00 + 83.50 and with the Labour Fund's 122.50.
+                Assert.Equal(new[] { 487.80m, 685.50m, 896.50m, 1019.00m, 3.5m, 1m, 3m, 1.5m, 2m, 0.5m }.Select(k => k.ToString("N2")),
+                    new[] { "podnal", "suma_skl", "suma_skl_zak", "suma_sklfp_zak", "godz_n050", "godz_n100", "godz_noc", "godz_pos", "godz_rozl", "godz_rozl_n" }
+                    .Select(n => Pole<TextBox>(f, "txt_" + n).Text));
+                Assert.Equal("12%", Pole<Label>(f, "lbl_podprc").Text);
+                f.Close();
+            }
+        }
+}
 }

@@ -193,6 +193,19 @@ namespace Personel.Tests
             Assert.Equal(2856.96m, Pozycja(lista, b)["wyplata"]);
         }
 
+        // An employee taxed at his own rate (czy_podprc, podprc): 20 % of the tax base 4065 = 813.00, less the relief of 300.
+        [Fact]
+        public void Przelicz_StawkaPracownika()
+        {
+            long a = TestDb.NowyPracownik("Stawkowy");
+            Skladnik(a, 1, 5000m, "2024-01-01");
+            TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, czy_podprc, podprc) VALUES (@p, 1, 20)", "@p", a);
+            long lista = NowaLista("Lista stawka", 202406);
+            Dodaj(lista, a);
+            DataRow p = Pozycja(lista, a);
+            Assert.Equal(new object[] { 20m, 813.00m, 513m }, new[] { p["podprc"], p["podnal"], p["podatek"] });
+        }
+
         // C14: the correction list of an approved list, made in frm_plc_lista_korekta for one of its two employees.
         [Fact]
         public void C14_ListaKorygujaca()

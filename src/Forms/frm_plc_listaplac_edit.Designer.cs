@@ -93,7 +93,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.txt_nazwa.Location = new System.Drawing.Point(128, 38);
             this.txt_nazwa.MaxLength = 250;
             this.txt_nazwa.Name = "txt_nazwa";
-            this.txt_nazwa.Size = new System.Drawing.Size(340, 20);
+            this.txt_nazwa.Size = new System.Drawing.Size(394, 20);
             this.txt_nazwa.TabIndex = 1;
             //
             // lbl_okres
@@ -137,6 +137,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             this.dtp_data_wyp.Location = new System.Drawing.Point(128, 118);
             this.dtp_data_wyp.Name = "dtp_data_wyp";
+            this.dtp_data_wyp.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtp_data_wyp.Size = new System.Drawing.Size(150, 20);
             this.dtp_data_wyp.TabIndex = 4;
             //
@@ -152,7 +153,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.txt_opis.Location = new System.Drawing.Point(128, 144);
             this.txt_opis.MaxLength = 250;
             this.txt_opis.Name = "txt_opis";
-            this.txt_opis.Size = new System.Drawing.Size(340, 20);
+            this.txt_opis.Size = new System.Drawing.Size(394, 20);
             this.txt_opis.TabIndex = 5;
             //
             // chb_czy_prywatna
@@ -167,42 +168,48 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             this.lbl_data_ksi.Location = new System.Drawing.Point(290, 67);
             this.lbl_data_ksi.Name = "lbl_data_ksi";
-            this.lbl_data_ksi.Size = new System.Drawing.Size(90, 20);
+            this.lbl_data_ksi.Size = new System.Drawing.Size(110, 20);
             this.lbl_data_ksi.Text = "Data księgowania";
             //
             // dtp_data_ksi
             //
-            this.dtp_data_ksi.Location = new System.Drawing.Point(380, 64);
+            this.dtp_data_ksi.Location = new System.Drawing.Point(402, 64);
             this.dtp_data_ksi.Name = "dtp_data_ksi";
-            this.dtp_data_ksi.Size = new System.Drawing.Size(88, 20);
+            this.dtp_data_ksi.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_ksi.ShowCheckBox = true;
+            this.dtp_data_ksi.Size = new System.Drawing.Size(120, 20);
             this.dtp_data_ksi.TabIndex = 9;
             //
             // lbl_data_zus
             //
             this.lbl_data_zus.Location = new System.Drawing.Point(290, 94);
             this.lbl_data_zus.Name = "lbl_data_zus";
-            this.lbl_data_zus.Size = new System.Drawing.Size(90, 20);
+            this.lbl_data_zus.Size = new System.Drawing.Size(110, 20);
             this.lbl_data_zus.Text = "Data ZUS";
             //
             // dtp_data_zus
             //
-            this.dtp_data_zus.Location = new System.Drawing.Point(380, 91);
+            this.dtp_data_zus.Location = new System.Drawing.Point(402, 91);
             this.dtp_data_zus.Name = "dtp_data_zus";
-            this.dtp_data_zus.Size = new System.Drawing.Size(88, 20);
+            this.dtp_data_zus.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_zus.ShowCheckBox = true;
+            this.dtp_data_zus.Size = new System.Drawing.Size(120, 20);
             this.dtp_data_zus.TabIndex = 10;
             //
             // lbl_data_ppk
             //
             this.lbl_data_ppk.Location = new System.Drawing.Point(290, 121);
             this.lbl_data_ppk.Name = "lbl_data_ppk";
-            this.lbl_data_ppk.Size = new System.Drawing.Size(90, 20);
+            this.lbl_data_ppk.Size = new System.Drawing.Size(110, 20);
             this.lbl_data_ppk.Text = "Data PPK";
             //
             // dtp_data_ppk
             //
-            this.dtp_data_ppk.Location = new System.Drawing.Point(380, 118);
+            this.dtp_data_ppk.Location = new System.Drawing.Point(402, 118);
             this.dtp_data_ppk.Name = "dtp_data_ppk";
-            this.dtp_data_ppk.Size = new System.Drawing.Size(88, 20);
+            this.dtp_data_ppk.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_data_ppk.ShowCheckBox = true;
+            this.dtp_data_ppk.Size = new System.Drawing.Size(120, 20);
             this.dtp_data_ppk.TabIndex = 11;
             //
             // lbl_wyplata
@@ -326,7 +333,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_ok
             //
-            this.btn_ok.Location = new System.Drawing.Point(222, 384);
+            this.btn_ok.Location = new System.Drawing.Point(276, 384);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(120, 30);
             this.btn_ok.TabIndex = 30;
@@ -335,7 +342,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_anuluj
             //
-            this.btn_anuluj.Location = new System.Drawing.Point(348, 384);
+            this.btn_anuluj.Location = new System.Drawing.Point(402, 384);
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
             this.btn_anuluj.TabIndex = 31;
@@ -344,7 +351,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // frm_plc_listaplac_edit
             //
-            this.ClientSize = new System.Drawing.Size(484, 426);
+            this.ClientSize = new System.Drawing.Size(534, 426);
             this.Controls.Add(this.lbl_symbol);
             this.Controls.Add(this.txt_symbol);
             this.Controls.Add(this.lbl_nazwa);

@@ -491,6 +491,7 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             DataRowView poz = dtg_poz.SelectedRows.Count > 0 ? dtg_poz.SelectedRows[0].DataBoundItem as DataRowView : null;
             pokaz_kwoty(this, poz);
+            lbl_podprc.Text = poz != null ? String.Format("{0:0.##}%", poz["podprc"]) : "";
             try
             {
                 long lista_poz_id = poz != null ? (long)poz["lista_poz_id"] : 0, pracownik_id = poz != null ? (long)poz["pracownik_id"] : 0;
