@@ -101,6 +101,10 @@ CREATE TABLE PlcListaSkl (
   usr_ins varchar(100) NULL
 );
 
+-- The components' groups (skladnik_grp_id): the employee list shows 901 and 902 in grids of their own.
+CREATE TABLE PlcListaSklGrp (skladnik_grp_id bigint PRIMARY KEY, nazwa varchar(100) NOT NULL);
+INSERT INTO PlcListaSklGrp VALUES (0, 'Podstawowe'), (901, 'Potrącenia'), (902, 'Dodatki');
+
 CREATE TABLE PlcListaSklDek (
   skladnik_dek_id bigint AUTO_INCREMENT PRIMARY KEY,
   skladnik_id bigint NOT NULL,
@@ -200,6 +204,7 @@ INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_prm_klawfun_edit', 'cmb_nomkod', 'SELECT CAST(0 AS SIGNED) AS kod_id, '''' AS nazwa UNION ALL SELECT k.kod_id, CONCAT(k.kod, '' - '', k.nazwa) FROM PrcRCPKod k WHERE k.aktywny = 1'),
   ('frm_prm_klawfun_edit', 'cmb_prckod', 'SELECT CAST(0 AS SIGNED) AS kod_id, '''' AS nazwa UNION ALL SELECT k.kod_id, CONCAT(k.kod, '' - '', k.nazwa) FROM PrcRCPKod k WHERE k.aktywny = 1'),
   ('frm_prm_klawfun_edit', 'cmb_abs', 'SELECT CAST(0 AS SIGNED) AS abs_id, '''' AS nazwa UNION ALL SELECT a.abs_id, CONCAT(a.kod, '' - '', a.nazwa) FROM PrcRCPAbs a'),
+  ('frm_plc_lista_skl_edit', 'cmb_skladnik_grp', 'SELECT g.skladnik_grp_id, g.nazwa FROM PlcListaSklGrp g ORDER BY g.skladnik_grp_id'),
   ('frm_plc_lista_skl_edit', 'cmb_skladnik_kwo', 'SELECT CAST(0 AS SIGNED) AS skladnik_kwo_id, '''' AS nazwa UNION ALL SELECT k.skladnik_kwo_id, k.nazwa FROM PlcListaSklKwo k'),
   ('frm_prc_mail_usr_edit', 'cmb_usr', 'SELECT u.usr_id, u.nazwa FROM PrcUsr u ORDER BY u.nazwa'),
   ('frm_prc_definicje', 'cmb_skl_atrybut', 'SELECT fPrcLong(0) AS atrybut_id, ''Wszystkie'' AS nazwa UNION ALL SELECT fPrcLong(1), ''Dodatkowe'' UNION ALL SELECT fPrcLong(2), ''Umowy cywilnoprawne'' UNION ALL SELECT fPrcLong(3), ''Potrącenia'' UNION ALL SELECT fPrcLong(4), ''Fundusz socjalny''');
@@ -710,14 +715,14 @@ END$$
 
 -- ------------------------------------------------------ payroll components (G18-G20) --------
 -- atrybut_id narrows the list to one attribute (1 additional, 2 civil-law contracts,
--- 3 deductions, 4 social fund); 0 lists all. atrybut names a component's attributes.
+-- 3 deductions, 4 social fund); 0 lists all. atrybut names a component's attributes, grupa its group.
 CREATE PROCEDURE pPlcListaSkl_lst(skladnik_id bigint, atrybut_id bigint)
 BEGIN
-  SELECT s.*, '' AS grupa,
+  SELECT s.*, IFNULL(g.nazwa, '') AS grupa,
     CASE s.skladnik_typ WHEN 1 THEN 'Kwota' WHEN 2 THEN 'Stawka' WHEN 3 THEN 'Procent' ELSE '' END AS typ_skladnika,
     CONCAT_WS(', ', IF(s.czy_dodatkowa, 'Dodatkowy', NULL), IF(s.czy_ucp, 'UCP', NULL),
       IF(s.czy_potracenie, 'Potrącenie', NULL), IF(s.czy_funsocjal, 'Fundusz socjalny', NULL)) AS atrybut
-  FROM PlcListaSkl s
+  FROM PlcListaSkl s LEFT JOIN PlcListaSklGrp g ON g.skladnik_grp_id = s.skladnik_grp_id
   WHERE (skladnik_id = 0 OR s.skladnik_id = skladnik_id)
     AND (atrybut_id = 0 OR (atrybut_id = 1 AND s.czy_dodatkowa) OR (atrybut_id = 2 AND s.czy_ucp)
          OR (atrybut_id = 3 AND s.czy_potracenie) OR (atrybut_id = 4 AND s.czy_funsocjal))

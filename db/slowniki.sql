@@ -36,7 +36,7 @@ CREATE TABLE PlcListaRodz (
   czy_obcy boolean NOT NULL DEFAULT 0
 );
 INSERT INTO PlcListaRodz VALUES
-  (101, 'LP', 'Lista płac pracowników etatowych (zaznaczenie czy_prc_funcocjal dołącza pracowników funkcyjnych)', 1, 1, 0, 0, 0, 0, 1, 0),
+  (101, 'LP', 'Lista płac pracowników etatowych (zaznaczony „Fundusz socjalny” dołącza składniki funduszu socjalnego)', 1, 1, 0, 0, 0, 0, 1, 0),
   (102, 'UC', 'Lista umów cywilnoprawnych', 0, 0, 0, 0, 0, 1, 1, 1),
   (103, 'ZA', 'Lista wynagrodzeń zarządu', 0, 0, 0, 1, 0, 0, 1, 0),
   (104, 'RN', 'Lista wynagrodzeń rady nadzorczej', 0, 0, 0, 0, 1, 0, 0, 1);
@@ -275,7 +275,7 @@ BEGIN
   FROM PlcListaRodz r WHERE rodzaj_id = 0 OR r.rodzaj_id = rodzaj_id ORDER BY r.rodzaj_id;
 END$$
 
--- Only the employees' list (101) may take the officials (czy_prc_funcocjal) or not; the other
+-- Only the employees' list (101) may take the social-fund components (czy_prc_funcocjal) or not; the other
 -- kinds are fixed.
 CREATE PROCEDURE pPlcListaRodz(rodzaj_id bigint, czy_prc_funcocjal boolean, usr_ins varchar(100),
   OUT blad smallint, OUT info varchar(250))

@@ -356,6 +356,33 @@ namespace Personel.Tests
             Assert.Single(PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, a, 0).Rows);
         }
 
+        /// <summary>A component defined in the definitions in group 901 (with its type and base-pay flag): the group filter finds it, the employee's deductions show it.</summary>
+        [Fact]
+        public void G18_SkladnikGrupy901WPotraceniach()
+        {
+            long p = TestDb.NowyPracownik("Grupowy", "Jan");
+            new DefinicjeFormaTests().ZDefinicjami(d =>
+            {
+                DefinicjeFormaTests.Zakladka(d, "tabp_skladniki");
+                DefinicjeFormaTests.Akcja(d, "dtg_PlcListaSkl", "AddItemClick");
+                DefinicjeFormaTests.Dialog<frm_plc_lista_skl_edit>(o =>
+                {
+                    Pole<TextBox>(o, "txt_nazwa").Text = "Potrącenie G18";
+                    Pole<ComboBox>(o, "cmb_skladnik_grp").SelectedValue = 901L;
+                    Pole<ComboBox>(o, "cmb_skladnik_typ").SelectedIndex = 1;
+                    Pole<CheckBox>(o, "chb_zasadnicza").Checked = true;
+                });
+                Pole<TextBox>(d, "filtr_plclistaskl_grupa").Text = "Potrącenia";
+                Assert.True(DefinicjeFormaTests.Jest(Pole<DataGridView>(d, "dtg_PlcListaSkl"), "nazwa", "Potrącenie G18"));
+            });
+            DataRow s = PlcListaSkl.pPlcListaSkl_lst(App.SQLConnection, null, 0, 0).Select("nazwa = 'Potrącenie G18'").Single();
+            Assert.Equal("Kwota", s["typ_skladnika"]);
+            Assert.True((bool)s["czy_zasadnicza"]);
+            TestDb.Sql("INSERT INTO dbo.PracownikSkl (pracownik_id, skladnik_id, wartosc, data_od) VALUES (@p, @s, 40, '2020-01-01')", "@p", p, "@s", s["skladnik_id"]);
+            DataGridView pot = Na(p, "dtg_pracownikskl_pot");
+            Assert.Equal("Potrącenie G18", Komorka(pot, pot.Rows[0], "nazwa"));
+        }
+
         /// <summary>Balances initialised from the edit button (asked first), edited, and the next year added.</summary>
         [Fact]
         public void B13_SaldaUrlopow()

@@ -35,6 +35,11 @@ namespace RapidsBiznesPersonelModule.Forms
             this.txt_formula = new RapidsBiznes.Controls.GlassTextBox();
             this.btn_formula_test = new System.Windows.Forms.Button();
             this.num_sort = new System.Windows.Forms.NumericUpDown();
+            this.label5 = new System.Windows.Forms.Label();
+            this.cmb_skladnik_grp = new SoftinControls.SoftinCombo();
+            this.label6 = new System.Windows.Forms.Label();
+            this.cmb_skladnik_typ = new SoftinControls.SoftinCombo();
+            this.chb_zasadnicza = new RapidsBiznes.Controls.BiznesCheckBox();
             this.glassPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_sort)).BeginInit();
             this.SuspendLayout();
@@ -44,10 +49,10 @@ namespace RapidsBiznesPersonelModule.Forms
             this.glassPanel1.Controls.Add(this.btn_anuluj);
             this.glassPanel1.Controls.Add(this.btn_ok);
             this.glassPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.glassPanel1.Location = new System.Drawing.Point(0, 376);
+            this.glassPanel1.Location = new System.Drawing.Point(0, 457);
             this.glassPanel1.Name = "glassPanel1";
             this.glassPanel1.Size = new System.Drawing.Size(420, 40);
-            this.glassPanel1.TabIndex = 12;
+            this.glassPanel1.TabIndex = 14;
             // 
             // btn_anuluj
             // 
@@ -201,11 +206,58 @@ namespace RapidsBiznesPersonelModule.Forms
             this.num_sort.Maximum = new decimal(new int[] { 999, 0, 0, 0 });
             this.num_sort.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(12, 371);
+            this.label5.Name = "label5";
+            this.label5.Text = "Grupa";
+            // 
+            // cmb_skladnik_grp
+            // 
+            this.cmb_skladnik_grp.Location = new System.Drawing.Point(150, 368);
+            this.cmb_skladnik_grp.Name = "cmb_skladnik_grp";
+            this.cmb_skladnik_grp.Size = new System.Drawing.Size(258, 21);
+            this.cmb_skladnik_grp.TabIndex = 11;
+            this.cmb_skladnik_grp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_skladnik_grp.FormattingEnabled = true;
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Location = new System.Drawing.Point(12, 398);
+            this.label6.Name = "label6";
+            this.label6.Text = "Typ składnika";
+            // 
+            // cmb_skladnik_typ
+            // 
+            this.cmb_skladnik_typ.Location = new System.Drawing.Point(150, 395);
+            this.cmb_skladnik_typ.Name = "cmb_skladnik_typ";
+            this.cmb_skladnik_typ.Size = new System.Drawing.Size(258, 21);
+            this.cmb_skladnik_typ.TabIndex = 12;
+            this.cmb_skladnik_typ.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_skladnik_typ.FormattingEnabled = true;
+            this.cmb_skladnik_typ.Items.AddRange(new object[] { "", "Kwota", "Stawka", "Procent" });
+            // 
+            // chb_zasadnicza
+            // 
+            this.chb_zasadnicza.Location = new System.Drawing.Point(150, 422);
+            this.chb_zasadnicza.Name = "chb_zasadnicza";
+            this.chb_zasadnicza.Size = new System.Drawing.Size(258, 21);
+            this.chb_zasadnicza.TabIndex = 13;
+            this.chb_zasadnicza.Text = "Wynagrodzenie zasadnicze";
+            this.chb_zasadnicza.UseVisualStyleBackColor = true;
+            // 
             // frm_plc_lista_skl_edit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 416);
+            this.ClientSize = new System.Drawing.Size(420, 497);
+            this.Controls.Add(this.chb_zasadnicza);
+            this.Controls.Add(this.cmb_skladnik_typ);
+            this.Controls.Add(this.label6);
+            this.Controls.Add(this.cmb_skladnik_grp);
+            this.Controls.Add(this.label5);
             this.Controls.Add(this.num_sort);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.btn_formula_test);
@@ -255,5 +307,10 @@ namespace RapidsBiznesPersonelModule.Forms
         private RapidsBiznes.Controls.GlassTextBox txt_formula;
         private System.Windows.Forms.Button btn_formula_test;
         private System.Windows.Forms.NumericUpDown num_sort;
+        private System.Windows.Forms.Label label5;
+        private SoftinControls.SoftinCombo cmb_skladnik_grp;
+        private System.Windows.Forms.Label label6;
+        private SoftinControls.SoftinCombo cmb_skladnik_typ;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_zasadnicza;
     }
 }

@@ -5,9 +5,9 @@ using System.Windows.Forms;
 namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
-    /// A payroll component. The dialog shows its name, amount, main attributes and formula (with a
-    /// test of the formula); the other settings of a stored component are saved back as they were.
-    /// czy_podglad opens it read-only.
+    /// A payroll component. The dialog shows its name, amount, main attributes, formula (with a
+    /// test of the formula), group, type and base-pay flag; the other settings of a stored
+    /// component are saved back as they were. czy_podglad opens it read-only.
     /// </summary>
     public partial class frm_plc_lista_skl_edit : RapidsBiznes.Controls.BaseForm
     {
@@ -45,6 +45,7 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
                 RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_skladnik_kwo);
+                RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_skladnik_grp);
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -78,6 +79,9 @@ namespace RapidsBiznesPersonelModule.Forms
                 chb_formula.Checked = (Boolean)r["czy_formula"];
                 txt_formula.Text = r["formula"].ToString();
                 num_sort.Value = (Int16)r["sort"];
+                cmb_skladnik_grp.SelectedValue = (Int64)r["skladnik_grp_id"];
+                cmb_skladnik_typ.SelectedIndex = (Int16)r["skladnik_typ"];
+                chb_zasadnicza.Checked = (Boolean)r["czy_zasadnicza"];
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -124,6 +128,7 @@ namespace RapidsBiznesPersonelModule.Forms
             }
             Int64 skladnik_id = _skladnik_id;
             Int64 skladnik_kwo_id = cmb_skladnik_kwo.SelectedValue is Int64 ? (Int64)cmb_skladnik_kwo.SelectedValue : 0;
+            Int64 skladnik_grp_id = cmb_skladnik_grp.SelectedValue is Int64 ? (Int64)cmb_skladnik_grp.SelectedValue : 0;
             string komunikat = "";
             short blad_wynik = -255;
             System.Data.SqlClient.SqlTransaction transaction = null;
@@ -131,12 +136,12 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
-                RapidsBiznesPersonelModule.SQL.PlcListaSkl.pPlcListaSkl(RapidsBiznes.App.SQLConnection, transaction, 0, ref skladnik_id, l("skladnik_grp_id"),
-                    _row != null ? (Int16)_row["skladnik_typ"] : (Int16)0, s("skladnik_typ_jm"), s("skladnik_typ_zmn"),
+                RapidsBiznesPersonelModule.SQL.PlcListaSkl.pPlcListaSkl(RapidsBiznes.App.SQLConnection, transaction, 0, ref skladnik_id, skladnik_grp_id,
+                    (Int16)Math.Max(cmb_skladnik_typ.SelectedIndex, 0), s("skladnik_typ_jm"), s("skladnik_typ_zmn"),
                     chb_dodatkowa.Checked, chb_ucp.Checked, chb_funsocjal.Checked, b("czy_funsocjal_kwota"), l("kwota_wolna_id"),
                     b("czy_zarzad"), b("czy_rada"), chb_potracenie.Checked, b("czy_do_pracownika"), b("czy_pitzero_zwol"),
                     l("wyplata_id"), l("podcho_typ_id"), b("czy_podcho"), b("czy_pomniejsz"), b("czy_ubzdro"), b("czy_ubspol"),
-                    b("czy_ubemre"), b("czy_ubchor"), b("czy_ubwyp"), b("czy_ubspol_pomniejsz"), b("czy_zasadnicza"), b("czy_msc_raz"),
+                    b("czy_ubemre"), b("czy_ubchor"), b("czy_ubwyp"), b("czy_ubspol_pomniejsz"), chb_zasadnicza.Checked, b("czy_msc_raz"),
                     b("czy_msc_raz_za_okres"), txt_nazwa.Text.Trim(), skladnik_kwo_id, chb_formula.Checked, txt_formula.Text,
                     b("czy_funkcja"), s("funkcja"), b("czy_dodwyr_pomin"), chb_aktywny.Checked, b("czy_urlop_zmn"), b("czy_urlop_zmn_godz"),
                     b("czy_urlop_zmn_stw"), b("czy_ekwiw_urlop"), b("czy_sklstwyn"), b("czy_nadl_wyn"), b("czy_nadl_dod"), b("czy_akord"),
