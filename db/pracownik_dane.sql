@@ -564,18 +564,19 @@ proc: BEGIN
 END$$
 
 -- Contracts with their annexes (tree by umowa_id_nad, NULL for a contract); pracownik_id 0 = everybody's, umowa_id 0 = all.
+-- The kind of contract, occupation and rate type come by name (the rate types 1 monthly, 2 hourly, as the editor's list).
 CREATE PROCEDURE pPrcUmowaUPR_lst(pracownik_id bigint, umowa_id bigint)
 BEGIN
   SELECT u.umowa_id, NULLIF(u.umowa_id_nad, 0) AS umowa_id_nad, u.pracownik_id, u.umowa_typ_id, u.symbol, u.data, u.data_od, u.data_do, u.umowa_od,
     u.umowa_do, u.umowa_next, u.data_wdr, u.miejsce_wdr, u.podpisal, u.miejsce, u.etatl, u.etatm, u.nomgdob, u.nomgtyg,
     u.zawod_id, u.stanowisko, u.stawka_typ_id, u.stawka, u.opis, u.tryb_rozw_id, u.data_rozw_in, u.data_rozw, u.data_rozw_wdr,
     u.przyczyna_rozw, u.usr_ins, u.data_ins,
-    CASE WHEN u.umowa_id_nad = 0 THEN 'Umowa o pracę' ELSE 'Aneks' END AS umowa,
+    CASE WHEN u.umowa_id_nad = 0 THEN IFNULL(t.nazwa, 'Umowa o pracę') ELSE CONCAT('Aneks', IFNULL(CONCAT(' - ', t.nazwa), '')) END AS umowa,
     CONCAT(u.etatl, '/', u.etatm) AS etat_, CAST(u.stawka AS CHAR) AS stawka_, u.miejsce AS miejsce_,
     CONCAT(DATE_FORMAT(u.umowa_od, '%Y-%m-%d'), ' - ', IFNULL(DATE_FORMAT(u.umowa_do, '%Y-%m-%d'), '')) AS okres,
-    CAST(u.zawod_id AS CHAR) AS zawod, CAST(u.stawka_typ_id AS CHAR) AS stawka_typ, '' AS okrrozl,
+    IFNULL(z.nazwa, '') AS zawod, IFNULL(ELT(u.stawka_typ_id, 'Miesięczna', 'Godzinowa'), '') AS stawka_typ, '' AS okrrozl,
     fPrcInt(u.data_rozw IS NOT NULL) AS czy_rozw_umowy
-  FROM PrcUmowaUPR u
+  FROM PrcUmowaUPR u LEFT JOIN PrcUmowaTyp t ON t.umowa_typ_id = u.umowa_typ_id LEFT JOIN PrcSloZawod z ON z.zawod_id = u.zawod_id
   WHERE (pracownik_id = 0 OR u.pracownik_id = pracownik_id)
     AND (umowa_id = 0 OR u.umowa_id = umowa_id)
   ORDER BY u.umowa_od, u.umowa_id;

@@ -159,7 +159,7 @@ namespace Personel.Tests
             Assert.Single(PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows);
         }
 
-        /// <summary>The contract's kind, occupation and rate type chosen in its editor; its termination recorded by an edit and printed.</summary>
+        /// <summary>The contract's kind, occupation and rate type chosen in its editor and named in the grid; its termination recorded by an edit and printed.</summary>
         [Fact]
         public void B4_B5_RodzajUmowyIRozwiazanieWydrukowane()
         {
@@ -174,7 +174,9 @@ namespace Personel.Tests
                 K<ComboBox>(e, "cmb_zawod").SelectedValue = zawod;
                 K<ComboBox>(e, "cmb_stawka_typ").SelectedValue = 2L;
             });
-            W(umowy, "symbol", "UP/8/2030");
+            DataGridViewRow u = W(umowy, "symbol", "UP/8/2030");
+            Assert.Equal(new object[] { "Umowa o pracę na czas nieokreślony", "Pracownik biurowy", "Godzinowa" },
+                new[] { "umowa", "zawod", "stawka_typ" }.Select(k => Komorka(umowy, u, k)).ToArray());
             Edytuj<frm_prc_umowa_upr_edit>(() => _f.EditItemClick(_f, EventArgs.Empty), e =>
             {
                 Assert.Equal(zawod, K<ComboBox>(e, "cmb_zawod").SelectedValue);
