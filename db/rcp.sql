@@ -27,6 +27,17 @@ CREATE TABLE PrcRCPAbs (
   i decimal(9,2) NOT NULL DEFAULT 0
 );
 
+-- One absence code for each leave type (PrcUrlopTyp 1-10, in this order): it counts as leave of its type (czy_urlop),
+-- as paid where the employer pays the days (annual, on demand, childcare, force majeure) and as a break in the
+-- contributions (czy_przerwa) for unpaid and childcare leave. The sickness codes come with the benefits (zasilek.sql).
+INSERT INTO PrcRCPAbs (kod, nazwa) VALUES
+  ('UW', 'Urlop wypoczynkowy'), ('UŻ', 'Urlop na żądanie'), ('OD', 'Opieka nad dzieckiem'), ('UO', 'Urlop opiekuńczy'),
+  ('SW', 'Zwolnienie z powodu siły wyższej'), ('UB', 'Urlop bezpłatny'), ('UM', 'Urlop macierzyński'),
+  ('UOJ', 'Urlop ojcowski'), ('UR', 'Urlop rodzicielski'), ('UWY', 'Urlop wychowawczy');
+INSERT INTO PrcRCPAbsPrm (abs_id, czy_platne, czy_urlop, czy_przerwa, urlop_typ_id)
+  SELECT a.abs_id, t.urlop_typ_id IN (1, 2, 3, 5), 1, t.urlop_typ_id IN (6, 10), t.urlop_typ_id
+  FROM PrcRCPAbs a JOIN PrcUrlopTyp t ON t.urlop_typ_id = FIELD(a.kod, 'UW', 'UŻ', 'OD', 'UO', 'SW', 'UB', 'UM', 'UOJ', 'UR', 'UWY');
+
 CREATE TABLE PrcRCPKlawFun (
   klawfun_id bigint AUTO_INCREMENT PRIMARY KEY,
   kl_fun boolean NOT NULL,

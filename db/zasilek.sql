@@ -166,6 +166,7 @@ INSERT INTO PrcAbsZasilekKod (abs_id, procent, zasilek_typ, kodrsa)
     CASE kod WHEN 'ZO' THEN 2 ELSE 1 END,
     CASE kod WHEN 'ZC' THEN '313' WHEN 'ZS' THEN '314' WHEN 'ZO' THEN '321' ELSE '350' END
   FROM PrcRCPAbs WHERE kod IN ('ZC', 'ZS', 'ZO', 'ZP');
+INSERT INTO PrcRCPAbsPrm (abs_id, czy_zasilek) SELECT abs_id, 1 FROM PrcRCPAbs WHERE kod IN ('ZC', 'ZS', 'ZO', 'ZP');
 
 INSERT INTO PrcAbsPrzerwaRodzaj (rodzaj_id, rodzaj_id_nad, nazwa, przerwa_typ, czy_pokrew, kodrsa) VALUES
   (1, NULL, 'Przerwy w opłacaniu składek', 0, 0, ''),

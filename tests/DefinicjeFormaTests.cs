@@ -590,6 +590,31 @@ namespace Personel.Tests
             Assert.Empty(PrcRCPAbs.pPrcRCPAbsPoz_lst(App.SQLConnection, null, abs, 0).Rows);
         }
 
+        // The absence codes db/ ships: the grid shows their flags, each leave type lists its own code.
+        [Fact]
+        public void G22_G23_ShippedAbsenceCodesFlaggedAndListedUnderTheirLeaveTypes()
+        {
+            string[] flagi = { "czy_urlop", "czy_platne", "czy_przerwa", "czy_zasilek" };
+            ZDefinicjami(f =>
+            {
+                Zakladka(f, "tab_rcp_abs");
+                DataGridView a = Pole<DataGridView>(f, "dtg_rcp_abs");
+                Func<DataGridViewRow, object[]> wiersz = r => flagi.Select(k => r.Cells["dtg_rcp_abs_" + k].Value).ToArray();
+                Assert.Equal(new object[] { true, true, false, false }, wiersz(Wiersz(a, "abs_id", UrlopTests.Kod(1))));
+                Assert.Equal(new object[] { true, false, true, false }, wiersz(Wiersz(a, "abs_id", UrlopTests.Kod(10))));
+                Assert.Equal(new object[] { false, false, false, true }, wiersz(Wiersz(a, "kod", "ZC")));
+                Zakladka(f, "tabPage1");
+                DataGridView t = Pole<DataGridView>(f, "dtg_urlop_typ");
+                DataGridViewRow r = Wiersz(t, "nazwa", "Wypoczynkowy");
+                t.CurrentCell = r.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                t.ClearSelection();
+                r.Selected = true;
+                Pompuj();
+                Assert.Equal(new[] { "UW - Urlop wypoczynkowy" }, Pole<DataGridView>(f, "dtg_UrlopAbs").Rows.Cast<DataGridViewRow>()
+                    .Select(w => w.Cells["dtg_urlopAbs_kod"].Value + " - " + w.Cells["dtg_urlopAbs_nazwa"].Value));
+            });
+        }
+
         [Fact]
         public void G23_LeaveTypeEdited()
         {

@@ -79,14 +79,19 @@ namespace Personel.Tests
                 .Items.Cast<ToolStripItem>().Single(i => i.Text == pozycja).PerformClick();
         }
 
-        /// <summary>An employee with 26 days of leave in 2030, and a kind of absence.</summary>
+        /// <summary>An employee with 26 days of leave in 2030, and the absence code of annual leave.</summary>
         static long Pracownik(string nazwisko, out long abs_id)
         {
             long id = TestDb.NowyPracownik(nazwisko);
             TestDb.Sql("INSERT INTO dbo.PrcUrlop (pracownik_id, rok, rokild) VALUES (@p, 2030, 26)", "@p", id);
-            TestDb.Sql("INSERT INTO dbo.PrcRCPAbs (kod, nazwa) VALUES ('UW', 'Urlop wypoczynkowy')");
-            abs_id = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            abs_id = Kod(1);
             return id;
+        }
+
+        /// <summary>The absence code that db/ ships for the leave type.</summary>
+        internal static long Kod(long urlop_typ_id)
+        {
+            return (long)PrcUrlop.pPrcUrlopAbs_lst(App.SQLConnection, null, urlop_typ_id).Rows[0]["abs_id"];
         }
 
         static int Wykorzystany(long pracownik_id)
@@ -317,6 +322,42 @@ namespace Personel.Tests
             Assert.Equal(new long[] { 22, 16 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
             Assert.All(karta.Rows.Cast<DataRow>(), r => Assert.Equal(26L, (long)r["wymiar"]));
             lista.Close();
+        }
+
+        /// <summary>Unpaid leave goes into the time records under its own code, but neither the balance nor the leave card counts it as annual leave used.</summary>
+        [Fact]
+        public void LeaveOfAnotherKindIsNotAnnualLeaveUsed()
+        {
+            long abs_id, prc = Pracownik("Bezpłatny", out abs_id);
+            long urlop_id = NowyRozliczony(prc, Kod(6)).Urlop_id;
+            Assert.Equal(10, Dni(prc).Rows.Cast<DataRow>().Count(r => (long)r["abs_id"] == Kod(6)));
+            Assert.Equal(0, Wykorzystany(prc));
+            frm_prc_abs_urlop_lista lista = Lista();
+            DataGridView grid = K<DataGridView>(lista, "dtg_lista");
+            grid.ClearSelection();
+            Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Selected = true;
+            TestDb.Odpowiedz<RapidsBiznesPersonelModule.Raports.frm_rcp_urlop_karta_print>(f => K<Button>(f, "btn_ok").PerformClick(),
+                () => lista.PrintItemClick(lista, EventArgs.Empty));
+            DataTable karta = Okno<RapidsBiznes.Controls.RaportPodglad>().DataSet.Tables["UrlopKarta"];
+            Assert.Equal(new long[] { 26, 26 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
+            lista.Close();
+        }
+
+        /// <summary>The payroll position of the month shows the annual leave's days and hours as leave, a day under a sickness code as benefit.</summary>
+        [Fact]
+        public void PayrollPositionCountsLeaveAndSickDaysOfItsMonth()
+        {
+            long abs_id, prc = Pracownik("Listowy", out abs_id);
+            NowyRozliczony(prc, abs_id).Close();
+            RcpTests.Dzien(prc, new DateTime(2030, 2, 11), 8, 0, ZasilekTests.KodAbs("ZC"), 8);
+            long lista = PlcListaTests.NowaLista("Lista urlopowa", 203002);
+            PlcListaTests.Dodaj(lista, prc);
+            using (frm_plc_listaplac_lista f = PlcListaPozTests.Forma(lista))
+            {
+                Assert.Equal(new[] { 6m, 48m, 1m, 8m, 0m }.Select(k => k.ToString("N2")),
+                    new[] { "dni_url", "godz_url", "dni_zas", "godz_zas", "dni_nbn" }.Select(n => K<TextBox>(f, "txt_" + n).Text));
+                f.Close();
+            }
         }
 
         [Fact]

@@ -182,13 +182,11 @@ namespace Personel.Tests
         {
             int rok = App.OkresBierzacy.Rok;
             long p = TestDb.NowyPracownik("Urlopowy", "Ulryk");
-            TestDb.Sql("INSERT INTO dbo.PrcUrlopTyp (nazwa, dni_w_roku, czy_wypoczynkowy) VALUES ('Wypoczynkowy K', 0, 1)");
-            TestDb.Sql("INSERT INTO dbo.PrcRCPAbs (kod, nazwa) VALUES ('UK', 'Urlop K')");
-            TestDb.Sql("INSERT INTO dbo.PrcRCPAbsPrm (abs_id, urlop_typ_id) SELECT MAX(a.abs_id), MAX(t.urlop_typ_id) FROM dbo.PrcRCPAbs a, dbo.PrcUrlopTyp t");
             TestDb.Sql("INSERT INTO dbo.PrcUrlopTyp (nazwa, dni_w_roku, czy_wypoczynkowy) VALUES ('Opieka K', 2, 0)");
             TestDb.Sql("INSERT INTO dbo.PrcUrlop (pracownik_id, rok, rokild, zalild) VALUES (@id, @r, 26, 4)", "@id", p, "@r", rok);
-            TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, abs_id, absilg) SELECT @o, @d1, @id, MAX(abs_id), 8 FROM dbo.PrcRCPAbs UNION ALL SELECT @o, @d2, @id, MAX(abs_id), 6 FROM dbo.PrcRCPAbs",
-                "@o", rok * 100 + 3, "@d1", new DateTime(rok, 3, 4), "@d2", new DateTime(rok, 3, 5), "@id", p);
+            // Two days under the annual leave code that db/ ships.
+            TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, abs_id, absilg) VALUES (@o, @d1, @id, @a, 8), (@o, @d2, @id, @a, 6)",
+                "@o", rok * 100 + 3, "@d1", new DateTime(rok, 3, 4), "@d2", new DateTime(rok, 3, 5), "@id", p, "@a", UrlopTests.Kod(1));
 
             DateTime? naDzien = null;
             using (var f = new frm_urlop_saldo_data_select("Salda urlopów", new DateTime(rok, 12, 31)))
@@ -203,7 +201,7 @@ namespace Personel.Tests
                 okno.Show();
                 var wyp = new WdrPrcUrlopWypSaldoLista(okno, true, naDzien) { Pracownik_id = new DDane(p, "Biuro") };
                 wyp.PrepareRaport();
-                DataRow s = Wiersze(((ds_zasilek)wyp.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy K");
+                DataRow s = Wiersze(((ds_zasilek)wyp.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy");
                 Assert.Equal(30, s["wymiar"]);
                 Assert.Equal(1L, s["wykorzystano"]);
                 Assert.Equal(29L, s["pozostalo"]);
@@ -214,12 +212,12 @@ namespace Personel.Tests
                 var wszystkie = new WdrPrcUrlopWypSaldoLista(okno, false, null) { Pracownik_id = new DDane(p, "Biuro") };
                 wszystkie.PrepareRaport();
                 Assert.Equal(2L, Wiersze(((ds_zasilek)wszystkie.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Opieka K")["pozostalo"]);
-                Assert.Equal(28L, Wiersze(((ds_zasilek)wszystkie.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy K")["pozostalo"]);
+                Assert.Equal(28L, Wiersze(((ds_zasilek)wszystkie.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy")["pozostalo"]);
 
                 var karta = new WdrPrcKartotekaRocznaAbs(okno) { Pracownik_id = new DDane(p, "Biuro") };
                 karta.PrepareRaport();
                 var ds = (ds_zasilek)karta.DataSet;
-                Assert.Equal(28L, Wiersze(ds.urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy K")["pozostalo"]);
+                Assert.Equal(28L, Wiersze(ds.urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy")["pozostalo"]);
                 DataRow abs = Wiersze(ds.absencja_podsum, p).Single();
                 Assert.Equal(3, abs["msc"]);
                 Assert.Equal(2L, abs["dni"]);

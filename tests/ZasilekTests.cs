@@ -54,7 +54,7 @@ namespace Personel.Tests
                 "@p", prc, "@b", brutto, "@e", skleme, "@r", sklren, "@c", sklcho);
         }
 
-        static long KodAbs(string kod)
+        internal static long KodAbs(string kod)
         {
             return (long)TestDb.Sql("SELECT abs_id FROM dbo.PrcRCPAbs WHERE kod = @k", "@k", kod).Rows[0][0];
         }
