@@ -173,9 +173,19 @@ BEGIN
   ORDER BY p.nazwisko, p.imie;
 END$$
 
+-- On-call hours of time-record day p_rcp_id from its duty shifts: prcdyzp = the hours of all its
+-- shifts, prcdyzwp = the hours of those paid at 100 % (czy_100). A day without shifts keeps its own.
+CREATE PROCEDURE pPrcRCPDyzGodz(p_rcp_id bigint)
+BEGIN
+  UPDATE PrcRCP c JOIN (SELECT d.rcp_id, SUM(d.czas) AS czas, SUM(IF(d.czy_100, d.czas, 0)) AS czas100
+      FROM PrcRCPDyz d WHERE d.rcp_id = p_rcp_id GROUP BY d.rcp_id) s ON s.rcp_id = c.rcp_id
+  SET c.prcdyzp = ROUND(s.czas / 60, 2), c.prcdyzwp = ROUND(s.czas100 / 60, 2);
+END$$
+
 -- Saves a duty shift of time-record day rcp_id: rcpdyz_id 0 adds it, any other id changes it. The
 -- length (czas, minutes) runs from godzod to godzdo, past midnight when godzdo is not later. With
--- czy_sprawdz the duty may not overlap another duty of the same day.
+-- czy_sprawdz the duty may not overlap another duty of the same day. The day's on-call hours are
+-- then summed from its shifts (pPrcRCPDyzGodz).
 CREATE PROCEDURE pPrcRCPDyz(INOUT rcpdyz_id bigint, rcp_id bigint, godzod time, godzdo time, czy_100 boolean,
   czy_czpracy boolean, miejsce_id bigint, czy_sprawdz boolean, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
@@ -199,6 +209,7 @@ proc: BEGIN
       d.czy_100 = czy_100, d.czy_czpracy = czy_czpracy, d.miejsce_id = IFNULL(miejsce_id, 0)
     WHERE d.rcpdyz_id = rcpdyz_id;
   END IF;
+  CALL pPrcRCPDyzGodz(rcp_id);
 END$$
 
 -- The duty shifts of time-record day rcp_id (0: of every day), or the one duty rcpdyz_id, with the

@@ -27,7 +27,8 @@ DELIMITER $$
 -- their hour totals. Filters: czy_ecp true = with day rows in the period, false = without, NULL =
 -- all; abs_id = with that absence in the period; grafik_id = planned in that schedule in the
 -- period; czy_prcrozl = with a settlement balance. rcp_blad marks a day whose planned hours differ
--- from worked + absence hours.
+-- from worked + absence hours. czy_okrroz: the employee has a settlement period (PracownikOkr)
+-- covering a day of the month; komorka and grupa are the employee's unit and group.
 CREATE PROCEDURE pPrcRCP_lst_prc(pracownik_id bigint, okres_id bigint, czy_prcrozl boolean, czy_ecp boolean,
   abs_id bigint, abspoz_id bigint, grafik_id bigint, usr_id bigint)
 BEGIN
@@ -40,11 +41,15 @@ BEGIN
     stanowisko varchar(100), grupa varchar(100), prcrozl decimal(9,2), prcilgn decimal(9,2), prcHOO decimal(9,2),
     czy_zatr boolean, data_zatr datetime, data_zwol datetime, ildni int, ilbled int);
   INSERT INTO rcpPrc
-  SELECT r.pracownik_id, '0', 0, '', '', CONCAT(r.nazwisko, ' ', r.imie), 0, r.nrewid, '', r.stanowisko, '',
+  SELECT r.pracownik_id, '0', 0, '', '', CONCAT(r.nazwisko, ' ', r.imie),
+    EXISTS (SELECT 1 FROM PracownikOkr k WHERE k.pracownik_id = r.pracownik_id AND k.data_od <= v_do
+      AND (k.data_do IS NULL OR k.data_do >= v_od)), r.nrewid, IFNULL(km.nazwa, ''), r.stanowisko, IFNULL(gr.symbol, ''),
     IFNULL(SUM(c.prcrozlp - c.prcrozlm), 0), IFNULL(SUM(c.prcilgn), 0), IFNULL(SUM(c.prcilgn50 + c.prcilgn100), 0),
     r.data_zatr <= v_do AND (r.data_zwol IS NULL OR r.data_zwol >= v_od), r.data_zatr, r.data_zwol,
     COUNT(c.rcp_id), IFNULL(SUM(c.nomilgr <> c.prcilgr + c.absilg), 0)
   FROM Pracownik r LEFT JOIN PrcRCP c ON c.pracownik_id = r.pracownik_id AND c.okres_id = okres_id
+    LEFT JOIN PrcSloKomorka km ON km.komorka_id = r.komorka_id
+    LEFT JOIN PrcSloGrupa gr ON gr.grupa_id = r.grupa_id
   WHERE r.czy_pracownik = 1 AND (pracownik_id = 0 OR r.pracownik_id = pracownik_id)
     AND (IFNULL(abs_id, 0) = 0 OR EXISTS (SELECT 1 FROM PrcRCP a WHERE a.pracownik_id = r.pracownik_id AND a.okres_id = okres_id AND a.abs_id = abs_id))
     AND (IFNULL(grafik_id, 0) = 0 OR EXISTS (SELECT 1 FROM PrcRCPGrafikPlan g WHERE g.pracownik_id = r.pracownik_id AND g.grafik_id = grafik_id AND g.data BETWEEN v_od AND v_do))
@@ -110,7 +115,8 @@ END$$
 -- Saves one day (the edit dialog): rcp_id 0 adds the employee's row of that day, any other id
 -- replaces the row's planned, worked, settlement, duty and absence values (equal start and end
 -- times = no times). Refused when the day lies outside period okres_id or the absence hours are
--- given without an absence code.
+-- given without an absence code. A day with duty shifts takes its on-call hours from them
+-- (pPrcRCPDyzGodz).
 CREATE PROCEDURE pPrcRCP(tryb smallint, INOUT rcp_id bigint, usr_id bigint, okres_id bigint, data datetime, pracownik_id bigint,
   nomkod_id bigint, nomgod time, nomgdo time, nomgod2 time, nomgdo2 time, nomilgr decimal(9,2), nomilgn decimal(9,2),
   nomabs_id bigint, prckod_id bigint, prcgod time, prcgdo time, prcgod2 time, prcgdo2 time, prcilgr decimal(9,2),
@@ -146,6 +152,7 @@ proc: BEGIN
     c.prcdyzm = IFNULL(prcdyzm, 0), c.prcdyzmp = IFNULL(prcdyzmp, 0), c.prcdyzwp = IFNULL(prcdyzwp, 0),
     c.abs_id = IFNULL(abs_id, 0), c.abspoz_id = IFNULL(abspoz_id, 0), c.absilg = IFNULL(absilg, 0), c.absinf = IFNULL(absinf, '')
   WHERE c.rcp_id = rcp_id;
+  CALL pPrcRCPDyzGodz(rcp_id);
 END$$
 
 -- Applies function key klawfun_id to day data of the employees in dDane: the parts the key

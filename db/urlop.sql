@@ -93,18 +93,26 @@ INSERT INTO AppCombo VALUES
 
 DELIMITER $$
 
+-- Planned hours of the employee's day: the nominal hours of its time-record row when it has some,
+-- else those of the day in the employee's work calendar (the PracownikKal assignment in force,
+-- the day's PrcRCPKalendarzPoz row), else p_brak.
+CREATE FUNCTION fPrcRCPGodzNom(p_prc bigint, p_dzien datetime, p_brak decimal(9,2)) RETURNS decimal(9,2) READS SQL DATA
+RETURN IFNULL((SELECT NULLIF(c.nomilgr, 0) FROM PrcRCP c WHERE c.pracownik_id = p_prc AND c.data = p_dzien),
+  IFNULL((SELECT p.nomilgr FROM PrcRCPKalendarzPoz p WHERE p.data = p_dzien AND p.kalendarz_id = (SELECT k.kalendarz_id
+    FROM PracownikKal k WHERE k.pracownik_id = p_prc AND k.data_od <= p_dzien ORDER BY k.data_od DESC LIMIT 1)), p_brak))$$
+
 -- Writes settlement urlop_roz_id into the time records: first its earlier days are cleared, then,
 -- when the settlement is in force (not replaced, not a cancellation) and czy_rozlicz is set, each
--- working day (Monday-Friday) of its dates gets the leave's absence for the day's nominal hours
--- (8 when the day row has none). urlop_dni_rob counts those working days, urlop_godz_rob their
--- hours.
+-- working day (Monday-Friday, not a holiday of PrcRCPKalendarzSwi) of its dates gets the leave's
+-- absence for the day's planned hours (fPrcRCPGodzNom, 8 when neither the day row nor the
+-- calendar has any). urlop_dni_rob counts those working days, urlop_godz_rob their hours.
 CREATE PROCEDURE pPrcAbsUrlopRozRCP(p_urlop_roz_id bigint, p_usr varchar(100))
 BEGIN
   DECLARE v_dzien, v_do datetime;
   DECLARE v_pracownik_id, v_abs_id bigint;
   DECLARE v_zapisz boolean;
   DECLARE v_dni smallint DEFAULT 0;
-  DECLARE v_godz decimal(9,2) DEFAULT 0;
+  DECLARE v_godz, v_nom decimal(9,2) DEFAULT 0;
 
   SELECT r.urlop_od, r.urlop_do, u.pracownik_id, u.abs_id, r.czy_rozlicz AND r.czy_skoryg = 0 AND r.czy_anuluj = 0
     INTO v_dzien, v_do, v_pracownik_id, v_abs_id, v_zapisz
@@ -115,15 +123,14 @@ BEGIN
   WHERE c.urlop_roz_id = p_urlop_roz_id;
 
   WHILE v_dzien <= v_do DO
-    IF WEEKDAY(v_dzien) < 5 THEN
+    IF WEEKDAY(v_dzien) < 5 AND NOT EXISTS (SELECT 1 FROM PrcRCPKalendarzSwi s WHERE s.data = v_dzien) THEN
+      SET v_nom = fPrcRCPGodzNom(v_pracownik_id, v_dzien, 8);
       IF v_zapisz THEN
         INSERT INTO PrcRCP (okres_id, data, pracownik_id, abs_id, absilg, absinf, urlop_roz_id, usr_ins)
-        VALUES (YEAR(v_dzien) * 100 + MONTH(v_dzien), v_dzien, v_pracownik_id, v_abs_id, 8, 'urlop', p_urlop_roz_id, p_usr)
-        ON DUPLICATE KEY UPDATE abs_id = v_abs_id, absilg = IF(nomilgr > 0, nomilgr, 8), absinf = 'urlop', urlop_roz_id = p_urlop_roz_id;
-        SET v_godz = v_godz + (SELECT c.absilg FROM PrcRCP c WHERE c.pracownik_id = v_pracownik_id AND c.data = v_dzien);
-      ELSE
-        SET v_godz = v_godz + 8;
+        VALUES (YEAR(v_dzien) * 100 + MONTH(v_dzien), v_dzien, v_pracownik_id, v_abs_id, v_nom, 'urlop', p_urlop_roz_id, p_usr)
+        ON DUPLICATE KEY UPDATE abs_id = v_abs_id, absilg = v_nom, absinf = 'urlop', urlop_roz_id = p_urlop_roz_id;
       END IF;
+      SET v_godz = v_godz + v_nom;
       SET v_dni = v_dni + 1;
     END IF;
     SET v_dzien = v_dzien + INTERVAL 1 DAY;

@@ -10,13 +10,16 @@ CREATE TABLE PrcAbsZasilekKod (
 );
 
 -- Kinds of contribution breaks (przerwa_typ 2 = childcare leave, which has a contribution base).
+-- urlop_typ_id: the leave type (PrcUrlopTyp) whose break absence code (PrcRCPAbsPrm.czy_przerwa)
+-- the break's days get in the time records (0 = none).
 CREATE TABLE PrcAbsPrzerwaRodzaj (
   rodzaj_id bigint NOT NULL PRIMARY KEY,
   rodzaj_id_nad bigint NULL,
   nazwa varchar(100) NOT NULL,
   przerwa_typ int NOT NULL DEFAULT 1,
   czy_pokrew int NOT NULL DEFAULT 0,
-  kodrsa varchar(10) NOT NULL DEFAULT ''
+  kodrsa varchar(10) NOT NULL DEFAULT '',
+  urlop_typ_id bigint NOT NULL DEFAULT 0
 );
 
 -- RSA codes of benefits and breaks.
@@ -167,11 +170,11 @@ INSERT INTO PrcAbsZasilekKod (abs_id, procent, zasilek_typ, kodrsa)
     CASE kod WHEN 'ZC' THEN '313' WHEN 'ZS' THEN '314' WHEN 'ZO' THEN '321' ELSE '350' END
   FROM PrcRCPAbs WHERE kod IN ('ZC', 'ZS', 'ZO', 'ZP');
 
-INSERT INTO PrcAbsPrzerwaRodzaj (rodzaj_id, rodzaj_id_nad, nazwa, przerwa_typ, czy_pokrew, kodrsa) VALUES
-  (1, NULL, 'Przerwy w opłacaniu składek', 0, 0, ''),
-  (2, 1, 'Urlop bezpłatny', 1, 0, '111'),
-  (3, 1, 'Urlop wychowawczy', 2, 1, '121'),
-  (4, 1, 'Nieobecność nieusprawiedliwiona', 1, 0, '151');
+INSERT INTO PrcAbsPrzerwaRodzaj (rodzaj_id, rodzaj_id_nad, nazwa, przerwa_typ, czy_pokrew, kodrsa, urlop_typ_id) VALUES
+  (1, NULL, 'Przerwy w opłacaniu składek', 0, 0, '', 0),
+  (2, 1, 'Urlop bezpłatny', 1, 0, '111', 6),
+  (3, 1, 'Urlop wychowawczy', 2, 1, '121', 10),
+  (4, 1, 'Nieobecność nieusprawiedliwiona', 1, 0, '151', 0);
 
 INSERT INTO AppCombo VALUES
   ('frm_prc_abs_przerwa_edit', 'cmb_rodzaj', 'SELECT r.rodzaj_id, r.nazwa, r.rodzaj_id_nad, r.czy_pokrew, r.przerwa_typ FROM PrcAbsPrzerwaRodzaj r ORDER BY r.rodzaj_id'),
@@ -183,6 +186,62 @@ DELIMITER $$
 -- A condition as a boolean column (read as bool) and a number as a smallint column (read as short).
 CREATE FUNCTION fPrcAbsBool(x int) RETURNS boolean DETERMINISTIC RETURN x <> 0$$
 CREATE FUNCTION fPrcAbsSmallint(x int) RETURNS smallint DETERMINISTIC RETURN x$$
+
+-- Writes absence p_abs_id of a benefit (p_zasilek_id) or a break (p_przerwa_id) into the employee's
+-- day p_dzien: the day's planned hours (fPrcRCPGodzNom; 8 on a working day, 0 on another day when
+-- neither the day row nor the calendar has any), the note and the document's id. A missing day
+-- row is added.
+CREATE PROCEDURE pPrcAbsDzienRCP(p_prc bigint, p_dzien datetime, p_abs_id bigint, p_inf varchar(250),
+  p_zasilek_id bigint, p_przerwa_id bigint, p_usr varchar(100))
+BEGIN
+  DECLARE v_godz decimal(9,2) DEFAULT fPrcRCPGodzNom(p_prc, p_dzien,
+    IF(WEEKDAY(p_dzien) < 5 AND NOT EXISTS (SELECT 1 FROM PrcRCPKalendarzSwi s WHERE s.data = p_dzien), 8, 0));
+  INSERT INTO PrcRCP (okres_id, data, pracownik_id, abs_id, absilg, absinf, zasilek_id, przerwa_id, usr_ins)
+  VALUES (YEAR(p_dzien) * 100 + MONTH(p_dzien), p_dzien, p_prc, IFNULL(p_abs_id, 0), v_godz, p_inf, p_zasilek_id, p_przerwa_id, IFNULL(p_usr, ''))
+  ON DUPLICATE KEY UPDATE abs_id = IFNULL(p_abs_id, 0), absilg = v_godz, absinf = p_inf,
+    zasilek_id = IFNULL(p_zasilek_id, zasilek_id), przerwa_id = IFNULL(p_przerwa_id, przerwa_id);
+END$$
+
+-- Time records of benefit p_zasilek_id: its days are cleared, then each day of its settlements in
+-- force (not corrected, not cancelled) gets the benefit's absence code (pPrcAbsDzienRCP).
+CREATE PROCEDURE pPrcAbsZasilekRCP(p_zasilek_id bigint, p_usr varchar(100))
+BEGIN
+  DECLARE v_dzien, v_do datetime;
+  DECLARE v_prc, v_abs bigint;
+  UPDATE PrcRCP c SET c.abs_id = 0, c.absilg = 0, c.absinf = '', c.zasilek_id = NULL WHERE c.zasilek_id = p_zasilek_id;
+  SELECT z.pracownik_id, z.rodzaj_id, MIN(r.zasilek_od), MAX(r.zasilek_do) INTO v_prc, v_abs, v_dzien, v_do
+  FROM PrcAbsZasilek z JOIN PrcAbsZasilekRoz r ON r.zasilek_id = z.zasilek_id AND NOT r.czy_skoryg AND NOT r.czy_anuluj
+  WHERE z.zasilek_id = p_zasilek_id;
+  WHILE v_dzien <= v_do DO
+    IF EXISTS (SELECT 1 FROM PrcAbsZasilekRoz r WHERE r.zasilek_id = p_zasilek_id AND NOT r.czy_skoryg AND NOT r.czy_anuluj
+               AND v_dzien BETWEEN r.zasilek_od AND r.zasilek_do) THEN
+      CALL pPrcAbsDzienRCP(v_prc, v_dzien, v_abs, 'zasiłek', p_zasilek_id, NULL, p_usr);
+    END IF;
+    SET v_dzien = v_dzien + INTERVAL 1 DAY;
+  END WHILE;
+END$$
+
+-- Time records of break p_przerwa_id: its days are cleared, then each day of its settlements in
+-- force gets przerwa_id and the absence code of its kind (the lowest code flagged czy_przerwa for
+-- the kind's leave type; none when there is no such code).
+CREATE PROCEDURE pPrcAbsPrzerwaRCP(p_przerwa_id bigint, p_usr varchar(100))
+BEGIN
+  DECLARE v_dzien, v_do datetime;
+  DECLARE v_prc, v_abs bigint;
+  UPDATE PrcRCP c SET c.abs_id = 0, c.absilg = 0, c.absinf = '', c.przerwa_id = NULL WHERE c.przerwa_id = p_przerwa_id;
+  SELECT p.pracownik_id, (SELECT MIN(m.abs_id) FROM PrcAbsPrzerwaRodzaj d JOIN PrcRCPAbsPrm m ON m.urlop_typ_id = d.urlop_typ_id
+      AND m.czy_przerwa WHERE d.rodzaj_id = p.rodzaj_id AND d.urlop_typ_id <> 0), MIN(r.przerwa_od), MAX(r.przerwa_do)
+    INTO v_prc, v_abs, v_dzien, v_do
+  FROM PrcAbsPrzerwa p JOIN PrcAbsPrzerwaRoz r ON r.przerwa_id = p.przerwa_id AND NOT r.czy_skoryg AND NOT r.czy_anuluj
+  WHERE p.przerwa_id = p_przerwa_id;
+  WHILE v_dzien <= v_do DO
+    IF EXISTS (SELECT 1 FROM PrcAbsPrzerwaRoz r WHERE r.przerwa_id = p_przerwa_id AND NOT r.czy_skoryg AND NOT r.czy_anuluj
+               AND v_dzien BETWEEN r.przerwa_od AND r.przerwa_do) THEN
+      CALL pPrcAbsDzienRCP(v_prc, v_dzien, v_abs, 'przerwa', NULL, p_przerwa_id, p_usr);
+    END IF;
+    SET v_dzien = v_dzien + INTERVAL 1 DAY;
+  END WHILE;
+END$$
 
 -- Save of a benefit (zasilek_id 0 = new). A new benefit, or one saved with stawkam 0, gets its
 -- basis computed (pPrcAbsZasilekPodNalicz); one saved with stawkam 0 also its rate taken from it.
@@ -224,9 +283,11 @@ proc: BEGIN
   IF v_nowy OR stawkam = 0 THEN
     CALL pPrcAbsZasilekPodNalicz(zasilek_id, NULL, NULL, stawkam = 0, 0, usr_ins);
   END IF;
+  CALL pPrcAbsZasilekRCP(zasilek_id, usr_ins);
 END$$
 
--- Deletes a benefit with its settlements and basis; refused once a settlement is on a payroll list.
+-- Deletes a benefit with its settlements and basis, clearing its days from the time records;
+-- refused once a settlement is on a payroll list.
 CREATE PROCEDURE pPrcAbsZasilek_del(IN tryb smallint, IN zasilek_id bigint, IN usr_del varchar(100),
   OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
@@ -238,10 +299,12 @@ proc: BEGIN
   DELETE FROM PrcAbsZasilekPod WHERE PrcAbsZasilekPod.zasilek_id = zasilek_id;
   DELETE FROM PrcAbsZasilekRoz WHERE PrcAbsZasilekRoz.zasilek_id = zasilek_id;
   DELETE FROM PrcAbsZasilek WHERE PrcAbsZasilek.zasilek_id = zasilek_id;
+  CALL pPrcAbsZasilekRCP(zasilek_id, usr_del);
 END$$
 
 -- Benefits: one (zasilek_id), or all of an employee (0 = everybody) whose period meets
--- [zasilek_od, zasilek_do] (NULL = open); kwota = the sum of its settlements.
+-- [zasilek_od, zasilek_do] (NULL = open) and period okres_id (0 = any), of the people of person
+-- set lista_osob_id (0 = everybody); kwota = the sum of its settlements.
 CREATE PROCEDURE pPrcAbsZasilek_lst(IN zasilek_id bigint, IN pracownik_id bigint, IN zasilek_typ smallint,
   IN rodzaj_id bigint, IN zasilek_od datetime, IN zasilek_do datetime, IN okres_id bigint,
   IN lista_osob_id bigint, IN usr_id bigint)
@@ -260,6 +323,9 @@ BEGIN
     AND (rodzaj_id = 0 OR z.rodzaj_id = rodzaj_id)
     AND (zasilek_do IS NULL OR z.zasilek_od <= zasilek_do)
     AND (zasilek_od IS NULL OR z.zasilek_do >= zasilek_od)
+    AND (IFNULL(okres_id, 0) = 0 OR EXISTS (SELECT 1 FROM Okres o WHERE o.okres_id = okres_id
+         AND z.zasilek_od <= o.okres_do AND z.zasilek_do >= o.okres_od))
+    AND (IFNULL(lista_osob_id, 0) = 0 OR z.pracownik_id IN (SELECT l.pracownik_id FROM PrcUsrListaPoz l WHERE l.lista_id = lista_osob_id))
   ORDER BY z.zasilek_od DESC, z.zasilek_id DESC;
 END$$
 
@@ -422,9 +488,13 @@ BEGIN
 END$$
 
 -- Settlement of a benefit. czy_rozlicz: its unpaid settlements are replaced by one per calendar
--- month of [zasilek_od, zasilek_do]: days = the days of the month inside the range, procent = the
--- rate of its absence code (PrcAbsZasilekKod), kwota = ROUND(stawkam / 30 * days * procent / 100, 2)
--- with the benefit's stawkam. Otherwise the given row is saved as it is (kwota 0 = by that rule).
+-- month of [zasilek_od, zasilek_do] and rate: each day's rate (procent) is 0 within the first 5
+-- days of a benefit marked czy_alkohol, else 100 for a benefit marked czy_ciaza, else 70 on its
+-- hospital days (szpital_od - szpital_do), else the rate of its absence code (PrcAbsZasilekKod);
+-- each run of days of one month and rate is a settlement: days = their number, kwota =
+-- ROUND(stawkam / 30 * days * procent / 100, 2) with the benefit's stawkam. Otherwise the given
+-- row is saved as it is (kwota 0 = by that rule). The benefit's days in the time records then
+-- follow its settlements in force (pPrcAbsZasilekRCP).
 CREATE PROCEDURE pPrcAbsZasilekRoz(IN tryb smallint, IN czy_rozlicz boolean, INOUT zasilek_roz_id bigint,
   IN zasilek_id bigint, IN okres_id bigint, IN zasilek_od datetime, IN zasilek_do datetime,
   IN zasilek_dni smallint, IN kodrsa varchar(10), IN procent decimal(5,2), IN czy_nietermin boolean,
@@ -435,21 +505,35 @@ proc: BEGIN
   DECLARE v_dzien decimal(12,2);
   DECLARE v_prc decimal(5,2);
   DECLARE v_rsa varchar(10);
+  DECLARE v_ciaza, v_alkohol boolean;
+  DECLARE v_od, v_szp_od, v_szp_do, v_d datetime;
   SET blad = 0, info = '';
-  SELECT z.stawkam, z.stawkad, k.procent, k.kodrsa INTO v_msc, v_dzien, v_prc, v_rsa
+  SELECT z.stawkam, z.stawkad, k.procent, k.kodrsa, z.czy_ciaza, z.czy_alkohol, z.zasilek_od, z.szpital_od, z.szpital_do
+    INTO v_msc, v_dzien, v_prc, v_rsa, v_ciaza, v_alkohol, v_od, v_szp_od, v_szp_do
     FROM PrcAbsZasilek z LEFT JOIN PrcAbsZasilekKod k ON k.abs_id = z.rodzaj_id WHERE z.zasilek_id = zasilek_id;
   IF v_msc IS NULL THEN SET blad = -100, info = 'Nie ma takiego zasiłku.'; LEAVE proc; END IF;
   IF czy_rozlicz THEN
     DELETE FROM PrcAbsZasilekRoz WHERE PrcAbsZasilekRoz.zasilek_id = zasilek_id AND lista_id = 0
       AND zasilek_roz_id_kor = 0 AND NOT czy_skoryg;
+    DROP TEMPORARY TABLE IF EXISTS tZasilekDni;
+    CREATE TEMPORARY TABLE tZasilekDni (dzien datetime, okres_id bigint, procent decimal(5,2));
+    SET v_d = DATE(zasilek_od);
+    WHILE v_d <= zasilek_do DO
+      INSERT INTO tZasilekDni (dzien, okres_id, procent)
+      SELECT v_d, o.okres_id, CASE WHEN v_alkohol AND v_d < v_od + INTERVAL 5 DAY THEN 0 WHEN v_ciaza THEN 100
+        WHEN v_d BETWEEN v_szp_od AND v_szp_do THEN 70 ELSE IFNULL(v_prc, 0) END
+      FROM Okres o WHERE o.msc > 0 AND v_d BETWEEN o.okres_od AND o.okres_do;
+      SET v_d = v_d + INTERVAL 1 DAY;
+    END WHILE;
     INSERT INTO PrcAbsZasilekRoz (zasilek_id, okres_id, zasilek_od, zasilek_do, zasilek_dni, kodrsa, procent,
       stawkad, stawkam, kwota, usr_ins)
-    SELECT zasilek_id, o.okres_id, GREATEST(o.okres_od, zasilek_od), LEAST(DATE(o.okres_do), zasilek_do),
-      DATEDIFF(LEAST(DATE(o.okres_do), zasilek_do), GREATEST(o.okres_od, zasilek_od)) + 1, IFNULL(v_rsa, ''),
-      IFNULL(v_prc, 0), v_dzien, v_msc,
-      ROUND(v_msc / 30 * (DATEDIFF(LEAST(DATE(o.okres_do), zasilek_do), GREATEST(o.okres_od, zasilek_od)) + 1) * IFNULL(v_prc, 0) / 100, 2),
-      IFNULL(usr_ins, '')
-    FROM Okres o WHERE o.msc > 0 AND o.okres_od <= zasilek_do AND o.okres_do >= zasilek_od ORDER BY o.okres_id;
+    SELECT zasilek_id, t.okres_id, MIN(t.dzien), MAX(t.dzien), COUNT(*), IFNULL(v_rsa, ''), t.procent, v_dzien, v_msc,
+      ROUND(v_msc / 30 * COUNT(*) * t.procent / 100, 2), IFNULL(usr_ins, '')
+    FROM (SELECT d.dzien, d.okres_id, d.procent,
+            TO_DAYS(d.dzien) - ROW_NUMBER() OVER (PARTITION BY d.okres_id, d.procent ORDER BY d.dzien) AS ciag
+          FROM tZasilekDni d) t
+    GROUP BY t.okres_id, t.procent, t.ciag ORDER BY MIN(t.dzien);
+    DROP TEMPORARY TABLE tZasilekDni;
     SET zasilek_roz_id = 0;
   ELSE
     IF kwota = 0 THEN SET kwota = ROUND(stawkam / 30 * zasilek_dni * procent / 100, 2); END IF;
@@ -466,23 +550,28 @@ proc: BEGIN
       WHERE r.zasilek_roz_id = zasilek_roz_id;
     END IF;
   END IF;
+  CALL pPrcAbsZasilekRCP(zasilek_id, usr_ins);
 END$$
 
 CREATE PROCEDURE pPrcAbsZasilekRoz_del(IN tryb smallint, IN zasilek_roz_id bigint, IN zasilek_id bigint,
   IN okres_id bigint, IN zasilek_od datetime, IN zasilek_do datetime, IN usr_del varchar(100),
   OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
+  DECLARE v_zasilek_id bigint;
   SET blad = 0, info = '';
+  SELECT r.zasilek_id INTO v_zasilek_id FROM PrcAbsZasilekRoz r WHERE r.zasilek_roz_id = zasilek_roz_id;
   IF EXISTS (SELECT 1 FROM PrcAbsZasilekRoz r WHERE r.zasilek_roz_id = zasilek_roz_id AND r.lista_id <> 0) THEN
     SET blad = -100, info = 'Rozliczenie jest na liście płac.'; LEAVE proc;
   END IF;
   UPDATE PrcAbsZasilekRoz r JOIN PrcAbsZasilekRoz d ON d.zasilek_roz_id_kor = r.zasilek_roz_id
     SET r.czy_skoryg = 0 WHERE d.zasilek_roz_id = zasilek_roz_id;
   DELETE FROM PrcAbsZasilekRoz WHERE PrcAbsZasilekRoz.zasilek_roz_id = zasilek_roz_id;
+  CALL pPrcAbsZasilekRCP(v_zasilek_id, usr_del);
 END$$
 
 -- Correction of a settlement: zasilek_roz_id_kor > 0 adds a correcting row (a copy pointing at
 -- it) and marks that one corrected; < 0 cancels the settlement -id or withdraws its cancellation.
+-- The benefit's days in the time records follow its settlements in force.
 CREATE PROCEDURE pPrcAbsZasilekRoz_kor(IN tryb smallint, IN zasilek_roz_id_kor bigint, IN usr_ins varchar(100),
   OUT zasilek_roz_id bigint, OUT blad smallint, OUT info varchar(250))
 BEGIN
@@ -499,6 +588,7 @@ BEGIN
     UPDATE PrcAbsZasilekRoz r SET r.czy_anuluj = NOT r.czy_anuluj WHERE r.zasilek_roz_id = -zasilek_roz_id_kor;
     SET zasilek_roz_id = -zasilek_roz_id_kor;
   END IF;
+  CALL pPrcAbsZasilekRCP((SELECT r.zasilek_id FROM PrcAbsZasilekRoz r WHERE r.zasilek_roz_id = zasilek_roz_id), usr_ins);
 END$$
 
 -- Settlements: one, a benefit's, or an employee's in a period (0 = any); editable while not on
@@ -557,6 +647,7 @@ proc: BEGIN
       p.poderwych = poderwych, p.opis = IFNULL(opis, '')
     WHERE p.przerwa_id = przerwa_id;
   END IF;
+  CALL pPrcAbsPrzerwaRCP(przerwa_id, usr_ins);
 END$$
 
 CREATE PROCEDURE pPrcAbsPrzerwa_del(IN tryb smallint, IN przerwa_id bigint, IN usr_del varchar(100),
@@ -568,9 +659,11 @@ proc: BEGIN
   END IF;
   DELETE FROM PrcAbsPrzerwaRoz WHERE PrcAbsPrzerwaRoz.przerwa_id = przerwa_id;
   DELETE FROM PrcAbsPrzerwa WHERE PrcAbsPrzerwa.przerwa_id = przerwa_id;
+  CALL pPrcAbsPrzerwaRCP(przerwa_id, usr_del);
 END$$
 
--- Breaks: one (przerwa_id), or an employee's (0 = everybody) of a kind meeting the dates.
+-- Breaks: one (przerwa_id), or an employee's (0 = everybody) of a kind meeting the dates and
+-- period okres_id (0 = any), of the people of person set lista_osob_id (0 = everybody).
 CREATE PROCEDURE pPrcAbsPrzerwa_lst(IN przerwa_id bigint, IN pracownik_id bigint, IN przerwa_typ smallint,
   IN rodzaj_id bigint, IN przerwa_od datetime, IN przerwa_do datetime, IN okres_id bigint,
   IN lista_osob_id bigint, IN usr_id bigint)
@@ -587,12 +680,16 @@ BEGIN
     AND (rodzaj_id = 0 OR p.rodzaj_id = rodzaj_id)
     AND (przerwa_do IS NULL OR p.przerwa_od <= przerwa_do)
     AND (przerwa_od IS NULL OR p.przerwa_do >= przerwa_od)
+    AND (IFNULL(okres_id, 0) = 0 OR EXISTS (SELECT 1 FROM Okres o WHERE o.okres_id = okres_id
+         AND p.przerwa_od <= o.okres_do AND p.przerwa_do >= o.okres_od))
+    AND (IFNULL(lista_osob_id, 0) = 0 OR p.pracownik_id IN (SELECT l.pracownik_id FROM PrcUsrListaPoz l WHERE l.lista_id = lista_osob_id))
   ORDER BY p.przerwa_od DESC, p.przerwa_id DESC;
 END$$
 
 -- Settlement of a break. czy_rozlicz: its unpaid settlements are replaced by one per calendar
 -- month of [przerwa_od, przerwa_do] (days = the days of the month inside the range, kodrsa = that
--- of its kind). Otherwise the given row is saved (przerwa_dni 0 = the days of its range).
+-- of its kind). Otherwise the given row is saved (przerwa_dni 0 = the days of its range). The
+-- break's days in the time records then follow its settlements in force (pPrcAbsPrzerwaRCP).
 CREATE PROCEDURE pPrcAbsPrzerwaRoz(IN tryb smallint, IN czy_rozlicz boolean, INOUT przerwa_roz_id bigint,
   IN przerwa_id bigint, IN okres_id bigint, IN przerwa_od datetime, IN przerwa_do datetime,
   IN przerwa_dni smallint, IN kodrsa varchar(10), IN usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
@@ -623,9 +720,10 @@ proc: BEGIN
       WHERE r.przerwa_roz_id = przerwa_roz_id;
     END IF;
   END IF;
+  CALL pPrcAbsPrzerwaRCP(przerwa_id, usr_ins);
 END$$
 
--- Correction of a break settlement (as pPrcAbsZasilekRoz_kor).
+-- Correction of a break settlement (as pPrcAbsZasilekRoz_kor, the days in the time records too).
 CREATE PROCEDURE pPrcAbsPrzerwaRoz_kor(IN tryb smallint, IN przerwa_roz_id_kor bigint, IN usr_ins varchar(100),
   OUT przerwa_roz_id bigint, OUT blad smallint, OUT info varchar(250))
 BEGIN
@@ -640,19 +738,23 @@ BEGIN
     UPDATE PrcAbsPrzerwaRoz r SET r.czy_anuluj = NOT r.czy_anuluj WHERE r.przerwa_roz_id = -przerwa_roz_id_kor;
     SET przerwa_roz_id = -przerwa_roz_id_kor;
   END IF;
+  CALL pPrcAbsPrzerwaRCP((SELECT r.przerwa_id FROM PrcAbsPrzerwaRoz r WHERE r.przerwa_roz_id = przerwa_roz_id), usr_ins);
 END$$
 
 CREATE PROCEDURE pPrcAbsPrzerwaRoz_del(IN tryb smallint, IN przerwa_roz_id bigint, IN przerwa_id bigint,
   IN okres_id bigint, IN przerwa_od datetime, IN przerwa_do datetime, IN usr_del varchar(100),
   OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
+  DECLARE v_przerwa_id bigint;
   SET blad = 0, info = '';
+  SELECT r.przerwa_id INTO v_przerwa_id FROM PrcAbsPrzerwaRoz r WHERE r.przerwa_roz_id = przerwa_roz_id;
   IF EXISTS (SELECT 1 FROM PrcAbsPrzerwaRoz r WHERE r.przerwa_roz_id = przerwa_roz_id AND r.lista_id <> 0) THEN
     SET blad = -100, info = 'Rozliczenie jest na liście płac.'; LEAVE proc;
   END IF;
   UPDATE PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwaRoz d ON d.przerwa_roz_id_kor = r.przerwa_roz_id
     SET r.czy_skoryg = 0 WHERE d.przerwa_roz_id = przerwa_roz_id;
   DELETE FROM PrcAbsPrzerwaRoz WHERE PrcAbsPrzerwaRoz.przerwa_roz_id = przerwa_roz_id;
+  CALL pPrcAbsPrzerwaRCP(v_przerwa_id, usr_del);
 END$$
 
 CREATE PROCEDURE pPrcAbsPrzerwaRoz_lst(IN przerwa_roz_id bigint, IN przerwa_id bigint, IN pracownik_id bigint,

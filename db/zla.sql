@@ -81,8 +81,8 @@ BEGIN
 END$$
 
 -- A sickness benefit from a certificate: over its dates (n_data_od, n_data_do), kind by the
--- certificate (kod B = during pregnancy, a hospital stay, else the sickness benefit), saved with
--- pPrcAbsZasilek (its rate from the basis).
+-- certificate (kod B = during pregnancy, a hospital stay, else the sickness benefit; kod A = caused
+-- by alcohol, czy_alkohol), saved with pPrcAbsZasilek (its rate from the basis).
 CREATE PROCEDURE pPrcAbsZlaZasilek(IN tryb smallint, IN zla_id bigint, IN usr_ins varchar(100),
   OUT zasilek_id bigint, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
@@ -93,16 +93,16 @@ proc: BEGIN
   DECLARE v_symbol varchar(50);
   DECLARE v_kod varchar(20);
   DECLARE v_rodzaj bigint;
-  DECLARE v_ciaza boolean;
+  DECLARE v_ciaza, v_alkohol boolean;
   SET zasilek_id = 0, blad = 0, info = '';
   SELECT z.pracownik_id, z.n_data_od, z.n_data_do, z.data_wyst, CONCAT(z.seria, ' ', z.numer),
-      CASE WHEN z.kod = 'B' THEN 'ZP' WHEN z.czy_szpital THEN 'ZS' ELSE 'ZC' END, z.kod = 'B', z.zasilek_id
-    INTO v_prc, v_od, v_do, v_wyst, v_symbol, v_kod, v_ciaza, zasilek_id
+      CASE WHEN z.kod = 'B' THEN 'ZP' WHEN z.czy_szpital THEN 'ZS' ELSE 'ZC' END, z.kod = 'B', z.kod = 'A', z.zasilek_id
+    INTO v_prc, v_od, v_do, v_wyst, v_symbol, v_kod, v_ciaza, v_alkohol, zasilek_id
     FROM PrcAbsZla z WHERE z.zla_id = zla_id;
   IF zasilek_id <> 0 THEN SET blad = -100, info = 'Zasiłek z tego zwolnienia już utworzono.'; LEAVE proc; END IF;
   IF v_prc IS NULL THEN SET blad = -100, info = 'Nie znaleziono pracownika o numerze PESEL ze zwolnienia.'; LEAVE proc; END IF;
   SELECT a.abs_id INTO v_rodzaj FROM PrcRCPAbs a WHERE a.kod = v_kod;
-  CALL pPrcAbsZasilek(tryb, zasilek_id, v_prc, 1, v_symbol, v_wyst, v_wyst, v_rodzaj, v_ciaza, 0, v_od, v_do,
+  CALL pPrcAbsZasilek(tryb, zasilek_id, v_prc, 1, v_symbol, v_wyst, v_wyst, v_rodzaj, v_ciaza, v_alkohol, v_od, v_do,
     v_od, v_do, 0, 0, 0, NULL, NULL, 0, '', NULL, '', 0, 0, '', usr_ins, blad, info);
   IF blad < 0 THEN SET zasilek_id = 0; LEAVE proc; END IF;
   UPDATE PrcAbsZasilek s SET s.zla_id = zla_id WHERE s.zasilek_id = zasilek_id;

@@ -128,6 +128,10 @@ namespace Personel.Tests
             RcpTests.Dzien(prc, new DateTime(2035, 3, 2), 8, 6);
             RcpTests.Dzien(prc, new DateTime(2035, 5, 2), 8, 8);
             TestDb.Sql("INSERT IGNORE INTO dbo.PrcRCPKalendarzSwi (data) VALUES ('2035-03-01')");
+            TestDb.Sql("INSERT INTO dbo.PracownikOkr (pracownik_id, rcpokr_id, data_od, data_do) VALUES (@p, 0, '2035-01-01', '2035-03-15')", "@p", prc);
+            TestDb.Sql("INSERT INTO dbo.PrcSloKomorka (nazwa) VALUES ('Dział D1')");
+            TestDb.Sql("INSERT INTO dbo.PrcSloGrupa (symbol) VALUES ('GD1')");
+            TestDb.Sql("UPDATE dbo.Pracownik SET komorka_id = (SELECT MAX(komorka_id) FROM dbo.PrcSloKomorka), grupa_id = (SELECT MAX(grupa_id) FROM dbo.PrcSloGrupa) WHERE pracownik_id = @p", "@p", prc);
             Rcp(3, f =>
             {
                 DataGridView dni = Pracownik(f, prc);
@@ -141,6 +145,10 @@ namespace Personel.Tests
                 // Refreshed with the filter "with time records", the employee without days drops out.
                 DataGridView lista = Pole<DataGridView>(f, "dtg_pracownicy");
                 Assert.NotNull(Wiersz(lista, "pracownik_id", bez));
+                // The settlement period covering March, the unit and the group of the employee.
+                DataGridViewRow jego = Wiersz(lista, "pracownik_id", prc);
+                Assert.Equal(new object[] { true, "Dział D1", "GD1" }, new[] { "czy_okrroz", "komorka", "grupa" }.Select(k => Komorka(lista, jego, k)));
+                Assert.Equal(false, Komorka(lista, Wiersz(lista, "pracownik_id", bez), "czy_okrroz"));
                 Pole<CheckBox>(f, "chb_czy_ecp").CheckState = CheckState.Checked;
                 f.RefreshItemClick(f, EventArgs.Empty);
                 Assert.DoesNotContain(lista.Rows.Cast<DataGridViewRow>(), r => Equals(Komorka(lista, r, "pracownik_id"), bez));
@@ -189,14 +197,24 @@ namespace Personel.Tests
                     Pole<ComboBox>(e, "cmb_prckod").SelectedValue = kod;
                     Pole<NumericUpDown>(e, "num_nomilgr").Value = 8;
                     Pole<NumericUpDown>(e, "num_prcilgr").Value = 7.5m;
+                    // Standby, settlement and on-call hours have fields of their own.
+                    Pole<NumericUpDown>(e, "num_prcilgp").Value = 1;
+                    Pole<NumericUpDown>(e, "num_prcrozlp").Value = 1.5m;
+                    Pole<NumericUpDown>(e, "num_prcrozlm").Value = 0.5m;
+                    Pole<CheckBox>(e, "chb_prcrozlmp").Checked = true;
+                    Pole<NumericUpDown>(e, "num_prcdyzp").Value = 3;
+                    Pole<NumericUpDown>(e, "num_prcdyzm").Value = 2;
                     Pole<Button>(e, "btn_ok").PerformClick();
                 }, () => f.EditItemClick(f, EventArgs.Empty));
                 Assert.All(dni.Rows.Cast<DataGridViewRow>(), r =>
                 {
                     Assert.Equal("FD2", Komorka(dni, r, "prczm"));
                     Assert.Equal(7.5m, Komorka(dni, r, "godziny"));
+                    Assert.Equal(true, Komorka(dni, r, "prcrozlmp"));
                 });
                 Assert.Equal("16:00", Pole<TextBox>(f, "txt_nomilgr").Text);
+                Assert.Equal(new[] { "2:00", "3:00", "1:00", "6:00", "4:00" },
+                    new[] { "txt_prcilgp", "txt_prcrozlp", "txt_prcrozlm", "txt_prcdyzp", "txt_prcdyzm" }.Select(t => Pole<TextBox>(f, t).Text));
             });
             Assert.True(uwagi);
         }
@@ -206,7 +224,7 @@ namespace Personel.Tests
         {
             long prc = TestDb.NowyPracownik("RcpFormaD2d");
             long rcp = RcpTests.Dzien(prc, new DateTime(2035, 4, 10), 8, 8);
-            bool panel = false; int dyzury = 0;
+            bool panel = false; int dyzury = 0; decimal godziny = 0;
             Parametr("czy_dyzury = 1", () => Rcp(4, f =>
             {
                 DataGridView dni = Pracownik(f, prc);
@@ -219,14 +237,20 @@ namespace Personel.Tests
                     panel = Pole<Panel>(e, "pan_dyz").Visible;
                     Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_dyz_od").Value = DateTime.Today.AddHours(22);
                     Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_dyz_do").Value = DateTime.Today.AddHours(6);
+                    Pole<CheckBox>(e, "chb_dyz_100").Checked = true;
                     Pole<Button>(e, "btn_dyz_dodaj").PerformClick();
                     dyzury = Pole<DataGridView>(e, "dtg_dyz").Rows.Count;
+                    godziny = Pole<NumericUpDown>(e, "num_prcdyzp").Value;
                     Pole<Button>(e, "btn_ok").PerformClick();
                 }, () => f.EditItemClick(f, EventArgs.Empty));
             }));
             Assert.True(panel);
             Assert.Equal(1, dyzury);
             Assert.Equal(480, PrcRCPDyz.pPrcRCP_lst_dyz(App.SQLConnection, null, 0, rcp).Rows[0]["czas"]);
+            // The shift's 8 hours are the day's on-call hours, all of them the 100 % part.
+            Assert.Equal(8m, godziny);
+            DataRow dzien = TestDb.Sql("SELECT prcdyzp, prcdyzwp FROM dbo.PrcRCP WHERE rcp_id = @r", "@r", rcp).Rows[0];
+            Assert.Equal(new[] { 8m, 8m }, new[] { (decimal)dzien["prcdyzp"], (decimal)dzien["prcdyzwp"] });
         }
 
         [Fact]

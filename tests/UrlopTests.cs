@@ -100,7 +100,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Fills the open leave editor for the employee and settles the leave.</summary>
-        static frm_prc_abs_urlop_edit Rozlicz(frm_prc_abs_urlop_edit edycja, long pracownik_id, long abs_id)
+        static frm_prc_abs_urlop_edit Rozlicz(frm_prc_abs_urlop_edit edycja, long pracownik_id, long abs_id, DateTime? od = null, DateTime? @do = null)
         {
             if (K<Button>(edycja, "btn_pracownik").Visible)
             {
@@ -114,8 +114,8 @@ namespace Personel.Tests
             K<ComboBox>(edycja, "cmb_abs").SelectedValue = abs_id;
             K<TextBox>(edycja, "txt_symbol").Text = "UW/1/2030";
             K<TextBox>(edycja, "txt_opis").Text = "Wypoczynek";
-            K<DateTimePicker>(edycja, "dtp_data_do").Value = Do;
-            K<DateTimePicker>(edycja, "dtp_data_od").Value = Od;
+            K<DateTimePicker>(edycja, "dtp_data_do").Value = @do ?? Do;
+            K<DateTimePicker>(edycja, "dtp_data_od").Value = od ?? Od;
             K<Button>(edycja, "btn_rozlicz").PerformClick();
             return edycja;
         }
@@ -317,6 +317,27 @@ namespace Personel.Tests
             Assert.Equal(new long[] { 22, 16 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
             Assert.All(karta.Rows.Cast<DataRow>(), r => Assert.Equal(26L, (long)r["wymiar"]));
             lista.Close();
+        }
+
+        [Fact]
+        public void LeaveSkipsTheHolidayAndTakesTheCalendarsHours()
+        {
+            long abs_id, prc = Pracownik("Swiateczny", out abs_id);
+            // A work calendar of 7 hours a day; 2030-11-11, a Monday, is a holiday.
+            TestDb.Sql("INSERT INTO dbo.PrcRCPKalendarz (nazwa) VALUES ('Kalendarz 7 h')");
+            long kal = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            TestDb.Sql("INSERT INTO dbo.PracownikKal (pracownik_id, kalendarz_id, data_od) VALUES (@p, @k, '2030-01-01')", "@p", prc, "@k", kal);
+            TestDb.Sql("INSERT INTO dbo.PrcRCPKalendarzPoz (kalendarz_id, data, nomilgr) VALUES (@k, '2030-11-08', 7), (@k, '2030-11-12', 7)", "@k", kal);
+            TestDb.Sql("INSERT IGNORE INTO dbo.PrcRCPKalendarzSwi (data) VALUES ('2030-11-11')");
+            frm_prc_abs_urlop_edit edycja = Rozlicz(Pokaz(new frm_prc_abs_urlop_edit(0, 0)), prc, abs_id, new DateTime(2030, 11, 8), new DateTime(2030, 11, 12));
+
+            DataRow roz = PrcAbsUrlop.pPrcAbsUrlopRoz_lst(App.SQLConnection, null, 0, edycja.Urlop_id, 0, 0).Rows.Cast<DataRow>().Single();
+            Assert.Equal((short)2, roz["urlop_dni_rob"]);
+            Assert.Equal(14m, roz["urlop_godz_rob"]);
+            Assert.Equal(new[] { new DateTime(2030, 11, 8), new DateTime(2030, 11, 12) }, Dni(prc).Rows.Cast<DataRow>().Select(r => (DateTime)r["data"]));
+            Assert.All(Dni(prc).Rows.Cast<DataRow>(), r => Assert.Equal(7m, (decimal)r["absilg"]));
+            Assert.Equal(2, Wykorzystany(prc));
+            edycja.Close();
         }
 
         [Fact]

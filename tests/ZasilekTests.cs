@@ -75,6 +75,12 @@ namespace Personel.Tests
             return PrcAbsZasilek.pPrcAbsZasilek_lst(App.SQLConnection, null, 0, prc, 0, 0, null, null, 0, 0, PS_Usr.UsrId);
         }
 
+        /// <summary>The employee's time-record days linked to a benefit or a break.</summary>
+        static DataTable DniDokumentow(long prc)
+        {
+            return TestDb.Sql("SELECT data, abs_id, absilg, zasilek_id, przerwa_id FROM dbo.PrcRCP WHERE pracownik_id = @p AND (zasilek_id IS NOT NULL OR przerwa_id IS NOT NULL) ORDER BY data", "@p", prc);
+        }
+
         internal static void Zaznacz(DataGridView dtg, long id)
         {
             dtg.ClearSelection();
@@ -85,6 +91,7 @@ namespace Personel.Tests
         public void ZasilekRozliczonyZPodstawyZamknietychListIUsunietyZListy()
         {
             long prc = PracownikZPlacami("Chorowity");
+            RcpTests.Dzien(prc, new DateTime(2024, 1, 15), 6, 0);
             var frm = Zasilek(prc, new DateTime(2024, 1, 15), new DateTime(2024, 2, 10));
 
             Pole<Button>(frm, "btn_stawka").PerformClick();
@@ -101,6 +108,17 @@ namespace Personel.Tests
             Assert.Equal(new[] { (short)17, (short)10 }, roz.Rows.Cast<DataRow>().Select(r => (short)r["zasilek_dni"]));
             Assert.Equal(new[] { 1955.91m, 1150.53m }, roz.Rows.Cast<DataRow>().Select(r => (decimal)r["kwota"]));
             Assert.Equal("313", roz.Rows[0]["kodrsa"]);
+            // Its days in the time records: the code, the planned hours (a day with a record keeps its 6 h, a Saturday none).
+            DataTable dni = DniDokumentow(prc);
+            Assert.Equal(27, dni.Rows.Count);
+            Assert.All(dni.Rows.Cast<DataRow>(), r => { Assert.Equal(KodAbs("ZC"), r["abs_id"]); Assert.Equal(z["zasilek_id"], r["zasilek_id"]); });
+            Assert.Equal(new[] { 6m, 8m, 0m }, new[] { 15, 16, 20 }.Select(d => (decimal)dni.Rows[d - 15]["absilg"]));
+            // The January settlement cancelled through the grid's menu: its days leave the time records.
+            DataGridView dtg = Pole<DataGridView>(frm, "dtg_lista");
+            RcpFormaTests.Klik(frm, "dtg_lista", 0, dtg.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, MouseButtons.Right);
+            RcpFormaTests.Pozycja("Anulowanie rozliczenia").PerformClick();
+            Application.DoEvents();
+            Assert.Equal(new DateTime(2024, 2, 1), DniDokumentow(prc).Rows.Cast<DataRow>().Min(r => (DateTime)r["data"]));
             frm.Close();
 
             var lista = new frm_prc_abs_zasilek_przerwa();
@@ -110,6 +128,7 @@ namespace Personel.Tests
             TestDb.Odpowiedz<Form>(mb => mb.DialogResult = DialogResult.Yes, () => lista.DellItemClick(lista, EventArgs.Empty), f => f.Text == "Usuwanie");
             Assert.Equal(0, Zasilki(prc).Rows.Count);
             Assert.Equal(0, PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, (long)z["zasilek_id"], 0, 0).Rows.Count);
+            Assert.Empty(DniDokumentow(prc).Rows);
             lista.Close();
         }
 
@@ -172,6 +191,10 @@ namespace Personel.Tests
         public void PrzerwaRozliczonaZKodemRsaIUsunietaZListy()
         {
             long prc = TestDb.NowyPracownik("Bezplatny");
+            // The absence code of unpaid leave breaks: a code of leave type 6 flagged czy_przerwa (added when none is kept).
+            TestDb.Sql("INSERT INTO dbo.PrcRCPAbs (kod, nazwa) SELECT 'UB', 'Urlop bezpłatny' FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM dbo.PrcRCPAbsPrm m WHERE m.czy_przerwa AND m.urlop_typ_id = 6)");
+            TestDb.Sql("INSERT INTO dbo.PrcRCPAbsPrm (abs_id, czy_przerwa, urlop_typ_id) SELECT LAST_INSERT_ID(), 1, 6 FROM DUAL WHERE NOT EXISTS (SELECT 1 FROM dbo.PrcRCPAbsPrm m WHERE m.czy_przerwa AND m.urlop_typ_id = 6)");
+            object kod = TestDb.Sql("SELECT MIN(abs_id) FROM dbo.PrcRCPAbsPrm WHERE czy_przerwa AND urlop_typ_id = 6").Rows[0][0];
             var frm = new frm_prc_abs_przerwa_edit(0, prc);
             Pokaz(frm);
             Pole<ComboBox>(frm, "cmb_rodzaj").SelectedValue = 2L; // urlop bezpłatny
@@ -182,6 +205,9 @@ namespace Personel.Tests
             DataTable roz = PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null, 0, przerwa, 0, 0);
             Assert.Equal(new[] { (short)22, (short)5 }, roz.Rows.Cast<DataRow>().Select(r => (short)r["przerwa_dni"]));
             Assert.All(roz.Rows.Cast<DataRow>(), r => Assert.Equal("111", r["kodrsa"]));
+            DataTable dni = DniDokumentow(prc);
+            Assert.Equal(27, dni.Rows.Count);
+            Assert.All(dni.Rows.Cast<DataRow>(), r => { Assert.Equal(przerwa, r["przerwa_id"]); Assert.Equal(kod, r["abs_id"]); });
             frm.Close();
 
             // The RSA code of the April settlement picked from the list of codes.
@@ -208,6 +234,7 @@ namespace Personel.Tests
             Zaznacz(Pole<DataGridView>(lista, "dtg_przerwy"), przerwa);
             TestDb.Odpowiedz<Form>(mb => mb.DialogResult = DialogResult.Yes, () => lista.DellItemClick(lista, EventArgs.Empty), f => f.Text == "Usuwanie");
             Assert.Equal(0, PrcAbsPrzerwa.pPrcAbsPrzerwa_lst(App.SQLConnection, null, 0, prc, 0, 0, null, null, 0, 0, PS_Usr.UsrId).Rows.Count);
+            Assert.Empty(DniDokumentow(prc).Rows);
             lista.Close();
         }
 
@@ -237,6 +264,55 @@ namespace Personel.Tests
             Assert.Equal("11", r["pokrew"]);
             Assert.Equal("Ola Kowalska", r["pokrew_nazwa"]);
             frm.Dispose();
+        }
+
+        [Fact]
+        public void StawkaCiazySzpitalaIAlkoholu()
+        {
+            long prc = PracownikZPlacami("Stawkowy");
+            // During pregnancy the sickness benefit is paid at 100 %.
+            var frm = Zasilek(prc, new DateTime(2024, 4, 1), new DateTime(2024, 4, 10));
+            Pole<CheckBox>(frm, "chb_czy_ciaza").Checked = true;
+            Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            DataRow r = PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, frm.Zasilek_id, 0, 0).Rows.Cast<DataRow>().Single();
+            Assert.Equal(100m, r["procent"]);
+            Assert.Equal(Math.Round((decimal)r["stawkam"] / 30 * 10, 2), r["kwota"]);
+            frm.Close();
+
+            // Caused by alcohol, with hospital days May 8-9: nothing for May 1-5, 70 % in hospital, 80 % otherwise.
+            long zas = 0; short blad = 0; string info = "";
+            DateTime od = new DateTime(2024, 5, 1), @do = new DateTime(2024, 5, 12);
+            PrcAbsZasilek.pPrcAbsZasilek(App.SQLConnection, null, 0, ref zas, prc, 1, "", od, od, KodAbs("ZC"), false, true, od, @do, od, @do,
+                0, 0, 0, new DateTime(2024, 5, 8), new DateTime(2024, 5, 9), 2, "", null, "", 0, 0, "", "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            frm = new frm_prc_abs_zasilek_edit(zas, prc);
+            Pokaz(frm);
+            Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            DataRow[] roz = PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, zas, 0, 0).Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { 0m, 80m, 70m, 80m }, roz.Select(x => (decimal)x["procent"]));
+            Assert.Equal(new short[] { 5, 2, 2, 3 }, roz.Select(x => (short)x["zasilek_dni"]));
+            Assert.Equal(new[] { 0m, Math.Round((decimal)roz[2]["stawkam"] / 30 * 2 * 0.7m, 2) }, new[] { roz[0], roz[2] }.Select(x => (decimal)x["kwota"]));
+            frm.Close();
+        }
+
+        [Fact]
+        public void ListaZasilkowZbioruOsobIOkresu()
+        {
+            long w = TestDb.NowyPracownik("Zbiorowy"), poza = TestDb.NowyPracownik("Pozazbiorowy");
+            foreach (long prc in new[] { w, poza })
+            {
+                long zas = 0; short blad = 0; string info = "";
+                DateTime od = new DateTime(2025, 3, 10), @do = new DateTime(2025, 3, 20);
+                PrcAbsZasilek.pPrcAbsZasilek(App.SQLConnection, null, 0, ref zas, prc, 1, "", od, od, KodAbs("ZC"), false, false, od, @do, od, @do,
+                    0, 0, 0, null, null, 0, "", null, "", 0, 0, "", "test", ref blad, ref info);
+            }
+            TestDb.Sql("INSERT INTO dbo.PrcUsrLista (nazwa, usr_id) VALUES ('Zbiór zasiłków', @u)", "@u", PS_Usr.UsrId);
+            long zbior = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            TestDb.Sql("INSERT INTO dbo.PrcUsrListaPoz (lista_id, pracownik_id) VALUES (@l, @p)", "@l", zbior, "@p", w);
+            Func<long, long[]> lista = okres => PrcAbsZasilek.pPrcAbsZasilek_lst(App.SQLConnection, null, 0, 0, 0, 0, null, null, okres, zbior, PS_Usr.UsrId)
+                .Rows.Cast<DataRow>().Select(r => (long)r["pracownik_id"]).ToArray();
+            Assert.Equal(new[] { w }, lista(202503));
+            Assert.Empty(lista(202504));
         }
 
         [Fact]

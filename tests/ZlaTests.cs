@@ -121,6 +121,7 @@ namespace Personel.Tests
             Assert.Equal(new DateTime(2024, 1, 19), z["zasilek_do"]);
             Assert.Equal(4314.50m, z["stawkam"]);
             Assert.Equal(Wiersz("200021")["zla_id"], z["zla_id"]);
+            Assert.True((bool)z["czy_alkohol"]);   // the certificate's code A
             var edit = App.OknoGlowne.MdiChildren.OfType<frm_prc_abs_zasilek_edit>().Single(f => f.Zasilek_id == (long)z["zasilek_id"]);
             edit.Close();
             frm.Close();

@@ -33,6 +33,19 @@ namespace RapidsBiznesPersonelModule.Forms
             this.grp_nominal = new System.Windows.Forms.GroupBox();
             this.grp_praca = new System.Windows.Forms.GroupBox();
             this.grp_abs = new System.Windows.Forms.GroupBox();
+            this.grp_rozl = new System.Windows.Forms.GroupBox();
+            this.lbl_prcilgp = new System.Windows.Forms.Label();
+            this.num_prcilgp = new System.Windows.Forms.NumericUpDown();
+            this.lbl_prcrozlp = new System.Windows.Forms.Label();
+            this.num_prcrozlp = new System.Windows.Forms.NumericUpDown();
+            this.lbl_prcrozlm = new System.Windows.Forms.Label();
+            this.num_prcrozlm = new System.Windows.Forms.NumericUpDown();
+            this.chb_prcrozlmp = new System.Windows.Forms.CheckBox();
+            this.lbl_prcdyzp = new System.Windows.Forms.Label();
+            this.num_prcdyzp = new System.Windows.Forms.NumericUpDown();
+            this.lbl_prcdyzm = new System.Windows.Forms.Label();
+            this.num_prcdyzm = new System.Windows.Forms.NumericUpDown();
+            this.chb_prcdyzmp = new System.Windows.Forms.CheckBox();
             this.lbl_nomkod = new System.Windows.Forms.Label();
             this.cmb_nomkod = new System.Windows.Forms.ComboBox();
             this.lbl_nomgod = new System.Windows.Forms.Label();
@@ -79,6 +92,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.grp_nominal.SuspendLayout();
             this.grp_praca.SuspendLayout();
             this.grp_abs.SuspendLayout();
+            this.grp_rozl.SuspendLayout();
             this.pan_dyz.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_nomilgr)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_nomilgn)).BeginInit();
@@ -87,6 +101,11 @@ namespace RapidsBiznesPersonelModule.Forms
             ((System.ComponentModel.ISupportInitialize)(this.num_prcilgn50)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_prcilgn100)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_absilg)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcilgp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcrozlp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcrozlm)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcdyzp)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcdyzm)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_dyz)).BeginInit();
             this.SuspendLayout();
             // 
@@ -151,10 +170,125 @@ namespace RapidsBiznesPersonelModule.Forms
             this.grp_abs.Controls.Add(this.num_absilg);
             this.grp_abs.Controls.Add(this.lbl_absinf);
             this.grp_abs.Controls.Add(this.txt_absinf);
-            this.grp_abs.Location = new System.Drawing.Point(12, 234);
+            this.grp_abs.Location = new System.Drawing.Point(12, 320);
             this.grp_abs.Name = "grp_abs";
             this.grp_abs.Size = new System.Drawing.Size(508, 80);
             this.grp_abs.Text = "Absencja";
+            // 
+            // grp_rozl
+            // 
+            this.grp_rozl.Controls.Add(this.lbl_prcilgp);
+            this.grp_rozl.Controls.Add(this.num_prcilgp);
+            this.grp_rozl.Controls.Add(this.lbl_prcrozlp);
+            this.grp_rozl.Controls.Add(this.num_prcrozlp);
+            this.grp_rozl.Controls.Add(this.lbl_prcrozlm);
+            this.grp_rozl.Controls.Add(this.num_prcrozlm);
+            this.grp_rozl.Controls.Add(this.chb_prcrozlmp);
+            this.grp_rozl.Controls.Add(this.lbl_prcdyzp);
+            this.grp_rozl.Controls.Add(this.num_prcdyzp);
+            this.grp_rozl.Controls.Add(this.lbl_prcdyzm);
+            this.grp_rozl.Controls.Add(this.num_prcdyzm);
+            this.grp_rozl.Controls.Add(this.chb_prcdyzmp);
+            this.grp_rozl.Location = new System.Drawing.Point(12, 234);
+            this.grp_rozl.Name = "grp_rozl";
+            this.grp_rozl.Size = new System.Drawing.Size(508, 80);
+            this.grp_rozl.Text = "Postój, rozliczenie i dyżur (godziny)";
+            // 
+            // lbl_prcilgp
+            // 
+            this.lbl_prcilgp.Location = new System.Drawing.Point(8, 22);
+            this.lbl_prcilgp.Name = "lbl_prcilgp";
+            this.lbl_prcilgp.Size = new System.Drawing.Size(60, 13);
+            this.lbl_prcilgp.AutoSize = true;
+            this.lbl_prcilgp.Text = "Postój";
+            // 
+            // num_prcilgp
+            // 
+            this.num_prcilgp.Location = new System.Drawing.Point(70, 19);
+            this.num_prcilgp.Name = "num_prcilgp";
+            this.num_prcilgp.Size = new System.Drawing.Size(60, 20);
+            this.num_prcilgp.DecimalPlaces = 2;
+            this.num_prcilgp.Maximum = new decimal(new int[] { 24, 0, 0, 0 });
+            // 
+            // lbl_prcrozlp
+            // 
+            this.lbl_prcrozlp.Location = new System.Drawing.Point(140, 22);
+            this.lbl_prcrozlp.Name = "lbl_prcrozlp";
+            this.lbl_prcrozlp.Size = new System.Drawing.Size(60, 13);
+            this.lbl_prcrozlp.AutoSize = true;
+            this.lbl_prcrozlp.Text = "Rozl. (+)";
+            // 
+            // num_prcrozlp
+            // 
+            this.num_prcrozlp.Location = new System.Drawing.Point(200, 19);
+            this.num_prcrozlp.Name = "num_prcrozlp";
+            this.num_prcrozlp.Size = new System.Drawing.Size(60, 20);
+            this.num_prcrozlp.DecimalPlaces = 2;
+            this.num_prcrozlp.Maximum = new decimal(new int[] { 24, 0, 0, 0 });
+            // 
+            // lbl_prcrozlm
+            // 
+            this.lbl_prcrozlm.Location = new System.Drawing.Point(270, 22);
+            this.lbl_prcrozlm.Name = "lbl_prcrozlm";
+            this.lbl_prcrozlm.Size = new System.Drawing.Size(60, 13);
+            this.lbl_prcrozlm.AutoSize = true;
+            this.lbl_prcrozlm.Text = "Rozl. (-)";
+            // 
+            // num_prcrozlm
+            // 
+            this.num_prcrozlm.Location = new System.Drawing.Point(330, 19);
+            this.num_prcrozlm.Name = "num_prcrozlm";
+            this.num_prcrozlm.Size = new System.Drawing.Size(60, 20);
+            this.num_prcrozlm.DecimalPlaces = 2;
+            this.num_prcrozlm.Maximum = new decimal(new int[] { 24, 0, 0, 0 });
+            // 
+            // chb_prcrozlmp
+            // 
+            this.chb_prcrozlmp.Location = new System.Drawing.Point(400, 21);
+            this.chb_prcrozlmp.Name = "chb_prcrozlmp";
+            this.chb_prcrozlmp.Size = new System.Drawing.Size(100, 17);
+            this.chb_prcrozlmp.Text = "Rozl. (-) płatne";
+            this.chb_prcrozlmp.UseVisualStyleBackColor = true;
+            // 
+            // lbl_prcdyzp
+            // 
+            this.lbl_prcdyzp.Location = new System.Drawing.Point(8, 50);
+            this.lbl_prcdyzp.Name = "lbl_prcdyzp";
+            this.lbl_prcdyzp.Size = new System.Drawing.Size(60, 13);
+            this.lbl_prcdyzp.AutoSize = true;
+            this.lbl_prcdyzp.Text = "Dyżur (+)";
+            // 
+            // num_prcdyzp
+            // 
+            this.num_prcdyzp.Location = new System.Drawing.Point(70, 47);
+            this.num_prcdyzp.Name = "num_prcdyzp";
+            this.num_prcdyzp.Size = new System.Drawing.Size(60, 20);
+            this.num_prcdyzp.DecimalPlaces = 2;
+            this.num_prcdyzp.Maximum = new decimal(new int[] { 24, 0, 0, 0 });
+            // 
+            // lbl_prcdyzm
+            // 
+            this.lbl_prcdyzm.Location = new System.Drawing.Point(140, 50);
+            this.lbl_prcdyzm.Name = "lbl_prcdyzm";
+            this.lbl_prcdyzm.Size = new System.Drawing.Size(60, 13);
+            this.lbl_prcdyzm.AutoSize = true;
+            this.lbl_prcdyzm.Text = "Dyżur (-)";
+            // 
+            // num_prcdyzm
+            // 
+            this.num_prcdyzm.Location = new System.Drawing.Point(200, 47);
+            this.num_prcdyzm.Name = "num_prcdyzm";
+            this.num_prcdyzm.Size = new System.Drawing.Size(60, 20);
+            this.num_prcdyzm.DecimalPlaces = 2;
+            this.num_prcdyzm.Maximum = new decimal(new int[] { 24, 0, 0, 0 });
+            // 
+            // chb_prcdyzmp
+            // 
+            this.chb_prcdyzmp.Location = new System.Drawing.Point(270, 49);
+            this.chb_prcdyzmp.Name = "chb_prcdyzmp";
+            this.chb_prcdyzmp.Size = new System.Drawing.Size(110, 17);
+            this.chb_prcdyzmp.Text = "Dyżur (-) płatny";
+            this.chb_prcdyzmp.UseVisualStyleBackColor = true;
             // 
             // lbl_nomkod
             // 
@@ -411,7 +545,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.pan_dyz.Controls.Add(this.dtp_dyz_do);
             this.pan_dyz.Controls.Add(this.chb_dyz_100);
             this.pan_dyz.Controls.Add(this.btn_dyz_dodaj);
-            this.pan_dyz.Location = new System.Drawing.Point(12, 320);
+            this.pan_dyz.Location = new System.Drawing.Point(12, 406);
             this.pan_dyz.Name = "pan_dyz";
             this.pan_dyz.Size = new System.Drawing.Size(508, 130);
             this.pan_dyz.Visible = false;
@@ -479,7 +613,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // btn_ok
             // 
-            this.btn_ok.Location = new System.Drawing.Point(364, 458);
+            this.btn_ok.Location = new System.Drawing.Point(364, 544);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(75, 23);
             this.btn_ok.Text = "OK";
@@ -488,7 +622,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // btn_anuluj
             // 
-            this.btn_anuluj.Location = new System.Drawing.Point(445, 458);
+            this.btn_anuluj.Location = new System.Drawing.Point(445, 544);
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(75, 23);
             this.btn_anuluj.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -532,11 +666,12 @@ namespace RapidsBiznesPersonelModule.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btn_anuluj;
-            this.ClientSize = new System.Drawing.Size(532, 493);
+            this.ClientSize = new System.Drawing.Size(532, 579);
             this.Controls.Add(this.btn_anuluj);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.pan_dyz);
             this.Controls.Add(this.grp_abs);
+            this.Controls.Add(this.grp_rozl);
             this.Controls.Add(this.grp_praca);
             this.Controls.Add(this.grp_nominal);
             this.Controls.Add(this.lbl_dni);
@@ -554,14 +689,21 @@ namespace RapidsBiznesPersonelModule.Forms
             ((System.ComponentModel.ISupportInitialize)(this.num_prcilgn50)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_prcilgn100)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.num_absilg)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcilgp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcrozlp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcrozlm)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcdyzp)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_prcdyzm)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_dyz)).EndInit();
             this.grp_nominal.ResumeLayout(false);
             this.grp_praca.ResumeLayout(false);
             this.grp_abs.ResumeLayout(false);
+            this.grp_rozl.ResumeLayout(false);
             this.pan_dyz.ResumeLayout(false);
             this.grp_nominal.PerformLayout();
             this.grp_praca.PerformLayout();
             this.grp_abs.PerformLayout();
+            this.grp_rozl.PerformLayout();
             this.pan_dyz.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -605,6 +747,19 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.NumericUpDown num_absilg;
         private System.Windows.Forms.Label lbl_absinf;
         private System.Windows.Forms.TextBox txt_absinf;
+        private System.Windows.Forms.GroupBox grp_rozl;
+        private System.Windows.Forms.Label lbl_prcilgp;
+        private System.Windows.Forms.NumericUpDown num_prcilgp;
+        private System.Windows.Forms.Label lbl_prcrozlp;
+        private System.Windows.Forms.NumericUpDown num_prcrozlp;
+        private System.Windows.Forms.Label lbl_prcrozlm;
+        private System.Windows.Forms.NumericUpDown num_prcrozlm;
+        private System.Windows.Forms.CheckBox chb_prcrozlmp;
+        private System.Windows.Forms.Label lbl_prcdyzp;
+        private System.Windows.Forms.NumericUpDown num_prcdyzp;
+        private System.Windows.Forms.Label lbl_prcdyzm;
+        private System.Windows.Forms.NumericUpDown num_prcdyzm;
+        private System.Windows.Forms.CheckBox chb_prcdyzmp;
         private System.Windows.Forms.Panel pan_dyz;
         private System.Windows.Forms.DataGridView dtg_dyz;
         private System.Windows.Forms.Label lbl_dyz;

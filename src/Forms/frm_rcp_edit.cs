@@ -64,7 +64,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // Duty shifts belong to one day and are shown only when the parameters enable them.
             pan_dyz.Visible = _rcp_ids.Count == 1 && RapidsBiznes.SQL.ParametryPrc.Load(RapidsBiznes.App.SQLConnection).Czy_dyzury;
             if (pan_dyz.Visible) dtg_dyz_load();
-            foreach (Control c in new Control[] { grp_nominal, grp_praca, grp_abs, btn_dyz_dodaj })
+            foreach (Control c in new Control[] { grp_nominal, grp_praca, grp_rozl, grp_abs, btn_dyz_dodaj })
                 c.Enabled = !_czy_podglad;
         }
 
@@ -90,6 +90,13 @@ namespace RapidsBiznesPersonelModule.Forms
                 num_prcilgn50.Value = (decimal)_rcp["prcilgn50"];
                 num_prcilgn100.Value = (decimal)_rcp["prcilgn100"];
                 txt_prcinf.Text = _rcp["prcinf"].ToString();
+                num_prcilgp.Value = (decimal)_rcp["prcilgp"];
+                num_prcrozlp.Value = (decimal)_rcp["prcrozlp"];
+                num_prcrozlm.Value = (decimal)_rcp["prcrozlm"];
+                chb_prcrozlmp.Checked = (bool)_rcp["prcrozlmp"];
+                num_prcdyzp.Value = (decimal)_rcp["prcdyzp"];
+                num_prcdyzm.Value = (decimal)_rcp["prcdyzm"];
+                chb_prcdyzmp.Checked = (bool)_rcp["prcdyzmp"];
                 cmb_abs.SelectedValue = _rcp["abs_id"];
                 num_absilg.Value = (decimal)_rcp["absilg"];
                 txt_absinf.Text = _rcp["absinf"].ToString();
@@ -146,6 +153,8 @@ namespace RapidsBiznesPersonelModule.Forms
                     return;
                 }
                 dtg_dyz_load();
+                // The day's on-call hours are summed from its shifts.
+                num_prcdyzp.Value = (decimal)PrcRCP.pPrcRCP_lst(RapidsBiznes.App.SQLConnection, null, _pracownik_id, _okres_id, null, _rcp_ids.Keys.First(), RapidsBiznes.PS_Usr.UsrId).Rows[0]["prcdyzp"];
             }
             catch (Exception ex)
             {
@@ -168,16 +177,15 @@ namespace RapidsBiznesPersonelModule.Forms
             {
                 this.Cursor = Cursors.WaitCursor;
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
-                // Every selected day gets the dialog's values, and the settlement and duty hours of
-                // the first day, which the dialog does not edit.
+                // Every selected day gets the dialog's values.
                 foreach (KeyValuePair<long, DateTime> dzien in _rcp_ids)
                 {
                     long rcp_id = dzien.Key;
                     PrcRCP.pPrcRCP(RapidsBiznes.App.SQLConnection, transaction, 0, ref rcp_id, RapidsBiznes.PS_Usr.UsrId, _okres_id, dzien.Value, _pracownik_id,
                         Kod(cmb_nomkod), CzasWartosc(dtp_nomgod), CzasWartosc(dtp_nomgdo), null, null, num_nomilgr.Value, num_nomilgn.Value, 0,
-                        Kod(cmb_prckod), CzasWartosc(dtp_prcgod), CzasWartosc(dtp_prcgdo), null, null, num_prcilgr.Value, (decimal)_rcp["prcilgp"],
-                        num_prcilgn.Value, num_prcilgn50.Value, num_prcilgn100.Value, (decimal)_rcp["prcrozlp"], (decimal)_rcp["prcrozlm"], (bool)_rcp["prcrozlmp"],
-                        (decimal)_rcp["prcdyzp"], (decimal)_rcp["prcdyzm"], (bool)_rcp["prcdyzmp"], 0,
+                        Kod(cmb_prckod), CzasWartosc(dtp_prcgod), CzasWartosc(dtp_prcgdo), null, null, num_prcilgr.Value, num_prcilgp.Value,
+                        num_prcilgn.Value, num_prcilgn50.Value, num_prcilgn100.Value, num_prcrozlp.Value, num_prcrozlm.Value, chb_prcrozlmp.Checked,
+                        num_prcdyzp.Value, num_prcdyzm.Value, chb_prcdyzmp.Checked, 0,
                         Kod(cmb_abs), 0, num_absilg.Value, txt_absinf.Text, dzien.Value, dzien.Value, false, ref blad_wynik, ref komunikat);
                     if (blad_wynik <= -100) break;
                 }
