@@ -1,7 +1,8 @@
 -- Yearly tax forms (PIT-11 per employee, the employer's PIT-4R and PIT-8AR), their statuses and
 -- colours, the payer's remuneration per month, and the tax ledger read from the closed payroll lists.
 --
--- Amounts come from PlcListaPoz rows of closed lists (PlcLista.czy_zamknieta = 1) whose payout
+-- Amounts come from PlcListaPoz rows of closed lists (PlcLista.czy_zamknieta = 1) and the closed
+-- civil-contract bills (the view vPlcPitPoz, db/umowa_ucp.sql) whose payout
 -- period (okres_id_wyp = year * 100 + month) lies in the year. An entry without tax-deductible
 -- costs (koszty = 0) is taxed at the flat rate (PIT-8AR); the others carry tax advances (PIT-11,
 -- PIT-4R).
@@ -55,6 +56,10 @@ CREATE TABLE PlcPit (
 -- czy_ flag; czy_close* closes the month's amount.
 
 INSERT INTO USkarbowy (symbol, nazwa) VALUES ('1471', 'Urząd Skarbowy Warszawa-Mokotów');
+
+-- The employee list's person-set filter: everybody, or a set of the user's or shared with him.
+INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
+  ('frm_plcpit_lista', 'cmb_lista_osob', 'SELECT fPrcLong(0) AS lista_id, ''Wszystkie osoby'' AS nazwa UNION ALL SELECT l.lista_id, l.nazwa FROM PrcUsrLista l WHERE l.usr_id = @usr_id OR f_prc_usr_lista_usr(l.lista_id, @usr_id)');
 
 DELIMITER $$
 
@@ -139,8 +144,8 @@ END$$
 -- Employees (pracownik_id 0 = all) with their income, costs and tax advances of the year's closed
 -- lists (entries with costs), the number of their forms of the year and the status of the last one (colour kolor).
 -- czy_przychod NULL = all, 1 = only those with income, 0 = only those without; paczka_id,
--- uskarbowy_id, status_id (0 = none) keep employees having a form in the package / office / status.
--- lista_osob_id (a person set of the person-set area) and usr_id are not applied here.
+-- uskarbowy_id, status_id (0 = none) keep employees having a form in the package / office / status;
+-- lista_osob_id (0 = none) keeps the employees of that person set (PrcUsrListaPoz). usr_id is not applied.
 CREATE PROCEDURE pPlcPitPracownik_lst(IN pracownik_id bigint, IN rok int, IN czy_przychod boolean, IN paczka_id bigint,
   IN uskarbowy_id bigint, IN status_id bigint, IN lista_osob_id bigint, IN usr_id bigint)
 BEGIN
@@ -151,12 +156,12 @@ BEGIN
     s.status_id, s.nazwa AS status, s.kolor
   FROM Pracownik p
   LEFT JOIN (SELECT z.pracownik_id, SUM(z.brutto) AS przychod, SUM(z.koszty) AS koszty, SUM(z.podatek) AS zaliczka
-             FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id
-             WHERE l.czy_zamknieta AND l.okres_id_wyp DIV 100 = rok AND z.koszty <> 0
+             FROM vPlcPitPoz z WHERE z.okres_id_wyp DIV 100 = rok AND z.koszty <> 0
              GROUP BY z.pracownik_id) d ON d.pracownik_id = p.pracownik_id
   LEFT JOIN PlcPitStatus s ON s.status_id = (SELECT t.status_id FROM PlcPit t WHERE t.pracownik_id = p.pracownik_id AND t.rok = rok
                                               ORDER BY t.pit_id DESC LIMIT 1)
   WHERE (pracownik_id = 0 OR p.pracownik_id = pracownik_id)
+    AND (IFNULL(lista_osob_id, 0) = 0 OR p.pracownik_id IN (SELECT u.pracownik_id FROM PrcUsrListaPoz u WHERE u.lista_id = lista_osob_id))
     AND (czy_przychod IS NULL OR czy_przychod = (IFNULL(d.przychod, 0) <> 0))
     AND (IFNULL(paczka_id, 0) = 0 AND IFNULL(uskarbowy_id, 0) = 0 AND IFNULL(status_id, 0) = 0
          OR EXISTS (SELECT 1 FROM PlcPit t WHERE t.pracownik_id = p.pracownik_id AND t.rok = rok
@@ -182,29 +187,29 @@ BEGIN
   ORDER BY t.pit_id;
 END$$
 
--- The employee's tax ledger of the year: one row per payout month of the closed lists (income,
+-- The employee's tax ledger of the year: one row per payout month of the closed lists and bills (income,
 -- costs, income less costs, social and health contributions, tax advance).
 CREATE PROCEDURE pPlcPitKartoteka_lst(IN pracownik_id bigint, IN rok int)
 BEGIN
-  SELECT CAST(l.okres_id_wyp MOD 100 AS int) AS msc, l.okres_id_wyp AS okres_id,
+  SELECT CAST(z.okres_id_wyp MOD 100 AS int) AS msc, z.okres_id_wyp AS okres_id,
     SUM(z.brutto) AS przychod, SUM(z.koszty) AS koszty, SUM(z.brutto - z.koszty) AS dochod,
-    SUM(z.skleme + z.sklren + z.sklcho) AS sklspol, SUM(z.sklzdrz) AS sklzdro, SUM(z.podatek) AS zaliczka
-  FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id
-  WHERE z.pracownik_id = pracownik_id AND l.czy_zamknieta AND l.okres_id_wyp DIV 100 = rok
-  GROUP BY l.okres_id_wyp ORDER BY l.okres_id_wyp;
+    SUM(z.sklspol) AS sklspol, SUM(z.sklzdrz) AS sklzdro, SUM(z.podatek) AS zaliczka
+  FROM vPlcPitPoz z
+  WHERE z.pracownik_id = pracownik_id AND z.okres_id_wyp DIV 100 = rok
+  GROUP BY z.okres_id_wyp ORDER BY z.okres_id_wyp;
 END$$
 
--- The entries behind the ledger: the employee's rows of the year's closed lists.
+-- The entries behind the ledger: the employee's rows of the year's closed lists and his closed bills.
 CREATE PROCEDURE pPlcPitKartoteka_lst_poz(IN pracownik_id bigint, IN rok int)
 BEGIN
-  SELECT z.lista_poz_id, l.lista_id, l.symbol, l.nazwa, l.okres_id_wyp AS okres_id, z.brutto AS przychod, z.koszty,
-    z.brutto - z.koszty AS dochod, z.skleme + z.sklren + z.sklcho AS sklspol, z.sklzdrz AS sklzdro, z.podatek AS zaliczka
-  FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id
-  WHERE z.pracownik_id = pracownik_id AND l.czy_zamknieta AND l.okres_id_wyp DIV 100 = rok
-  ORDER BY l.okres_id_wyp, l.lista_id;
+  SELECT z.lista_poz_id, z.lista_id, z.symbol, z.nazwa, z.okres_id_wyp AS okres_id, z.brutto AS przychod, z.koszty,
+    z.brutto - z.koszty AS dochod, z.sklspol, z.sklzdrz AS sklzdro, z.podatek AS zaliczka
+  FROM vPlcPitPoz z
+  WHERE z.pracownik_id = pracownik_id AND z.okres_id_wyp DIV 100 = rok
+  ORDER BY z.okres_id_wyp, z.lista_id;
 END$$
 
--- PIT-11 of the employee for the year: sums of the year's closed-list entries with costs (income
+-- PIT-11 of the employee for the year: sums of the year's closed-list and bill entries with costs (income
 -- brutto, costs, income less costs, social contributions skleme+sklren+sklcho, health
 -- contribution sklzdrz, tax advances podatek) and the form's XML. Stores nothing (the caller adds
 -- the form with pPlcPit). Refused when there is no income, or (not a correction) when the
@@ -214,13 +219,13 @@ CREATE PROCEDURE pPlcPitGeneruj(IN pracownik_id bigint, IN rok bigint, IN czy_ko
 proc: BEGIN
   DECLARE v_przychod, v_koszty, v_sklspol, v_sklzdro, v_zaliczka decimal(12,2);
   SET pit = 'PIT-11', wersja_schemy = '29', blad = 0, info = '';
-  SELECT IFNULL(SUM(z.brutto), 0), IFNULL(SUM(z.koszty), 0), IFNULL(SUM(z.skleme + z.sklren + z.sklcho), 0),
+  SELECT IFNULL(SUM(z.brutto), 0), IFNULL(SUM(z.koszty), 0), IFNULL(SUM(z.sklspol), 0),
     IFNULL(SUM(z.sklzdrz), 0), IFNULL(SUM(z.podatek), 0)
   INTO v_przychod, v_koszty, v_sklspol, v_sklzdro, v_zaliczka
-  FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id
-  WHERE z.pracownik_id = pracownik_id AND l.czy_zamknieta AND l.okres_id_wyp DIV 100 = rok AND z.koszty <> 0;
+  FROM vPlcPitPoz z
+  WHERE z.pracownik_id = pracownik_id AND z.okres_id_wyp DIV 100 = rok AND z.koszty <> 0;
   IF v_przychod = 0 THEN
-    SET blad = -100, info = CONCAT('Pracownik nie ma przychodów z zamkniętych list płac w roku ', rok, '.');
+    SET blad = -100, info = CONCAT('Pracownik nie ma przychodów z zamkniętych list płac ani rachunków w roku ', rok, '.');
     LEAVE proc;
   END IF;
   IF NOT czy_korekta AND EXISTS (SELECT 1 FROM PlcPit t WHERE t.pracownik_id = pracownik_id AND t.rok = rok AND t.symbol = 'PIT-11') THEN
@@ -241,7 +246,8 @@ proc: BEGIN
   WHERE p.pracownik_id = pracownik_id;
 END$$
 
--- The employer's yearly return of the year's closed lists, stored as a form of pracownik 0:
+-- The employer's yearly return of the year's closed lists and bills, stored as a form of pracownik 0
+-- with the payer's tax office (ZusPlatnik uskarbowy_id) in its header:
 -- PIT-4R (czy_ryczalt 0) = the tax advances of entries with costs per payout month, less the
 -- payer's remuneration kwwynp of the year's months (where czy_kwwynp); PIT-8AR (1) = the
 -- flat-rate tax of entries without costs per month, less kwwynz (where czy_kwwynz). Refused
@@ -253,13 +259,13 @@ proc: BEGIN
   DECLARE v_el varchar(10) DEFAULT IF(czy_ryczalt, 'Podatek', 'Zaliczka');
   DECLARE v_razem, v_wynplat decimal(12,2);
   DECLARE v_msc text;
+  DECLARE v_us bigint;
   SET pit = IF(czy_ryczalt, 'PIT-8AR', 'PIT-4R'), wersja_schemy = IF(czy_ryczalt, '13', '12'), blad = 0, info = '';
   SELECT IFNULL(SUM(m.kwota), 0), GROUP_CONCAT(fPitEl(CONCAT(v_el, LPAD(m.msc, 2, '0')), m.kwota) ORDER BY m.msc SEPARATOR '')
   INTO v_razem, v_msc
   FROM (SELECT o.msc, CAST(IFNULL(SUM(z.podatek), 0) AS decimal(12,2)) AS kwota
         FROM Okres o
-        LEFT JOIN PlcLista l ON l.okres_id_wyp = o.okres_id AND l.czy_zamknieta
-        LEFT JOIN PlcListaPoz z ON z.lista_id = l.lista_id AND (z.koszty = 0) = czy_ryczalt
+        LEFT JOIN vPlcPitPoz z ON z.okres_id_wyp = o.okres_id AND (z.koszty = 0) = czy_ryczalt
         WHERE o.rok = rok AND o.msc > 0 GROUP BY o.msc) m;
   IF v_razem = 0 THEN
     SET blad = -100, info = CONCAT('Brak podatku w roku ', rok, '.');
@@ -270,9 +276,10 @@ proc: BEGIN
     LEAVE proc;
   END IF;
   SELECT IFNULL(SUM(IF(czy_ryczalt, IF(w.czy_kwwynz, w.kwwynz, 0), IF(w.czy_kwwynp, w.kwwynp, 0))), 0) INTO v_wynplat FROM PlcWynPlat w WHERE w.dane_id DIV 100 = rok;
-  INSERT INTO PlcPit (rok, czy_korekta, przyczyna, pracownik_id, symbol, wersja_schemy, zaliczka, usr_ins, danexml)
-  VALUES (rok, czy_korekta, IFNULL(przyczyna, ''), 0, pit, wersja_schemy, v_razem, usr_ins,
-    CONCAT('<Deklaracja>', fPitNaglowek(pit, wersja_schemy, czy_korekta, rok, ''),
+  SELECT p.uskarbowy_id INTO v_us FROM ZusPlatnik p ORDER BY p.platnik_id LIMIT 1;
+  INSERT INTO PlcPit (rok, czy_korekta, przyczyna, pracownik_id, uskarbowy_id, symbol, wersja_schemy, zaliczka, usr_ins, danexml)
+  VALUES (rok, czy_korekta, IFNULL(przyczyna, ''), 0, v_us, pit, wersja_schemy, v_razem, usr_ins,
+    CONCAT('<Deklaracja>', fPitNaglowek(pit, wersja_schemy, czy_korekta, rok, (SELECT u.symbol FROM USkarbowy u WHERE u.uskarbowy_id = v_us)),
       '<Podmiot1>', fPitEl('PlatnikKodKraju', 'PL'), fPitEl('PoKodKraju', 'PL'), '</Podmiot1>',
       '<PozycjeSzczegolowe>', v_msc, fPitEl(CONCAT(v_el, 'Razem'), v_razem), fPitEl('WynPlat', v_wynplat),
       fPitEl('DoZaplaty', v_razem - v_wynplat), '</PozycjeSzczegolowe>',
@@ -292,13 +299,18 @@ BEGIN
   CALL pPlcPitGenerujRoczna(1, usr_ins, rok, czy_korekta, przyczyna, pit, wersja_schemy, blad, info);
 END$$
 
--- One form with what its printouts need: XML, signed-by (the user who signed, else who made it),
+-- One form with what its printouts need: XML, signed-by (the person the module's settings name to
+-- sign PIT forms, pit_osoba_*, when filled; else the user who signed, else who made it, and no position),
 -- reference number, office, countries, UPO and the employee.
 CREATE PROCEDURE pPlcPitPaczka_lst_pit_xml(IN pit_id bigint)
 BEGIN
-  SELECT t.pit_id, SUBSTRING_INDEX(IFNULL(t.usr_wrt, t.usr_ins), ' ', 1) AS podpis_imie,
-    IF(LOCATE(' ', IFNULL(t.usr_wrt, t.usr_ins)) > 0, SUBSTRING(IFNULL(t.usr_wrt, t.usr_ins), LOCATE(' ', IFNULL(t.usr_wrt, t.usr_ins)) + 1), '') AS podpis_nazwisko,
-    '' AS podpis_stanowisko, t.danexml, t.symbol, t.wersja_schemy, IFNULL(t.refnr, '') AS refnr,
+  DECLARE v_imie, v_nazwisko, v_stanowisko varchar(250) DEFAULT '';
+  SELECT m.pit_osoba_imie, m.pit_osoba_nazwisko, m.pit_osoba_stanowisko INTO v_imie, v_nazwisko, v_stanowisko
+    FROM PrcParametry m ORDER BY m.parametry_id LIMIT 1;
+  SELECT t.pit_id, IF(CONCAT(v_imie, v_nazwisko) <> '', v_imie, SUBSTRING_INDEX(IFNULL(t.usr_wrt, t.usr_ins), ' ', 1)) AS podpis_imie,
+    IF(CONCAT(v_imie, v_nazwisko) <> '', v_nazwisko,
+      IF(LOCATE(' ', IFNULL(t.usr_wrt, t.usr_ins)) > 0, SUBSTRING(IFNULL(t.usr_wrt, t.usr_ins), LOCATE(' ', IFNULL(t.usr_wrt, t.usr_ins)) + 1), '')) AS podpis_nazwisko,
+    IF(CONCAT(v_imie, v_nazwisko) <> '', v_stanowisko, '') AS podpis_stanowisko, t.danexml, t.symbol, t.wersja_schemy, IFNULL(t.refnr, '') AS refnr,
     IFNULL(u.symbol, '') AS urzad_symbol, IFNULL(u.nazwa, '') AS urzad_nazwa, 'PL' AS platnik_kraj,
     IFNULL(k.kod, 'PL') AS podatnik_kraj, IFNULL(t.danexml_upo, '') AS danexml_upo,
     IFNULL(CONCAT(p.nazwisko, ' ', p.imie), '') AS pracownik
@@ -311,7 +323,7 @@ END$$
 
 
 
--- The tax ledger printout (WdrPrcKartotekaPit) of the year's closed-list entries of the employees in
+-- The tax ledger printout (WdrPrcKartotekaPit) of the year's closed-list and bill entries of the employees in
 -- dPracownik (not sent = all employees): tryb 0 one row per entry (lista = the list's symbol),
 -- 1 one row per payout month for all employees together, 2 one row per employee and month,
 -- 3 one row per employee for the year. czy_msc_all adds the months without entries (tryb 1, 2)
@@ -323,11 +335,11 @@ BEGIN
   SET v_wszyscy = NOT EXISTS (SELECT 1 FROM dPracownik);
   DROP TEMPORARY TABLE IF EXISTS tKartotekaPit;
   CREATE TEMPORARY TABLE tKartotekaPit AS
-    SELECT z.lista_poz_id, z.pracownik_id, CAST(l.okres_id_wyp MOD 100 AS int) AS msc, l.okres_id_wyp, l.symbol AS lista,
-      z.brutto AS przychod, z.koszty, z.brutto - z.koszty AS dochod, z.skleme + z.sklren + z.sklcho AS sklspol,
+    SELECT z.lista_poz_id, z.pracownik_id, CAST(z.okres_id_wyp MOD 100 AS int) AS msc, z.okres_id_wyp, z.symbol AS lista,
+      z.brutto AS przychod, z.koszty, z.brutto - z.koszty AS dochod, z.sklspol,
       z.sklzdrz AS sklzdro, z.podatek AS zaliczka
-    FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id
-    WHERE l.czy_zamknieta AND l.okres_id_wyp DIV 100 = rok
+    FROM vPlcPitPoz z
+    WHERE z.okres_id_wyp DIV 100 = rok
       AND (v_wszyscy OR z.pracownik_id IN (SELECT d.dane_id FROM dPracownik d));
   DROP TEMPORARY TABLE IF EXISTS dPracownik;
   DROP TEMPORARY TABLE IF EXISTS tKartotekaPitPrc;

@@ -228,13 +228,21 @@ proc: BEGIN
   SET blad = 0, info = '';
 END$$
 
--- Sets the PPK transfer date of a list.
+-- Sets the PPK transfer date of a list. A list with PPK amounts makes the contribution file
+-- ('SKŁADKI', PrcPPKPlik) of its period when the period has none; the file's participants and
+-- amounts are those of the period's closed lists as it is read (pPpkPlikPozOblicz).
 CREATE PROCEDURE pPlcLista_dppk(tryb smallint, lista_id bigint, data_ppk datetime, usr_id bigint, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id) THEN
     SET blad = -100, info = 'Nie ma takiej listy płac !'; LEAVE proc;
   END IF;
   UPDATE PlcLista l SET l.data_ppk = DATE(data_ppk) WHERE l.lista_id = lista_id;
+  INSERT INTO PrcPPKPlik (okres_id, opis, usr_ins)
+    SELECT l.okres_id, CONCAT('Składki PPK za ', o.nazwa), IFNULL((SELECT u.nazwa FROM PrcUsr u WHERE u.usr_id = usr_id), '')
+    FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id
+    WHERE l.lista_id = lista_id
+      AND EXISTS (SELECT 1 FROM PlcListaPoz z WHERE z.lista_id = l.lista_id AND (z.ppkspp <> 0 OR z.ppkspd <> 0 OR z.ppkszp <> 0 OR z.ppkszd <> 0))
+      AND NOT EXISTS (SELECT 1 FROM PrcPPKPlik f WHERE f.okres_id = l.okres_id AND f.rodzaj = 'SKŁADKI');
   SET blad = 0, info = '';
 END$$
 

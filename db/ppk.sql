@@ -385,14 +385,21 @@ BEGIN
   END IF;
 END$$
 
+-- The percent the employee declared (PrcPPKDekPrc) in his latest declaration of kind p_typdek_id
+-- (3 additional contribution, 4 lowered basic contribution) up to day p_data; NULL when none. It
+-- stands for the enrolment's rate of that contribution (skldodprc, sklpodprc).
+CREATE FUNCTION fPpkDekProcent(p_pracownik_id bigint, p_typdek_id bigint, p_data datetime) RETURNS decimal(5,2) READS SQL DATA
+  RETURN (SELECT d.procent FROM PrcPPKDekPrc d WHERE d.pracownik_id = p_pracownik_id AND d.typdek_id = p_typdek_id
+    AND d.data <= p_data ORDER BY d.data DESC, d.ppkdek_id DESC LIMIT 1)$$
+
 -- The PPK forms' header: each employee in dPracownik with his latest enrolment (institution,
--- identifier, account) and the latest additional-contribution percent he declared.
+-- identifier, account) and the latest additional-contribution percent he declared (else the enrolment's).
 CREATE PROCEDURE rPrcPPK_rezygnacja(dPracownik int)
 BEGIN
   CREATE TEMPORARY TABLE IF NOT EXISTS dPracownik (dane_id bigint, opis text);
   SELECT p.pracownik_id, p.nazwisko, p.imie, p.pesel, p.urodzd AS data_ur, p.nrewid,
     IFNULL(k.identyfikator, '') AS identyfikator, IFNULL(t.nazwa, '') AS tfi, IFNULL(t.opis, '') AS tfi_opis,
-    IFNULL(k.konto, '') AS konto, k.data_od, k.data_do, IFNULL(k.skldodprc, 0) AS skldodprc
+    IFNULL(k.konto, '') AS konto, k.data_od, k.data_do, IFNULL(fPpkDekProcent(p.pracownik_id, 3, NOW()), IFNULL(k.skldodprc, 0)) AS skldodprc
   FROM Pracownik p
     LEFT JOIN PracownikPPK k ON k.ppk_id = (SELECT k2.ppk_id FROM PracownikPPK k2 WHERE k2.pracownik_id = p.pracownik_id
       ORDER BY k2.data_od DESC LIMIT 1)

@@ -164,7 +164,7 @@ END$$
 -- Another kind of record gives no row.
 CREATE PROCEDURE pZusDokZUA_get(zua_id bigint)
 BEGIN
-  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, v.*, z.czy_ubeme, z.czy_ubren, z.czy_ubcho, z.czy_ubwyp, z.ubsp_od, z.czy_ubzdr, z.ubzd_od, LEFT(z.nfz, 3) AS nfz, z.zawod
+  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, pl.adres AS platnik_adres, pl.miejscowosc AS platnik_miejscowosc, v.*, z.czy_ubeme, z.czy_ubren, z.czy_ubcho, z.czy_ubwyp, z.ubsp_od, z.czy_ubzdr, z.ubzd_od, LEFT(z.nfz, 3) AS nfz, z.zawod
   FROM vZusDokZUA v JOIN PracownikZUA z ON z.zua_id = v.zua_id CROSS JOIN (SELECT * FROM ZusPlatnik ORDER BY platnik_id LIMIT 1) pl
   WHERE z.zua_id = zua_id AND NOT z.czy_zwua AND (z.czy_ubeme OR z.czy_ubren OR z.czy_ubcho OR z.czy_ubwyp OR z.czy_ubemed
     OR z.czy_ubrend OR z.czy_ubchod OR z.czy_ubwypd);
@@ -172,7 +172,7 @@ END$$
 
 CREATE PROCEDURE pZusDokZZA_get(zua_id bigint)
 BEGIN
-  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, v.*, z.ubzd_od, LEFT(z.nfz, 3) AS nfz
+  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, pl.adres AS platnik_adres, pl.miejscowosc AS platnik_miejscowosc, v.*, z.ubzd_od, LEFT(z.nfz, 3) AS nfz
   FROM vZusDokZUA v JOIN PracownikZUA z ON z.zua_id = v.zua_id CROSS JOIN (SELECT * FROM ZusPlatnik ORDER BY platnik_id LIMIT 1) pl
   WHERE z.zua_id = zua_id AND NOT z.czy_zwua AND NOT (z.czy_ubeme OR z.czy_ubren OR z.czy_ubcho OR z.czy_ubwyp OR z.czy_ubemed
     OR z.czy_ubrend OR z.czy_ubchod OR z.czy_ubwypd);
@@ -180,7 +180,7 @@ END$$
 
 CREATE PROCEDURE pZusDokZWUA_get(zua_id bigint)
 BEGIN
-  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, v.*, z.zwua_kod AS kod_przyczyny, z.zwua_data AS data_wyrejestrowania
+  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, pl.adres AS platnik_adres, pl.miejscowosc AS platnik_miejscowosc, v.*, z.zwua_kod AS kod_przyczyny, z.zwua_data AS data_wyrejestrowania
   FROM vZusDokZUA v JOIN PracownikZUA z ON z.zua_id = v.zua_id CROSS JOIN (SELECT * FROM ZusPlatnik ORDER BY platnik_id LIMIT 1) pl
   WHERE z.zua_id = zua_id AND z.czy_zwua;
 END$$
@@ -189,7 +189,7 @@ END$$
 -- deregistered (2, from data_zus_do) for health insurance.
 CREATE PROCEDURE pZusDokZCNA_get(pracownik_id bigint, rodzina_id bigint, czy_zgloszenie smallint)
 BEGIN
-  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, p.nazwisko, p.imie, p.pesel,
+  SELECT pl.nip AS platnik_nip, pl.regon AS platnik_regon, pl.nazwa_skr AS platnik_nazwa, pl.adres AS platnik_adres, pl.miejscowosc AS platnik_miejscowosc, p.nazwisko, p.imie, p.pesel,
     r.nazwisko AS czlonek_nazwisko, r.imie AS czlonek_imie, r.pesel AS czlonek_pesel, r.data_ur AS czlonek_data_ur,
     LEFT(r.kod_pokrew, 2) AS kod_pokrewienstwa, LEFT(r.kod_npn, 1) AS niepelnosprawnosc, r.czy_gosp AS wspolne_gospodarstwo,
     czy_zgloszenie AS rodzaj, IF(czy_zgloszenie = 1, r.data_zus_od, r.data_zus_do) AS data

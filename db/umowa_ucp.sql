@@ -87,6 +87,18 @@ CREATE TABLE PrcUmowaUCPTyp (
 );
 INSERT INTO PrcUmowaUCPTyp VALUES (201, 'Umowa zlecenie'), (202, 'Umowa o dzieło');
 
+-- The entries the tax forms and ledger count (db/pit.sql): the positions of the closed payroll lists
+-- and the closed bills (czy_roboczy 0) of civil contracts, each by its payout period (okres_id_wyp),
+-- with its income (brutto), costs, social (sklspol) and health (sklzdrz) contributions and tax.
+CREATE VIEW vPlcPitPoz AS
+  SELECT z.lista_poz_id, l.lista_id, l.symbol, l.nazwa, l.okres_id_wyp, z.pracownik_id, z.brutto, z.koszty,
+    z.skleme + z.sklren + z.sklcho AS sklspol, z.sklzdrz, z.podatek
+  FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id WHERE l.czy_zamknieta
+  UNION ALL
+  SELECT r.umowa_roz_id, 0, r.rachunek, CONCAT('Rachunek do umowy ', u.symbol), r.okres_id_wyp, u.pracownik_id, r.brutto, r.koszty,
+    r.podeme + r.podren + r.podcho, r.podzdr, r.podatek
+  FROM PrcUmowaUCPRoz r JOIN PrcUmowaUCP u ON u.umowa_id = r.umowa_id WHERE NOT r.czy_roboczy;
+
 -- Combos of the UCP forms.
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_umowa_ucp_lista', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),
@@ -190,28 +202,48 @@ BEGIN
 END$$
 
 -- The settlement rule. Gross (brutto) = kwota, or when kwota is 0 the contract's rate (stawka) x
--- hours (ilgodzin). With social insurance (czy_ubspol) the person pays pension 9.76%, disability
--- 1.5% and sickness 2.45% of gross, and health 9% of gross less those; without it none.
+-- hours (ilgodzin). The person pays pension 9.76%, disability 1.5% and sickness 2.45% of gross, and
+-- health 9% of gross less those: each one his ZUS registration for the contract (PracownikZUA
+-- umowa_id_ucp, the latest; czy_ubeme, czy_ubren, czy_ubcho, czy_ubzdr) has, or without such a
+-- registration all of them with the contract's social insurance (czy_ubspol), none without it;
+-- none on a contract for a specific work (umowa_typ_id 202).
 -- Costs (koszty) = kosztyp% of gross less social contributions; the tax base is gross less social
--- contributions and costs rounded to whole zloty, the tax 12% of it rounded to whole zloty.
+-- contributions and costs rounded to whole zloty, the tax 12% of it less the monthly relief,
+-- rounded to whole zloty, not below 0. The relief, as on the payroll (the first bracket's amount of
+-- PlcPrmPod for the latest year up to the payout period's year, okres_id_wyp, over his ulga), only
+-- with his relief (PracownikPlc czy_ulgap) and not "Bez ulgi na umowach cywilnych"
+-- (czy_ulga_ucp_nie); no tax with "no tax on civil contracts" (czy_podatek_ucp_nie).
 -- Net (netto) = gross - social - health - tax; the payout (wyplata) = net - enforcement (egzekucje).
 -- Every amount is rounded to grosze.
 CREATE PROCEDURE pPrcUmowaUCPRozOblicz(umowa_id bigint, kwota decimal(18,2), kosztyp decimal(9,2), ilgodzin decimal(9,2),
-  egzekucje decimal(18,2), OUT brutto decimal(18,2), OUT podeme decimal(18,2), OUT podren decimal(18,2),
+  egzekucje decimal(18,2), okres_id_wyp bigint, OUT brutto decimal(18,2), OUT podeme decimal(18,2), OUT podren decimal(18,2),
   OUT podcho decimal(18,2), OUT podzdr decimal(18,2), OUT koszty decimal(18,2), OUT podstawa decimal(18,2),
   OUT podatek decimal(18,2), OUT netto decimal(18,2), OUT wyplata decimal(18,2))
 BEGIN
-  DECLARE v_ubspol boolean DEFAULT 0;
-  DECLARE v_stawka decimal(18,2) DEFAULT 0;
-  SELECT u.czy_ubspol, u.stawka INTO v_ubspol, v_stawka FROM PrcUmowaUCP u WHERE u.umowa_id = umowa_id;
+  DECLARE v_ubspol, v_eme, v_ren, v_cho, v_zdr, v_podatek_nie boolean DEFAULT 0;
+  DECLARE v_stawka, v_ulga decimal(18,2) DEFAULT 0;
+  DECLARE v_typ, v_prc, v_czesc bigint DEFAULT 0;
+  SELECT u.czy_ubspol, u.stawka, u.umowa_typ_id, u.pracownik_id INTO v_ubspol, v_stawka, v_typ, v_prc FROM PrcUmowaUCP u WHERE u.umowa_id = umowa_id;
+  SET v_eme = v_ubspol, v_ren = v_ubspol, v_cho = v_ubspol, v_zdr = v_ubspol;
+  SELECT z.czy_ubeme, z.czy_ubren, z.czy_ubcho, z.czy_ubzdr INTO v_eme, v_ren, v_cho, v_zdr
+    FROM PracownikZUA z WHERE z.umowa_id_ucp = umowa_id AND NOT z.czy_zwua ORDER BY z.zua_id DESC LIMIT 1;
+  IF v_typ = 202 THEN
+    SET v_eme = 0, v_ren = 0, v_cho = 0, v_zdr = 0;
+  END IF;
+  SELECT p.czy_podatek_ucp_nie, IF(p.czy_ulgap AND NOT p.czy_ulga_ucp_nie, p.ulga, 0) INTO v_podatek_nie, v_czesc
+    FROM PracownikPlc p WHERE p.pracownik_id = v_prc;
+  IF v_czesc > 0 THEN
+    SET v_ulga = ROUND(IFNULL((SELECT t.podatek FROM PlcPrmPod t WHERE t.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x
+      WHERE x.rok <= IFNULL((SELECT o.rok FROM Okres o WHERE o.okres_id = okres_id_wyp), YEAR(CURDATE()))) ORDER BY t.dochod_od LIMIT 1), 0) / v_czesc, 2);
+  END IF;
   SET brutto = IF(IFNULL(kwota, 0) <> 0, kwota, ROUND(v_stawka * IFNULL(ilgodzin, 0), 2));
-  SET podeme = IF(v_ubspol, ROUND(brutto * 0.0976, 2), 0);
-  SET podren = IF(v_ubspol, ROUND(brutto * 0.015, 2), 0);
-  SET podcho = IF(v_ubspol, ROUND(brutto * 0.0245, 2), 0);
-  SET podzdr = IF(v_ubspol, ROUND((brutto - podeme - podren - podcho) * 0.09, 2), 0);
+  SET podeme = IF(v_eme, ROUND(brutto * 0.0976, 2), 0);
+  SET podren = IF(v_ren, ROUND(brutto * 0.015, 2), 0);
+  SET podcho = IF(v_cho, ROUND(brutto * 0.0245, 2), 0);
+  SET podzdr = IF(v_zdr, ROUND((brutto - podeme - podren - podcho) * 0.09, 2), 0);
   SET koszty = ROUND((brutto - podeme - podren - podcho) * IFNULL(kosztyp, 0) / 100, 2);
   SET podstawa = GREATEST(ROUND(brutto - podeme - podren - podcho - koszty, 0), 0);
-  SET podatek = ROUND(podstawa * 0.12, 0);
+  SET podatek = IF(v_podatek_nie, 0, GREATEST(ROUND(podstawa * 0.12 - v_ulga, 0), 0));
   SET netto = brutto - podeme - podren - podcho - podzdr - podatek;
   SET wyplata = netto - IFNULL(egzekucje, 0);
 END$$
@@ -230,7 +262,7 @@ BEGIN
   ELSEIF IFNULL(okres_id, 0) = 0 OR IFNULL(okres_id_wyp, 0) = 0 THEN
     SET blad = -100, info = 'Proszę wybrać okres rozliczenia i okres wypłaty.';
   ELSE
-    CALL pPrcUmowaUCPRozOblicz(umowa_id, kwota, kosztyp, ilgodzin, egzekucje, v_brutto, v_podeme, v_podren, v_podcho,
+    CALL pPrcUmowaUCPRozOblicz(umowa_id, kwota, kosztyp, ilgodzin, egzekucje, okres_id_wyp, v_brutto, v_podeme, v_podren, v_podcho,
       v_podzdr, v_koszty, v_podstawa, v_podatek, v_netto, v_wyplata);
     IF IFNULL(umowa_roz_id, 0) <= 0 THEN
       INSERT INTO PrcUmowaUCPRoz (umowa_id, okres_id, okres_id_wyp, usr_ins) VALUES (umowa_id, okres_id, okres_id_wyp, IFNULL(usr_ins, ''));
@@ -304,7 +336,7 @@ CREATE PROCEDURE pPrcUmowaUCPRozEgzekucje(umowa_id bigint, kwota decimal(18,2), 
 BEGIN
   DECLARE v_brutto, v_podeme, v_podren, v_podcho, v_podzdr, v_koszty, v_podstawa, v_podatek, v_netto, v_wyplata decimal(18,2);
   SET blad = 0, info = '';
-  CALL pPrcUmowaUCPRozOblicz(umowa_id, kwota, kosztyp, 0, 0, v_brutto, v_podeme, v_podren, v_podcho,
+  CALL pPrcUmowaUCPRozOblicz(umowa_id, kwota, kosztyp, 0, 0, okres_id_wyp, v_brutto, v_podeme, v_podren, v_podcho,
     v_podzdr, v_koszty, v_podstawa, v_podatek, v_netto, v_wyplata);
   SELECT v_brutto AS brutto, v_netto AS netto, CAST(50 AS decimal(9,2)) AS procent, ROUND(v_netto * 0.5, 2) AS egzekucje;
 END$$

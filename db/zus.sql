@@ -2,13 +2,19 @@
 -- health contributions), RSA (benefits and breaks), RZA (health insurance only) and RPA, the
 -- sendings of a declaration and the payer's data for the printouts.
 
+-- The payer: its NIP and address are the host company's (written at the module's start,
+-- pZusPlatnik_firma); uskarbowy_id is its tax office (the PIT-4R and PIT-8AR go there).
 CREATE TABLE ZusPlatnik (
   platnik_id bigint AUTO_INCREMENT PRIMARY KEY,
   nip varchar(13) NOT NULL DEFAULT '',
   regon varchar(14) NOT NULL DEFAULT '',
-  nazwa_skr varchar(100) NOT NULL DEFAULT ''
+  nazwa_skr varchar(100) NOT NULL DEFAULT '',
+  adres varchar(250) NOT NULL DEFAULT '',
+  miejscowosc varchar(100) NOT NULL DEFAULT '',
+  uskarbowy_id bigint NULL
 );
-INSERT INTO ZusPlatnik (nip, regon, nazwa_skr) VALUES ('5260250274', '000000000', 'Firma');
+INSERT INTO ZusPlatnik (nip, regon, nazwa_skr, uskarbowy_id)
+  SELECT '5260250274', '000000000', 'Firma', (SELECT u.uskarbowy_id FROM USkarbowy u WHERE u.symbol = '1471' LIMIT 1);
 
 CREATE TABLE ZusDokDRA (
   dra_id bigint AUTO_INCREMENT PRIMARY KEY,
@@ -105,6 +111,19 @@ CREATE TABLE ZusDokDRAWys (
 
 DELIMITER $$
 
+-- The payer takes the host company's NIP and address.
+CREATE PROCEDURE pZusPlatnik_firma(nip varchar(13), adres varchar(250), miejscowosc varchar(100))
+BEGIN
+  UPDATE ZusPlatnik p SET p.nip = IFNULL(nip, ''), p.adres = IFNULL(adres, ''), p.miejscowosc = IFNULL(miejscowosc, '')
+  ORDER BY p.platnik_id LIMIT 1;
+END$$
+
+-- The employee's ZUS registration in force on day p_data: his latest registration with a title
+-- (not a deregistration) whose insurance (social, else health) starts by that day.
+CREATE FUNCTION fZusZgloszenie(p_pracownik_id bigint, p_data datetime) RETURNS bigint READS SQL DATA
+  RETURN (SELECT z.zua_id FROM PracownikZUA z WHERE z.pracownik_id = p_pracownik_id AND NOT z.czy_zwua AND z.tytub <> ''
+    AND IFNULL(COALESCE(z.ubsp_od, z.ubzd_od), p_data) <= p_data ORDER BY COALESCE(z.ubsp_od, z.ubzd_od) DESC, z.zua_id DESC LIMIT 1)$$
+
 -- Sums the person reports of declaration dra_id into its header: the number of insured
 -- (persons with an RCA or RZA report, and those with only an RPA one), every base and
 -- contribution of the RCA rows, the RPA bases and contributions (paid by the budget, as the
@@ -142,12 +161,20 @@ BEGIN
 END$$
 
 -- Builds the person reports of declaration dra_id from the closed payroll lists (PlcLista
--- czy_zamknieta = 1) paid out in the declaration's month (okres_id_wyp = rok * 100 + msc), one
--- report per person (pracownik_id 0 = every person, else only that one):
+-- czy_zamknieta = 1) and the closed civil-contract bills (PrcUmowaUCPRoz czy_roboczy = 0) paid out
+-- in the declaration's month (okres_id_wyp = rok * 100 + msc), one report per person
+-- (pracownik_id 0 = every person, else only that one). A bill counts as a list entry: its gross is
+-- the pension, disability and accident base when it has a pension contribution, the sickness base
+-- with a sickness one, gross less social contributions the health base with a health one; the
+-- insured's contributions are the bill's, the payer's pension 9.76 %, disability 6.5 % and accident
+-- (PlcPrmZmi parameter 4 in force at the month's end) of that base.
 -- RCA for persons with a social base (podeme, podcho or podwyp): bases podemr = podeme, podcho,
 --   podwyp, podzdr; the insured's skleme/sklren/sklcho, the payer's skleme_zak/sklren_zak/
 --   sklwyp_zak, PPK of the payer ppkspp + ppkspd, health sklzdrz, labour funds sklf*_zak;
 -- RZA for persons with a health base only: podzdr and sklzdrz.
+-- RCA and RZA take the insurance title (tytub, tytubp, tytubn) of the person's ZUS registration in
+--   force at the month's end (fZusZgloszenie; none: 0110 0 0 in RCA, 0411 0 0 in RZA) and the RCA the
+--   part time (wymczpl/wymczpm = etatl/etatm) of his employment contract in force at the month's end (none: 1/1).
 -- RSA for the benefit and break settlements of the month in force (kod = their RSA code, days,
 -- the benefit's amount).
 -- RPA for persons on parental leave in the month (break settlements in force with RSA code 121),
@@ -161,9 +188,11 @@ BEGIN
   DECLARE v_okres bigint;
   DECLARE v_koniec datetime;
   DECLARE v_pod decimal(12,2);
+  DECLARE v_wyp decimal(18,4);
   SELECT d.rok * 100 + d.msc, LAST_DAY(MAKEDATE(d.rok, 1) + INTERVAL d.msc - 1 MONTH) INTO v_okres, v_koniec
     FROM ZusDokDRA d WHERE d.dra_id = p_dra_id;
   SET v_pod = 0.6 * IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 2 AND z.data_od <= v_koniec ORDER BY z.data_od DESC LIMIT 1), 0);
+  SET v_wyp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 4 AND z.data_od <= v_koniec ORDER BY z.data_od DESC LIMIT 1), 0);
   DROP TEMPORARY TABLE IF EXISTS tZusPlc;
   CREATE TEMPORARY TABLE tZusPlc AS
     SELECT p.pracownik_id, SUM(p.podeme) AS podemr, SUM(p.podcho) AS podcho, SUM(p.podwyp) AS podwyp, SUM(p.podzdr) AS podzdr,
@@ -171,22 +200,37 @@ BEGIN
       SUM(p.skleme_zak) AS skleme_zak, SUM(p.sklren_zak) AS sklren_zak, SUM(p.sklwyp_zak) AS sklwyp_zak,
       SUM(p.ppkspp + p.ppkspd) AS ppkzak, SUM(p.sklzdrz) AS sklzdr,
       SUM(p.sklfp_zak) AS kw_fp, SUM(p.sklfgsp_zak) AS kw_fgsp, SUM(p.sklfep_zak) AS kw_fep
-    FROM PlcListaPoz p JOIN PlcLista l ON l.lista_id = p.lista_id
-    WHERE l.czy_zamknieta = 1 AND l.okres_id_wyp = v_okres AND (p_pracownik_id = 0 OR p.pracownik_id = p_pracownik_id)
+    FROM (SELECT p.pracownik_id, p.podeme, p.podcho, p.podwyp, p.podzdr, p.skleme, p.sklren, p.sklcho, p.skleme_zak, p.sklren_zak,
+            p.sklwyp_zak, p.ppkspp, p.ppkspd, p.sklzdrz, p.sklfp_zak, p.sklfgsp_zak, p.sklfep_zak
+          FROM PlcListaPoz p JOIN PlcLista l ON l.lista_id = p.lista_id WHERE l.czy_zamknieta = 1 AND l.okres_id_wyp = v_okres
+          UNION ALL
+          SELECT u.pracownik_id, IF(r.podeme <> 0, r.brutto, 0), IF(r.podcho <> 0, r.brutto, 0), IF(r.podeme <> 0, r.brutto, 0),
+            IF(r.podzdr <> 0, r.brutto - r.podeme - r.podren - r.podcho, 0), r.podeme, r.podren, r.podcho,
+            IF(r.podeme <> 0, ROUND(r.brutto * 0.0976, 2), 0), IF(r.podren <> 0, ROUND(r.brutto * 0.065, 2), 0),
+            IF(r.podeme <> 0, ROUND(r.brutto * v_wyp / 100, 2), 0), 0, 0, r.podzdr, 0, 0, 0
+          FROM PrcUmowaUCPRoz r JOIN PrcUmowaUCP u ON u.umowa_id = r.umowa_id WHERE NOT r.czy_roboczy AND r.okres_id_wyp = v_okres) p
+    WHERE p_pracownik_id = 0 OR p.pracownik_id = p_pracownik_id
     GROUP BY p.pracownik_id;
-  INSERT INTO ZusDokRCA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator,
+  INSERT INTO ZusDokRCA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator, tytub, tytubp, tytubn, wymczpl, wymczpm,
       podemr, podcho, podwyp, podzdr, skleme_u, sklren_u, sklcho_u, skleme_p, sklren_p, sklwyp_p,
       sklppkzak, sklspolsum, sklzdr_u, kw_fp, kw_fgsp, kw_fep, czy_korekta)
     SELECT p_dra_id, t.pracownik_id, w.nazwisko, w.imie, IF(w.pesel = '', 'N', 'P'), IF(w.pesel = '', w.nip, w.pesel),
+      IFNULL(LEFT(a.tytub, 4), '0110'), IFNULL(LEFT(NULLIF(a.tytubp, ''), 1), '0'), IFNULL(LEFT(NULLIF(a.tytubn, ''), 1), '0'),
+      IFNULL(u.etatl, 1), IFNULL(u.etatm, 1),
       t.podemr, t.podcho, t.podwyp, t.podzdr, t.skleme, t.sklren, t.sklcho, t.skleme_zak, t.sklren_zak, t.sklwyp_zak,
       t.ppkzak, t.skleme + t.sklren + t.sklcho + t.skleme_zak + t.sklren_zak + t.sklwyp_zak, t.sklzdr,
       t.kw_fp, t.kw_fgsp, t.kw_fep, p_korekta
     FROM tZusPlc t JOIN Pracownik w ON w.pracownik_id = t.pracownik_id
+      LEFT JOIN PracownikZUA a ON a.zua_id = fZusZgloszenie(t.pracownik_id, v_koniec)
+      LEFT JOIN PrcUmowaUPR u ON u.umowa_id = (SELECT x.umowa_id FROM PrcUmowaUPR x WHERE x.pracownik_id = t.pracownik_id
+        AND x.data_od <= v_koniec AND (x.data_do IS NULL OR x.data_do >= v_koniec) ORDER BY x.data_od DESC LIMIT 1)
     WHERE t.podemr <> 0 OR t.podcho <> 0 OR t.podwyp <> 0;
-  INSERT INTO ZusDokRZA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator, podzdr, sklzdr_u, czy_korekta)
+  INSERT INTO ZusDokRZA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator, tytub, tytubp, tytubn, podzdr, sklzdr_u, czy_korekta)
     SELECT p_dra_id, t.pracownik_id, w.nazwisko, w.imie, IF(w.pesel = '', 'N', 'P'), IF(w.pesel = '', w.nip, w.pesel),
+      IFNULL(LEFT(a.tytub, 4), '0411'), IFNULL(LEFT(NULLIF(a.tytubp, ''), 1), '0'), IFNULL(LEFT(NULLIF(a.tytubn, ''), 1), '0'),
       t.podzdr, t.sklzdr, p_korekta
     FROM tZusPlc t JOIN Pracownik w ON w.pracownik_id = t.pracownik_id
+      LEFT JOIN PracownikZUA a ON a.zua_id = fZusZgloszenie(t.pracownik_id, v_koniec)
     WHERE t.podemr = 0 AND t.podcho = 0 AND t.podwyp = 0 AND t.podzdr <> 0;
   -- RSA: the benefit and break settlements of the month that are in force (not cancelled, not replaced).
   INSERT INTO ZusDokRSA (dra_id, pracownik_id, nazwisko, imie, identyfikator_typ, identyfikator, kod, data_od, data_do, liczba_dni, kwota, czy_korekta)
@@ -465,7 +509,7 @@ END$$
 -- The DRA printout: the payer, then the declaration's header.
 CREATE PROCEDURE rZusDokDRA(dra_id bigint)
 BEGIN
-  SELECT p.nip, p.regon, p.nazwa_skr FROM ZusPlatnik p ORDER BY p.platnik_id LIMIT 1;
+  SELECT p.nip, p.regon, p.nazwa_skr, p.adres, p.miejscowosc FROM ZusPlatnik p ORDER BY p.platnik_id LIMIT 1;
   SELECT d.dra_id, d.rok, d.msc, d.numer, d.liczba_ubezp, d.podemr, d.podcho, d.podwyp,
     d.skleme_u, d.sklren_u, d.sklcho_u, d.sklwyp_u, d.skleme_p, d.sklren_p, d.sklcho_p, d.sklwyp_p,
     d.sklspolsum, d.podzdr, d.sklzdrsum, d.kw_fp, d.kw_fgsp, d.kw_fep, d.swiadczenia, d.do_zaplaty
@@ -479,7 +523,7 @@ CREATE PROCEDURE rZusDokRMUA(lista_osob_id bigint, usr_id bigint, OUT blad small
 BEGIN
   CREATE TEMPORARY TABLE IF NOT EXISTS dZusDra (dane_id bigint, opis varchar(250));
   SET blad = 0, info = '';
-  SELECT p.nip, p.regon, p.nazwa_skr FROM ZusPlatnik p ORDER BY p.platnik_id LIMIT 1;
+  SELECT p.nip, p.regon, p.nazwa_skr, p.adres, p.miejscowosc FROM ZusPlatnik p ORDER BY p.platnik_id LIMIT 1;
   SELECT d.rok, d.msc, d.numer, r.* FROM ZusDokRCA r JOIN ZusDokDRA d ON d.dra_id = r.dra_id
   WHERE r.dra_id IN (SELECT t.dane_id FROM dZusDra t)
   ORDER BY r.nazwisko, r.imie, d.rok, d.msc;

@@ -61,6 +61,7 @@ namespace RapidsBiznesPersonelModule
             base.Init();
             ReloadKlawFun();
             ReloadParametry();
+            ReloadPlatnik();
         }
 
         public override void PrepareMenuItems(RalberiaControls.RalberiaMenu menu)
@@ -187,6 +188,21 @@ namespace RapidsBiznesPersonelModule
                 {
                     _klawFun = RCPKlawFun.Parse(rdr);
                 }
+            }
+            catch
+            {
+            }
+        }
+
+        /// <summary>
+        /// The payer of the ZUS documents takes the host company's NIP and address; a failure keeps
+        /// the stored payer, as a failed key load keeps the keys.
+        /// </summary>
+        public static void ReloadPlatnik()
+        {
+            try
+            {
+                ZusPlatnik.pZusPlatnik_firma(App.SQLConnection, null, App.Firma.Nip, App.Firma.Adres, App.Firma.Miejscowosc);
             }
             catch
             {

@@ -158,6 +158,42 @@ namespace Personel.Tests
             Assert.Contains("<WynPlat>1.68</WynPlat><DoZaplaty>558.32</DoZaplaty>", xml4);
         }
 
+        // The PIT-4R goes to the payer's tax office; its printout is signed by the person the settings name.
+        [Fact]
+        public void Pit4rCarriesThePayersOfficeAndTheSettingsSigner()
+        {
+            Lista(TestDb.NowyPracownik("Płatnikowy"), 205005, 5000m, 250m, 280m);
+            using (frm_plcpit_lista okno = Okno(2050, 0))
+                Wywolaj(okno, "pit_generuj_roczna", false);
+            DataRow pit4 = Deklaracje(0, 2050).Single(x => (string)x["symbol"] == "PIT-4R");
+            TestDb.Sql("UPDATE dbo.PrcParametry SET pit_osoba_imie = 'Anna', pit_osoba_nazwisko = 'Podpisowa', pit_osoba_stanowisko = 'Główna księgowa'");
+            DataRow xml;
+            try { xml = PlcPitPaczka.pPlcPitPaczka_lst_pit_xml(App.SQLConnection, null, (long)pit4["pit_id"]).Rows[0]; }
+            finally { TestDb.Sql("UPDATE dbo.PrcParametry SET pit_osoba_imie = '', pit_osoba_nazwisko = '', pit_osoba_stanowisko = ''"); }
+            Assert.Equal("1471", xml["urzad_symbol"]);
+            Assert.Contains("<KodUrzedu>1471</KodUrzedu>", xml["danexml"].ToString());
+            Assert.Equal(new object[] { "Anna", "Podpisowa", "Główna księgowa" }, new[] { xml["podpis_imie"], xml["podpis_nazwisko"], xml["podpis_stanowisko"] });
+        }
+
+        // The employee list keeps the persons of the person set chosen.
+        [Fact]
+        public void EmployeeListKeepsThePersonSetChosen()
+        {
+            long p = TestDb.NowyPracownik("Zbiorowy"), q = TestDb.NowyPracownik("Pozazbiorowy");
+            TestDb.Sql("INSERT INTO dbo.PrcUsrLista (nazwa, usr_id) VALUES ('Zbiór PIT', @u)", "@u", PS_Usr.UsrId);
+            TestDb.Sql("INSERT INTO dbo.PrcUsrListaPoz (lista_id, pracownik_id) VALUES (LAST_INSERT_ID(), @p)", "@p", p);
+            using (frm_plcpit_lista okno = Okno(2050, 0))
+            {
+                DataGridView lista = Pole<DataGridView>(okno, "dtg_lista");
+                Func<long[]> osoby = () => lista.Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells["dtg_lista_pracownik_id"].Value).Where(x => x == p || x == q).OrderBy(x => x).ToArray();
+                Assert.Equal(new[] { p, q }, osoby());
+                ComboBox zbior = Pole<ComboBox>(okno, "cmb_lista_osob");
+                zbior.SelectedIndex = zbior.Items.Cast<DataRowView>().ToList().FindIndex(r => (string)r["nazwa"] == "Zbiór PIT");
+                Application.DoEvents();
+                Assert.Equal(new[] { p }, osoby());
+            }
+        }
+
         [Fact]
         public void XmlEditedAfterMalformedRefusedThenFormDeleted()
         {

@@ -398,6 +398,8 @@ namespace Personel.Tests
                 DataSet ds = Drukuj(f, "Rezygnacja", null);
                 Assert.Equal("E10-ID", ds.Tables["naglowek"].Rows[0]["identyfikator"]);
                 Assert.Equal("Pekao TFI", ds.Tables["naglowek"].Rows[0]["tfi"]);
+                TestDb.Sql("INSERT INTO dbo.PrcPPKDekPrc (pracownik_id, data, typdek_id, procent) VALUES (@p, '2024-02-01', 3, 2.5)", "@p", a);
+                Assert.Equal(2.5m, Drukuj(f, "Rezygnacja", null).Tables["naglowek"].Rows[0]["skldodprc"]);
 
                 ds = Drukuj(f, "Informacja o wznowieniu dokonywania wpłat do PPK", () => TestDb.Odpowiedz<frm_ppk_wznowienie_print>(w =>
                     Pole<Button>(w, "btn_ok").PerformClick(), () => KliknijMenu("Informacja o wznowieniu dokonywania wpłat do PPK")));

@@ -180,6 +180,34 @@ namespace Personel.Tests
             Assert.Equal(4520m, r["netto"]);
         }
 
+        // The person's tax settings: no tax on civil contracts; his monthly relief, unless "no relief on civil contracts";
+        // a contract for a specific work has no contributions even with social insurance.
+        [Fact]
+        public void BillTaxAndContributionsFollowThePersonsSettings()
+        {
+            long p = TestDb.NowyPracownik("Bezpodatkowy"), q = TestDb.NowyPracownik("Ulgowy");
+            TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, czy_podatek_ucp_nie) VALUES (@p, 1)", "@p", p);
+            TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, czy_ulgap, ulga) VALUES (@p, 1, 12)", "@p", q);
+            DataRow r = Roz(Rozliczenie(Umowa(p, false, 0, 0), 204908, 5000, 0));
+            Assert.Equal(4000m, r["podstawa"]);
+            Assert.Equal(0m, r["podatek"]);
+            Assert.Equal(5000m, r["netto"]);
+
+            // The relief of the payout year 2050: 3600 a year, 300 a month.
+            long umowa = Umowa(q, false, 0, 0);
+            TestDb.Sql("DELETE FROM dbo.PlcPrmPod WHERE rok = 2050");
+            TestDb.Sql("INSERT INTO dbo.PlcPrmPod (rok, dochod_od, dochod_do, stawka, podatek) VALUES (2050, 0, NULL, 12, 3600)");
+            try { Assert.Equal(180m, Roz(Rozliczenie(umowa, 205008, 5000, 0))["podatek"]); }
+            finally { TestDb.Sql("DELETE FROM dbo.PlcPrmPod WHERE rok = 2050"); }
+            TestDb.Sql("UPDATE dbo.PracownikPlc SET czy_ulga_ucp_nie = 1 WHERE pracownik_id = @p", "@p", q);
+            Assert.Equal(480m, Roz(Rozliczenie(umowa, 205008, 5000, 0))["podatek"]);
+
+            long dzielo = Umowa(q, true, 0, 0);
+            TestDb.Sql("UPDATE dbo.PrcUmowaUCP SET umowa_typ_id = 202 WHERE umowa_id = @u", "@u", dzielo);
+            r = Roz(Rozliczenie(dzielo, 204908, 5000, 0));
+            Assert.Equal(0m, (decimal)r["podeme"] + (decimal)r["podren"] + (decimal)r["podcho"] + (decimal)r["podzdr"]);
+        }
+
         [Fact]
         public void PeriodSettlementsClosedAndNumberedAndNumberEdited()
         {

@@ -342,6 +342,78 @@ namespace Personel.Tests
                 Assert.Equal(2048, (int)r["rok"]);
                 Assert.Single(rmua.DataSet.Tables["platnik"].Rows.Cast<DataRow>());
                 rmua.Close();
+
+                // The module's start gives the payer the host company's NIP and address.
+                TestDb.Sql("UPDATE dbo.ZusPlatnik SET nip = '1111111111', adres = ''");
+                new RapidsBiznesPersonelModule.RapidsBiznesPersonelModul().Init();
+                f.PrintItemClick(f, EventArgs.Empty);
+                dra = Application.OpenForms.OfType<RaportPodglad>().Single();
+                Assert.Equal(App.Firma.Nip, dra.DataSet.Tables["platnik"].Rows[0]["nip"]);
+                Assert.Equal(App.Firma.Adres, dra.DataSet.Tables["platnik"].Rows[0]["adres"]);
+                dra.Close();
+            }
+        }
+
+        /// <summary>A ZUS registration of the employee (umowa_ucp: of that civil contract) with its title codes, insured from od.</summary>
+        internal static void Zgloszenie(long pracownik_id, long umowa_ucp, string tytub, string tytubp, string tytubn, string od, bool chorobowe = true)
+        {
+            TestDb.Sql("INSERT INTO dbo.PracownikZUA (pracownik_id, umowa_id_ucp, czy_ubeme, czy_ubren, czy_ubcho, czy_ubzdr, tytub, tytubp, tytubn, ubsp_od) " +
+                "VALUES (@p, NULLIF(@u, 0), 1, 1, @c, 1, @t, @tp, @tn, @od)", "@p", pracownik_id, "@u", umowa_ucp, "@c", chorobowe, "@t", tytub, "@tp", tytubp, "@tn", tytubn, "@od", DateTime.Parse(od));
+        }
+
+        // RCA and RZA take the title of the registration in force at the month's end, the RCA the part time of the contract then in force.
+        [Fact]
+        public void H_ReportsTakeTheRegistrationsTitleAndTheContractsPartTime()
+        {
+            long a = TestDb.NowyPracownik("ZusTytul", "Adam", "50020212345"), b = TestDb.NowyPracownik("ZusTytulZdr", "Beata", "50020254321");
+            Zgloszenie(a, 0, "0110", "0", "0", "2049-01-01");
+            Zgloszenie(a, 0, "0111", "1", "2", "2050-02-10");
+            Zgloszenie(a, 0, "0411", "0", "0", "2050-03-01");
+            Zgloszenie(b, 0, "0511", "2", "0", "2049-01-01");
+            TestDb.Sql("INSERT INTO dbo.PrcUmowaUPR (pracownik_id, data, data_od, data_do, umowa_od, etatl, etatm) VALUES " +
+                "(@p, '2049-01-01', '2049-01-01', '2050-01-31', '2049-01-01', 1, 1), (@p, '2050-02-01', '2050-02-01', NULL, '2050-02-01', 3, 4)", "@p", a);
+            Lista(205002, true, new object[] { a, 4000m, 300m }, new object[] { b, 0m, 90m });
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2050, 2);
+                DataRow rca = ZusDokRCA.pZusDokRCA_lst(App.SQLConnection, null, 0, id).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "0111", "1", "2", "3", "4" }, new[] { rca["tytub"], rca["tytubp"], rca["tytubn"], rca["wymczpl"], rca["wymczpm"] });
+                DataRow rza = ZusDokRZA.pZusDokRZA_lst(App.SQLConnection, null, 0, id).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { "0511", "2" }, new[] { rza["tytub"], rza["tytubp"] });
+            }
+        }
+
+        // A contractor's closed bill (registered for pension, disability and health, not sickness) is declared in the DRA of its
+        // payout month and counted in his PIT-11; a draft bill is not.
+        [Fact]
+        public void I_ContractorsClosedBillInTheDraAndHisPit11()
+        {
+            long p = TestDb.NowyPracownik("ZusZleceniobiorca", "Zenon", "50030312345");
+            long umowa = UmowaUcpTests.Umowa(p, false, 0, 3000);
+            Zgloszenie(p, umowa, "0411", "0", "0", "2050-03-01", false);
+            long roz = UmowaUcpTests.Rozliczenie(umowa, 205003, 3000, 0);
+            DataRow r = PrcUmowaUcpRoz.pPrcUmowaUCPRoz_lst(App.SQLConnection, null, roz, 0).Rows[0];
+            Assert.Equal(new object[] { 292.80m, 45.00m, 0m, 239.60m, 256m }, new[] { r["podeme"], r["podren"], r["podcho"], r["podzdr"], r["podatek"] });
+            short blad = -255; string info = "";
+            RapidsBiznes.SQL.Typy.DDane umowy = new RapidsBiznes.SQL.Typy.DDane();
+            umowy.Add(umowa);
+            PrcUmowaUcpRoz.pPrcUmowaUCPRozClose(App.SQLConnection, null, umowy, 205003, 205003, "test", ref blad, ref info);
+            Assert.Equal(0, blad);
+            UmowaUcpTests.Rozliczenie(umowa, 205003, 1000, 0);
+            using (frm_zus_lista f = Pokaz())
+            {
+                long id = Nowa(f, 2050, 3);
+                DataRow rca = ZusDokRCA.pZusDokRCA_lst(App.SQLConnection, null, 0, id).Rows.Cast<DataRow>().Single();
+                Assert.Equal(p, rca["pracownik_id"]);
+                Assert.Equal("0411", rca["tytub"]);
+                Assert.Equal(new object[] { 3000m, 0m, 2662.20m, 292.80m, 45.00m, 292.80m, 195.00m, 239.60m },
+                    new[] { rca["podemr"], rca["podcho"], rca["podzdr"], rca["skleme_u"], rca["sklren_u"], rca["skleme_p"], rca["sklren_p"], rca["sklzdr_u"] });
+            }
+            using (frm_plcpit_lista okno = PitTests.Okno(2050, p))
+            {
+                okno.AddItemClick(okno, EventArgs.Empty);
+                DataRow pit = PlcPit.pPlcPitPracownik_lst_pit(App.SQLConnection, null, p, 2050, 0, 0, 0).Rows.Cast<DataRow>().Single();
+                Assert.Equal(new object[] { 3000m, 532.44m, 256m, 337.80m, 239.60m }, new[] { pit["przychod"], pit["koszty"], pit["zaliczka"], pit["sklspol"], pit["sklzdro"] });
             }
         }
     }

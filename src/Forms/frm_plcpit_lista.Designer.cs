@@ -77,6 +77,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label1 = new System.Windows.Forms.Label();
             this.nud_rok = new System.Windows.Forms.NumericUpDown();
             this.chb_przychod = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.lbl_lista_osob = new System.Windows.Forms.Label();
+            this.cmb_lista_osob = new SoftinControls.SoftinCombo();
             this.lbl_liczba = new System.Windows.Forms.Label();
             this.tabc_dane = new System.Windows.Forms.TabControl();
             this.tabp_pit = new System.Windows.Forms.TabPage();
@@ -547,6 +549,8 @@ namespace RapidsBiznesPersonelModule.Forms
             this.groupBox2.Controls.Add(this.label1);
             this.groupBox2.Controls.Add(this.nud_rok);
             this.groupBox2.Controls.Add(this.chb_przychod);
+            this.groupBox2.Controls.Add(this.lbl_lista_osob);
+            this.groupBox2.Controls.Add(this.cmb_lista_osob);
             this.groupBox2.Location = new System.Drawing.Point(8, 8);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(967, 47);
@@ -576,6 +580,20 @@ namespace RapidsBiznesPersonelModule.Forms
             this.chb_przychod.Name = "chb_przychod";
             this.chb_przychod.Text = "Tylko pracownicy z przychodem";
             this.chb_przychod.CheckedChanged += new System.EventHandler(this.filtr_Changed);
+            // 
+            // lbl_lista_osob
+            // 
+            this.lbl_lista_osob.AutoSize = true;
+            this.lbl_lista_osob.Location = new System.Drawing.Point(360, 21);
+            this.lbl_lista_osob.Name = "lbl_lista_osob";
+            this.lbl_lista_osob.Text = "Zbiór osób";
+            // 
+            // cmb_lista_osob
+            // 
+            this.cmb_lista_osob.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_lista_osob.Location = new System.Drawing.Point(430, 17);
+            this.cmb_lista_osob.Name = "cmb_lista_osob";
+            this.cmb_lista_osob.Size = new System.Drawing.Size(220, 21);
             // 
             // lbl_liczba
             // 
@@ -692,6 +710,8 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.ToolStripMenuItem tsmi_kartoteka_zb;
         private System.Windows.Forms.ToolStripMenuItem tsmi_kartoteka_sum;
         private System.Windows.Forms.ToolStripMenuItem tsmi_pit4;
+        private System.Windows.Forms.Label lbl_lista_osob;
+        private SoftinControls.SoftinCombo cmb_lista_osob;
         private SoftinControls.SoftinGrid dtg_lista;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_pracownik_id;
         private System.Windows.Forms.DataGridViewTextBoxColumn dtg_lista_pracownik;

@@ -133,6 +133,8 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             base.OnShown(e);
             Application.DoEvents();
+            App.ComboLoad(App.SQLConnection, null, this.cmb_lista_osob);
+            this.cmb_lista_osob.SelectedIndexChanged += this.filtr_Changed;
             this.dtg_lista_load();
         }
 
@@ -178,7 +180,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 // Zaznaczenie pracowników przetrwa odświeżenie listy
                 List<Int64> zaznaczeni = this.dtg_lista.SelectedRows.Cast<DataGridViewRow>().Select(r => (Int64)r.Cells[this.dtg_lista_pracownik_id.Index].Value).ToList();
                 DataTable dane = PlcPit.pPlcPitPracownik_lst(App.SQLConnection, null, 0, (Int32)this.nud_rok.Value,
-                    this.chb_przychod.Checked ? true : (Boolean?)null, 0, 0, 0, 0, PS_Usr.UsrId);
+                    this.chb_przychod.Checked ? true : (Boolean?)null, 0, 0, 0, Convert.ToInt64(this.cmb_lista_osob.SelectedValue ?? 0L), PS_Usr.UsrId);
                 this.dtg_lista.DataSource = new BindingSource(dane, null);
                 this.dtg_lista.ClearSelection();
                 foreach (DataGridViewRow row in this.dtg_lista.Rows)

@@ -18,6 +18,8 @@ namespace RapidsBiznesPersonelModule
                 Columns.Add("nip", typeof(string));
                 Columns.Add("regon", typeof(string));
                 Columns.Add("nazwa_skr", typeof(string));
+                Columns.Add("adres", typeof(string));
+                Columns.Add("miejscowosc", typeof(string));
             }
         }
 

@@ -6,6 +6,29 @@ using RapidsBiznes.SQL.Typy;
 
 namespace RapidsBiznesPersonelModule.SQL
 {
+    /// <summary>The payer of the ZUS documents and printouts.</summary>
+    public class ZusPlatnik
+    {
+        /// <summary>Gives the payer the host company's NIP and address.</summary>
+        public static void pZusPlatnik_firma(RalberiaSQLConnection connection, SqlTransaction transakcja,
+            String nip,
+            String adres,
+            String miejscowosc)
+        {
+            using (SqlCommand command = connection.CreateCommand())
+            {
+                command.CommandType = CommandType.StoredProcedure;
+                command.CommandText = "pZusPlatnik_firma";
+                command.Transaction = transakcja;
+
+                command.Parameters.AddWithValue("@nip", nip);
+                command.Parameters.AddWithValue("@adres", adres);
+                command.Parameters.AddWithValue("@miejscowosc", miejscowosc);
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+
     public class ZusDokDRA
     {
         /// <summary>
