@@ -204,8 +204,8 @@ namespace Personel.Tests
             long komorka = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
             long a = TestDb.NowyPracownik("Filtrowany"), b = TestDb.NowyPracownik("Niefiltrowany");
             TestDb.Sql("UPDATE dbo.Pracownik SET komorka_id = @k WHERE pracownik_id = @p", "@k", komorka, "@p", a);
-            L.Skladnik(a, 9104, 5000m, "2024-01-01");
-            long styczen = L.NowaLista("Lista filtr styczeń", 203001), luty = L.NowaLista("Lista filtr luty", 203002);
+            L.Skladnik(a, 9104, 5000m, "2012-01-01");
+            long styczen = L.NowaLista("Lista filtr styczeń", 201201), luty = L.NowaLista("Lista filtr luty", 201202);
             L.Dodaj(styczen, a);
             L.Dodaj(luty, b);
             using (var f = Forma(styczen))
@@ -215,9 +215,9 @@ namespace Personel.Tests
                 Assert.Equal(((decimal)L.Pozycja(styczen, a)["wyplata"]).ToString("N2"), ZasilekTests.Pole<Label>(f, "lbl_wyplata").Text);
 
                 var okres = ZasilekTests.Pole<ComboBox>(f, "cmb_filtr_okres");
-                okres.SelectedValue = 203001L;
+                okres.SelectedValue = 201201L;
                 Assert.Equal(new[] { styczen }, listy());
-                okres.SelectedValue = 2030L;
+                okres.SelectedValue = 2012L;
                 Assert.Equal(new[] { styczen, luty }, listy().OrderBy(x => x).ToArray());
 
                 Komorka(f, komorka, "Dział filtrowany");
