@@ -280,14 +280,13 @@ namespace Personel.Tests
             frm.Close();
 
             // Caused by alcohol, with hospital days May 8-9: nothing for May 1-5, 70 % in hospital, 80 % otherwise.
-            long zas = 0; short blad = 0; string info = "";
-            DateTime od = new DateTime(2024, 5, 1), @do = new DateTime(2024, 5, 12);
-            PrcAbsZasilek.pPrcAbsZasilek(App.SQLConnection, null, 0, ref zas, prc, 1, "", od, od, KodAbs("ZC"), false, true, od, @do, od, @do,
-                0, 0, 0, new DateTime(2024, 5, 8), new DateTime(2024, 5, 9), 2, "", null, "", 0, 0, "", "test", ref blad, ref info);
-            Assert.Equal(0, blad);
-            frm = new frm_prc_abs_zasilek_edit(zas, prc);
-            Pokaz(frm);
+            frm = Zasilek(prc, new DateTime(2024, 5, 1), new DateTime(2024, 5, 12));
+            Pole<CheckBox>(frm, "chb_czy_alkohol").Checked = true;
+            Pole<CheckBox>(frm, "chb_szpital").Checked = true;
+            Pole<DateTimePicker>(frm, "dtp_szpital_od").Value = new DateTime(2024, 5, 8);
+            Pole<DateTimePicker>(frm, "dtp_szpital_do").Value = new DateTime(2024, 5, 9);
             Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            long zas = frm.Zasilek_id;
             DataRow[] roz = PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, zas, 0, 0).Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new[] { 0m, 80m, 70m, 80m }, roz.Select(x => (decimal)x["procent"]));
             Assert.Equal(new short[] { 5, 2, 2, 3 }, roz.Select(x => (short)x["zasilek_dni"]));

@@ -25,7 +25,7 @@ namespace RapidsBiznesPersonelModule.Forms
         private DateTime? _data_od = null;
         private DateTime? _data_do = null;
         private short _tyg_pum, _tyg_dum, _tyg_dur, _szpital;
-        private DateTime? _szpital_od, _szpital_do, _pokrew_data;
+        private DateTime? _pokrew_data;
         private string _pokrew = "", _pokrew_nazwa = "";
 
         #endregion
@@ -167,8 +167,8 @@ namespace RapidsBiznesPersonelModule.Forms
                 chb_czy_alkohol.Checked = (bool)r["czy_alkohol"];
                 _tyg_pum = (short)r["tyg_pum"]; _tyg_dum = (short)r["tyg_dum"]; _tyg_dur = (short)r["tyg_dur"];
                 _szpital = (short)r["szpital"];
-                _szpital_od = r.IsNull("szpital_od") ? null : (DateTime?)r["szpital_od"];
-                _szpital_do = r.IsNull("szpital_do") ? null : (DateTime?)r["szpital_do"];
+                chb_szpital.Checked = !r.IsNull("szpital_od");
+                if (chb_szpital.Checked) { dtp_szpital_od.Value = (DateTime)r["szpital_od"]; dtp_szpital_do.Value = (DateTime)r["szpital_do"]; }
                 _pokrew = r["pokrew"].ToString();
                 _pokrew_data = r.IsNull("pokrew_data") ? null : (DateTime?)r["pokrew_data"];
                 _pokrew_nazwa = r["pokrew_nazwa"].ToString();
@@ -350,7 +350,7 @@ namespace RapidsBiznesPersonelModule.Forms
                         dtp_zasilek_od.Value.Date,
                         dtp_zasilek_do.Value.Date,
                         _tyg_pum, _tyg_dum, _tyg_dur,
-                        _szpital_od, _szpital_do, _szpital,
+                        chb_szpital.Checked ? dtp_szpital_od.Value.Date : (DateTime?)null, chb_szpital.Checked ? dtp_szpital_do.Value.Date : (DateTime?)null, _szpital,
                         _pokrew, _pokrew_data, _pokrew_nazwa,
                         num_stawkad.Value,
                         num_stawkam.Value,
