@@ -1,6 +1,7 @@
 -- Payroll lists: editing a position's amounts and its component lines. A saved or deleted line
 -- recomputes its position from its lines (pPlcListaPozOblicz); a line saved here is the user's
--- (czy_edit_usr) and is kept when the list is computed again. Refused (-100) on an approved list.
+-- (czy_edit_usr) and is kept when the list is computed again. Refused (-100) on an approved list; a line of a
+-- system component is the computation's own (pPlcLista_przelicz) and is refused too.
 
 DELIMITER $$
 
@@ -41,6 +42,10 @@ proc: BEGIN
   IF NOT EXISTS (SELECT 1 FROM PlcListaSkl s WHERE s.skladnik_id = skladnik_id) THEN
     SET blad = -100, info = 'Wybierz składnik listy wypłat !'; LEAVE proc;
   END IF;
+  IF EXISTS (SELECT 1 FROM PlcListaSkl s WHERE s.czy_system AND (s.skladnik_id = skladnik_id
+      OR s.skladnik_id = (SELECT k.skladnik_id FROM PlcListaPozSkl k WHERE k.lista_skl_id = lista_skl_id))) THEN
+    SET blad = -100, info = 'Linię składnika systemowego tworzy przeliczenie listy płac !'; LEAVE proc;
+  END IF;
   IF EXISTS (SELECT 1 FROM PlcListaPozSkl k WHERE k.lista_poz_id = lista_poz_id AND k.skladnik_id = skladnik_id AND k.lista_skl_id <> IFNULL(lista_skl_id, 0)) THEN
     SET blad = -100, info = 'Składnik jest już na pozycji listy płac !'; LEAVE proc;
   END IF;
@@ -60,17 +65,20 @@ proc: BEGIN
   IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
     SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
   END IF;
+  IF EXISTS (SELECT 1 FROM PlcListaPozSkl k JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id AND s.czy_system WHERE k.lista_skl_id = lista_skl_id) THEN
+    SET blad = -100, info = 'Linię składnika systemowego tworzy przeliczenie listy płac !'; LEAVE proc;
+  END IF;
   DELETE FROM PlcListaPozSkl WHERE PlcListaPozSkl.lista_skl_id = lista_skl_id AND PlcListaPozSkl.lista_poz_id = lista_poz_id;
   CALL pPlcListaPozOblicz(lista_id, lista_poz_id);
   SET blad = 0, info = '';
 END$$
 
--- The active components a line of the position can take (not on it yet, or the line lista_skl_id's own) of panel
+-- The active components (not system ones) a line of the position can take (not on it yet, or the line lista_skl_id's own) of panel
 -- grupa (1 = pay, 3 = deductions, else all).
 CREATE PROCEDURE pPlcListaPozSklAdd_lst(lista_id bigint, lista_poz_id bigint, pracownik_id bigint, lista_skl_id bigint, grupa smallint)
 BEGIN
   SELECT s.skladnik_id, s.nazwa, s.czy_potracenie FROM PlcListaSkl s
-  WHERE s.aktywny AND (IFNULL(grupa, 0) NOT IN (1, 3) OR grupa = IF(s.czy_potracenie, 3, 1))
+  WHERE s.aktywny AND NOT s.czy_system AND (IFNULL(grupa, 0) NOT IN (1, 3) OR grupa = IF(s.czy_potracenie, 3, 1))
     AND NOT EXISTS (SELECT 1 FROM PlcListaPozSkl k WHERE k.lista_poz_id = lista_poz_id AND k.skladnik_id = s.skladnik_id
       AND k.lista_skl_id <> IFNULL(lista_skl_id, 0))
   ORDER BY s.nazwa;

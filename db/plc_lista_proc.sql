@@ -126,7 +126,8 @@ BEGIN
   DROP TEMPORARY TABLE IF EXISTS dKomorka;
 END$$
 
--- Deletes a list with its positions and their lines; an approved or booked list is refused.
+-- Deletes a list with its positions and their lines, giving back what they took (pPlcListaZwolnij); an
+-- approved or booked list is refused.
 CREATE PROCEDURE pPlcLista_del(tryb smallint, lista_id bigint, usr_id bigint, usr_del varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF NOT EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id) THEN
@@ -135,6 +136,7 @@ proc: BEGIN
   IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND (l.czy_zamknieta OR l.czy_ksi)) THEN
     SET blad = -100, info = 'Lista płac jest zatwierdzona - nie można jej usunąć !'; LEAVE proc;
   END IF;
+  CALL pPlcListaZwolnij(lista_id, 0);
   DELETE FROM PlcListaPozSkl WHERE PlcListaPozSkl.lista_id = lista_id;
   DELETE FROM PlcListaPoz WHERE PlcListaPoz.lista_id = lista_id;
   DELETE FROM PlcLista WHERE PlcLista.lista_id = lista_id;
@@ -253,13 +255,14 @@ proc: BEGIN
   CALL pPlcLista_przelicz(lista_id, 0, usr_ins, blad, info);
 END$$
 
--- Removes a position (with its lines) from a list that is not approved.
+-- Removes a position (with its lines) from a list that is not approved, giving back what it took.
 CREATE PROCEDURE pPlcListaPoz_del(tryb smallint, lista_id bigint, lista_poz_id bigint, usr_id bigint, usr_del varchar(100),
   OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
     SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
   END IF;
+  CALL pPlcListaZwolnij(lista_id, lista_poz_id);
   DELETE FROM PlcListaPozSkl WHERE PlcListaPozSkl.lista_poz_id = lista_poz_id;
   DELETE FROM PlcListaPoz WHERE PlcListaPoz.lista_poz_id = lista_poz_id AND PlcListaPoz.lista_id = lista_id;
   SET blad = 0, info = '';
@@ -269,9 +272,10 @@ END$$
 -- data (no file number is kept: nrakt ''), unit, group, bank account and latest insurance title (tytub; tytub_blad = none),
 -- the amount to pay (do_wyplaty), czy_przelew (a part paid by transfer), czy_blad (a message of pPlcListaInfo_lst),
 -- czy_skoryg (on a correction of the list), usr_mod (who last edited a line), the pay of components marked czy_zasadnicza
--- (grpwyn) and czy_dodatkowa (grpdod) - no component is marked as a bonus, sick pay or benefit, so grppre, grpcho, grpzus
--- are 0 -, the insurance bases (podem, podre, podch, podwy), kosztyp (costs typed on the position), the tax rate the position
--- is computed with (podprc: the employee's own rate when czy_podprc, else the list's year's), the sums of the employee's
+-- (grpwyn) and czy_dodatkowa (grpdod), the benefits (grpzus: the lines of the system components 101 and 102) - no component
+-- is marked as a bonus or sick pay, so grppre and grpcho are 0 -, the insurance bases (podem, podre, podch, podwy), kosztyp
+-- (costs typed on the position), the tax rate the position is computed with (podprc: the employee's own rate when
+-- czy_podprc, else the list's year's), the sums of the employee's
 -- social contributions (suma_skl), of the employer's (suma_skl_zak) and of all the employer's charges (suma_sklfp_zak), and the
 -- days and hours of the list's period from the time records: nominal (nom), worked (prc), absences (PrcRCPAbsPrm) of leave
 -- (url), of benefit (zas), other paid (nbp) and unpaid (nbn), standby hours (godz_pos, prcilgp) and the settlement's plus
@@ -283,7 +287,7 @@ BEGIN
     IFNULL(km.nazwa, '') AS komorka, IFNULL(gr.symbol, '') AS grupa, z.wyplata AS do_wyplaty, fPrcBool(z.wyplatap > 0) AS czy_przelew,
     fPrcBool(z.netto < 0 OR z.wyplata < 0 OR g.lista_poz_id IS NULL) AS czy_blad,
     fPrcBool(EXISTS (SELECT 1 FROM PlcLista k JOIN PlcListaPoz kz ON kz.lista_id = k.lista_id WHERE k.lista_id_kor = z.lista_id AND kz.pracownik_id = z.pracownik_id)) AS czy_skoryg,
-    IFNULL(g.usr_mod, '') AS usr_mod, IFNULL(g.grpwyn, 0.00) AS grpwyn, 0.00 AS grppre, IFNULL(g.grpdod, 0.00) AS grpdod, 0.00 AS grpcho, 0.00 AS grpzus,
+    IFNULL(g.usr_mod, '') AS usr_mod, IFNULL(g.grpwyn, 0.00) AS grpwyn, 0.00 AS grppre, IFNULL(g.grpdod, 0.00) AS grpdod, 0.00 AS grpcho, IFNULL(g.grpzus, 0.00) AS grpzus,
     z.podeme AS podem, z.podren AS podre, z.podcho AS podch, z.podwyp AS podwy, z.czy_edit_koszty AS kosztyp, 'Koszty uzyskania' AS koszty_lbl,
     IFNULL((SELECT pp.podprc FROM PracownikPlc pp WHERE pp.pracownik_id = z.pracownik_id AND pp.czy_podprc),
       IFNULL((SELECT t.stawka FROM PlcPrmPod t WHERE t.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= o.rok) ORDER BY t.dochod_od LIMIT 1), 0.00)) AS podprc,
@@ -304,7 +308,7 @@ BEGIN
     LEFT JOIN PrcSloKomorka km ON km.komorka_id = p.komorka_id
     LEFT JOIN PrcSloGrupa gr ON gr.grupa_id = p.grupa_id
     LEFT JOIN (SELECT k.lista_poz_id, SUM(IF(s.czy_zasadnicza AND NOT s.czy_potracenie, k.wartosc, 0)) AS grpwyn,
-                 SUM(IF(s.czy_dodatkowa AND NOT s.czy_potracenie, k.wartosc, 0)) AS grpdod,
+                 SUM(IF(s.czy_dodatkowa AND NOT s.czy_potracenie, k.wartosc, 0)) AS grpdod, SUM(IF(k.skladnik_id IN (101, 102), k.wartosc, 0)) AS grpzus,
                  SUBSTRING_INDEX(GROUP_CONCAT(IF(k.czy_edit_usr, k.usr_ins, NULL) ORDER BY k.lista_skl_id DESC), ',', 1) AS usr_mod
                FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
                WHERE IFNULL(lista_id, 0) = 0 OR k.lista_id = lista_id GROUP BY k.lista_poz_id) g ON g.lista_poz_id = z.lista_poz_id
@@ -329,17 +333,18 @@ END$$
 -- pay lines, 3 (deductions) = the deduction lines; the other panels list the position's amounts that make them up
 -- (2 NETTO, 4 employer charges, 5 costs, 6 payout, 7 PPK, 8 reliefs, 9 tax), rows with lista_skl_id 0 not editable;
 -- 11 (days and hours) = every line with its iloscd/iloscg, then the position's days and hours (the most of its lines).
+-- A line of a system component (czy_system) is made by the computation and is not editable either.
 CREATE PROCEDURE pPlcListaPozSkl_lst(lista_poz_id bigint, lista_skl_id bigint, grupa smallint)
 BEGIN
-  SELECT u.*, fPrcBool(u.lista_skl_id <> 0) AS czy_edit, fPrcBool(u.usr) AS czy_edit_usr FROM (
+  SELECT u.*, fPrcBool(u.lista_skl_id <> 0 AND NOT u.czy_system) AS czy_edit, fPrcBool(u.usr) AS czy_edit_usr FROM (
   SELECT k.lista_skl_id, k.lista_id, k.lista_poz_id, k.pracownik_id, k.skladnik_id, IFNULL(s.nazwa, CONCAT('Składnik ', k.skladnik_id)) AS nazwa,
-    IFNULL(s.czy_potracenie, 0) AS czy_potracenie, k.iloscd, k.iloscg, k.iloscp, k.ilosc, k.wartosc_nom, k.wartosc,
+    IFNULL(s.czy_potracenie, 0) AS czy_potracenie, fPrcBool(IFNULL(s.czy_system, 0)) AS czy_system, k.iloscd, k.iloscg, k.iloscp, k.ilosc, k.wartosc_nom, k.wartosc,
     k.czy_edit_usr AS usr, k.skladnik_id AS sort
   FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id
   WHERE k.lista_poz_id = lista_poz_id AND (IFNULL(lista_skl_id, 0) = 0 OR k.lista_skl_id = lista_skl_id)
     AND IFNULL(grupa, 0) IN (0, 11, IF(IFNULL(s.czy_potracenie, 0), 3, 1))
   UNION ALL
-  SELECT 0, z.lista_id, z.lista_poz_id, z.pracownik_id, 0, g.nazwa, 0, 0.00, 0.00, 0.00, 0.00, 0.00,
+  SELECT 0, z.lista_id, z.lista_poz_id, z.pracownik_id, 0, g.nazwa, 0, fPrcBool(0), 0.00, 0.00, 0.00, 0.00, 0.00,
     CAST(ELT(g.n, z.brutto, z.skleme + z.sklren + z.sklcho, z.sklzdrz, z.podatek, z.netto, z.skleme_zak, z.sklren_zak, z.sklwyp_zak,
       z.sklfp_zak, z.sklfgsp_zak, z.sklfep_zak, z.koszty, z.wyplata, z.wyplatag, z.wyplatap, z.ppkspp, z.ppkspd, z.ppkszp, z.ppkszd,
       z.ppkppod, z.ulgap, z.ulgakls, z.przych_zwl, z.ulgazwl, z.podpod, z.podnal,
@@ -376,16 +381,32 @@ proc: BEGIN
 END$$
 
 -- Computes the positions of a list (lista_poz_id 0 = all of them) from the employees' pay
--- components (PracownikSkl) in force in the list's period; refused on an approved list. Rule:
+-- components (PracownikSkl) in force in the list's period and what the module settles for that
+-- period; refused on an approved list. First it gives back what the positions took before
+-- (pPlcListaZwolnij), so a computation replaces it. Rule:
 --   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its amount, iloscd = the
 --              days of the employee's time records (PrcRCP) in the period with hours worked (prcilgr > 0),
 --              iloscg = the hours worked in them, SUM(prcilgr));
 --              a line edited by the user (czy_edit_usr) is kept and its component not added again;
+--   taken    = the employee's entries of the list's period (okres_id) not on a list yet get the list:
+--              benefit settlements in force (PrcAbsZasilekRoz, not corrected or cancelled; lista_id),
+--              break settlements in force (PrcAbsPrzerwaRoz; lista_id), leave settlements in force
+--              (PrcAbsUrlopRoz; lista_id and the position's lista_poz_id), car mileage (PrcSamochod; lista_id);
+--   base pay = a line of a component marked czy_zasadnicza (not user-edited) is its amount (wartosc_nom)
+--              less 1/30 of it a benefit day (zasilek_dni of the taken benefit settlements) and less
+--              amount / the month's nominal hours for each working hour of the taken breaks in the period
+--              (fPlcGodzRob; the month's nominal: PrcRCPKalendarzNom, else fPlcGodzRob of the period),
+--              rounded to grosze, not below 0;
+--   system lines (PlcListaSkl.czy_system, seeded): 101 the sickness and 102 the care benefits taken
+--              (PrcAbsZasilek.zasilek_typ 2 = care; wartosc = SUM(kwota), iloscd = their days), 103 the car
+--              mileage taken (SUM(kwota), ilosc = the km); the deductions of pPlcListaPotracenia (104 to 107);
 --   brutto   = sum of the components that are not deductions (PlcListaSkl.czy_potracenie = 0,
 --              an undefined component counts as pay); potrin = sum of the deductions;
---   social insurance base (podeme = podren = podcho = podwyp) = brutto; employee contributions
+--   przych_zwl = the lines free of tax and health contribution (103: the mileage, a refund of costs);
+--   social insurance base (podeme = podren = podcho = podwyp) = brutto less the lines free of social
+--              contributions (101, 102, 103); employee contributions
 --              skleme 9.76 %, sklren 1.5 %, sklcho 2.45 % of it (rounded to grosze);
---   health base podzdr = brutto - those contributions; sklzdrz = 9 % of podzdr;
+--   health base podzdr = brutto - przych_zwl - those contributions; sklzdrz = 9 % of podzdr;
 --   koszty   = monthly tax-deductible cost of the employee's costs type (PracownikPlc.koszty_typ:
 --              0 basic 250.00, 1 raised 300.00, 2 none; at most podzdr), unless typed on the position;
 --   tax base podpod = podzdr - koszty rounded to whole zloty (not below 0);
@@ -396,13 +417,17 @@ END$$
 --   podatek  = podnal - ulgap, rounded to whole zloty, not below 0;
 --   netto    = brutto - employee contributions - sklzdrz - podatek; wyplata = netto - potrin;
 --   employer contributions: skleme_zak 9.76 %, sklren_zak 6.5 %, sklwyp_zak and sklfp_zak at the
---              rates of parameters 4 and 5 (PlcPrmZmi, in force at the period's end) of the base;
+--              rates of parameters 4 and 5 (PlcPrmZmi, in force at the period's end) of the social base;
+--   deductions from the payout (pPlcListaPotracenia), after netto: garnishments when the list has
+--              czy_egzekucje, KZP and company loans when it has czy_kzp;
 --   overtime hours 50 % (godz_n050), 100 % (godz_n100) and night hours (godz_noc) = the sums of prcilgn50,
 --              prcilgn100 and prcilgn of the time records in the period, unless set by hand (their b flag).
 CREATE PROCEDURE pPlcLista_przelicz(lista_id bigint, lista_poz_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   DECLARE v_od, v_do datetime;
-  SELECT o.okres_od, o.okres_do INTO v_od, v_do
+  DECLARE v_okres bigint;
+  DECLARE v_nom decimal(9,2);
+  SELECT o.okres_od, o.okres_do, o.okres_id INTO v_od, v_do, v_okres
     FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
   IF v_od IS NULL THEN
     SET blad = -100, info = 'Nie ma takiej listy płac !'; LEAVE proc;
@@ -410,6 +435,7 @@ proc: BEGIN
   IF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
     SET blad = -100, info = 'Lista płac jest zatwierdzona !'; LEAVE proc;
   END IF;
+  CALL pPlcListaZwolnij(lista_id, lista_poz_id);
   DELETE k FROM PlcListaPozSkl k WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id) AND NOT k.czy_edit_usr;
   INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, iloscd, iloscg, ilosc, wartosc_nom, wartosc, usr_ins)
     SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, s.skladnik_id, IFNULL(r.dni, 0), IFNULL(r.godz, 0), 1, s.wartosc, s.wartosc, IFNULL(usr_ins, '')
@@ -424,6 +450,50 @@ proc: BEGIN
   SET z.godz_n050 = IF(z.godz_n050b, z.godz_n050, IFNULL(r.n050, 0)), z.godz_n100 = IF(z.godz_n100b, z.godz_n100, IFNULL(r.n100, 0)),
     z.godz_noc = IF(z.godz_nocb, z.godz_noc, IFNULL(r.noc, 0))
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  -- The entries of the period the positions take.
+  UPDATE PrcAbsZasilekRoz r JOIN PrcAbsZasilek a ON a.zasilek_id = r.zasilek_id
+    JOIN PlcListaPoz z ON z.pracownik_id = a.pracownik_id AND z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+  SET r.lista_id = lista_id
+  WHERE r.okres_id = v_okres AND r.lista_id = 0 AND NOT r.czy_skoryg AND NOT r.czy_anuluj;
+  UPDATE PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwa a ON a.przerwa_id = r.przerwa_id
+    JOIN PlcListaPoz z ON z.pracownik_id = a.pracownik_id AND z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+  SET r.lista_id = lista_id
+  WHERE r.okres_id = v_okres AND r.lista_id = 0 AND NOT r.czy_skoryg AND NOT r.czy_anuluj;
+  UPDATE PrcAbsUrlopRoz r JOIN PrcAbsUrlop a ON a.urlop_id = r.urlop_id
+    JOIN PlcListaPoz z ON z.pracownik_id = a.pracownik_id AND z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+  SET r.lista_id = lista_id, r.lista_poz_id = z.lista_poz_id
+  WHERE r.okres_id = v_okres AND r.lista_id IS NULL AND NOT r.czy_skoryg AND NOT r.czy_anuluj;
+  UPDATE PrcSamochod s
+    JOIN PlcListaPoz z ON z.pracownik_id = s.pracownik_id AND z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+  SET s.lista_id = lista_id
+  WHERE s.okres_id = v_okres AND s.lista_id IS NULL;
+
+  -- The base pay less the benefit days and the breaks' working hours.
+  SET v_nom = IFNULL((SELECT n.godz FROM PrcRCPKalendarzNom n WHERE n.rok = YEAR(v_od) AND n.msc = MONTH(v_od)), fPlcGodzRob(v_od, v_do));
+  UPDATE PlcListaPozSkl k JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id AND s.czy_zasadnicza AND NOT s.czy_potracenie
+    JOIN PlcListaPoz z ON z.lista_poz_id = k.lista_poz_id
+  SET k.wartosc = GREATEST(k.wartosc_nom
+      - ROUND(k.wartosc_nom / 30 * IFNULL((SELECT SUM(r.zasilek_dni) FROM PrcAbsZasilekRoz r JOIN PrcAbsZasilek a ON a.zasilek_id = r.zasilek_id
+          WHERE r.lista_id = lista_id AND a.pracownik_id = z.pracownik_id), 0), 2)
+      - IFNULL(ROUND(k.wartosc_nom / NULLIF(v_nom, 0) * (SELECT SUM(fPlcGodzRob(GREATEST(r.przerwa_od, v_od), LEAST(r.przerwa_do, v_do))) FROM PrcAbsPrzerwaRoz r
+          JOIN PrcAbsPrzerwa a ON a.przerwa_id = r.przerwa_id WHERE r.lista_id = lista_id AND a.pracownik_id = z.pracownik_id), 2), 0), 0)
+  WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id) AND NOT k.czy_edit_usr;
+
+  -- The benefits and the car mileage on lines of their own.
+  INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, iloscd, ilosc, wartosc_nom, wartosc, usr_ins)
+    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, IF(a.zasilek_typ = 2, 102, 101), SUM(r.zasilek_dni), 1, SUM(r.kwota), SUM(r.kwota), IFNULL(usr_ins, '')
+    FROM PlcListaPoz z JOIN PrcAbsZasilek a ON a.pracownik_id = z.pracownik_id JOIN PrcAbsZasilekRoz r ON r.zasilek_id = a.zasilek_id AND r.lista_id = z.lista_id
+    WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+    GROUP BY z.lista_poz_id, IF(a.zasilek_typ = 2, 102, 101);
+  INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, iloscd, ilosc, wartosc_nom, wartosc, usr_ins)
+    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, 103, 0, SUM(s.ilosc), SUM(s.kwota), SUM(s.kwota), IFNULL(usr_ins, '')
+    FROM PlcListaPoz z JOIN PrcSamochod s ON s.pracownik_id = z.pracownik_id AND s.lista_id = z.lista_id
+    WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+    GROUP BY z.lista_poz_id;
+
+  CALL pPlcListaPozOblicz(lista_id, lista_poz_id);
+  CALL pPlcListaPotracenia(lista_id, lista_poz_id, usr_ins);
   CALL pPlcListaPozOblicz(lista_id, lista_poz_id);
   SET blad = 0, info = '';
 END$$
@@ -443,21 +513,24 @@ BEGIN
   UPDATE PlcListaPoz z
     LEFT JOIN (SELECT k.lista_poz_id,
                  SUM(IF(IFNULL(d.czy_potracenie, 0), 0, k.wartosc)) AS brutto,
-                 SUM(IF(IFNULL(d.czy_potracenie, 0), k.wartosc, 0)) AS potrin
+                 SUM(IF(IFNULL(d.czy_potracenie, 0), k.wartosc, 0)) AS potrin,
+                 SUM(IF(k.skladnik_id IN (101, 102, 103), k.wartosc, 0)) AS bez_spol,
+                 SUM(IF(k.skladnik_id = 103, k.wartosc, 0)) AS bez_pod
                FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl d ON d.skladnik_id = k.skladnik_id
                WHERE k.lista_id = lista_id GROUP BY k.lista_poz_id) k ON k.lista_poz_id = z.lista_poz_id
-  SET z.brutto = IFNULL(k.brutto, 0), z.potrin = IFNULL(k.potrin, 0)
+  SET z.brutto = IFNULL(k.brutto, 0), z.potrin = IFNULL(k.potrin, 0), z.przych_zwl = IFNULL(k.bez_pod, 0),
+    z.podeme = IFNULL(k.brutto - k.bez_spol, 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
-  SET z.podeme = z.brutto, z.podren = z.brutto, z.podcho = z.brutto, z.podwyp = z.brutto,
-    z.skleme = ROUND(z.brutto * 0.0976, 2), z.sklren = ROUND(z.brutto * 0.015, 2), z.sklcho = ROUND(z.brutto * 0.0245, 2),
-    z.skleme_zak = ROUND(z.brutto * 0.0976, 2), z.sklren_zak = ROUND(z.brutto * 0.065, 2),
-    z.sklwyp_zak = ROUND(z.brutto * v_wyp / 100, 2), z.sklfp_zak = ROUND(z.brutto * v_fp / 100, 2)
+  SET z.podren = z.podeme, z.podcho = z.podeme, z.podwyp = z.podeme,
+    z.skleme = ROUND(z.podeme * 0.0976, 2), z.sklren = ROUND(z.podeme * 0.015, 2), z.sklcho = ROUND(z.podeme * 0.0245, 2),
+    z.skleme_zak = ROUND(z.podeme * 0.0976, 2), z.sklren_zak = ROUND(z.podeme * 0.065, 2),
+    z.sklwyp_zak = ROUND(z.podeme * v_wyp / 100, 2), z.sklfp_zak = ROUND(z.podeme * v_fp / 100, 2)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
-  SET z.podzdr = z.brutto - z.skleme - z.sklren - z.sklcho
+  SET z.podzdr = z.brutto - z.przych_zwl - z.skleme - z.sklren - z.sklcho
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
@@ -480,6 +553,121 @@ BEGIN
   UPDATE PlcListaPoz z
   SET z.wyplata = z.netto - z.potrin, z.wyplatap = z.netto - z.potrin - z.wyplatag
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+END$$
+
+-- The working hours of the days d_od..d_do: 8 for each Monday to Friday that is not a public holiday
+-- (PrcRCPKalendarzSwi), as the month's nominal of the definitions counts them.
+CREATE FUNCTION fPlcGodzRob(d_od datetime, d_do datetime) RETURNS decimal(9,2) READS SQL DATA
+BEGIN
+  DECLARE d datetime DEFAULT DATE(d_od);
+  DECLARE g decimal(9,2) DEFAULT 0;
+  WHILE d <= d_do DO
+    IF WEEKDAY(d) < 5 AND NOT EXISTS (SELECT 1 FROM PrcRCPKalendarzSwi s WHERE s.data = d) THEN SET g = g + 8; END IF;
+    SET d = d + INTERVAL 1 DAY;
+  END WHILE;
+  RETURN g;
+END$$
+
+-- Gives back what the positions of list lista_id (lista_poz_id 0 = all of them) took: their employees'
+-- benefit, break, leave settlements and car mileage taken by the list are free again (lista_id 0,
+-- or NULL where the table keeps no list as NULL), the garnishment amounts (PrcEgzekucjePoz), KZP
+-- operations (PrcKZPOpe) and loan repayments (PrcPozyczkaOpe) it made are removed.
+CREATE PROCEDURE pPlcListaZwolnij(lista_id bigint, lista_poz_id bigint)
+BEGIN
+  DECLARE v_prc bigint;
+  -- 0 = every employee of the list; -1 (nobody) for a position not on it.
+  SET v_prc = IF(IFNULL(lista_poz_id, 0) = 0, 0,
+    IFNULL((SELECT z.pracownik_id FROM PlcListaPoz z WHERE z.lista_poz_id = lista_poz_id AND z.lista_id = lista_id), -1));
+  UPDATE PrcAbsZasilekRoz r JOIN PrcAbsZasilek a ON a.zasilek_id = r.zasilek_id SET r.lista_id = 0
+    WHERE r.lista_id = lista_id AND v_prc IN (0, a.pracownik_id);
+  UPDATE PrcAbsPrzerwaRoz r JOIN PrcAbsPrzerwa a ON a.przerwa_id = r.przerwa_id SET r.lista_id = 0
+    WHERE r.lista_id = lista_id AND v_prc IN (0, a.pracownik_id);
+  UPDATE PrcAbsUrlopRoz r JOIN PrcAbsUrlop a ON a.urlop_id = r.urlop_id SET r.lista_id = NULL, r.lista_poz_id = NULL
+    WHERE r.lista_id = lista_id AND v_prc IN (0, a.pracownik_id);
+  UPDATE PrcSamochod s SET s.lista_id = NULL WHERE s.lista_id = lista_id AND v_prc IN (0, s.pracownik_id);
+  DELETE p FROM PrcEgzekucjePoz p JOIN PrcEgzekucje e ON e.egzekucje_id = p.egzekucje_id
+    WHERE p.lista_id = lista_id AND v_prc IN (0, e.pracownik_id);
+  DELETE FROM PrcKZPOpe WHERE PrcKZPOpe.lista_id = lista_id AND v_prc IN (0, PrcKZPOpe.pracownik_id);
+  DELETE FROM PrcPozyczkaOpe WHERE PrcPozyczkaOpe.lista_id = lista_id AND v_prc IN (0, PrcPozyczkaOpe.pracownik_id);
+END$$
+
+-- The deductions of the positions of list lista_id (lista_poz_id 0 = all of them), once their netto
+-- is computed; each made on the list's period (okres_id) and dated on its planned payout date (else the
+-- period's end), czy_lista_plac, lista_id = the list. Rule:
+--   czy_egzekucje: every garnishment of the employee not stopped (czy_stop) with a balance left (saldo
+--              less the amounts collected, PrcEgzekucjePoz), alimony (czy_alimenty) first, then by date:
+--              each takes at most its balance and what is left, after the garnishments taken before it
+--              on the position, of 3/5 of netto for alimony, 1/2 of netto for the others (rounded to
+--              grosze); a PrcEgzekucjePoz row each;
+--   czy_kzp:   a KZP member (PrcKZPPrc.czy_kzp) pays his deposit wrt_skladka (a czy_skladka operation,
+--              kzp_id 0); each KZP loan not stopped (czy_rata_stop) its rata, at most its balance (wartosc
+--              less its czy_rata operations; a czy_rata operation); each company loan (PrcPozyczka) not
+--              stopped whose first-installment period (okres1) is not after the list's period its rata1
+--              while it has no repayment yet (rata1 > 0), else its rata, at most its balance (a PrcPozyczkaOpe);
+--   lines:     system components 104 garnishments, 105 KZP deposits, 106 KZP installments, 107 company
+--              loan installments, each the sum of what the position took.
+CREATE PROCEDURE pPlcListaPotracenia(lista_id bigint, lista_poz_id bigint, usr_ins varchar(100))
+BEGIN
+  DECLARE v_okres, v_poz, v_poz_pop, v_egz_id bigint;
+  DECLARE v_data datetime;
+  DECLARE v_kzp, v_egz, v_alim boolean;
+  DECLARE v_netto, v_saldo, v_kwota, v_suma decimal(12,2);
+  DECLARE v_koniec boolean DEFAULT FALSE;
+  DECLARE c CURSOR FOR
+    SELECT z.lista_poz_id, e.egzekucje_id, e.czy_alimenty, z.netto,
+      e.saldo - IFNULL((SELECT SUM(p.kwota) FROM PrcEgzekucjePoz p WHERE p.egzekucje_id = e.egzekucje_id), 0)
+    FROM PlcListaPoz z JOIN PrcEgzekucje e ON e.pracownik_id = z.pracownik_id AND NOT e.czy_stop
+    WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+    ORDER BY z.lista_poz_id, e.czy_alimenty DESC, e.data, e.egzekucje_id;
+  DECLARE CONTINUE HANDLER FOR NOT FOUND SET v_koniec = TRUE;
+  SELECT l.okres_id, IFNULL(DATE(l.data_wyp_), o.okres_do), l.czy_kzp, l.czy_egzekucje INTO v_okres, v_data, v_kzp, v_egz
+    FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
+
+  IF v_egz THEN
+    SET v_poz_pop = 0;
+    OPEN c;
+    egz: LOOP
+      FETCH c INTO v_poz, v_egz_id, v_alim, v_netto, v_saldo;
+      IF v_koniec THEN LEAVE egz; END IF;
+      IF v_poz <> v_poz_pop THEN SET v_suma = 0, v_poz_pop = v_poz; END IF;
+      SET v_kwota = LEAST(v_saldo, GREATEST(ROUND(v_netto * IF(v_alim, 0.6, 0.5), 2) - v_suma, 0));
+      IF v_kwota > 0 THEN
+        INSERT INTO PrcEgzekucjePoz (egzekucje_id, lista_id, data, kwota) VALUES (v_egz_id, lista_id, v_data, v_kwota);
+        SET v_suma = v_suma + v_kwota;
+      END IF;
+    END LOOP;
+    CLOSE c;
+  END IF;
+
+  IF v_kzp THEN
+    INSERT INTO PrcKZPOpe (kzp_id, pracownik_id, czy_skladka, kwota, data, czy_lista_plac, okres_id, lista_id, usr_ins)
+      SELECT 0, z.pracownik_id, 1, k.wrt_skladka, v_data, 1, v_okres, lista_id, IFNULL(usr_ins, '')
+      FROM PlcListaPoz z JOIN PrcKZPPrc k ON k.pracownik_id = z.pracownik_id AND k.czy_kzp AND k.wrt_skladka > 0
+      WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+    INSERT INTO PrcKZPOpe (kzp_id, pracownik_id, czy_rata, kwota, data, czy_lista_plac, okres_id, lista_id, usr_ins)
+      SELECT k.kzp_id, z.pracownik_id, 1, LEAST(k.rata, k.wartosc - IFNULL(s.suma, 0)), v_data, 1, v_okres, lista_id, IFNULL(usr_ins, '')
+      FROM PlcListaPoz z JOIN PrcKZP k ON k.pracownik_id = z.pracownik_id AND NOT k.czy_rata_stop AND k.rata > 0
+        LEFT JOIN (SELECT o.kzp_id, SUM(o.kwota) AS suma FROM PrcKZPOpe o WHERE o.czy_rata GROUP BY o.kzp_id) s ON s.kzp_id = k.kzp_id
+      WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id) AND k.wartosc > IFNULL(s.suma, 0);
+    INSERT INTO PrcPozyczkaOpe (pozyczka_id, pracownik_id, kwota, data, czy_lista_plac, okres_id, lista_id, usr_ins)
+      SELECT p.pozyczka_id, z.pracownik_id, LEAST(IF(s.pozyczka_id IS NULL AND p.rata1 > 0, p.rata1, p.rata), p.wartosc - IFNULL(s.suma, 0)),
+        v_data, 1, v_okres, lista_id, IFNULL(usr_ins, '')
+      FROM PlcListaPoz z JOIN PrcPozyczka p ON p.pracownik_id = z.pracownik_id AND NOT p.czy_rata_stop
+        LEFT JOIN (SELECT o.pozyczka_id, SUM(o.kwota) AS suma FROM PrcPozyczkaOpe o GROUP BY o.pozyczka_id) s ON s.pozyczka_id = p.pozyczka_id
+      WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id) AND p.wartosc > IFNULL(s.suma, 0)
+        AND IF(s.pozyczka_id IS NULL AND p.rata1 > 0, p.rata1, p.rata) > 0 AND (p.okres1 IS NULL OR p.okres1 <= (SELECT o.okres_do FROM Okres o WHERE o.okres_id = v_okres));
+  END IF;
+
+  INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, ilosc, wartosc_nom, wartosc, usr_ins)
+    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, t.skladnik_id, 1, t.kwota, t.kwota, IFNULL(usr_ins, '')
+    FROM PlcListaPoz z JOIN (
+      SELECT 104 AS skladnik_id, e.pracownik_id, SUM(p.kwota) AS kwota FROM PrcEgzekucjePoz p JOIN PrcEgzekucje e ON e.egzekucje_id = p.egzekucje_id
+        WHERE p.lista_id = lista_id GROUP BY e.pracownik_id
+      UNION ALL SELECT IF(o.czy_rata, 106, 105), o.pracownik_id, SUM(o.kwota) FROM PrcKZPOpe o WHERE o.lista_id = lista_id
+        GROUP BY IF(o.czy_rata, 106, 105), o.pracownik_id
+      UNION ALL SELECT 107, o.pracownik_id, SUM(o.kwota) FROM PrcPozyczkaOpe o WHERE o.lista_id = lista_id GROUP BY o.pracownik_id) t
+      ON t.pracownik_id = z.pracownik_id
+    WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 END$$
 
 -- The employees a correction of list lista_id can take: its positions (czy_wybor = 1 once the list
@@ -599,6 +787,14 @@ proc: BEGIN
 END$$
 
 DELIMITER ;
+
+-- The system components of the lines the computation makes (pPlcLista_przelicz, pPlcListaPotracenia): pay free of
+-- social contributions (the benefits: health contribution and tax as pay; the car mileage: neither) and deductions.
+INSERT INTO PlcListaSkl (skladnik_id, skladnik_grp_id, nazwa, czy_potracenie, czy_ubzdro, czy_system, sort) VALUES
+  (101, 0, 'Zasiłek chorobowy', 0, 1, 1, 101), (102, 0, 'Zasiłek opiekuńczy', 0, 1, 1, 102),
+  (103, 0, 'Zwrot kosztów używania samochodu', 0, 0, 1, 103), (104, 901, 'Egzekucja komornicza', 1, 0, 1, 104),
+  (105, 901, 'Wkład KZP', 1, 0, 1, 105), (106, 901, 'Rata pożyczki KZP', 1, 0, 1, 106),
+  (107, 901, 'Rata pożyczki zakładowej', 1, 0, 1, 107);
 
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_plc_listaplac_edit', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),

@@ -29,7 +29,7 @@ CREATE TABLE PrcEgzekucjePoz (
 );
 
 -- Car mileage of an employee in a period: a reimbursement (czy_zwrot) or a lump sum; kwota = ilosc
--- (km) times stawka (rate per km), rounded to grosze.
+-- (km) times stawka (rate per km), rounded to grosze; lista_id: the payroll list that paid it.
 CREATE TABLE PrcSamochod (
   ryczsam_id bigint NOT NULL AUTO_INCREMENT PRIMARY KEY,
   pracownik_id bigint NOT NULL,
@@ -40,7 +40,8 @@ CREATE TABLE PrcSamochod (
   pojemnosc smallint NOT NULL DEFAULT 0,
   ilosc smallint NOT NULL DEFAULT 0,
   stawka decimal(12,4) NOT NULL DEFAULT 0,
-  kwota decimal(12,2) NOT NULL DEFAULT 0
+  kwota decimal(12,2) NOT NULL DEFAULT 0,
+  lista_id bigint NULL
 );
 
 -- The statutory rates per km of a private car, by engine capacity, valid from data_od.
@@ -126,6 +127,9 @@ proc: BEGIN
   IF ilosc <= 0 OR stawka <= 0 THEN
     SET blad = -100, info = 'Proszę podać liczbę kilometrów i stawkę za kilometr !'; LEAVE proc;
   END IF;
+  IF EXISTS (SELECT 1 FROM PrcSamochod s WHERE s.ryczsam_id = ryczsam_id AND s.lista_id IS NOT NULL) THEN
+    SET blad = -100, info = 'Wpis jest na liście płac !'; LEAVE proc;
+  END IF;
   IF ryczsam_id <= 0 THEN
     INSERT INTO PrcSamochod (pracownik_id, okres_id, samochod) VALUES (pracownik_id, okres_id, samochod);
     SET ryczsam_id = LAST_INSERT_ID();
@@ -136,8 +140,12 @@ proc: BEGIN
   SET blad = 0, info = '';
 END$$
 
+-- An entry on a payroll list (lista_id) is neither changed nor deleted.
 CREATE PROCEDURE pPrcSamochod_del(ryczsam_id bigint, pracownik_id bigint, usr_del varchar(100), OUT blad smallint, OUT info varchar(250))
-BEGIN
+proc: BEGIN
+  IF EXISTS (SELECT 1 FROM PrcSamochod s WHERE s.ryczsam_id = ryczsam_id AND s.lista_id IS NOT NULL) THEN
+    SET blad = -100, info = 'Wpis jest na liście płac !'; LEAVE proc;
+  END IF;
   DELETE FROM PrcSamochod WHERE PrcSamochod.ryczsam_id = ryczsam_id AND PrcSamochod.pracownik_id = pracownik_id;
   SET blad = 0, info = '';
 END$$
@@ -146,8 +154,8 @@ END$$
 CREATE PROCEDURE pPrcSamochod_lst(pracownik_id bigint, ryczsam_id bigint)
 BEGIN
   SELECT s.ryczsam_id, s.pracownik_id, s.czy_firma, s.czy_zwrot, CASE WHEN s.czy_zwrot THEN 'Zwrot kosztów' ELSE 'Ryczałt' END AS rodzaj,
-    s.samochod, s.pojemnosc, s.ilosc, s.stawka, s.kwota, s.okres_id, IFNULL(o.nazwa, '') AS okres, '' AS lista
-  FROM PrcSamochod s LEFT JOIN Okres o ON o.okres_id = s.okres_id
+    s.samochod, s.pojemnosc, s.ilosc, s.stawka, s.kwota, s.okres_id, IFNULL(o.nazwa, '') AS okres, IFNULL(l.symbol, '') AS lista
+  FROM PrcSamochod s LEFT JOIN Okres o ON o.okres_id = s.okres_id LEFT JOIN PlcLista l ON l.lista_id = s.lista_id
   WHERE s.pracownik_id = pracownik_id AND (ryczsam_id = 0 OR s.ryczsam_id = ryczsam_id)
   ORDER BY s.okres_id DESC, s.ryczsam_id DESC;
 END$$

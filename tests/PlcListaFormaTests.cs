@@ -174,6 +174,80 @@ namespace Personel.Tests
             }
         }
 
+        // C3 and C5: an employee added from AddItemClick (positions grid focused) to a December 2024 list with KZP and garnishments
+        // takes what the module settles for the month: base pay 6000 less 5 benefit days (1000.00) and a 2-day break (16 of 176 h:
+        // 545.45); the sickness benefit 700.00 (free of social contributions) and the car mileage 250.00 (free of all of them and of
+        // tax) on lines of their own; then 3/5 of netto for alimony, the KZP deposit and installment, the loan's first installment.
+        // Computed again nothing doubles; the list deleted from DellItemClick gives everything back.
+        [Fact]
+        public void C3_C5_ListaBierzeRozliczeniaOkresu()
+        {
+            long placa = L.Definicja("Płaca rozliczana", false), a = TestDb.NowyPracownik("Rozliczany");
+            TestDb.Sql("UPDATE dbo.PlcListaSkl SET czy_zasadnicza = 1 WHERE skladnik_id = @s", "@s", placa);
+            L.Skladnik(a, placa, 6000m, "2024-01-01");
+            TestDb.Sql("INSERT INTO dbo.PrcAbsZasilek (pracownik_id, data_wys, data_wpl, rodzaj_id, data_od, data_do, zasilek_od, zasilek_do) VALUES (@p, '2024-12-02', '2024-12-02', 0, '2024-12-02', '2024-12-06', '2024-12-02', '2024-12-06')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsZasilekRoz (zasilek_id, okres_id, zasilek_od, zasilek_do, zasilek_dni, kwota) VALUES (LAST_INSERT_ID(), 202412, '2024-12-02', '2024-12-06', 5, 700)");
+            TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwa (pracownik_id, data_wys, data_wpl, rodzaj_id, przerwa_od, przerwa_do) VALUES (@p, '2024-12-09', '2024-12-09', 2, '2024-12-09', '2024-12-10')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsPrzerwaRoz (przerwa_id, okres_id, przerwa_od, przerwa_do, przerwa_dni) VALUES (LAST_INSERT_ID(), 202412, '2024-12-09', '2024-12-10', 2)");
+            TestDb.Sql("INSERT INTO dbo.PrcAbsUrlop (pracownik_id, data, abs_id, urlop_od, urlop_do) VALUES (@p, '2024-12-16', 0, '2024-12-16', '2024-12-17')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsUrlopRoz (urlop_id, okres_id, urlop_od, urlop_do) VALUES (LAST_INSERT_ID(), 202412, '2024-12-16', '2024-12-17')");
+            TestDb.Sql("INSERT INTO dbo.PrcSamochod (pracownik_id, okres_id, samochod, ilosc, stawka, kwota) VALUES (@p, 202412, 'WX 1', 250, 1, 250)", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcEgzekucje (pracownik_id, czy_alimenty, symbol, data, wartosc, saldo) VALUES (@p, 1, 'KM 1/24', '2024-11-01', 3000, 3000)", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcKZPPrc (pracownik_id, czy_kzp, wrt_skladka) VALUES (@p, 1, 50)", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcKZP (pracownik_id, data_od, data_do, wartosc, rata) VALUES (@p, '2024-11-01', '2025-10-31', 1000, 100)", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcPozyczka (pracownik_id, data_od, data_do, wartosc, rata, rata1) VALUES (@p, '2024-11-01', '2025-10-31', 2000, 200, 300)", "@p", a);
+            long kzp = (long)PrcKZP.pPrcKZP_lst(App.SQLConnection, null, a, 0).Rows[0]["kzp_id"];
+            // benefit and break settlements' list, leave settlement's position, mileage's list, garnishment collected and left,
+            // KZP loan operations and balance, company loan balance, member's deposit
+            Func<object[]> stan = () => new object[] {
+                PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, 0, 0, a).Rows[0]["lista_id"],
+                PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null, 0, 0, a, 0).Rows[0]["lista_id"],
+                PrcAbsUrlop.pPrcAbsUrlopRoz_lst(App.SQLConnection, null, 0, 0, a, 0).Rows[0]["lista_poz_id"],
+                PrcSamochod.pPrcSamochod_lst(App.SQLConnection, null, a, 0).Rows[0]["lista"],
+                PrcEgzekucje.pPrcEgzekucje_lst(App.SQLConnection, null, a, 0).Rows[0]["pobrano"], PrcEgzekucje.pPrcEgzekucje_lst(App.SQLConnection, null, a, 0).Rows[0]["saldo"],
+                PrcKZPOpe.pPrcKZPOpe_lst(App.SQLConnection, null, 0, kzp).Rows.Count, PrcKZP.pPrcKZP_lst(App.SQLConnection, null, a, kzp).Rows[0]["saldo"],
+                PrcPozyczka.pPrcPozyczka_lst(App.SQLConnection, null, a, 0).Rows[0]["saldo"], PrcKZPPrc.pPrcKZPPrc_lst(App.SQLConnection, null, a).Rows[0]["wklad"] };
+            object[] wolne = stan();
+
+            long lista = L.NowaLista("Lista C3 rozliczenia", 202412);
+            TestDb.Sql("UPDATE dbo.PlcLista SET czy_kzp = 1, czy_egzekucje = 1 WHERE lista_id = @l", "@l", lista);
+            using (var f = Forma(lista))
+            {
+                TestDb.Odpowiedz<RapidsBiznes.Forms.frm_pracownik_select>(w =>
+                {
+                    w.SelectedPracownik = new RapidsBiznes.SQL.Personel.Pracownik(a, "", "");
+                    w.AcceptButton.PerformClick();
+                }, () => Obsluga(f, "dtg_poz", "AddItemClick"));
+                DataRow p = L.Pozycja(lista, a);
+                long poz = (long)p["lista_poz_id"];
+                // social base 4454.55: contributions 610.72; health 9 % of 5404.55 - 250 - 610.72 = 4543.83; tax 4294 * 12 % - 300 -> 215
+                Assert.Equal(new object[] { 5404.55m, 4454.55m, 610.72m, 250m, 4543.83m, 408.94m, 4294m, 215m, 4169.89m, 2951.93m, 1217.96m, 700m },
+                    new[] { p["brutto"], p["podeme"], (decimal)p["skleme"] + (decimal)p["sklren"] + (decimal)p["sklcho"], p["przych_zwl"], p["podzdr"],
+                        p["sklzdrz"], p["podpod"], p["podatek"], p["netto"], p["potrin"], p["wyplata"], p["grpzus"] });
+                Func<string> linie = () => string.Join(" ", PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, poz, 0, 0).Tables[0].Rows.Cast<DataRow>()
+                    .Select(r => r["skladnik_id"] + ":" + ((decimal)r["wartosc"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + ((bool)r["czy_edit"] ? "" : "s")));
+                // system lines (s: not editable) first
+                string oczekiwane = "101:700.00s 103:250.00s 104:2501.93s 105:50.00s 106:100.00s 107:300.00s " + placa + ":4454.55";
+                Assert.Equal(oczekiwane, linie());
+                object[] wziete = { lista, lista, poz, "LP", 2501.93m, 498.07m, 1, 900m, 1700m, 50m };
+                Assert.Equal(wziete, stan());
+
+                short kod = -255; string info = "";
+                PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref kod, ref info);
+                Assert.Equal(oczekiwane, linie());
+                Assert.Equal(wziete, stan());
+                Assert.Equal(1217.96m, L.Pozycja(lista, a)["wyplata"]);
+                PrcSamochod.pPrcSamochod_del(App.SQLConnection, null, (long)PrcSamochod.pPrcSamochod_lst(App.SQLConnection, null, a, 0).Rows[0]["ryczsam_id"], a, "test", ref kod, ref info);
+                Assert.Equal(-100, kod); // paid on the list
+
+                L.WierszListy(f, lista);
+                TestDb.Odpowiedz<Form>(m => m.DialogResult = DialogResult.Yes, () => Obsluga(f, "dtg_lista", "DellItemClick"), m => L.Pytanie(m, "Usuń"));
+                Assert.Null(Lista(lista));
+                f.Close();
+            }
+            Assert.Equal(wolne, stan());
+        }
+
         // C6 and C5: the list approved from CloseItemClick, un-approved from CloseUndoItemClick, then deleted from DellItemClick.
         [Fact]
         public void C6_C5_ZatwierdzOdtwierdzUsunZObslugi()

@@ -206,6 +206,50 @@ namespace Personel.Tests
             Assert.Equal(new object[] { 20m, 813.00m, 513m }, new[] { p["podprc"], p["podnal"], p["podatek"] });
         }
 
+        // Deductions (November 2024, 5000 pay and a 300.00 benefit: netto 3975.19): alimony first, 1000 of its 3/5 limit 2385.11;
+        // the older other garnishment what is left of half netto (1987.60 - 1000); the later one nothing, the stopped one nothing.
+        // A loan takes no more than its balance (50 of the installment 100); a loan not yet due (okres1), a stopped KZP loan and a
+        // member without czy_kzp take none. Another list of the month takes nothing the first took, and without czy_egzekucje and
+        // czy_kzp deducts nothing. A system line is not deleted by hand; the position removed gives everything back.
+        [Fact]
+        public void Przelicz_PotraceniaIZwrot()
+        {
+            long a = TestDb.NowyPracownik("Potrącany");
+            Skladnik(a, 9104, 5000m, "2024-01-01");
+            TestDb.Sql("INSERT INTO dbo.PrcAbsZasilek (pracownik_id, data_wys, data_wpl, rodzaj_id, data_od, data_do, zasilek_od, zasilek_do) VALUES (@p, '2024-11-04', '2024-11-04', 0, '2024-11-04', '2024-11-05', '2024-11-04', '2024-11-05')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsZasilekRoz (zasilek_id, okres_id, zasilek_od, zasilek_do, zasilek_dni, kwota) VALUES (LAST_INSERT_ID(), 202411, '2024-11-04', '2024-11-05', 2, 300)");
+            TestDb.Sql("INSERT INTO dbo.PrcEgzekucje (pracownik_id, czy_alimenty, symbol, data, wartosc, saldo, czy_stop) VALUES " +
+                "(@p, 0, 'G1', '2024-01-01', 5000, 5000, 0), (@p, 1, 'G2', '2024-06-01', 1000, 1000, 0), (@p, 0, 'G3', '2024-03-01', 5000, 5000, 0), (@p, 1, 'G4', '2024-01-01', 500, 500, 1)", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcPozyczka (pracownik_id, symbol, data_od, data_do, wartosc, rata, okres1) VALUES (@p, 'P1', '2024-01-01', '2024-12-31', 1000, 100, NULL), (@p, 'P2', '2024-10-01', '2025-12-31', 1000, 100, '2025-01-01')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcPozyczkaOpe (pozyczka_id, pracownik_id, kwota, data) SELECT pozyczka_id, pracownik_id, 950, '2024-10-31' FROM dbo.PrcPozyczka WHERE pracownik_id = @p AND symbol = 'P1'", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcKZP (pracownik_id, data_od, data_do, wartosc, rata, czy_rata_stop) VALUES (@p, '2024-01-01', '2024-12-31', 1000, 100, 1)", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcKZPPrc (pracownik_id, czy_kzp, wrt_skladka) VALUES (@p, 0, 50)", "@p", a);
+            Func<string> pobrane = () => string.Join(" ", TestDb.Sql("SELECT CONCAT(e.symbol, ':', IFNULL(SUM(p.kwota), 0)) FROM dbo.PrcEgzekucje e LEFT JOIN dbo.PrcEgzekucjePoz p ON p.egzekucje_id = e.egzekucje_id " +
+                "WHERE e.pracownik_id = @p GROUP BY e.egzekucje_id, e.symbol ORDER BY e.symbol", "@p", a).Rows.Cast<DataRow>().Select(r => r[0])) + " " +
+                TestDb.Sql("SELECT COUNT(*) FROM dbo.PrcPozyczkaOpe o WHERE o.pracownik_id = @p AND o.lista_id IS NOT NULL", "@p", a).Rows[0][0] + " " +
+                TestDb.Sql("SELECT COUNT(*) FROM dbo.PrcKZPOpe o WHERE o.pracownik_id = @p", "@p", a).Rows[0][0];
+
+            long lista = NowaLista("Lista potrącenia", 202411), druga = NowaLista("Lista druga", 202411);
+            TestDb.Sql("UPDATE dbo.PlcLista SET czy_kzp = 1, czy_egzekucje = 1 WHERE lista_id = @l", "@l", lista);
+            Dodaj(lista, a);
+            Dodaj(druga, a);
+            DataRow p1 = Pozycja(lista, a);
+            Assert.Equal(new object[] { 5300m, 3975.19m, 2037.60m, 1937.59m }, new[] { p1["brutto"], p1["netto"], p1["potrin"], p1["wyplata"] });
+            Assert.Equal("G1:987.60 G2:1000.00 G3:0.00 G4:0.00 1 0", pobrane());
+            DataRow p2 = Pozycja(druga, a);
+            Assert.Equal(new object[] { 5000m, 0m, 3738.19m }, new[] { p2["brutto"], p2["potrin"], p2["wyplata"] });
+
+            long poz = (long)p1["lista_poz_id"];
+            long linia = (long)PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, poz, 0, 0).Tables[0].Select("skladnik_id = 104")[0]["lista_skl_id"];
+            short kod = -255; string info = "";
+            PlcListaPoz.pPlcListaPozSkl_del(App.SQLConnection, null, linia, lista, poz, "test", ref kod, ref info);
+            Assert.Equal(-100, kod);
+            PlcListaPoz.pPlcListaPoz_del(App.SQLConnection, null, 0, lista, poz, 1, "test", ref kod, ref info);
+            Assert.Equal(0, kod);
+            Assert.Equal("G1:0.00 G2:0.00 G3:0.00 G4:0.00 0 0", pobrane());
+            Assert.Equal(0L, PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, 0, 0, a).Rows[0]["lista_id"]);
+        }
+
         // C14: the correction list of an approved list, made in frm_plc_lista_korekta for one of its two employees.
         [Fact]
         public void C14_ListaKorygujaca()
