@@ -356,7 +356,8 @@ END$$
 
 -- Builds basis months for benefit zasilek_id (0 = a scratch set, NULL-free) of the employee over
 -- the months from od to do: per month, kwota_msc = the sum over the employee's entries on closed
--- payroll lists (PlcLista.czy_zamknieta) of that month of brutto - skleme - sklren - sklcho;
+-- payroll lists (PlcLista.czy_zamknieta) of that month of podcho (the pay under sickness insurance,
+-- benefits and refunds left out) - skleme - sklren - sklcho;
 -- a month without such entries is not counted (czy_get = 0). p_zasilek_id NULL = the balance.
 CREATE PROCEDURE pPrcAbsZasilekPodMsc(IN p_zasilek_id bigint, IN p_pracownik_id bigint, IN od datetime,
   IN do_ datetime, IN usr varchar(100))
@@ -366,7 +367,7 @@ BEGIN
   SELECT p_zasilek_id, p_pracownik_id, o.okres_id,
     EXISTS (SELECT 1 FROM PlcListaPoz q JOIN PlcLista l ON l.lista_id = q.lista_id
             WHERE l.okres_id = o.okres_id AND l.czy_zamknieta AND q.pracownik_id = p_pracownik_id),
-    IFNULL((SELECT SUM(q.brutto - q.skleme - q.sklren - q.sklcho) FROM PlcListaPoz q JOIN PlcLista l ON l.lista_id = q.lista_id
+    IFNULL((SELECT SUM(q.podcho - q.skleme - q.sklren - q.sklcho) FROM PlcListaPoz q JOIN PlcLista l ON l.lista_id = q.lista_id
             WHERE l.okres_id = o.okres_id AND l.czy_zamknieta AND q.pracownik_id = p_pracownik_id), 0),
     IFNULL((SELECT SUM(q.brutto) FROM PlcListaPoz q JOIN PlcLista l ON l.lista_id = q.lista_id
             WHERE l.okres_id = o.okres_id AND l.czy_zamknieta AND q.pracownik_id = p_pracownik_id), 0),
@@ -379,7 +380,7 @@ BEGIN
   WHERE o.msc > 0 AND o.okres_od <= do_ AND o.okres_do >= od
   ORDER BY o.okres_id;
   INSERT INTO PrcAbsZasilekPodPoz (zasilek_pod_id, lista_poz_id, brutto, skladki)
-  SELECT d.zasilek_pod_id, q.lista_poz_id, q.brutto, q.skleme + q.sklren + q.sklcho
+  SELECT d.zasilek_pod_id, q.lista_poz_id, q.podcho, q.skleme + q.sklren + q.sklcho
   FROM PrcAbsZasilekPod d
     JOIN PlcLista l ON l.okres_id = d.okres_id AND l.czy_zamknieta
     JOIN PlcListaPoz q ON q.lista_id = l.lista_id AND q.pracownik_id = d.pracownik_id

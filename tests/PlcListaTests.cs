@@ -250,6 +250,28 @@ namespace Personel.Tests
             Assert.Equal(0L, PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, 0, 0, a).Rows[0]["lista_id"]);
         }
 
+        // A benefit and the mileage taken by an approved list: the tax ledger counts the benefit as income but not the
+        // tax-free mileage; the basis of a later benefit takes the pay under sickness insurance, neither of them.
+        [Fact]
+        public void Przelicz_ZasilekIKilometrowkaWPitIPodstawie()
+        {
+            long a = TestDb.NowyPracownik("Kilometrowy");
+            Skladnik(a, 9104, 5000m, "2024-01-01");
+            TestDb.Sql("INSERT INTO dbo.PrcAbsZasilek (pracownik_id, data_wys, data_wpl, rodzaj_id, data_od, data_do, zasilek_od, zasilek_do) VALUES (@p, '2024-09-02', '2024-09-02', 0, '2024-09-02', '2024-09-03', '2024-09-02', '2024-09-03')", "@p", a);
+            TestDb.Sql("INSERT INTO dbo.PrcAbsZasilekRoz (zasilek_id, okres_id, zasilek_od, zasilek_do, zasilek_dni, kwota) VALUES (LAST_INSERT_ID(), 202409, '2024-09-02', '2024-09-03', 2, 300)");
+            TestDb.Sql("INSERT INTO dbo.PrcSamochod (pracownik_id, okres_id, samochod, ilosc, stawka, kwota) VALUES (@p, 202409, 'WX 2', 250, 1, 250)", "@p", a);
+            long lista = NowaLista("Lista kilometrówka", 202409);
+            Dodaj(lista, a);
+            TestDb.Sql("UPDATE dbo.PlcLista SET czy_zamknieta = 1 WHERE lista_id = @l", "@l", lista);
+            DataRow p = Pozycja(lista, a);
+
+            Assert.Equal((decimal)p["brutto"] - 250m, PlcPit.pPlcPitKartoteka_lst(App.SQLConnection, null, a, 2024).Tables[0].Rows[0]["przychod"]);
+            short blad = -255; string info = "";
+            PrcAbsZasilek.pPrcAbsZasilekPodInit(App.SQLConnection, null, a, new DateTime(2024, 9, 1), new DateTime(2024, 9, 30), "test", ref blad, ref info);
+            Assert.Equal((decimal)p["brutto"] - 550m - (decimal)p["skleme"] - (decimal)p["sklren"] - (decimal)p["sklcho"],
+                PrcAbsZasilek.pPrcAbsZasilekPod_lst(App.SQLConnection, null, 0, 0, a).Rows[0]["kwota_msc"]);
+        }
+
         // C14: the correction list of an approved list, made in frm_plc_lista_korekta for one of its two employees.
         [Fact]
         public void C14_ListaKorygujaca()

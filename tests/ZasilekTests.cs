@@ -50,7 +50,7 @@ namespace Personel.Tests
         internal static void DodajListe(long prc, long okres, bool zamknieta, decimal brutto, decimal skleme, decimal sklren, decimal sklcho)
         {
             TestDb.Sql("INSERT INTO dbo.PlcLista (okres_id, okres_id_wyp, nazwa, czy_zamknieta) VALUES (@o, @o, 'Lista', @z)", "@o", okres, "@z", zamknieta);
-            TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, brutto, skleme, sklren, sklcho) VALUES (LAST_INSERT_ID(), @p, @b, @e, @r, @c)",
+            TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, brutto, podcho, skleme, sklren, sklcho) VALUES (LAST_INSERT_ID(), @p, @b, @b, @e, @r, @c)",
                 "@p", prc, "@b", brutto, "@e", skleme, "@r", sklren, "@c", sklcho);
         }
 
