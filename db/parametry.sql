@@ -350,4 +350,14 @@ BEGIN
     INTO komunikaty FROM PrcParametry LIMIT 1;
 END$$
 
+-- A document symbol from a numbering mask (the symbols above, a payout definition's list mask):
+-- {numer} becomes numer, padded on the left to numer_dl characters with numer_zn when one is
+-- given; {rok} and {miesiac} the year and the two-digit month of data; {umowa} the symbol of the
+-- contract (of an annex or a bill); any other text stays as written. An empty mask gives ''.
+CREATE FUNCTION fPrcMaska(maska varchar(250), numer int, data datetime, umowa varchar(50), numer_dl smallint,
+  numer_zn varchar(1)) RETURNS varchar(250) DETERMINISTIC
+  RETURN REPLACE(REPLACE(REPLACE(REPLACE(IFNULL(maska, ''),
+    '{numer}', IF(IFNULL(numer_zn, '') = '', numer, LPAD(numer, GREATEST(IFNULL(numer_dl, 0), CHAR_LENGTH(numer)), numer_zn))),
+    '{rok}', YEAR(data)), '{miesiac}', LPAD(MONTH(data), 2, '0')), '{umowa}', IFNULL(umowa, ''))$$
+
 DELIMITER ;

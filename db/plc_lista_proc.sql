@@ -34,7 +34,9 @@ CREATE TABLE PlcListaPozSkl (
 DELIMITER $$
 
 -- Saves the list header: lista_id 0 adds a list, otherwise the list is rewritten (refused once
--- approved). Returns the saved row.
+-- approved). A new list without a symbol is numbered from the mask of its payout definition
+-- (fPrcMaska: the number of the definition's lists in the year of the list's period, padded to
+-- numer_dl with numer_zn; {rok} and {miesiac} of the period). Returns the saved row.
 CREATE PROCEDURE pPlcLista(tryb smallint, INOUT lista_id bigint, wyplata_id bigint, okres_id bigint, okres_id_wyp bigint,
   data_wyp_ datetime, data_ksi datetime, data_zus datetime, data_ppk datetime, symbol varchar(50), nazwa varchar(250),
   czy_prywatna boolean, opis varchar(250), czy_generowac boolean, czy_rozliczenie boolean, czy_wypgnadl boolean,
@@ -50,6 +52,11 @@ proc: BEGIN
     SET blad = -100, info = 'Podaj okres listy płac !'; LEAVE proc;
   END IF;
   IF lista_id = 0 THEN
+    IF IFNULL(symbol, '') = '' THEN
+      SET symbol = (SELECT fPrcMaska(w.maska, (SELECT COUNT(*) + 1 FROM PlcLista x JOIN Okres xo ON xo.okres_id = x.okres_id
+          WHERE x.wyplata_id = w.wyplata_id AND xo.rok = o.rok), o.okres_od, '', w.numer_dl, w.numer_zn)
+        FROM PrcSloWyplata w JOIN Okres o ON o.okres_id = okres_id WHERE w.wyplata_id = wyplata_id);
+    END IF;
     INSERT INTO PlcLista (okres_id, okres_id_wyp, usr_ins) VALUES (okres_id, IF(IFNULL(okres_id_wyp, 0) = 0, okres_id, okres_id_wyp), IFNULL(usr_ins, ''));
     SET lista_id = LAST_INSERT_ID();
   ELSEIF EXISTS (SELECT 1 FROM PlcLista l WHERE l.lista_id = lista_id AND l.czy_zamknieta) THEN
@@ -71,7 +78,8 @@ END$$
 -- Lists: lista_id 0 = all lists, with the totals of their positions (ilosc = zlicz persons, to pay wyplata, of it in cash
 -- wyplatag and by transfer wyplatap; czy_przelew = some paid by transfer, czy_blad = a position with a message of
 -- pPlcListaInfo_lst, czy_edit_koszty = costs typed on a position), their state (status; status_id 0 open, 1 approved,
--- 2 booked, 3 paid), the list a correction corrects (korekta, lista_id_skor; korekta_typ K = a correction, S = corrected)
+-- 2 booked, 3 paid; kolor the parameters' colour of that state, kolor_lpz / kolor_lpk / kolor_lpw, '' when open),
+-- the list a correction corrects (korekta, lista_id_skor; korekta_typ K = a correction, S = corrected)
 -- and czy_umowy (a payout of a civil-contract kind). Each filter applies when given: okres_id / okres_id_wyp the period
 -- (a year takes its months), pracownik_id the lists the employee is on, lista_osob_id those with an employee of the person
 -- set, dKomorka those with an employee of the units, dWyplata those of the payouts, dRodzaj those whose payout is of the
@@ -91,7 +99,8 @@ BEGIN
     CAST(IFNULL(p.ile, 0) AS SIGNED) AS ilosc, CAST(IFNULL(p.ile, 0) AS SIGNED) AS zlicz, IFNULL(p.brutto, 0.00) AS brutto,
     IFNULL(p.netto, 0.00) AS netto, IFNULL(p.wyplata, 0.00) AS wyplata, IFNULL(p.wyplatag, 0.00) AS wyplatag,
     IFNULL(p.wyplatap, 0.00) AS wyplatap, fPrcBool(IFNULL(p.wyplatap, 0) > 0) AS czy_przelew, fPrcBool(IFNULL(p.bledy, 0) > 0) AS czy_blad,
-    fPrcBool(IFNULL(p.koszty, 0)) AS czy_edit_koszty, fPrcBool(IFNULL(r.czy_umowy_cywilne, 0)) AS czy_umowy, '' AS kolor,
+    fPrcBool(IFNULL(p.koszty, 0)) AS czy_edit_koszty, fPrcBool(IFNULL(r.czy_umowy_cywilne, 0)) AS czy_umowy,
+    IFNULL(CASE WHEN l.data_wyp IS NOT NULL THEN prm.kolor_lpw WHEN l.czy_ksi THEN prm.kolor_lpk WHEN l.czy_zamknieta THEN prm.kolor_lpz END, '') AS kolor,
     l.data_ins, l.usr_ins,
     CASE WHEN l.data_wyp IS NOT NULL THEN 'Wypłacona' WHEN l.czy_ksi THEN 'Zaksięgowana' WHEN l.czy_zamknieta THEN 'Zatwierdzona' ELSE 'Otwarta' END AS status,
     fPrcLong(CASE WHEN l.data_wyp IS NOT NULL THEN 3 WHEN l.czy_ksi THEN 2 WHEN l.czy_zamknieta THEN 1 ELSE 0 END) AS status_id,
@@ -104,6 +113,7 @@ BEGIN
   LEFT JOIN PlcLista k ON k.lista_id = l.lista_id_kor
   LEFT JOIN PrcSloWyplata w ON w.wyplata_id = l.wyplata_id
   LEFT JOIN PlcListaRodz r ON r.rodzaj_id = w.rodzaj_id
+  LEFT JOIN (SELECT x.kolor_lpz, x.kolor_lpw, x.kolor_lpk FROM PrcParametry x LIMIT 1) prm ON TRUE
   LEFT JOIN (SELECT z.lista_id, COUNT(*) AS ile, SUM(z.brutto) AS brutto, SUM(z.netto) AS netto, SUM(z.wyplata) AS wyplata,
                SUM(z.wyplatag) AS wyplatag, SUM(z.wyplatap) AS wyplatap, MAX(z.czy_edit_koszty) AS koszty,
                SUM(z.netto < 0 OR z.wyplata < 0 OR NOT EXISTS (SELECT 1 FROM PlcListaPozSkl x WHERE x.lista_poz_id = z.lista_poz_id)) AS bledy
@@ -498,6 +508,9 @@ END$$
 -- Makes a correction list of the approved list lista_id_kor: a new list (tryb 2, lista_id_kor
 -- = the corrected list) of the same periods, with a position for each chosen employee of the
 -- corrected list (dPracownik), computed from the components in force now (pPlcLista_przelicz).
+-- Its symbol is the parameters' correction-list symbol (plc_symbol_korekty; a mask as fPrcMaska,
+-- {numer} the number of correction lists in the year of the period), the corrected list's own
+-- when that is empty.
 CREATE PROCEDURE pPlcLista_kor(tryb smallint, lista_id_kor bigint, nazwa varchar(250), czy_prywatna boolean, opis varchar(250),
   usr_id bigint, usr_ins varchar(100), OUT lista_id bigint, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
@@ -513,8 +526,10 @@ proc: BEGIN
     SET blad = -100, info = 'Wybierz pracowników do korekty !'; LEAVE proc;
   END IF;
   INSERT INTO PlcLista (tryb, lista_id_kor, wyplata_id, okres_id, okres_id_wyp, symbol, nazwa, czy_prywatna, opis, usr_ins)
-    SELECT 2, l.lista_id, l.wyplata_id, l.okres_id, l.okres_id_wyp, l.symbol, TRIM(nazwa), IFNULL(czy_prywatna, 0), IFNULL(opis, ''), IFNULL(usr_ins, '')
-    FROM PlcLista l WHERE l.lista_id = lista_id_kor;
+    SELECT 2, l.lista_id, l.wyplata_id, l.okres_id, l.okres_id_wyp, IF(IFNULL(k.plc_symbol_korekty, '') = '', l.symbol, fPrcMaska(k.plc_symbol_korekty,
+        (SELECT COUNT(*) + 1 FROM PlcLista x JOIN Okres xo ON xo.okres_id = x.okres_id WHERE x.lista_id_kor <> 0 AND xo.rok = o.rok), o.okres_od, '', 0, '')),
+      TRIM(nazwa), IFNULL(czy_prywatna, 0), IFNULL(opis, ''), IFNULL(usr_ins, '')
+    FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id LEFT JOIN PrcParametry k ON TRUE WHERE l.lista_id = lista_id_kor;
   SET lista_id = LAST_INSERT_ID();
   INSERT INTO PlcListaPoz (lista_id, pracownik_id)
     SELECT DISTINCT lista_id, z.pracownik_id FROM PlcListaPoz z JOIN dPracownik d ON d.dane_id = z.pracownik_id WHERE z.lista_id = lista_id_kor;

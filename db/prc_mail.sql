@@ -32,10 +32,22 @@ CREATE TABLE PrcMailPoz (
   czy_zalacznik boolean NOT NULL DEFAULT 0,
   data_wys datetime NULL,
   info_wys varchar(250) NULL,
-  usr_wys varchar(100) NULL
+  usr_wys varchar(100) NULL,
+  -- what the placeholders {lista}, {okres}, {pit} and {rok} of the subject and body stand for in this item
+  lista varchar(250) NOT NULL DEFAULT '',
+  okres varchar(100) NOT NULL DEFAULT '',
+  pit varchar(50) NOT NULL DEFAULT '',
+  rok varchar(4) NOT NULL DEFAULT ''
 );
 
 DELIMITER $$
+
+-- A subject, body or footer as one recipient gets it: {pracownik} becomes his first name and
+-- surname, {lista}, {okres}, {pit} and {rok} what they stand for in his item.
+CREATE FUNCTION fPrcMailPola(tekst text, pracownik varchar(250), lista varchar(250), okres varchar(100), pit varchar(50),
+  rok varchar(4)) RETURNS text DETERMINISTIC
+  RETURN REPLACE(REPLACE(REPLACE(REPLACE(REPLACE(tekst, '{pracownik}', pracownik), '{lista}', lista), '{okres}', okres),
+    '{pit}', pit), '{rok}', rok)$$
 
 -- Saves a mailing's subject and body: mail_id 0 adds a mailing without items, any other id
 -- updates it. Refused when the subject is empty or an item of the mailing has been sent.
@@ -95,10 +107,11 @@ BEGIN
 END$$
 
 -- Lists the items of a mailing (or the one item mailpoz_id), for pracownik_id (0 = all) and
--- sent or not (NULL = both); the body is the mailing's.
+-- sent or not (NULL = both); the body is the mailing's with the item's placeholders filled (fPrcMailPola).
 CREATE PROCEDURE pPrcMail_lst_poz(usr_id bigint, mail_id bigint, mailpoz_id bigint, pracownik_id bigint, czy_wyslany boolean)
 BEGIN
-  SELECT p.mailpoz_id, CONCAT(r.nazwisko, ' ', r.imie) AS pracownik, p.czy_blokada, p.data_wys, m.tresc, p.czy_zalacznik,
+  SELECT p.mailpoz_id, CONCAT(r.nazwisko, ' ', r.imie) AS pracownik, p.czy_blokada, p.data_wys,
+    fPrcMailPola(m.tresc, CONCAT(r.imie, ' ', r.nazwisko), p.lista, p.okres, p.pit, p.rok) AS tresc, p.czy_zalacznik,
     p.mail_id, p.email, p.usr_wys, p.haslo, p.blokada_info
   FROM PrcMailPoz p
   JOIN PrcMail m ON m.mail_id = p.mail_id
@@ -115,14 +128,22 @@ BEGIN
   SELECT p.zalacznik FROM PrcMailPoz p WHERE p.mailpoz_id = mailpoz_id AND p.zalacznik IS NOT NULL;
 END$$
 
--- What sending one item needs: the recipient, the server account of the settings, the mailing's
--- subject and body, and the item's attachment.
+-- What sending one item needs: the recipient, the server account (the login and password, and the
+-- sender, of the user who created the mailing where his settings fill them, PrcMailUsr; else the
+-- settings'), the mailing's subject and body with the item's placeholders filled, and the item's attachment.
 CREATE PROCEDURE pPrcMailOutGet(mailpoz_id bigint)
 BEGIN
-  SELECT p.email, s.serwer_user, s.serwer_haslo, s.serwer_email, m.nazwa AS temat, m.tresc, p.zalacznik, p.zalacznik_nazwa, m.czy_html
+  SELECT p.email, IF(IFNULL(u.serwer_user, '') <> '', u.serwer_user, s.serwer_user) AS serwer_user,
+    IF(IFNULL(u.serwer_user, '') <> '', u.serwer_haslo, s.serwer_haslo) AS serwer_haslo,
+    IFNULL(NULLIF(u.serwer_email, ''), s.serwer_email) AS serwer_email,
+    fPrcMailPola(m.nazwa, CONCAT(r.imie, ' ', r.nazwisko), p.lista, p.okres, p.pit, p.rok) AS temat,
+    fPrcMailPola(m.tresc, CONCAT(r.imie, ' ', r.nazwisko), p.lista, p.okres, p.pit, p.rok) AS tresc,
+    p.zalacznik, p.zalacznik_nazwa, m.czy_html
   FROM PrcMailPoz p
   JOIN PrcMail m ON m.mail_id = p.mail_id
+  JOIN Pracownik r ON r.pracownik_id = p.pracownik_id
   JOIN (SELECT * FROM PrcMailPrm ORDER BY mail_prm_id LIMIT 1) s
+  LEFT JOIN PrcMailUsr u ON u.usr_id = m.usr_id
   WHERE p.mailpoz_id = mailpoz_id;
 END$$
 
@@ -153,9 +174,11 @@ proc: BEGIN
 END$$
 
 -- Shared by the generators: creates the mailing (mail_id 0) or empties the unsent one given, then
--- adds one item per employee in the temporary table mailPracownik (pracownik_id, tekst): the
--- employee's address, PESEL as the attachment's password, blocked when he has no address.
--- Returns the items with the text the caller turns into each item's PDF attachment.
+-- adds one item per employee in the temporary table mailPracownik (pracownik_id, tekst, and what
+-- the placeholders lista, okres, pit, rok stand for): the employee's address, PESEL as the
+-- attachment's password, blocked when he has no address. Returns the items with the text the caller
+-- turns into each item's PDF attachment, headed by the subject and footed by the payslip footer of
+-- the settings, both with the item's placeholders filled (temat, stopka).
 CREATE PROCEDURE pPrcMailGen(INOUT mail_id bigint, nazwa varchar(250), lista_osob_id bigint, tresc text, czy_html boolean,
   usr_id bigint, czy_pasek boolean, zalacznik_nazwa varchar(250), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
@@ -170,13 +193,17 @@ proc: BEGIN
   CALL pPrcMail(mail_id, nazwa, lista_osob_id, tresc, czy_html, usr_id, blad, info);
   IF blad <> 0 THEN LEAVE proc; END IF;
   DELETE FROM PrcMailPoz WHERE PrcMailPoz.mail_id = mail_id;
-  INSERT INTO PrcMailPoz (mail_id, pracownik_id, email, haslo, czy_blokada, blokada_info, zalacznik_nazwa)
-  SELECT mail_id, r.pracownik_id, r.email, r.pesel, r.email = '', IF(r.email = '', 'Brak adresu e-mail pracownika', NULL), zalacznik_nazwa
+  INSERT INTO PrcMailPoz (mail_id, pracownik_id, email, haslo, czy_blokada, blokada_info, zalacznik_nazwa, lista, okres, pit, rok)
+  SELECT mail_id, r.pracownik_id, r.email, r.pesel, r.email = '', IF(r.email = '', 'Brak adresu e-mail pracownika', NULL), zalacznik_nazwa,
+    t.lista, t.okres, t.pit, t.rok
   FROM mailPracownik t JOIN Pracownik r ON r.pracownik_id = t.pracownik_id;
   UPDATE PrcMail m SET m.czy_pasek = czy_pasek,
     m.czy_blokada = EXISTS (SELECT 1 FROM PrcMailPoz p WHERE p.mail_id = m.mail_id AND p.czy_blokada)
   WHERE m.mail_id = mail_id;
-  SELECT p.mailpoz_id, p.pracownik_id, CONCAT(r.nazwisko, ' ', r.imie) AS pracownik, p.email, p.haslo, t.tekst
+  SELECT p.mailpoz_id, p.pracownik_id, CONCAT(r.nazwisko, ' ', r.imie) AS pracownik, p.email, p.haslo, t.tekst,
+    fPrcMailPola(nazwa, CONCAT(r.imie, ' ', r.nazwisko), p.lista, p.okres, p.pit, p.rok) AS temat,
+    fPrcMailPola(IFNULL((SELECT s.paski_info FROM PrcMailPrm s ORDER BY s.mail_prm_id LIMIT 1), ''),
+      CONCAT(r.imie, ' ', r.nazwisko), p.lista, p.okres, p.pit, p.rok) AS stopka
   FROM PrcMailPoz p JOIN mailPracownik t ON t.pracownik_id = p.pracownik_id JOIN Pracownik r ON r.pracownik_id = p.pracownik_id
   WHERE p.mail_id = mail_id
   ORDER BY r.nazwisko, r.imie;
@@ -185,7 +212,8 @@ END$$
 -- Payslip mailing of payroll list lista_id: one item per employee on the list, whose attachment
 -- text is the payslip: the list, the period, then gross pay, the employee's social insurance
 -- contributions, health contribution, tax advance, net pay and the amount paid out, from the
--- list's stored rows (several entries of one employee are added up).
+-- list's stored rows (several entries of one employee are added up). {lista} of the subject and
+-- body is the list's symbol and name, {okres} its period.
 CREATE PROCEDURE pPrcMailGenPaski(INOUT mail_id bigint, nazwa varchar(250), lista_id bigint, lista_osob_id bigint, tresc text,
   czy_html boolean, usr_id bigint, OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
@@ -195,8 +223,9 @@ proc: BEGIN
     LEAVE proc;
   END IF;
   DROP TEMPORARY TABLE IF EXISTS mailPracownik;
-  CREATE TEMPORARY TABLE mailPracownik (pracownik_id bigint PRIMARY KEY, tekst text);
-  INSERT INTO mailPracownik (pracownik_id, tekst)
+  CREATE TEMPORARY TABLE mailPracownik (pracownik_id bigint PRIMARY KEY, tekst text, lista varchar(250) NOT NULL DEFAULT '',
+    okres varchar(100) NOT NULL DEFAULT '', pit varchar(50) NOT NULL DEFAULT '', rok varchar(4) NOT NULL DEFAULT '');
+  INSERT INTO mailPracownik (pracownik_id, tekst, lista, okres)
   SELECT p.pracownik_id, CONCAT_WS(CHAR(10),
       CONCAT('Pasek wynagrodzenia: ', l.symbol, ' ', l.nazwa),
       CONCAT('Okres: ', o.nazwa),
@@ -207,7 +236,7 @@ proc: BEGIN
       CONCAT('Składka zdrowotna: ', SUM(p.sklzdrz + p.sklzdru)),
       CONCAT('Zaliczka na podatek: ', SUM(p.podatek)),
       CONCAT('Netto: ', SUM(p.netto)),
-      CONCAT('Do wypłaty: ', SUM(p.wyplata)))
+      CONCAT('Do wypłaty: ', SUM(p.wyplata))), TRIM(CONCAT(l.symbol, ' ', l.nazwa)), o.nazwa
   FROM PlcListaPoz p
   JOIN PlcLista l ON l.lista_id = p.lista_id
   JOIN Okres o ON o.okres_id = l.okres_id
@@ -221,14 +250,15 @@ END$$
 -- Time-record mailing for period okres_id: one item per employee in dPracownik, or, when none are
 -- given, per employee employed in the period. Each item's attachment text is the employee's time
 -- record of the period: one line per stored day (planned hours, worked hours, absence code and
--- hours) and the period's totals of the three.
+-- hours) and the period's totals of the three. {okres} of the subject and body is the period.
 CREATE PROCEDURE pPrcMailGenRCP(INOUT mail_id bigint, nazwa varchar(250), okres_id bigint, lista_osob_id bigint, tresc text,
   czy_html boolean, usr_id bigint, OUT blad smallint, OUT info varchar(250))
 BEGIN
   SET blad = 0, info = '';
   CREATE TEMPORARY TABLE IF NOT EXISTS dPracownik (dane_id bigint, opis varchar(250));
   DROP TEMPORARY TABLE IF EXISTS mailPracownik;
-  CREATE TEMPORARY TABLE mailPracownik (pracownik_id bigint PRIMARY KEY, tekst text);
+  CREATE TEMPORARY TABLE mailPracownik (pracownik_id bigint PRIMARY KEY, tekst text, lista varchar(250) NOT NULL DEFAULT '',
+    okres varchar(100) NOT NULL DEFAULT '', pit varchar(50) NOT NULL DEFAULT '', rok varchar(4) NOT NULL DEFAULT '');
   IF EXISTS (SELECT 1 FROM dPracownik) THEN
     INSERT IGNORE INTO mailPracownik (pracownik_id) SELECT d.dane_id FROM dPracownik d;
   ELSE
@@ -245,7 +275,7 @@ BEGIN
     FROM PrcRCP c LEFT JOIN PrcRCPAbs a ON a.abs_id = c.abs_id
     WHERE c.okres_id = okres_id
     GROUP BY c.pracownik_id) s ON s.pracownik_id = t.pracownik_id
-  SET t.tekst = CONCAT_WS(CHAR(10),
+  SET t.okres = o.nazwa, t.tekst = CONCAT_WS(CHAR(10),
     CONCAT('Ewidencja czasu pracy: ', o.nazwa),
     CONCAT('Pracownik: ', r.nazwisko, ' ', r.imie),
     '',

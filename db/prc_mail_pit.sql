@@ -3,7 +3,8 @@
 -- The rule: one item per employee having a form in package paczka_id (the employer's returns,
 -- pracownik 0, are not mailed; of an employee's several forms, e.g. a PIT-11 and its correction,
 -- the last one), addressed to the employee's e-mail and blocked when he has none, with his PESEL
--- as the attachment's password (pPrcMailGen, as the payslips). The attachment text is the form:
+-- as the attachment's password (pPrcMailGen, as the payslips); {pit} and {rok} of its subject and body
+-- are the form's symbol and year. The attachment text is the form:
 -- symbol and year (a correction marked), the employee, then the form's stored amounts: income,
 -- costs, income less costs, social insurance contributions, health contribution and tax advances.
 -- Refused (as the payslips) when there is no such package, and by pPrcMailGen when the package
@@ -20,8 +21,9 @@ proc: BEGIN
     LEAVE proc;
   END IF;
   DROP TEMPORARY TABLE IF EXISTS mailPracownik;
-  CREATE TEMPORARY TABLE mailPracownik (pracownik_id bigint PRIMARY KEY, tekst text);
-  INSERT INTO mailPracownik (pracownik_id, tekst)
+  CREATE TEMPORARY TABLE mailPracownik (pracownik_id bigint PRIMARY KEY, tekst text, lista varchar(250) NOT NULL DEFAULT '',
+    okres varchar(100) NOT NULL DEFAULT '', pit varchar(50) NOT NULL DEFAULT '', rok varchar(4) NOT NULL DEFAULT '');
+  INSERT INTO mailPracownik (pracownik_id, tekst, pit, rok)
   SELECT t.pracownik_id, CONCAT_WS(CHAR(10),
       CONCAT(t.symbol, ' za rok ', t.rok, IF(t.czy_korekta, ' (korekta)', '')),
       CONCAT('Pracownik: ', r.nazwisko, ' ', r.imie),
@@ -31,7 +33,7 @@ proc: BEGIN
       CONCAT('Dochód: ', t.dochod),
       CONCAT('Składki na ubezpieczenia społeczne: ', t.sklspol),
       CONCAT('Składka zdrowotna: ', t.sklzdro),
-      CONCAT('Zaliczka na podatek: ', t.zaliczka))
+      CONCAT('Zaliczka na podatek: ', t.zaliczka)), t.symbol, t.rok
   FROM PlcPit t
   JOIN Pracownik r ON r.pracownik_id = t.pracownik_id
   WHERE t.paczka_id = paczka_id

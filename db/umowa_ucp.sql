@@ -116,7 +116,8 @@ BEGIN
   END IF;
 END$$
 
--- Adds a contract; an empty symbol becomes UCP/<number of the contract in its year>/<year>.
+-- Adds a contract; an empty symbol is made from the parameters' mask of civil contracts (fPrcMaska;
+-- UCP/{numer}/{rok} when it is empty) with the number of the contract in its year.
 CREATE PROCEDURE pPrcUmowaUCP_add(tryb smallint, INOUT umowa_id bigint, pracownik_typ_id bigint, pracownik_id bigint,
   umowa_typ_id bigint, symbol varchar(50), data datetime, umowa_od datetime, umowa_do datetime, data_od datetime,
   data_zak datetime, data_wdr datetime, podpisal varchar(100), typroz_id bigint, czy_ubspol boolean, ubspol_nie varchar(250),
@@ -127,7 +128,8 @@ BEGIN
   CALL pPrcUmowaUCPSprawdz(pracownik_id, umowa_od, umowa_do, blad, info);
   IF blad = 0 THEN
     IF IFNULL(symbol, '') = '' THEN
-      SELECT CONCAT('UCP/', COUNT(*) + 1, '/', YEAR(data)) INTO symbol FROM PrcUmowaUCP u WHERE YEAR(u.data) = YEAR(data);
+      SELECT fPrcMaska(IFNULL(NULLIF((SELECT r.umowa_ucp_symbol FROM PrcParametry r LIMIT 1), ''), 'UCP/{numer}/{rok}'), COUNT(*) + 1, data, '', 0, '')
+      INTO symbol FROM PrcUmowaUCP u WHERE YEAR(u.data) = YEAR(data);
     END IF;
     INSERT INTO PrcUmowaUCP (pracownik_typ_id, pracownik_id, umowa_typ_id, symbol, data, umowa_od, umowa_do, data_od, data_zak,
       data_wdr, podpisal, typroz_id, czy_ubspol, ubspol_nie, platnosc_dni, stawka_typ_id, stawka, liczba, kwota, kwota_roz,
@@ -311,7 +313,9 @@ END$$
 
 -- Closes the draft settlements of period okres_id (and payout period okres_id_wyp, if not 0) of
 -- the contracts in dUmowa (all contracts when it is not sent): each gets the next bill number of
--- its payout year (numer) and the bill symbol <numer>/<year>, and stops being a draft.
+-- its payout year (numer), keeps the parameters' bill mask (maska) and its bill symbol made from it
+-- (fPrcMaska with the payout period and the contract's symbol; {numer}/{rok} when no mask is set),
+-- and stops being a draft.
 CREATE PROCEDURE pPrcUmowaUCPRozClose(okres_id bigint, okres_id_wyp bigint, usr_ins varchar(100),
   OUT blad smallint, OUT info varchar(250))
 BEGIN
@@ -339,7 +343,10 @@ BEGIN
     FETCH c INTO v_id, v_rok;
     IF v_koniec THEN LEAVE petla; END IF;
     SELECT IFNULL(MAX(x.numer), 0) + 1 INTO v_numer FROM PrcUmowaUCPRoz x JOIN Okres o ON o.okres_id = x.okres_id_wyp WHERE o.rok = v_rok;
-    UPDATE PrcUmowaUCPRoz r SET r.czy_roboczy = 0, r.numer = v_numer, r.rachunek = CONCAT(v_numer, '/', v_rok)
+    UPDATE PrcUmowaUCPRoz r SET r.maska = COALESCE(NULLIF(r.maska, ''), (SELECT p.umowa_ucp_rachunek FROM PrcParametry p LIMIT 1), '')
+    WHERE r.umowa_roz_id = v_id;
+    UPDATE PrcUmowaUCPRoz r JOIN Okres w ON w.okres_id = r.okres_id_wyp JOIN PrcUmowaUCP u ON u.umowa_id = r.umowa_id
+    SET r.czy_roboczy = 0, r.numer = v_numer, r.rachunek = fPrcMaska(IFNULL(NULLIF(r.maska, ''), '{numer}/{rok}'), v_numer, w.okres_od, u.symbol, 0, '')
     WHERE r.umowa_roz_id = v_id;
     SET v_ile = v_ile + 1;
   END LOOP;
@@ -416,15 +423,15 @@ BEGIN
 END$$
 
 -- The host's document-number dialog (frm_dokNR): for a UCP settlement (obiekt 2) sets its number
--- and the bill symbol <numer>/<payout year>; other kinds of objects are not numbered here.
+-- and the bill symbol from its mask (as pPrcUmowaUCPRozClose); other kinds of objects are not numbered here.
 CREATE PROCEDURE pDokNR(obiekt int, dok_id bigint, numer int, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
 BEGIN
   SET blad = 0, info = '';
   IF obiekt <> 2 THEN
     SET blad = -1, info = 'Numeracja tego rodzaju dokumentu nie jest obsługiwana.';
   ELSE
-    UPDATE PrcUmowaUCPRoz r JOIN Okres w ON w.okres_id = r.okres_id_wyp
-    SET r.numer = numer, r.rachunek = CONCAT(numer, '/', w.rok)
+    UPDATE PrcUmowaUCPRoz r JOIN Okres w ON w.okres_id = r.okres_id_wyp JOIN PrcUmowaUCP u ON u.umowa_id = r.umowa_id
+    SET r.numer = numer, r.rachunek = fPrcMaska(IFNULL(NULLIF(r.maska, ''), '{numer}/{rok}'), numer, w.okres_od, u.symbol, 0, '')
     WHERE r.umowa_roz_id = dok_id;
   END IF;
 END$$

@@ -85,6 +85,12 @@ namespace RapidsBiznesPersonelModule
                     obj.CzyBlad = true;
                     obj.Opis = "Brak adresu e-mail";
                 }
+                // An attachment larger than the settings allow (Dlugosc, in KB; 0 = no limit) is not sent.
+                else if (_parametrySys.Dlugosc > 0 && row["zalacznik"] is byte[] && ((byte[])row["zalacznik"]).Length > _parametrySys.Dlugosc * 1024L)
+                {
+                    obj.CzyBlad = true;
+                    obj.Opis = "Załącznik (" + ((((byte[])row["zalacznik"]).Length + 1023) / 1024) + " KB) jest większy niż dopuszczalny (" + _parametrySys.Dlugosc + " KB)";
+                }
                 else
                 {
                     MemoryStream memoryFile = null;

@@ -193,6 +193,8 @@ namespace Personel.Tests
                 Pole<CheckBox>(okno, "chb_dodatkowa").Checked = true;
                 Pole<CheckBox>(okno, "chb_formula").Checked = true;
                 Pole<TextBox>(okno, "txt_formula").Text = "[RYCZALT] * 2 + 1";
+                Pole<CheckBox>(okno, "chb_rada").Checked = true;
+                Pole<NumericUpDown>(okno, "num_podcho_typ").Value = 3;
                 string tresc = null;
                 TestDb.Odpowiedz<Form>(f => { tresc = Tekst(f); f.DialogResult = DialogResult.OK; },
                     () => Pole<Button>(okno, "btn_formula_test").PerformClick(), f => f.GetType().Name == "MessageBoxForm");
@@ -203,11 +205,15 @@ namespace Personel.Tests
             DataRow r = PlcListaSkl.pPlcListaSkl_lst(App.SQLConnection, null, id, 1).Rows[0];
             Assert.Equal("[RYCZALT] * 2 + 1", r["formula"]);
             Assert.Equal("Dodatkowy", r["atrybut"]);
+            Assert.False((bool)r["czy_zarzad"]);
+            Assert.True((bool)r["czy_rada"]);
+            Assert.Equal(3L, r["podcho_typ_id"]);
             Assert.Empty(PlcListaSkl.pPlcListaSkl_lst(App.SQLConnection, null, id, 3).Rows);
 
             // A formula with an unknown name is refused on save.
             using (var okno = Pokaz(new frm_plc_lista_skl_edit(id, false)))
             {
+                Assert.Equal(3m, Pole<NumericUpDown>(okno, "num_podcho_typ").Value);
                 Pole<TextBox>(okno, "txt_formula").Text = "[BRAK] * 2";
                 Assert.Equal("Zapis danych", Odmowa(okno));
             }

@@ -33,7 +33,7 @@ namespace Personel.Tests
         /// <summary>Opens the form as the menu does, answers every message box (Yes, else OK) recording its text, and closes all it opened.</summary>
         internal void ZDefinicjami(Action<frm_prc_definicje> test, bool symbole = true)
         {
-            if (symbole) TestDb.Sql("UPDATE dbo.PrcParametry SET umowa_prc_symbol = 'UP', aneks_prc_symbol = 'AN', umowa_ucp_symbol = 'UC', urlop_karta_symbol = 'KU'");
+            if (symbole) TestDb.Sql("UPDATE dbo.PrcParametry SET umowa_prc_symbol = 'UP/{numer}/{rok}', aneks_prc_symbol = 'AN/{numer}/{umowa}', umowa_ucp_symbol = 'UCP/{numer}/{rok}', urlop_karta_symbol = 'KU/{numer}/{rok}'");
             if (!App.OknoGlowne.Visible) App.OknoGlowne.Show();
             Form[] byly = App.OknoGlowne.MdiChildren;
             Timer odpowiedzi = new Timer { Interval = 100 };
@@ -128,7 +128,7 @@ namespace Personel.Tests
             {
                 Assert.Equal("Anna", Pole<TextBox>(f, "txt_pit_imie").Text);
                 Assert.Equal("smtp.a3.test", Pole<TextBox>(f, "txt_serwer_adres").Text);
-                Assert.Equal("KU", Pole<TextBox>(f, "txt_urlop_karta_symbol").Text);
+                Assert.Equal("KU/{numer}/{rok}", Pole<TextBox>(f, "txt_urlop_karta_symbol").Text);
                 Zakladka(f, "tabp_parametry_pods", "tab_prc_mail");
                 Pole<TextBox>(f, "txt_pit_nazwisko").Text = "Nowak G31";
                 Pole<TextBox>(f, "txt_urlop_karta_symbol").Text = "";

@@ -307,6 +307,77 @@ namespace Personel.Tests
             Assert.Equal(PS_Usr.Nazwa, poz["usr_wys"]);
         }
 
+        /// <summary>Sends one item through the sender; returns the element with the outcome.</summary>
+        static DokCloseInfoElementBase Wyslij(long mailpoz_id)
+        {
+            PrcMailSender nadawca = new PrcMailSender();
+            nadawca.PrepareToSend(null);
+            DokCloseInfoElementBase element = new DokCloseInfoElementBase { ID = mailpoz_id };
+            nadawca.Send(element);
+            return element;
+        }
+
+        static long Pozycja(long mail_id)
+        {
+            return (long)PrcMail.pPrcMail_lst_poz(App.SQLConnection, null, PS_Usr.UsrId, mail_id, 0, 0, null).Rows[0]["mailpoz_id"];
+        }
+
+        // The placeholders of the subject and body are filled for each recipient: in his PDF's header and in the mail sent.
+        [Fact]
+        public void PolaWiadomosciWypelnianeDlaOdbiorcy()
+        {
+            Ustawienia();
+            long p = Pracownik("Wstawiony", "wstawiony@localhost", "81010112345");
+            long mail_id;
+            using (frm_prc_mail_create okno = new frm_prc_mail_create(0, NowaLista(p, 100m, 80m, 80m), 0, null))
+            {
+                okno.Show();
+                Application.DoEvents();
+                Pole<TextBox>(okno, "txt_nazwa").Text = "Pasek {pracownik} {okres}";
+                Pole<TextBox>(okno, "txt_tresc").Text = "Lista {lista}";
+                Pole<Button>(okno, "btn_ok").PerformClick();
+                mail_id = okno.Mail_id;
+            }
+            long poz = Pozycja(mail_id);
+            Assert.Contains("Pasek Jan Wstawiony 2026-11", PdfTekst((byte[])PrcMail.pPrcMail_lst_zalacznik(App.SQLConnection, null, poz).Rows[0]["zalacznik"], "81010112345"));
+            Assert.False(Wyslij(poz).CzyBlad);
+            string wiadomosc = Odebrane("wstawiony@localhost").Single();
+            Assert.Contains("Subject: Pasek Jan Wstawiony 2026-11", wiadomosc);
+            Assert.Contains("Lista LP/11 Lista testowa", wiadomosc);
+        }
+
+        // An attachment larger than the settings' limit (KB) is not sent, and the item says why.
+        [Fact]
+        public void ZaDuzyZalacznikNieWyslany()
+        {
+            long poz = Pozycja(NowaWysylka("Duzy zalacznik", Pracownik("Duzy", "duzy@localhost", ""), 100m, 80m, 80m));
+            TestDb.Sql("UPDATE dbo.PrcMailPrm SET dlugosc = 1");
+            try
+            {
+                DokCloseInfoElementBase element = Wyslij(poz);
+                Assert.True(element.CzyBlad);
+                Assert.Contains("jest większy niż dopuszczalny (1 KB)", element.Opis);
+            }
+            finally { TestDb.Sql("UPDATE dbo.PrcMailPrm SET dlugosc = 0"); }
+            Assert.Empty(Odebrane("duzy@localhost"));
+            DataRow r = TestDb.Sql("SELECT data_wys, info_wys FROM dbo.PrcMailPoz WHERE mailpoz_id = @p", "@p", poz).Rows[0];
+            Assert.Equal(DBNull.Value, r["data_wys"]);
+            Assert.Contains("jest większy niż dopuszczalny", (string)r["info_wys"]);
+        }
+
+        // The mailing goes out from the sender address of its creating user's own mail settings.
+        [Fact]
+        public void WysylkaZAdresemUzytkownika()
+        {
+            long poz = Pozycja(NowaWysylka("Od uzytkownika", Pracownik("Odbiorca", "odbiorca@localhost", ""), 100m, 80m, 80m));
+            long id = 0; short blad = -255; string info = null;
+            PrcMailUsr.pPrcMailUsr(App.SQLConnection, null, ref id, PS_Usr.UsrId, "wlasny@localhost", "", "", ref blad, ref info);
+            Assert.Equal(0, blad);
+            try { Assert.False(Wyslij(poz).CzyBlad); }
+            finally { long minus = -id; PrcMailUsr.pPrcMailUsr(App.SQLConnection, null, ref minus, 0, "", "", "", ref blad, ref info); }
+            Assert.Contains("From: wlasny@localhost", Odebrane("odbiorca@localhost").Single());
+        }
+
         [Fact]
         public void PodgladZalacznikaZapisujePlik()
         {

@@ -47,7 +47,7 @@ namespace Personel.Tests
                 () => new frm_prc_definicje()
             };
             // Numbering symbols set, so that closing the definitions has nothing to point out.
-            TestDb.Sql("UPDATE dbo.PrcParametry SET umowa_prc_symbol = 'UP', aneks_prc_symbol = 'AN', umowa_ucp_symbol = 'UC', urlop_karta_symbol = 'KU'");
+            TestDb.Sql("UPDATE dbo.PrcParametry SET umowa_prc_symbol = 'UP/{numer}/{rok}', aneks_prc_symbol = 'AN/{numer}/{umowa}', umowa_ucp_symbol = 'UCP/{numer}/{rok}', urlop_karta_symbol = 'KU/{numer}/{rok}'");
             App.OknoGlowne.Show();
             Form otwarta = null;
             Timer odpowiedzi = new Timer { Interval = 100 };

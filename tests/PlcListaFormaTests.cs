@@ -118,6 +118,24 @@ namespace Personel.Tests
             Assert.False((bool)r["czy_kzp"]);
         }
 
+        // A new list left without a symbol is numbered from the mask of its payout definition (number padded as it says).
+        [Fact]
+        public void C2_NowaListaNumerowanaZMaskiWyplaty()
+        {
+            long wyplata = 0; short blad = -255; string info = "";
+            RapidsBiznes.SQL.PrcSloWyplata.pPrcSloWyplata(App.SQLConnection, null, ref wyplata, "WMASKA", "Wypłata z maską", "LP/{numer}/{miesiac}/{rok}", 101, 3, "0", ref blad, ref info);
+            Assert.Equal(0, blad);
+            using (var e = new frm_plc_listaplac_edit(0, false))
+            {
+                ZasilekTests.Pokaz(e);
+                ZasilekTests.Pole<TextBox>(e, "txt_nazwa").Text = "Lista z maską";
+                ZasilekTests.Pole<ComboBox>(e, "cmb_okres").SelectedValue = 203605L;
+                ZasilekTests.Pole<ComboBox>(e, "cmb_wyplata").SelectedValue = wyplata;
+                ZasilekTests.Pole<Button>(e, "btn_ok").PerformClick();
+                Assert.Equal("LP/001/05/2036", Lista(e.Lista_id)["symbol"]);
+            }
+        }
+
         // C3: a position's amounts edited from EditItemClick, then the position removed from DellItemClick (the position grid focused).
         [Fact]
         public void C3_PozycjaZObslugi()

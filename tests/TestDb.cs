@@ -25,6 +25,15 @@ namespace Personel.Tests
             }
         }
 
+        /// <summary>Runs the action with one column of the module's parameters (PrcParametry) set to wartosc, then restores it.</summary>
+        public static void ZParametrem(string kolumna, object wartosc, Action akcja)
+        {
+            object byla = Sql("SELECT " + kolumna + " FROM dbo.PrcParametry").Rows[0][0];
+            Sql("UPDATE dbo.PrcParametry SET " + kolumna + " = @w", "@w", wartosc);
+            try { akcja(); }
+            finally { Sql("UPDATE dbo.PrcParametry SET " + kolumna + " = @w", "@w", byla); }
+        }
+
         /// <summary>Adds an employee and returns his id.</summary>
         public static long NowyPracownik(string nazwisko, string imie = "Jan", string pesel = "")
         {

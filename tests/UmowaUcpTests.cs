@@ -206,6 +206,33 @@ namespace Personel.Tests
         }
 
         [Fact]
+        public void ContractAndBillNumberedFromTheirMasks()
+        {
+            long p = TestDb.NowyPracownik("Maskowany");
+            TestDb.ZParametrem("umowa_ucp_symbol", "UZ/{rok}/{numer}", () => TestDb.ZParametrem("umowa_ucp_rachunek", "R/{numer}/{miesiac}/{umowa}", () =>
+            {
+                var f = Lista();
+                Pole<DataGridView>(f, "dtg_ucp").Focus();
+                f.AddItemClick(f, EventArgs.Empty);
+                var e = Application.OpenForms.OfType<frm_umowa_ucp_edit>().Single();
+                Pole<ComboBox>(e, "cmb_pracownik").SelectedValue = p;
+                Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_data").Value = new DateTime(2038, 11, 5);
+                Pole<NumericUpDown>(e, "num_kwota").Value = 2000m;
+                Pole<Button>(e, "btn_ok").PerformClick();
+                DataRow u = PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, 0, p, 0, 0).Rows.Cast<DataRow>().Single();
+                Assert.Equal("UZ/2038/1", u["symbol"]);
+
+                // The bill saved by the editor without a mask is numbered from the parameters' one when its period is closed.
+                long r = Rozliczenie((long)u["umowa_id"], 203811, 2000, 0);
+                Pole<ComboBox>(f, "cmb_okres").SelectedValue = 203811L;
+                Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", (long)u["umowa_id"]);
+                Komunikat("Zamknięcie rozliczeń", DialogResult.Yes, () => Komunikat("Info", DialogResult.OK, () => f.CloseItemClick(f, EventArgs.Empty)));
+                Assert.Equal("R/1/11/UZ/2038/1", Roz(r)["rachunek"]);
+                f.Close();
+            }));
+        }
+
+        [Fact]
         public void BillPrintStampsThePrintDate()
         {
             long p = TestDb.NowyPracownik("Drukowany");

@@ -100,7 +100,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Fills the open leave editor for the employee and settles the leave.</summary>
-        static frm_prc_abs_urlop_edit Rozlicz(frm_prc_abs_urlop_edit edycja, long pracownik_id, long abs_id)
+        static frm_prc_abs_urlop_edit Rozlicz(frm_prc_abs_urlop_edit edycja, long pracownik_id, long abs_id, string symbol = "UW/1/2030")
         {
             if (K<Button>(edycja, "btn_pracownik").Visible)
             {
@@ -112,7 +112,7 @@ namespace Personel.Tests
                 Pompuj();
             }
             K<ComboBox>(edycja, "cmb_abs").SelectedValue = abs_id;
-            K<TextBox>(edycja, "txt_symbol").Text = "UW/1/2030";
+            K<TextBox>(edycja, "txt_symbol").Text = symbol;
             K<TextBox>(edycja, "txt_opis").Text = "Wypoczynek";
             K<DateTimePicker>(edycja, "dtp_data_do").Value = Do;
             K<DateTimePicker>(edycja, "dtp_data_od").Value = Od;
@@ -189,6 +189,21 @@ namespace Personel.Tests
             DataGridViewRow wiersz = grid.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells["dtg_lista_urlop_id"].Value == edycja.Urlop_id);
             Assert.Equal("UW/1/2030", wiersz.Cells["dtg_lista_symbol"].Value);
             lista.Close();
+        }
+
+        [Fact]
+        public void LeaveWithoutSymbolNumberedFromTheCardMask()
+        {
+            long abs_id, prc = Pracownik("Numerowany", out abs_id);
+            object numer = TestDb.Sql("SELECT COUNT(*) + 1 FROM dbo.PrcAbsUrlop WHERE YEAR(data) = 2030").Rows[0][0];
+            TestDb.ZParametrem("urlop_karta_symbol", "KU/{numer}/{rok}", () =>
+            {
+                frm_prc_abs_urlop_edit edycja = Pokaz(new frm_prc_abs_urlop_edit(0, 0));
+                K<DateTimePicker>(edycja, "dtp_data").Value = new DateTime(2030, 1, 20);
+                Rozlicz(edycja, prc, abs_id, "");
+                Assert.Equal("KU/" + numer + "/2030", PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, edycja.Urlop_id, 0, 0, null, null, 0).Rows[0]["symbol"]);
+                edycja.Close();
+            });
         }
 
         [Fact]

@@ -40,8 +40,13 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label6 = new System.Windows.Forms.Label();
             this.cmb_skladnik_typ = new SoftinControls.SoftinCombo();
             this.chb_zasadnicza = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_zarzad = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.chb_rada = new RapidsBiznes.Controls.BiznesCheckBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.num_podcho_typ = new System.Windows.Forms.NumericUpDown();
             this.glassPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.num_sort)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_podcho_typ)).BeginInit();
             this.SuspendLayout();
             // 
             // glassPanel1
@@ -49,10 +54,10 @@ namespace RapidsBiznesPersonelModule.Forms
             this.glassPanel1.Controls.Add(this.btn_anuluj);
             this.glassPanel1.Controls.Add(this.btn_ok);
             this.glassPanel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.glassPanel1.Location = new System.Drawing.Point(0, 457);
+            this.glassPanel1.Location = new System.Drawing.Point(0, 538);
             this.glassPanel1.Name = "glassPanel1";
             this.glassPanel1.Size = new System.Drawing.Size(420, 40);
-            this.glassPanel1.TabIndex = 14;
+            this.glassPanel1.TabIndex = 17;
             // 
             // btn_anuluj
             // 
@@ -248,11 +253,49 @@ namespace RapidsBiznesPersonelModule.Forms
             this.chb_zasadnicza.Text = "Wynagrodzenie zasadnicze";
             this.chb_zasadnicza.UseVisualStyleBackColor = true;
             // 
+            // chb_zarzad
+            // 
+            this.chb_zarzad.Location = new System.Drawing.Point(150, 449);
+            this.chb_zarzad.Name = "chb_zarzad";
+            this.chb_zarzad.Size = new System.Drawing.Size(258, 21);
+            this.chb_zarzad.TabIndex = 14;
+            this.chb_zarzad.Text = "Wynagrodzenie zarządu";
+            this.chb_zarzad.UseVisualStyleBackColor = true;
+            // 
+            // chb_rada
+            // 
+            this.chb_rada.Location = new System.Drawing.Point(150, 476);
+            this.chb_rada.Name = "chb_rada";
+            this.chb_rada.Size = new System.Drawing.Size(258, 21);
+            this.chb_rada.TabIndex = 15;
+            this.chb_rada.Text = "Wynagrodzenie rady nadzorczej";
+            this.chb_rada.UseVisualStyleBackColor = true;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Location = new System.Drawing.Point(12, 506);
+            this.label7.Name = "label7";
+            this.label7.Text = "Typ podst. chorobowej";
+            // 
+            // num_podcho_typ
+            // 
+            this.num_podcho_typ.Location = new System.Drawing.Point(150, 503);
+            this.num_podcho_typ.Name = "num_podcho_typ";
+            this.num_podcho_typ.Size = new System.Drawing.Size(120, 21);
+            this.num_podcho_typ.TabIndex = 16;
+            this.num_podcho_typ.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
+            this.num_podcho_typ.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            // 
             // frm_plc_lista_skl_edit
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(420, 497);
+            this.ClientSize = new System.Drawing.Size(420, 578);
+            this.Controls.Add(this.num_podcho_typ);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.chb_rada);
+            this.Controls.Add(this.chb_zarzad);
             this.Controls.Add(this.chb_zasadnicza);
             this.Controls.Add(this.cmb_skladnik_typ);
             this.Controls.Add(this.label6);
@@ -282,6 +325,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Text = "Składnik wynagrodzenia";
             this.glassPanel1.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.num_sort)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_podcho_typ)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -312,5 +356,9 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.Label label6;
         private SoftinControls.SoftinCombo cmb_skladnik_typ;
         private RapidsBiznes.Controls.BiznesCheckBox chb_zasadnicza;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_zarzad;
+        private RapidsBiznes.Controls.BiznesCheckBox chb_rada;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.NumericUpDown num_podcho_typ;
     }
 }

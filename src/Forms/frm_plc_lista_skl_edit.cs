@@ -6,7 +6,8 @@ namespace RapidsBiznesPersonelModule.Forms
 {
     /// <summary>
     /// A payroll component. The dialog shows its name, amount, main attributes, formula (with a
-    /// test of the formula), group, type and base-pay flag; the other settings of a stored
+    /// test of the formula), group, type, base-pay, board and supervisory-board flags and the
+    /// sickness-base type number; the other settings of a stored
     /// component are saved back as they were. czy_podglad opens it read-only.
     /// </summary>
     public partial class frm_plc_lista_skl_edit : RapidsBiznes.Controls.BaseForm
@@ -82,6 +83,9 @@ namespace RapidsBiznesPersonelModule.Forms
                 cmb_skladnik_grp.SelectedValue = (Int64)r["skladnik_grp_id"];
                 cmb_skladnik_typ.SelectedIndex = (Int16)r["skladnik_typ"];
                 chb_zasadnicza.Checked = (Boolean)r["czy_zasadnicza"];
+                chb_zarzad.Checked = (Boolean)r["czy_zarzad"];
+                chb_rada.Checked = (Boolean)r["czy_rada"];
+                num_podcho_typ.Value = (Int64)r["podcho_typ_id"];
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -139,8 +143,8 @@ namespace RapidsBiznesPersonelModule.Forms
                 RapidsBiznesPersonelModule.SQL.PlcListaSkl.pPlcListaSkl(RapidsBiznes.App.SQLConnection, transaction, 0, ref skladnik_id, skladnik_grp_id,
                     (Int16)Math.Max(cmb_skladnik_typ.SelectedIndex, 0), s("skladnik_typ_jm"), s("skladnik_typ_zmn"),
                     chb_dodatkowa.Checked, chb_ucp.Checked, chb_funsocjal.Checked, b("czy_funsocjal_kwota"), l("kwota_wolna_id"),
-                    b("czy_zarzad"), b("czy_rada"), chb_potracenie.Checked, b("czy_do_pracownika"), b("czy_pitzero_zwol"),
-                    l("wyplata_id"), l("podcho_typ_id"), b("czy_podcho"), b("czy_pomniejsz"), b("czy_ubzdro"), b("czy_ubspol"),
+                    chb_zarzad.Checked, chb_rada.Checked, chb_potracenie.Checked, b("czy_do_pracownika"), b("czy_pitzero_zwol"),
+                    l("wyplata_id"), (Int64)num_podcho_typ.Value, b("czy_podcho"), b("czy_pomniejsz"), b("czy_ubzdro"), b("czy_ubspol"),
                     b("czy_ubemre"), b("czy_ubchor"), b("czy_ubwyp"), b("czy_ubspol_pomniejsz"), chb_zasadnicza.Checked, b("czy_msc_raz"),
                     b("czy_msc_raz_za_okres"), txt_nazwa.Text.Trim(), skladnik_kwo_id, chb_formula.Checked, txt_formula.Text,
                     b("czy_funkcja"), s("funkcja"), b("czy_dodwyr_pomin"), chb_aktywny.Checked, b("czy_urlop_zmn"), b("czy_urlop_zmn_godz"),

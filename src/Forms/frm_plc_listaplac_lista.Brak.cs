@@ -137,9 +137,12 @@ namespace RapidsBiznesPersonelModule.Forms
                 dtg_lista_edit(dtg_lista.Rows[e.RowIndex], false);
         }
 
+        /// <summary>A list is drawn in the colour of its state (kolor: approved, booked, paid; none when open).</summary>
         private void dtg_lista_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
-            VisualSettings.ExtendedGridRowPrePaint(sender, e);
+            string kolor = e.RowIndex >= 0 && e.RowIndex < dtg_lista.Rows.Count ? dtg_lista.Rows[e.RowIndex].Cells[dtg_lista_kolor.Index].Value as string : null;
+            VisualSettings.ExtendedGridRowPrePaint(sender, e, !String.IsNullOrEmpty(kolor),
+                String.IsNullOrEmpty(kolor) ? System.Drawing.Color.Empty : System.Drawing.ColorTranslator.FromHtml(kolor));
         }
 
         private void dtg_lista_Enter(object sender, EventArgs e)

@@ -1873,7 +1873,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tabp_nalicz_I.Controls.Add(this.lbl_znak);
             this.lbl_dlugosc.Location = new System.Drawing.Point(493, 37);
             this.lbl_dlugosc.Size = new System.Drawing.Size(176, 17);
-            this.lbl_dlugosc.Text = "Największy załącznik";
+            this.lbl_dlugosc.Text = "Największy załącznik (KB)";
             this.lbl_dlugosc.Name = "lbl_dlugosc";
             this.tab_prc_mail.Controls.Add(this.lbl_dlugosc);
             this.dtg_slowniki_poz.Location = new System.Drawing.Point(8, 222);

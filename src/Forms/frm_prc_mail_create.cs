@@ -117,16 +117,16 @@ namespace RapidsBiznesPersonelModule.Forms
         }
 
         /// <summary>
-        /// The PDF attachment of one item: the text the generator gives, headed with the subject,
-        /// with the payslip footer and template for payslips, owner password from the settings and
-        /// the item's password to open it.
+        /// The PDF attachment of one item: the text the generator gives, headed with the item's
+        /// subject, with its payslip footer and the template for payslips (both as the generator fills
+        /// them for the item), owner password from the settings and the item's password to open it.
         /// </summary>
-        private Byte[] zalacznik_pdf(PrcMailPrm prm, String szablon, String tekst, String haslo)
+        private Byte[] zalacznik_pdf(PrcMailPrm prm, String szablon, DataRow row)
         {
-            sBiznes.PDFfile pdf = new sBiznes.PDFfile(txt_nazwa.Text, _lista_id > 0 ? prm.Paski_info : null,
+            sBiznes.PDFfile pdf = new sBiznes.PDFfile(row["temat"].ToString(), _lista_id > 0 ? row["stopka"].ToString() : null,
                 App.HashAlgoritm.Decrypt(prm.Haslo), szablon);
-            pdf.CreateFile(tekst);
-            pdf.Encrypt(haslo);
+            pdf.CreateFile(row["tekst"].ToString());
+            pdf.Encrypt(row["haslo"].ToString());
             using (MemoryStream ms = new MemoryStream())
             {
                 pdf.Save(ms, false);
@@ -179,7 +179,7 @@ namespace RapidsBiznesPersonelModule.Forms
                         if (String.IsNullOrEmpty(row["tekst"].ToString()))
                             continue;
                         PrcMail.pPrcMailGenZalacznik(App.SQLConnection, transaction, mail_id, (Int64)row["mailpoz_id"],
-                            zalacznik_pdf(prm, szablon, row["tekst"].ToString(), row["haslo"].ToString()), ref blad, ref komunikat);
+                            zalacznik_pdf(prm, szablon, row), ref blad, ref komunikat);
                         if (blad != 0)
                             break;
                     }
