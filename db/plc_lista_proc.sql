@@ -266,7 +266,7 @@ proc: BEGIN
 END$$
 
 -- Positions: lista_poz_id 0 = every position of the list (and of the employee when pracownik_id <> 0), with the employee's
--- data (no file number is kept: nrakt ''), unit, group, bank account and latest insurance title (tytub; tytub_blad = none),
+-- data (nrakt the file number), unit, group, bank account and latest insurance title (tytub; tytub_blad = none),
 -- the amount to pay (do_wyplaty), czy_przelew (a part paid by transfer), czy_blad (a message of pPlcListaInfo_lst),
 -- czy_skoryg (on a correction of the list), usr_mod (who last edited a line), the pay of components marked czy_zasadnicza
 -- (grpwyn) and czy_dodatkowa (grpdod) - no component is marked as a bonus, sick pay or benefit, so grppre, grpcho, grpzus
@@ -279,7 +279,7 @@ END$$
 CREATE PROCEDURE pPlcListaPoz_lst(lista_poz_id bigint, lista_id bigint, pracownik_id bigint, lista_osob_id bigint,
   czy_zasadnicza boolean, czy_korekta boolean, czy_skoryg boolean, usr_id bigint)
 BEGIN
-  SELECT z.*, p.nrewid, '' AS nrakt, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.pesel, p.data_zatr, p.data_zwol, p.bank, p.nr_konta,
+  SELECT z.*, p.nrewid, p.nrakt, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.pesel, p.data_zatr, p.data_zwol, p.bank, p.nr_konta,
     IFNULL(km.nazwa, '') AS komorka, IFNULL(gr.symbol, '') AS grupa, z.wyplata AS do_wyplaty, fPrcBool(z.wyplatap > 0) AS czy_przelew,
     fPrcBool(z.netto < 0 OR z.wyplata < 0 OR g.lista_poz_id IS NULL) AS czy_blad,
     fPrcBool(EXISTS (SELECT 1 FROM PlcLista k JOIN PlcListaPoz kz ON kz.lista_id = k.lista_id WHERE k.lista_id_kor = z.lista_id AND kz.pracownik_id = z.pracownik_id)) AS czy_skoryg,

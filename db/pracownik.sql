@@ -44,8 +44,9 @@ BEGIN
   SELECT p.pracownik_id, p.kraj_id, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.nazwisko, p.imie,
     p.pesel, p.dowod, p.paszport, p.zawod, p.nrewid, p.nip, p.plec, p.urodzd, p.stanowisko, p.email,
     p.data_zatr, p.data_zwol, p.czy_pracownik,
-    p.imie2, p.nazwrod, p.urodzm, p.bank, p.nr_konta, p.czy_przelew, p.opis
-  FROM Pracownik p
+    p.imie2, p.nazwrod, p.urodzm, p.bank, p.nr_konta, p.czy_przelew, p.opis, p.nrakt, p.imieo, p.imiem, p.nazwrodm,
+    p.obywatel, p.tytnauk, p.czy_tymczasowy, p.komorka_id, p.grupa_id, pu.uskarbowy_id
+  FROM Pracownik p LEFT JOIN PracownikUSkarbowy pu ON pu.pracownik_id = p.pracownik_id
   WHERE (pracownik_id = 0 OR p.pracownik_id = pracownik_id)
     AND (pracownik_id <> 0 OR czy_zwol <> 0 OR p.data_zwol IS NULL OR p.data_zwol >= CURDATE())
     AND (czy_pracownik = 0 OR p.czy_pracownik = 1)

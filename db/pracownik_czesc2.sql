@@ -160,7 +160,8 @@ END$$
 
 -- zua_id 0 = all of the employee's, newest first. The kind: a deregistration is ZWUA; a registration
 -- with any social insurance is ZUA, with health insurance only ZZA. identyfikator_dane is the
--- employee's PESEL, ID card or passport number, as identyfikator (P, 1, 2) says.
+-- employee's PESEL, ID card or passport number, as identyfikator (P, 1, 2) says. zwua: the deregistration's code
+-- (none for a registration).
 CREATE PROCEDURE pPracownikZUA_lst(pracownik_id bigint, zua_id bigint)
 BEGIN
   SELECT z.zua_id, z.pracownik_id, z.umowa_id_ucp, IFNULL(u.symbol, '') AS umowa_ucp,
@@ -172,7 +173,7 @@ BEGIN
     CASE z.identyfikator WHEN '1' THEN p.dowod WHEN '2' THEN p.paszport ELSE p.pesel END AS identyfikator_dane,
     z.czy_ubeme, z.czy_ubren, z.czy_ubcho, z.czy_ubwyp, z.ubsp_od, z.czy_ubzdr, z.ubzd_od, z.czy_ubemed, z.czy_ubrend, z.czy_ubchod,
     z.czy_ubwypd, z.ubspd_od, z.czy_ubzdrd, z.ubzdd_od, z.nfz, z.nfz_od, z.tytub, z.tytub AS tylul, z.tytubp, z.tytubn, z.tytubn_od,
-    z.tytubn_do, z.zawod, z.warunki, z.warunki_od, z.warunki_do, z.zwua_kod, z.zwua_kod AS zwua, z.zwua_data, z.zwua_data_rozw,
+    z.tytubn_do, z.zawod, z.warunki, z.warunki_od, z.warunki_do, z.zwua_kod, IF(z.czy_zwua, z.zwua_kod, '') AS zwua, z.zwua_data, z.zwua_data_rozw,
     z.zwua_tryb, z.zwua_tryb_pp, z.zwua_podpraw, z.zwua_strona
   FROM PracownikZUA z JOIN Pracownik p ON p.pracownik_id = z.pracownik_id LEFT JOIN PrcUmowaUCP u ON u.umowa_id = z.umowa_id_ucp
   WHERE z.pracownik_id = pracownik_id AND (zua_id = 0 OR z.zua_id = zua_id)

@@ -7,7 +7,8 @@
 -- More of the employee's own data, kept by the employee editor.
 ALTER TABLE Pracownik
   ADD COLUMN tytnauk varchar(50) NOT NULL DEFAULT '',
-  ADD COLUMN czy_tymczasowy boolean NOT NULL DEFAULT 0;
+  ADD COLUMN czy_tymczasowy boolean NOT NULL DEFAULT 0,
+  ADD COLUMN nrakt varchar(20) NOT NULL DEFAULT '';
 
 -- Category of an employee from a date (until the next one).
 CREATE TABLE PracownikKat (
@@ -162,12 +163,15 @@ CREATE FUNCTION fPrcInt(v int) RETURNS int DETERMINISTIC RETURN v$$
 CREATE FUNCTION fPrcLong(v bigint) RETURNS bigint DETERMINISTIC RETURN v$$
 
 -- Saves the employee: pracownik_id 0 adds a row and returns its id. Surname and first name are required.
+-- Unit, group (0 = none) and tax office (PracownikUSkarbowy; 0 = none) from the editor's dictionaries.
 CREATE PROCEDURE pPracownik(INOUT pracownik_id bigint, nrewid varchar(20), nazwisko varchar(100), imie varchar(50),
   imie2 varchar(50), nazwrod varchar(100), plec boolean, urodzd datetime, urodzm varchar(100), pesel varchar(11),
   nip varchar(13), dowod varchar(20), stanowisko varchar(100), email varchar(100), bank varchar(100),
   nr_konta varchar(34), czy_przelew boolean, czy_pracownik boolean, data_zatr datetime, data_zwol datetime,
   opis varchar(250), kodpocz varchar(10), poczta varchar(100), ulica varchar(100), nrdom varchar(20), nrlokal varchar(20),
-  gmina varchar(100), usr_nazwa varchar(100), OUT blad smallint, OUT info varchar(250))
+  gmina varchar(100), nrakt varchar(20), imieo varchar(50), imiem varchar(50), nazwrodm varchar(100), paszport varchar(20),
+  kraj_id bigint, obywatel varchar(50), zawod varchar(20), tytnauk varchar(50), czy_tymczasowy boolean, komorka_id bigint,
+  grupa_id bigint, uskarbowy_id bigint, usr_nazwa varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   IF TRIM(IFNULL(nazwisko, '')) = '' OR TRIM(IFNULL(imie, '')) = '' THEN
     SET blad = -100, info = 'Podaj nazwisko i imię pracownika !'; LEAVE proc;
@@ -182,29 +186,38 @@ proc: BEGIN
     p.email = IFNULL(email, ''), p.bank = IFNULL(bank, ''), p.nr_konta = IFNULL(nr_konta, ''),
     p.czy_przelew = IFNULL(czy_przelew, 0), p.czy_pracownik = IFNULL(czy_pracownik, 1), p.data_zatr = data_zatr,
     p.data_zwol = data_zwol, p.opis = IFNULL(opis, ''), p.kodpocz = IFNULL(kodpocz, ''), p.poczta = IFNULL(poczta, ''),
-    p.ulica = IFNULL(ulica, ''), p.nrdom = IFNULL(nrdom, ''), p.nrlokal = IFNULL(nrlokal, ''), p.gmina = IFNULL(gmina, '')
+    p.ulica = IFNULL(ulica, ''), p.nrdom = IFNULL(nrdom, ''), p.nrlokal = IFNULL(nrlokal, ''), p.gmina = IFNULL(gmina, ''),
+    p.nrakt = IFNULL(nrakt, ''), p.imieo = IFNULL(imieo, ''), p.imiem = IFNULL(imiem, ''), p.nazwrodm = IFNULL(nazwrodm, ''),
+    p.paszport = IFNULL(paszport, ''), p.kraj_id = IFNULL(NULLIF(kraj_id, 0), p.kraj_id), p.obywatel = IFNULL(obywatel, ''), p.zawod = IFNULL(zawod, ''),
+    p.tytnauk = IFNULL(tytnauk, ''), p.czy_tymczasowy = IFNULL(czy_tymczasowy, 0), p.komorka_id = NULLIF(komorka_id, 0),
+    p.grupa_id = NULLIF(grupa_id, 0)
   WHERE p.pracownik_id = pracownik_id;
+  DELETE FROM PracownikUSkarbowy WHERE PracownikUSkarbowy.pracownik_id = pracownik_id;
+  INSERT INTO PracownikUSkarbowy (pracownik_id, uskarbowy_id) SELECT pracownik_id, uskarbowy_id FROM DUAL WHERE IFNULL(uskarbowy_id, 0) <> 0;
   SET blad = 0, info = '';
 END$$
 
--- The employee's address (the one the employee editor stores; every kind typ gives it).
+-- The employee's address (the one the employee editor stores; every kind typ gives it), in his country kraj_id.
 CREATE PROCEDURE f_prc_adres_get(pracownik_id bigint, typ int)
 BEGIN
-  SELECT p.kodpocz, p.poczta, p.ulica, p.nrdom, p.nrlokal, p.gmina FROM Pracownik p WHERE p.pracownik_id = pracownik_id;
+  SELECT p.kodpocz, p.poczta, p.ulica, p.nrdom, p.nrlokal, p.gmina, p.kraj_id FROM Pracownik p WHERE p.pracownik_id = pracownik_id;
 END$$
 
 -- The employee list: pracownik_id 0 = everybody in the person set lista_osob_id (0 = all);
--- czy_pracownik 1 keeps only staff. czy_zwol marks those dismissed before today.
+-- czy_pracownik 1 keeps only staff. czy_zwol marks those dismissed before today. Unit, group and
+-- tax office by name.
 CREATE PROCEDURE pPracownikLista_lst(pracownik_id bigint, lista_osob_id bigint, czy_pracownik boolean)
 BEGIN
-  SELECT p.pracownik_id, p.nrewid, '' AS nrakt, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.nazwisko, p.imie, p.imie2,
+  SELECT p.pracownik_id, p.nrewid, p.nrakt, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.nazwisko, p.imie, p.imie2,
     p.nazwrod, p.imieo, p.imiem, p.nazwrodm, p.plec, p.urodzd, p.urodzm, p.pesel, p.nip, fPrcBool(p.nip <> '') AS czy_nip,
     p.dowod, '' AS dowodm, NULL AS dowodd, '' AS dowodw, NULL AS dowodp, p.paszport, k.nazwa AS kraj, p.obywatel, '' AS stancyw,
-    p.email, p.tytnauk, p.bank, p.nr_konta, p.nr_konta AS nr_konta_, p.czy_przelew, p.stanowisko, '' AS grupa, '' AS komorka,
+    p.email, p.tytnauk, p.bank, p.nr_konta, p.nr_konta AS nr_konta_, p.czy_przelew, p.stanowisko, IFNULL(g.nazwa, '') AS grupa, IFNULL(km.nazwa, '') AS komorka,
     p.data_zatr, p.data_zwol, fPrcBool(p.data_zwol IS NOT NULL AND p.data_zwol < CURDATE()) AS czy_zwol, p.czy_pracownik,
-    p.czy_tymczasowy, '' AS us_symbol, '' AS us_nazwa, p.opis, p.data_ins, '' AS kolor,
+    p.czy_tymczasowy, IFNULL(u.symbol, '') AS us_symbol, IFNULL(u.nazwa, '') AS us_nazwa, p.opis, p.data_ins, '' AS kolor,
     fPrcBool(0) AS czy_plik, fPrcBool(p.opis <> '') AS czy_nota, fPrcBool(0) AS czy_update_staz_hist, '' AS update_staz_hist_info
   FROM Pracownik p LEFT JOIN Kraj k ON k.kraj_id = p.kraj_id
+    LEFT JOIN PrcSloKomorka km ON km.komorka_id = p.komorka_id LEFT JOIN PrcSloGrupa g ON g.grupa_id = p.grupa_id
+    LEFT JOIN PracownikUSkarbowy pu ON pu.pracownik_id = p.pracownik_id LEFT JOIN USkarbowy u ON u.uskarbowy_id = pu.uskarbowy_id
   WHERE (pracownik_id = 0 OR p.pracownik_id = pracownik_id)
     AND (IFNULL(czy_pracownik, 0) = 0 OR p.czy_pracownik = 1)
     AND (IFNULL(lista_osob_id, 0) = 0 OR p.pracownik_id IN (SELECT l.pracownik_id FROM PrcUsrListaPoz l WHERE l.lista_id = lista_osob_id))
@@ -224,6 +237,7 @@ proc: BEGIN
   DELETE FROM PrcPodZwl WHERE PrcPodZwl.pracownik_id = pracownik_id;
   DELETE FROM PracownikPlc WHERE PracownikPlc.pracownik_id = pracownik_id;
   DELETE FROM PracownikSkl WHERE PracownikSkl.pracownik_id = pracownik_id;
+  DELETE FROM PracownikUSkarbowy WHERE PracownikUSkarbowy.pracownik_id = pracownik_id;
   DELETE FROM PrcUrlopDane WHERE PrcUrlopDane.urlop_id IN (SELECT u.urlop_id FROM PrcUrlop u WHERE u.pracownik_id = pracownik_id);
   DELETE FROM PrcUrlop WHERE PrcUrlop.pracownik_id = pracownik_id;
   DELETE FROM Pracownik WHERE Pracownik.pracownik_id = pracownik_id;
@@ -427,24 +441,29 @@ BEGIN
   SET blad = 0, info = '';
 END$$
 
--- Payroll and tax settings of an employee; the first read makes his row with the defaults.
+-- Payroll and tax settings of an employee; the first read makes his row with the defaults. kwolfscw and
+-- kwolzapw: the free amounts his payroll positions of the current period's year (payout month) used;
+-- the payout term is a day of the month, the nominal RCP code named as in the code dictionary.
 CREATE PROCEDURE pPracownikPlc_lst(pracownik_id bigint)
 BEGIN
   INSERT IGNORE INTO PracownikPlc (pracownik_id) SELECT e.pracownik_id FROM Pracownik e WHERE e.pracownik_id = pracownik_id;
   SELECT e.pracownik_id, p.koszty_typ, IFNULL(ELT(p.koszty_typ + 1, 'Podstawowe', 'Podwyższone', 'Bez kosztów'), '') AS koszty_uzysk,
     p.czy_ulga_ucp_nie, p.czy_obniz_podatek, p.czy_ulgap, p.czy_ulga_podwojna, p.ulga, p.czy_koszty_zarzad, p.czy_koszty_rada, p.czy_podprc,
     p.czy_rozlicz, p.czy_ulga_kls_nie, p.czy_skl_fp_minwyn AS czy_skl_fp_minwyn, p.podprc,
-    p.kwolfsc AS kwolfsc, p.kwolfsc AS kwolfscw, p.kwolzap AS kwolzap,
-    p.kwolzap AS kwolzapw, p.il_msc_dop_zmn_url AS il_msc_dop_zmn_url,
+    p.kwolfsc AS kwolfsc, CAST(IFNULL(w.kwolfsc, 0) AS decimal(12,2)) AS kwolfscw, p.kwolzap AS kwolzap,
+    CAST(IFNULL(w.kwolzap, 0) AS decimal(12,2)) AS kwolzapw, p.il_msc_dop_zmn_url AS il_msc_dop_zmn_url,
     p.skl_fp_brak, p.skl_fgsp_brak, p.podemer_rok, p.podemer_kwota, p.zus_chor_zak_rok, p.zus_chor_zak_dni,
     p.nomkod_id AS nomkod_id, p.czy_rozl_godz AS czy_rozl_godz,
     p.czy_rozl_godz_wyp_msc AS czy_rozl_godz_wyp_msc, p.godz_nadl_rok AS godz_nadl_rok,
     p.termin_wyplaty AS termin_wyplaty, p.czy_pitzero_nie, p.czy_podatek_ucp_nie,
     p.czy_przes_zal_nie, p.pitzero_data, p.pitzero_rok, p.pitzero_przychod,
-    CAST(p.termin_wyplaty AS CHAR) AS termin_wyplaty_opis, CAST(p.nomkod_id AS CHAR) AS nomkod,
+    IF(p.termin_wyplaty > 0, CONCAT(p.termin_wyplaty, '. dzień miesiąca'), '') AS termin_wyplaty_opis,
+    IFNULL(CONCAT(r.kod, ' - ', r.nazwa), '') AS nomkod,
     p.zus_infoprzekrocz AS zus_infoprzekrocz, p.zus_infoprzekrocz_od,
     p.zus_infoprzekrocz AS zus_infoprzekrocz_txt
-  FROM PracownikPlc p JOIN Pracownik e ON e.pracownik_id = p.pracownik_id
+  FROM PracownikPlc p JOIN Pracownik e ON e.pracownik_id = p.pracownik_id LEFT JOIN PrcRCPKod r ON r.kod_id = p.nomkod_id
+    LEFT JOIN (SELECT SUM(z.kwolfsc) AS kwolfsc, SUM(z.kwolzap) AS kwolzap FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id
+               WHERE z.pracownik_id = pracownik_id AND l.okres_id_wyp DIV 100 = (SELECT o.rok FROM Okres o WHERE o.czy_biezacy)) w ON 1
   WHERE p.pracownik_id = pracownik_id;
 END$$
 
@@ -479,12 +498,16 @@ END$$
 
 -- Components of an employee; okres_id 0 = all, otherwise those in force in the period.
 -- skladnik_grp_id and nazwa from the definition (PlcListaSkl): 901 deductions, 902 additions, 0 the base ones.
+-- skladnik_typ names the definition's type; with a component amount (PlcListaSklKwo) the value is that
+-- amount times the employee's value (a percentage of it for a percent component), else the value itself.
 CREATE PROCEDURE pPracownikSkl_lst(prcskladnik_id bigint, pracownik_id bigint, okres_id bigint)
 BEGIN
   SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, fPrcLong(IFNULL(d.skladnik_grp_id, 0)) AS skladnik_grp_id,
     fPrcBool(0) AS czy_system, IFNULL(d.nazwa, CONCAT('Składnik ', s.skladnik_id)) AS nazwa, s.prcskladnik_id AS dane_id, fPrcLong(0) AS dane_id_nad,
-    s.wartosc, s.wartosc AS wartosc_jedn, s.data_od, s.data_do, '' AS skladnik_kwo, s.wartosc AS wartosc_nal, '' AS skladnik_typ
-  FROM PracownikSkl s LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id
+    s.wartosc, s.wartosc AS wartosc_jedn, s.data_od, s.data_do, IFNULL(k.nazwa, '') AS skladnik_kwo, fPrcLong(IFNULL(k.skladnik_kwo_id, 0)) AS skladnik_kwo_id,
+    CAST(IFNULL(k.wartosc * s.wartosc / IF(d.skladnik_typ = 3, 100, 1), s.wartosc) AS decimal(12,2)) AS wartosc_nal,
+    CASE d.skladnik_typ WHEN 1 THEN 'Kwota' WHEN 2 THEN 'Stawka' WHEN 3 THEN 'Procent' ELSE '' END AS skladnik_typ
+  FROM PracownikSkl s LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id LEFT JOIN PlcListaSklKwo k ON k.skladnik_kwo_id = d.skladnik_kwo_id
   WHERE (prcskladnik_id = 0 OR s.prcskladnik_id = prcskladnik_id) AND (pracownik_id = 0 OR s.pracownik_id = pracownik_id)
     AND (okres_id = 0 OR EXISTS (SELECT 1 FROM Okres o WHERE o.okres_id = okres_id AND s.data_od <= o.okres_do AND IFNULL(s.data_do, o.okres_od) >= o.okres_od))
   ORDER BY s.skladnik_id, s.data_od;
@@ -564,7 +587,8 @@ proc: BEGIN
 END$$
 
 -- Contracts with their annexes (tree by umowa_id_nad, NULL for a contract); pracownik_id 0 = everybody's, umowa_id 0 = all.
--- The kind of contract, occupation and rate type come by name (the rate types 1 monthly, 2 hourly, as the editor's list).
+-- The kind of contract, occupation and rate type come by name (the rate types 1 monthly, 2 hourly, as the editor's list);
+-- okrrozl names the employee's RCP settlement period in force at the contract's start.
 CREATE PROCEDURE pPrcUmowaUPR_lst(pracownik_id bigint, umowa_id bigint)
 BEGIN
   SELECT u.umowa_id, NULLIF(u.umowa_id_nad, 0) AS umowa_id_nad, u.pracownik_id, u.umowa_typ_id, u.symbol, u.data, u.data_od, u.data_do, u.umowa_od,
@@ -574,7 +598,9 @@ BEGIN
     CASE WHEN u.umowa_id_nad = 0 THEN IFNULL(t.nazwa, 'Umowa o pracę') ELSE CONCAT('Aneks', IFNULL(CONCAT(' - ', t.nazwa), '')) END AS umowa,
     CONCAT(u.etatl, '/', u.etatm) AS etat_, CAST(u.stawka AS CHAR) AS stawka_, u.miejsce AS miejsce_,
     CONCAT(DATE_FORMAT(u.umowa_od, '%Y-%m-%d'), ' - ', IFNULL(DATE_FORMAT(u.umowa_do, '%Y-%m-%d'), '')) AS okres,
-    IFNULL(z.nazwa, '') AS zawod, IFNULL(ELT(u.stawka_typ_id, 'Miesięczna', 'Godzinowa'), '') AS stawka_typ, '' AS okrrozl,
+    IFNULL(z.nazwa, '') AS zawod, IFNULL(ELT(u.stawka_typ_id, 'Miesięczna', 'Godzinowa'), '') AS stawka_typ,
+    IFNULL((SELECT r.nazwa FROM PracownikOkr o JOIN PrcRCPOkres r ON r.rcpokr_id = o.rcpokr_id WHERE o.pracownik_id = u.pracownik_id
+      AND o.data_od <= u.umowa_od AND IFNULL(o.data_do, u.umowa_od) >= u.umowa_od LIMIT 1), '') AS okrrozl,
     fPrcInt(u.data_rozw IS NOT NULL) AS czy_rozw_umowy
   FROM PrcUmowaUPR u LEFT JOIN PrcUmowaTyp t ON t.umowa_typ_id = u.umowa_typ_id LEFT JOIN PrcSloZawod z ON z.zawod_id = u.zawod_id
   WHERE (pracownik_id = 0 OR u.pracownik_id = pracownik_id)
@@ -656,3 +682,10 @@ INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_pracownik_kal_edit', 'cmb_kalendarz', 'SELECT k.kalendarz_id, k.nazwa FROM PrcRCPKalendarz k ORDER BY k.nazwa'),
   ('frm_pracownik_okr_edit', 'cmb_rcpokr', 'SELECT o.rcpokr_id, o.nazwa FROM PrcRCPOkres o ORDER BY o.nazwa'),
   ('frm_pracownik_pod_zwl_edit', 'cmb_podzwl', 'SELECT z.podzwl_id, z.nazwa FROM (SELECT fPrcLong(1) AS podzwl_id, ''Ulga dla młodych'' AS nazwa UNION ALL SELECT fPrcLong(2), ''Ulga na powrót'' UNION ALL SELECT fPrcLong(3), ''Ulga dla rodzin 4+'' UNION ALL SELECT fPrcLong(4), ''Ulga dla pracujących seniorów'') z');
+
+-- The employee editor's pick lists: unit, group and tax office (0 = none), and the country.
+INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
+  ('frm_pracownik_edit', 'cmb_komorka', 'SELECT x.komorka_id, x.nazwa FROM (SELECT fPrcLong(0) AS komorka_id, '''' AS nazwa UNION ALL SELECT k.komorka_id, k.nazwa FROM PrcSloKomorka k) x ORDER BY x.nazwa'),
+  ('frm_pracownik_edit', 'cmb_grupa', 'SELECT x.grupa_id, x.nazwa FROM (SELECT fPrcLong(0) AS grupa_id, '''' AS nazwa UNION ALL SELECT g.grupa_id, CONCAT(g.symbol, '' '', g.nazwa) FROM PrcSloGrupa g) x ORDER BY x.nazwa'),
+  ('frm_pracownik_edit', 'cmb_uskarbowy', 'SELECT x.uskarbowy_id, x.nazwa FROM (SELECT fPrcLong(0) AS uskarbowy_id, '''' AS nazwa UNION ALL SELECT u.uskarbowy_id, CONCAT(u.symbol, '' '', u.nazwa) FROM USkarbowy u) x ORDER BY x.nazwa'),
+  ('frm_pracownik_edit', 'cmb_kraj', 'SELECT k.kraj_id, k.nazwa FROM Kraj k ORDER BY k.kraj_id');

@@ -47,7 +47,7 @@ namespace Personel.Tests
         }
 
         /// <summary>Checks unit komorka (named nazwa) alone in the form's unit filter.</summary>
-        static void Komorka(Form f, long komorka, string nazwa)
+        internal static void Komorka(Form f, long komorka, string nazwa)
         {
             var kom = ZasilekTests.Pole<SoftinControls.CheckedComboBox>(f, "cmb_filtr_komorka");
             var pozycje = (CheckedListBox)typeof(SoftinControls.CheckedComboBox).GetField("_lista", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(kom);
@@ -123,7 +123,7 @@ namespace Personel.Tests
         public void C3_PozycjaZObslugi()
         {
             long a = TestDb.NowyPracownik("Obsługowy");
-            L.Skladnik(a, 9104, 5000m, "2024-01-01");
+            L.Skladnik(a, 1, 5000m, "2024-01-01");
             long lista = L.NowaLista("Lista C3 forma", 202603);
             L.Dodaj(lista, a);
             using (var f = P.Forma(lista))
@@ -204,7 +204,7 @@ namespace Personel.Tests
             long komorka = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
             long a = TestDb.NowyPracownik("Filtrowany"), b = TestDb.NowyPracownik("Niefiltrowany");
             TestDb.Sql("UPDATE dbo.Pracownik SET komorka_id = @k WHERE pracownik_id = @p", "@k", komorka, "@p", a);
-            L.Skladnik(a, 9104, 5000m, "2024-01-01");
+            L.Skladnik(a, 1, 5000m, "2024-01-01");
             long styczen = L.NowaLista("Lista filtr styczeń", 203001), luty = L.NowaLista("Lista filtr luty", 203002);
             L.Dodaj(styczen, a);
             L.Dodaj(luty, b);
@@ -237,8 +237,8 @@ namespace Personel.Tests
             long komorka = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
             long a = TestDb.NowyPracownik("Drukowany w dziale"), b = TestDb.NowyPracownik("Drukowany poza działem");
             TestDb.Sql("UPDATE dbo.Pracownik SET komorka_id = @k WHERE pracownik_id = @p", "@k", komorka, "@p", a);
-            L.Skladnik(a, 9104, 5000m, "2024-01-01");
-            L.Skladnik(b, 9104, 4000m, "2024-01-01");
+            L.Skladnik(a, 1, 5000m, "2024-01-01");
+            L.Skladnik(b, 1, 4000m, "2024-01-01");
             long lista = L.NowaLista("Lista C9 komórka", 204203);
             L.Dodaj(lista, a, b);
             if (!App.OknoGlowne.Visible) App.OknoGlowne.Show();

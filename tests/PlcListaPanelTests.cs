@@ -19,7 +19,7 @@ namespace Personel.Tests
         static long Lista(string nazwisko, long okres, out long prc)
         {
             prc = TestDb.NowyPracownik(nazwisko);
-            L.Skladnik(prc, 9104, 5000m, "2024-01-01");
+            L.Skladnik(prc, 1, 5000m, "2024-01-01");
             long lista = L.NowaLista("Lista " + nazwisko, okres);
             L.Dodaj(lista, prc);
             return lista;
@@ -102,7 +102,7 @@ namespace Personel.Tests
         {
             long potr = P.Definicja(9201, "Potrącenie C13 info", true);
             long a = TestDb.NowyPracownik("Zadłużony"), b = TestDb.NowyPracownik("Bezskładnikowy");
-            L.Skladnik(a, 9104, 1000m, "2024-01-01");
+            L.Skladnik(a, 1, 1000m, "2024-01-01");
             L.Skladnik(a, potr, 2000m, "2024-01-01");
             long lista = L.NowaLista("Lista komunikaty", 202508);
             L.Dodaj(lista, a, b);

@@ -57,7 +57,7 @@ namespace Personel.Tests
         public void C3_PozycjaEdycjaKwot()
         {
             long a = TestDb.NowyPracownik("Edytowany");
-            L.Skladnik(a, 9104, 5000m, "2024-01-01");
+            L.Skladnik(a, 1, 5000m, "2024-01-01");
             long lista = L.NowaLista("Lista edycja", 202501);
             L.Dodaj(lista, a);
             using (var f = Forma(lista))
@@ -137,7 +137,7 @@ namespace Personel.Tests
         {
             long potr = Definicja(9103, "Potrącenie C13", true);
             long a = TestDb.NowyPracownik("Panelowy");
-            L.Skladnik(a, 9104, 5000m, "2024-01-01");
+            L.Skladnik(a, 1, 5000m, "2024-01-01");
             L.Skladnik(a, potr, 200m, "2024-01-01");
             long lista = L.NowaLista("Lista panele", 202503);
             L.Dodaj(lista, a);

@@ -291,6 +291,8 @@ namespace Personel.Tests
             DataRow z = PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, p, 0).Rows[0];
             Assert.Equal(new object[] { "07R", "0110" }, new[] { z["nfz"], z["tytub"] });
             Assert.Equal("ZUA", PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, p, 0).Rows[0]["rodzaj_opis"]);
+            // A registration shows no deregistration code.
+            Assert.Equal("", Wartosc(g, g.Rows[0], "zwua"));
             Wybierz(g, "zua_id", okno.Zua_id);
             string xml = Plik(f, "dtg_zua", "Generuj ZUA do płatnika");
             Assert.Contains("80010112345", xml);
@@ -298,6 +300,7 @@ namespace Personel.Tests
             // Edited into a deregistration (code 100): its ZWUA file.
             Dodaj<frm_zus_zua_edit>(f, "dtg_zua", () => f.EditItemClick, "chb_czy_zwua", true, "cmb_zwua_kod", 100L);
             Assert.Equal("ZWUA", PracownikZUA.pPracownikZUA_lst(App.SQLConnection, null, p, 0).Rows[0]["rodzaj_opis"]);
+            Assert.Equal("100", Wartosc(g, g.Rows[0], "zwua"));
             Wybierz(g, "zua_id", okno.Zua_id);
             Assert.Contains("ZWUA", Plik(f, "dtg_zua", "Generuj ZWUA do płatnika"));
             Usun(f, "dtg_zua", "zua_id", okno.Zua_id);
@@ -541,6 +544,7 @@ namespace Personel.Tests
             Assert.Equal("Technikum", r["szkola"]);
         }
 
+        /// <summary>The address panels offer the municipalities and countries and show the address and country saved in the employee editor.</summary>
         [Fact]
         public void B36_AdresyZGminamiIKrajami()
         {
@@ -551,6 +555,14 @@ namespace Personel.Tests
             DataTable gminy = (DataTable)Pole<ComboBox>(panel, "cmb_gmina").DataSource;
             Assert.Contains(gminy.Rows.Cast<DataRow>(), r => r[1].Equals("Lista2-gmina"));
             Assert.NotEmpty(((DataTable)Pole<ComboBox>(panel, "cmb_kraj").DataSource).Rows);
+            Dodaj<frm_pracownik_edit>(f, "dtg_lista", () => f.EditItemClick, "txt_ulica", "Polna", "txt_nrdom", "5", "txt_nrlokal", "2",
+                "txt_kodpocz", "00-950", "txt_poczta", "Warszawa", "txt_gmina", "Lista2-gmina", "cmb_kraj", 2L);
+            foreach (string pai in new[] { "pai_zameldowania", "pai_dodatkowy" })
+            {
+                panel = Pole<Control>(f, pai);
+                Assert.Equal(new[] { "Polna 5/2, 00-950 Warszawa", "Lista2-gmina", "Afganistan" },
+                    new[] { "txt_adres", "cmb_gmina", "cmb_kraj" }.Select(c => Pole<Control>(panel, c).Text));
+            }
         }
     }
 }

@@ -119,6 +119,53 @@ namespace Personel.Tests
             Assert.Equal(0, TestDb.Sql("SELECT * FROM dbo.Pracownik WHERE pracownik_id = @p", "@p", p).Rows.Count);
         }
 
+        /// <summary>
+        /// Unit, group, tax office and passport chosen in the editor, the birth date left empty: the list names them and the
+        /// date stays empty (also after an edit), the payroll lists' unit filter finds his list, his PIT-11 goes to that office.
+        /// </summary>
+        [Fact]
+        public void B2_JednostkaGrupaUrzadWPlacachIPit()
+        {
+            long kom = Id("INSERT INTO dbo.PrcSloKomorka (nazwa) VALUES ('Dział edytora')");
+            long grp = Id("INSERT INTO dbo.PrcSloGrupa (symbol, nazwa) VALUES ('GE', 'Grupa edytora')");
+            long us = Id("INSERT INTO dbo.USkarbowy (symbol, nazwa) VALUES ('0243', 'Urząd Skarbowy edytora')");
+            Skupienie(_f, G("dtg_lista"));
+            Edytuj<frm_pracownik_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
+            {
+                K<TextBox>(e, "txt_nazwisko").Text = "Jednostkowy";
+                K<TextBox>(e, "txt_imie").Text = "Jan";
+                K<ComboBox>(e, "cmb_komorka").SelectedValue = kom;
+                K<ComboBox>(e, "cmb_grupa").SelectedValue = grp;
+                K<ComboBox>(e, "cmb_uskarbowy").SelectedValue = us;
+                K<TextBox>(e, "txt_paszport").Text = "ZZ1234567";
+            });
+            DataGridView lista = G("dtg_lista");
+            long p = (long)Komorka(lista, lista.SelectedRows[0], "pracownik_id");
+            W(lista, "pracownik_id", p);
+            Edytuj<frm_pracownik_edit>(() => _f.EditItemClick(_f, EventArgs.Empty), e =>
+            {
+                Assert.Equal(new object[] { kom, grp, us }, new[] { "cmb_komorka", "cmb_grupa", "cmb_uskarbowy" }.Select(c => K<ComboBox>(e, c).SelectedValue));
+                Assert.False(K<DateTimePicker>(e, "dtp_urodzd").Checked);
+            });
+            DataGridViewRow r = Wiersz(lista, "pracownik_id", p);
+            Assert.Equal(new object[] { "Dział edytora", "Grupa edytora", "0243", "ZZ1234567", DBNull.Value },
+                new[] { "komorka", "grupa", "us_symbol", "paszport", "urodzd" }.Select(k => Komorka(lista, r, k)).ToArray());
+
+            PitTests.Lista(p, 204402, 5000m, 250m, 280m);
+            long lp = Convert.ToInt64(TestDb.Sql("SELECT lista_id FROM dbo.PlcListaPoz WHERE pracownik_id = @p", "@p", p).Rows[0][0]);
+            using (var f = new frm_plc_listaplac_lista())
+            {
+                ZasilekTests.Pokaz(f);
+                PlcListaFormaTests.Komorka(f, kom, "Dział edytora");
+                Assert.Equal(new[] { lp }, Pole<DataGridView>(f, "dtg_lista").Rows.Cast<DataGridViewRow>().Select(w => (long)((DataRowView)w.DataBoundItem)["lista_id"]));
+                f.Close();
+            }
+            using (frm_plcpit_lista okno = PitTests.Okno(2044, p))
+                okno.AddItemClick(okno, EventArgs.Empty);
+            long pit = (long)PlcPit.pPlcPitPracownik_lst_pit(App.SQLConnection, null, p, 2044, 0, 0, 0).Rows[0]["pit_id"];
+            Assert.Equal("0243", PlcPitPaczka.pPlcPitPaczka_lst_pit_xml(App.SQLConnection, null, pit).Rows[0]["urzad_symbol"]);
+        }
+
         static DateTime D(int m, int d) { return new DateTime(2030, m, d); }
 
         /// <summary>The contract added, its annex added from it, the contract printed, the annex deleted.</summary>
@@ -159,12 +206,18 @@ namespace Personel.Tests
             Assert.Single(PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0).Rows);
         }
 
-        /// <summary>The contract's kind, occupation and rate type chosen in its editor and named in the grid; its termination recorded by an edit and printed.</summary>
+        /// <summary>
+        /// The contract's kind, occupation and rate type chosen in its editor and named in the grid with the settlement period in force
+        /// at its start; its termination recorded by an edit and printed.
+        /// </summary>
         [Fact]
         public void B4_B5_RodzajUmowyIRozwiazanieWydrukowane()
         {
             long p = TestDb.NowyPracownik("Rozwiązywany", "Listowy");
             long zawod = Id("INSERT INTO dbo.PrcSloZawod (numer, symbol, nazwa) VALUES (5, '411004', 'Pracownik biurowy')");
+            long o29 = Id("INSERT INTO dbo.PrcRCPOkres (nazwa) VALUES ('Okres 2029')"), o30 = Id("INSERT INTO dbo.PrcRCPOkres (nazwa) VALUES ('Okres 2030')");
+            TestDb.Sql("INSERT INTO dbo.PracownikOkr (pracownik_id, rcpokr_id, data_od, data_do) VALUES (@p, @a, '2029-01-01', '2029-12-31'), (@p, @b, '2030-01-01', NULL)",
+                "@p", p, "@a", o29, "@b", o30);
             DataGridView umowy = Na(p, "dtg_umowy");
             Edytuj<frm_prc_umowa_upr_edit>(() => _f.AddItemClick(_f, EventArgs.Empty), e =>
             {
@@ -175,8 +228,8 @@ namespace Personel.Tests
                 K<ComboBox>(e, "cmb_stawka_typ").SelectedValue = 2L;
             });
             DataGridViewRow u = W(umowy, "symbol", "UP/8/2030");
-            Assert.Equal(new object[] { "Umowa o pracę na czas nieokreślony", "Pracownik biurowy", "Godzinowa" },
-                new[] { "umowa", "zawod", "stawka_typ" }.Select(k => Komorka(umowy, u, k)).ToArray());
+            Assert.Equal(new object[] { "Umowa o pracę na czas nieokreślony", "Pracownik biurowy", "Godzinowa", "Okres 2030" },
+                new[] { "umowa", "zawod", "stawka_typ", "okrrozl" }.Select(k => Komorka(umowy, u, k)).ToArray());
             Edytuj<frm_prc_umowa_upr_edit>(() => _f.EditItemClick(_f, EventArgs.Empty), e =>
             {
                 Assert.Equal(zawod, K<ComboBox>(e, "cmb_zawod").SelectedValue);
@@ -274,6 +327,13 @@ namespace Personel.Tests
         public void B11_UstawieniaPlacowe()
         {
             long p = TestDb.NowyPracownik("Płacowy", "Listowy");
+            // The free amounts used: the positions of the current year's payout months (two other than the current one), not of the year before.
+            int rok = App.OkresBierzacy.Rok, msc = App.OkresBierzacy.Msc % 12 + 1;
+            foreach (int okres in new[] { rok * 100 + msc, rok * 100 + msc % 12 + 1, (rok - 1) * 100 + 12 })
+                TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, kwolfsc, kwolzap) VALUES (@l, @p, 60, 15)",
+                    "@l", Id("INSERT INTO dbo.PlcLista (okres_id, okres_id_wyp, symbol) VALUES (@o, @o, 'LP/B11')", "@o", okres), "@p", p);
+            TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, nomkod_id) VALUES (@p, @k)", "@p", p,
+                "@k", Id("INSERT INTO dbo.PrcRCPKod (kod, nazwa) VALUES ('B11', 'Zmiana B11')"));
             Na(p, "btn_plc_edit");
             Edytuj<frm_pracownik_plc_edit>(() => Kliknij("btn_plc_edit"), e =>
             {
@@ -284,6 +344,8 @@ namespace Personel.Tests
                 K<CheckBox>(e, "chb_czy_rozlicz").Checked = true;
             });
             Assert.Equal(250m, decimal.Parse(Tekst("txt_plc_kwolzap")));
+            Assert.Equal(new[] { 120m, 30m }, new[] { "txt_plc_kwolfscw", "txt_plc_kwolzapw" }.Select(t => decimal.Parse(Tekst(t))));
+            Assert.Equal("B11 - Zmiana B11", Tekst("txt_plc_nomkod"));
             Assert.True(Pole<CheckBox>(_f, "chb_plc_czy_rozl_godz").Checked);
             Assert.Equal(250m, PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, p).Rows[0]["kwolzap"]);
             Assert.Equal("Podwyższone", Tekst("txt_plc_koszt_typ"));
@@ -383,6 +445,22 @@ namespace Personel.Tests
             TestDb.Sql("INSERT INTO dbo.PracownikSkl (pracownik_id, skladnik_id, wartosc, data_od) VALUES (@p, @s, 40, '2020-01-01')", "@p", p, "@s", s["skladnik_id"]);
             DataGridView pot = Na(p, "dtg_pracownikskl_pot");
             Assert.Equal("Potrącenie G18", Komorka(pot, pot.Rows[0], "nazwa"));
+        }
+
+        /// <summary>The base components' types named; with a component amount, the amount named and the value computed from it (a percent of it).</summary>
+        [Fact]
+        public void B12_TypIKwotaSkladnika()
+        {
+            long p = TestDb.NowyPracownik("Kwotowy", "Listowy");
+            long kwo = Id("INSERT INTO dbo.PlcListaSklKwo (nazwa, wartosc) VALUES ('Kwota B12', 4000)");
+            PlcListaTests.Skladnik(p, Id("INSERT INTO dbo.PlcListaSkl (nazwa, skladnik_typ, skladnik_kwo_id) VALUES ('Dodatek B12', 3, @k)", "@k", kwo), 10m, "2020-01-01");
+            PlcListaTests.Skladnik(p, Id("INSERT INTO dbo.PlcListaSkl (nazwa, skladnik_typ) VALUES ('Stawka B12', 2)"), 35m, "2020-01-01");
+            DataGridView skl = Na(p, "dtg_pracownikskl");
+            Func<string, object[]> wiersz = n => new[] { "skladnik_typ", "skladnik_kwo", "wartosc_nal" }.Select(k => Komorka(skl, Wiersz(skl, "nazwa", n), k)).ToArray();
+            Assert.Equal(new object[] { "Procent", "Kwota B12", 400m }, wiersz("Dodatek B12"));
+            Assert.Equal(new object[] { "Stawka", "", 35m }, wiersz("Stawka B12"));
+            W(skl, "nazwa", "Dodatek B12");
+            Assert.Equal("Kwota B12  " + 400m.ToString("N2"), Tekst("lbl_pracownikskl"));
         }
 
         /// <summary>Balances initialised from the edit button (asked first), edited, and the next year added.</summary>

@@ -255,7 +255,7 @@ namespace Personel.Tests
             DataRow r = PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, p).Rows[0];
             Assert.Equal(250m, r["kwolzap"]);
             Assert.True((bool)r["czy_rozl_godz"]);
-            Assert.Equal("10", r["termin_wyplaty_opis"].ToString());
+            Assert.Equal("10. dzień miesiąca", r["termin_wyplaty_opis"]);
         }
 
         [Fact]

@@ -67,6 +67,31 @@ namespace RapidsBiznesPersonelModule.Forms
             this.txt_nrlokal = new System.Windows.Forms.TextBox();
             this.label24 = new System.Windows.Forms.Label();
             this.txt_gmina = new System.Windows.Forms.TextBox();
+            this.label25 = new System.Windows.Forms.Label();
+            this.txt_nrakt = new System.Windows.Forms.TextBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.cmb_komorka = new System.Windows.Forms.ComboBox();
+            this.label27 = new System.Windows.Forms.Label();
+            this.cmb_grupa = new System.Windows.Forms.ComboBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.cmb_uskarbowy = new System.Windows.Forms.ComboBox();
+            this.label29 = new System.Windows.Forms.Label();
+            this.txt_imieo = new System.Windows.Forms.TextBox();
+            this.label30 = new System.Windows.Forms.Label();
+            this.txt_imiem = new System.Windows.Forms.TextBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.txt_nazwrodm = new System.Windows.Forms.TextBox();
+            this.label32 = new System.Windows.Forms.Label();
+            this.txt_paszport = new System.Windows.Forms.TextBox();
+            this.label33 = new System.Windows.Forms.Label();
+            this.cmb_kraj = new System.Windows.Forms.ComboBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.txt_obywatel = new System.Windows.Forms.TextBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.txt_zawod = new System.Windows.Forms.TextBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.txt_tytnauk = new System.Windows.Forms.TextBox();
+            this.chb_czy_tymczasowy = new System.Windows.Forms.CheckBox();
             this.btn_ok = new System.Windows.Forms.Button();
             this.btn_anuluj = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -163,6 +188,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtp_urodzd.Name = "dtp_urodzd";
             this.dtp_urodzd.Size = new System.Drawing.Size(130, 21);
             this.dtp_urodzd.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_urodzd.ShowCheckBox = true;
             // 
             // label8
             // 
@@ -334,7 +360,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // txt_kodpocz
             // 
-            this.txt_kodpocz.Location = new System.Drawing.Point(520, 12);
+            this.txt_kodpocz.Location = new System.Drawing.Point(570, 12);
             this.txt_kodpocz.Name = "txt_kodpocz";
             this.txt_kodpocz.Size = new System.Drawing.Size(240, 21);
             // 
@@ -347,7 +373,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // txt_poczta
             // 
-            this.txt_poczta.Location = new System.Drawing.Point(520, 40);
+            this.txt_poczta.Location = new System.Drawing.Point(570, 40);
             this.txt_poczta.Name = "txt_poczta";
             this.txt_poczta.Size = new System.Drawing.Size(240, 21);
             // 
@@ -360,7 +386,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // txt_ulica
             // 
-            this.txt_ulica.Location = new System.Drawing.Point(520, 68);
+            this.txt_ulica.Location = new System.Drawing.Point(570, 68);
             this.txt_ulica.Name = "txt_ulica";
             this.txt_ulica.Size = new System.Drawing.Size(240, 21);
             // 
@@ -373,7 +399,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // txt_nrdom
             // 
-            this.txt_nrdom.Location = new System.Drawing.Point(520, 96);
+            this.txt_nrdom.Location = new System.Drawing.Point(570, 96);
             this.txt_nrdom.Name = "txt_nrdom";
             this.txt_nrdom.Size = new System.Drawing.Size(240, 21);
             // 
@@ -386,7 +412,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // txt_nrlokal
             // 
-            this.txt_nrlokal.Location = new System.Drawing.Point(520, 124);
+            this.txt_nrlokal.Location = new System.Drawing.Point(570, 124);
             this.txt_nrlokal.Name = "txt_nrlokal";
             this.txt_nrlokal.Size = new System.Drawing.Size(240, 21);
             // 
@@ -399,9 +425,176 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             // txt_gmina
             // 
-            this.txt_gmina.Location = new System.Drawing.Point(520, 152);
+            this.txt_gmina.Location = new System.Drawing.Point(570, 152);
             this.txt_gmina.Name = "txt_gmina";
             this.txt_gmina.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label25
+            // 
+            this.label25.AutoSize = true;
+            this.label25.Location = new System.Drawing.Point(420, 183);
+            this.label25.Name = "label25";
+            this.label25.Text = "Nr akt";
+            // 
+            // txt_nrakt
+            // 
+            this.txt_nrakt.Location = new System.Drawing.Point(570, 180);
+            this.txt_nrakt.Name = "txt_nrakt";
+            this.txt_nrakt.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label26
+            // 
+            this.label26.AutoSize = true;
+            this.label26.Location = new System.Drawing.Point(420, 211);
+            this.label26.Name = "label26";
+            this.label26.Text = "Komórka";
+            // 
+            // cmb_komorka
+            // 
+            this.cmb_komorka.Location = new System.Drawing.Point(570, 208);
+            this.cmb_komorka.Name = "cmb_komorka";
+            this.cmb_komorka.Size = new System.Drawing.Size(240, 21);
+            this.cmb_komorka.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // label27
+            // 
+            this.label27.AutoSize = true;
+            this.label27.Location = new System.Drawing.Point(420, 239);
+            this.label27.Name = "label27";
+            this.label27.Text = "Grupa";
+            // 
+            // cmb_grupa
+            // 
+            this.cmb_grupa.Location = new System.Drawing.Point(570, 236);
+            this.cmb_grupa.Name = "cmb_grupa";
+            this.cmb_grupa.Size = new System.Drawing.Size(240, 21);
+            this.cmb_grupa.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // label28
+            // 
+            this.label28.AutoSize = true;
+            this.label28.Location = new System.Drawing.Point(420, 267);
+            this.label28.Name = "label28";
+            this.label28.Text = "Urząd skarbowy";
+            // 
+            // cmb_uskarbowy
+            // 
+            this.cmb_uskarbowy.Location = new System.Drawing.Point(570, 264);
+            this.cmb_uskarbowy.Name = "cmb_uskarbowy";
+            this.cmb_uskarbowy.Size = new System.Drawing.Size(240, 21);
+            this.cmb_uskarbowy.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // label29
+            // 
+            this.label29.AutoSize = true;
+            this.label29.Location = new System.Drawing.Point(420, 295);
+            this.label29.Name = "label29";
+            this.label29.Text = "Imię ojca";
+            // 
+            // txt_imieo
+            // 
+            this.txt_imieo.Location = new System.Drawing.Point(570, 292);
+            this.txt_imieo.Name = "txt_imieo";
+            this.txt_imieo.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label30
+            // 
+            this.label30.AutoSize = true;
+            this.label30.Location = new System.Drawing.Point(420, 323);
+            this.label30.Name = "label30";
+            this.label30.Text = "Imię matki";
+            // 
+            // txt_imiem
+            // 
+            this.txt_imiem.Location = new System.Drawing.Point(570, 320);
+            this.txt_imiem.Name = "txt_imiem";
+            this.txt_imiem.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label31
+            // 
+            this.label31.AutoSize = true;
+            this.label31.Location = new System.Drawing.Point(420, 351);
+            this.label31.Name = "label31";
+            this.label31.Text = "Nazwisko rodowe matki";
+            // 
+            // txt_nazwrodm
+            // 
+            this.txt_nazwrodm.Location = new System.Drawing.Point(570, 348);
+            this.txt_nazwrodm.Name = "txt_nazwrodm";
+            this.txt_nazwrodm.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label32
+            // 
+            this.label32.AutoSize = true;
+            this.label32.Location = new System.Drawing.Point(420, 379);
+            this.label32.Name = "label32";
+            this.label32.Text = "Paszport";
+            // 
+            // txt_paszport
+            // 
+            this.txt_paszport.Location = new System.Drawing.Point(570, 376);
+            this.txt_paszport.Name = "txt_paszport";
+            this.txt_paszport.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label33
+            // 
+            this.label33.AutoSize = true;
+            this.label33.Location = new System.Drawing.Point(420, 407);
+            this.label33.Name = "label33";
+            this.label33.Text = "Kraj";
+            // 
+            // cmb_kraj
+            // 
+            this.cmb_kraj.Location = new System.Drawing.Point(570, 404);
+            this.cmb_kraj.Name = "cmb_kraj";
+            this.cmb_kraj.Size = new System.Drawing.Size(240, 21);
+            this.cmb_kraj.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            // 
+            // label34
+            // 
+            this.label34.AutoSize = true;
+            this.label34.Location = new System.Drawing.Point(420, 435);
+            this.label34.Name = "label34";
+            this.label34.Text = "Obywatelstwo";
+            // 
+            // txt_obywatel
+            // 
+            this.txt_obywatel.Location = new System.Drawing.Point(570, 432);
+            this.txt_obywatel.Name = "txt_obywatel";
+            this.txt_obywatel.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label35
+            // 
+            this.label35.AutoSize = true;
+            this.label35.Location = new System.Drawing.Point(420, 463);
+            this.label35.Name = "label35";
+            this.label35.Text = "Kod zawodu";
+            // 
+            // txt_zawod
+            // 
+            this.txt_zawod.Location = new System.Drawing.Point(570, 460);
+            this.txt_zawod.Name = "txt_zawod";
+            this.txt_zawod.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label36
+            // 
+            this.label36.AutoSize = true;
+            this.label36.Location = new System.Drawing.Point(420, 491);
+            this.label36.Name = "label36";
+            this.label36.Text = "Tytuł naukowy";
+            // 
+            // txt_tytnauk
+            // 
+            this.txt_tytnauk.Location = new System.Drawing.Point(570, 488);
+            this.txt_tytnauk.Name = "txt_tytnauk";
+            this.txt_tytnauk.Size = new System.Drawing.Size(240, 21);
+            // 
+            // chb_czy_tymczasowy
+            // 
+            this.chb_czy_tymczasowy.Location = new System.Drawing.Point(420, 516);
+            this.chb_czy_tymczasowy.Name = "chb_czy_tymczasowy";
+            this.chb_czy_tymczasowy.Size = new System.Drawing.Size(300, 21);
+            this.chb_czy_tymczasowy.Text = "Pracownik tymczasowy";
             // 
             // btn_ok
             // 
@@ -423,7 +616,7 @@ namespace RapidsBiznesPersonelModule.Forms
             // 
             this.AcceptButton = this.btn_ok;
             this.CancelButton = this.btn_anuluj;
-            this.ClientSize = new System.Drawing.Size(780, 617);
+            this.ClientSize = new System.Drawing.Size(830, 617);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txt_nrewid);
             this.Controls.Add(this.label2);
@@ -474,6 +667,31 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.txt_nrlokal);
             this.Controls.Add(this.label24);
             this.Controls.Add(this.txt_gmina);
+            this.Controls.Add(this.label25);
+            this.Controls.Add(this.txt_nrakt);
+            this.Controls.Add(this.label26);
+            this.Controls.Add(this.cmb_komorka);
+            this.Controls.Add(this.label27);
+            this.Controls.Add(this.cmb_grupa);
+            this.Controls.Add(this.label28);
+            this.Controls.Add(this.cmb_uskarbowy);
+            this.Controls.Add(this.label29);
+            this.Controls.Add(this.txt_imieo);
+            this.Controls.Add(this.label30);
+            this.Controls.Add(this.txt_imiem);
+            this.Controls.Add(this.label31);
+            this.Controls.Add(this.txt_nazwrodm);
+            this.Controls.Add(this.label32);
+            this.Controls.Add(this.txt_paszport);
+            this.Controls.Add(this.label33);
+            this.Controls.Add(this.cmb_kraj);
+            this.Controls.Add(this.label34);
+            this.Controls.Add(this.txt_obywatel);
+            this.Controls.Add(this.label35);
+            this.Controls.Add(this.txt_zawod);
+            this.Controls.Add(this.label36);
+            this.Controls.Add(this.txt_tytnauk);
+            this.Controls.Add(this.chb_czy_tymczasowy);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_anuluj);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -537,6 +755,31 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.TextBox txt_nrlokal;
         private System.Windows.Forms.Label label24;
         private System.Windows.Forms.TextBox txt_gmina;
+        private System.Windows.Forms.Label label25;
+        private System.Windows.Forms.TextBox txt_nrakt;
+        private System.Windows.Forms.Label label26;
+        private System.Windows.Forms.ComboBox cmb_komorka;
+        private System.Windows.Forms.Label label27;
+        private System.Windows.Forms.ComboBox cmb_grupa;
+        private System.Windows.Forms.Label label28;
+        private System.Windows.Forms.ComboBox cmb_uskarbowy;
+        private System.Windows.Forms.Label label29;
+        private System.Windows.Forms.TextBox txt_imieo;
+        private System.Windows.Forms.Label label30;
+        private System.Windows.Forms.TextBox txt_imiem;
+        private System.Windows.Forms.Label label31;
+        private System.Windows.Forms.TextBox txt_nazwrodm;
+        private System.Windows.Forms.Label label32;
+        private System.Windows.Forms.TextBox txt_paszport;
+        private System.Windows.Forms.Label label33;
+        private System.Windows.Forms.ComboBox cmb_kraj;
+        private System.Windows.Forms.Label label34;
+        private System.Windows.Forms.TextBox txt_obywatel;
+        private System.Windows.Forms.Label label35;
+        private System.Windows.Forms.TextBox txt_zawod;
+        private System.Windows.Forms.Label label36;
+        private System.Windows.Forms.TextBox txt_tytnauk;
+        private System.Windows.Forms.CheckBox chb_czy_tymczasowy;
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Button btn_anuluj;
     }

@@ -63,12 +63,7 @@ namespace RapidsBiznesPersonelModule.Forms
             txt_imieo.Text = tekst(dtg_lista_imieo);
             txt_imiem.Text = tekst(dtg_lista_imiem);
             txt_nazwrodm.Text = tekst(dtg_lista_nazwrodm);
-            txt_stancyw.Text = tekst(dtg_lista_stancyw);
             txt_dowod.Text = tekst(dtg_lista_dowod);
-            txt_dowodm.Text = tekst(dtg_lista_dowodm);
-            txt_dowodd.Text = tekst(dtg_lista_dowodd);
-            txt_dowodw.Text = tekst(dtg_lista_dowodw);
-            txt_dowodp.Text = tekst(dtg_lista_dowodp);
             txt_paszport.Text = tekst(dtg_lista_paszport);
             txt_obywatel.Text = tekst(dtg_lista_obywatel);
             txt_bank.Text = tekst(dtg_lista_bank);
@@ -120,6 +115,25 @@ namespace RapidsBiznesPersonelModule.Forms
             if (tab.Contains(dtg_npn)) dtg_npn_load(0, p);
             if (tab.Contains(dtg_npnsch)) dtg_npnsch_load(0, p);
             if (tab.Contains(grb_pracownik_wyk)) pracownik_wyk_load(p);
+            if (tab.Contains(flp_adresy)) adresy_load(p);
+        }
+
+        /// <summary>Shows the employee's address (f_prc_adres_get of each panel's kind) in the address panels; none selected clears them.</summary>
+        private void adresy_load(long pracownik_id)
+        {
+            RapidsBiznes.Classes.PracownikAdresItem[] panele = { pai_zameldowania, pai_zamieszkania, pai_korespondencji, pai_dodatkowy };
+            try
+            {
+                for (int typ = 1; typ <= panele.Length; typ++)
+                {
+                    DataTable dt = pracownik_id == 0 ? null : RapidsBiznes.SQL.Funkcje.f_prc_adres_get(App.SQLConnection, null, pracownik_id, typ);
+                    panele[typ - 1].Pokaz(dt != null && dt.Rows.Count == 1 ? dt.Rows[0] : null);
+                }
+            }
+            catch (Exception ex)
+            {
+                App.OnError(this, "pobierania adresu", ex);
+            }
         }
 
         /// <summary>Opens the employee editor: a new employee (row null), an edit, or a read-only preview.</summary>

@@ -34,12 +34,17 @@ namespace RapidsBiznesPersonelModule.SQL
             return dt;
         }
 
-        /// <summary>Inserts (pracownik_id 0) or updates an employee; the id comes back in pracownik_id.</summary>
+        /// <summary>
+        /// Inserts (pracownik_id 0) or updates an employee; the id comes back in pracownik_id. komorka_id,
+        /// grupa_id and uskarbowy_id 0 = none.
+        /// </summary>
         public static void pPracownik(SoftinSQLConnection connection, SqlTransaction transakcja, ref long pracownik_id,
             string nrewid, string nazwisko, string imie, string imie2, string nazwrod, bool plec, DateTime? urodzd, string urodzm,
             string pesel, string nip, string dowod, string stanowisko, string email, string bank, string nr_konta,
             bool czy_przelew, bool czy_pracownik, DateTime? data_zatr, DateTime? data_zwol, string opis, string kodpocz, string poczta,
-            string ulica, string nrdom, string nrlokal, string gmina, string usr_nazwa, ref short blad, ref string info)
+            string ulica, string nrdom, string nrlokal, string gmina, string nrakt, string imieo, string imiem, string nazwrodm,
+            string paszport, long kraj_id, string obywatel, string zawod, string tytnauk, bool czy_tymczasowy, long komorka_id,
+            long grupa_id, long uskarbowy_id, string usr_nazwa, ref short blad, ref string info)
         {
             using (SqlCommand cmd = connection.CreateCommand())
             {
@@ -73,6 +78,19 @@ namespace RapidsBiznesPersonelModule.SQL
                 cmd.Parameters.AddWithValue("@nrdom", nrdom);
                 cmd.Parameters.AddWithValue("@nrlokal", nrlokal);
                 cmd.Parameters.AddWithValue("@gmina", gmina);
+                cmd.Parameters.AddWithValue("@nrakt", nrakt);
+                cmd.Parameters.AddWithValue("@imieo", imieo);
+                cmd.Parameters.AddWithValue("@imiem", imiem);
+                cmd.Parameters.AddWithValue("@nazwrodm", nazwrodm);
+                cmd.Parameters.AddWithValue("@paszport", paszport);
+                cmd.Parameters.AddWithValue("@kraj_id", kraj_id);
+                cmd.Parameters.AddWithValue("@obywatel", obywatel);
+                cmd.Parameters.AddWithValue("@zawod", zawod);
+                cmd.Parameters.AddWithValue("@tytnauk", tytnauk);
+                cmd.Parameters.AddWithValue("@czy_tymczasowy", czy_tymczasowy);
+                cmd.Parameters.AddWithValue("@komorka_id", komorka_id);
+                cmd.Parameters.AddWithValue("@grupa_id", grupa_id);
+                cmd.Parameters.AddWithValue("@uskarbowy_id", uskarbowy_id);
                 cmd.Parameters.AddWithValue("@usr_nazwa", usr_nazwa);
                 cmd.Parameters.Add("@blad", SqlDbType.SmallInt).Direction = ParameterDirection.Output;
                 cmd.Parameters.Add("@info", SqlDbType.VarChar, 250).Direction = ParameterDirection.Output;

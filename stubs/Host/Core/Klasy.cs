@@ -3,6 +3,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RapidsBiznes.Classes
@@ -43,23 +44,47 @@ namespace RapidsBiznes.Classes
 
     /// <summary>
     /// An employee's address panel. Its municipality and country lists are asked from the form
-    /// through GminaDataSourceNeaded and KrajDataSourceNeaded when the panel is shown.
+    /// through GminaDataSourceNeaded and KrajDataSourceNeaded when the panel is shown; Pokaz shows an address.
     /// </summary>
     public class PracownikAdresItem : UserControl
     {
-        private readonly ComboBox cmb_gmina = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(70, 3), Width = 200 };
-        private readonly ComboBox cmb_kraj = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(70, 30), Width = 200 };
+        private readonly TextBox txt_adres = new TextBox { ReadOnly = true, Location = new Point(70, 2), Width = 200 };
+        private readonly ComboBox cmb_gmina = new ComboBox { DropDownStyle = ComboBoxStyle.DropDown, Location = new Point(70, 26), Width = 200 };
+        private readonly ComboBox cmb_kraj = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(70, 50), Width = 200 };
+        private DataRow _adres;
 
         public event EventHandler<DataSourceEventArgs> GminaDataSourceNeaded;
         public event EventHandler<DataSourceEventArgs> KrajDataSourceNeaded;
 
         public PracownikAdresItem()
         {
-            Size = new Size(280, 56);
-            Controls.Add(new Label { Text = "Gmina", Location = new Point(3, 6), AutoSize = true });
+            Size = new Size(280, 72);
+            Controls.Add(new Label { Text = "Adres", Location = new Point(3, 5), AutoSize = true });
+            Controls.Add(txt_adres);
+            Controls.Add(new Label { Text = "Gmina", Location = new Point(3, 29), AutoSize = true });
             Controls.Add(cmb_gmina);
-            Controls.Add(new Label { Text = "Kraj", Location = new Point(3, 33), AutoSize = true });
+            Controls.Add(new Label { Text = "Kraj", Location = new Point(3, 53), AutoSize = true });
             Controls.Add(cmb_kraj);
+        }
+
+        /// <summary>
+        /// Shows an address row (kodpocz, poczta, ulica, nrdom, nrlokal, gmina, kraj_id, as f_prc_adres_get
+        /// returns it) as "street house/flat, postal code town", its municipality and country; null clears the panel.
+        /// </summary>
+        public void Pokaz(DataRow adres)
+        {
+            _adres = adres;
+            if (adres == null)
+            {
+                txt_adres.Text = cmb_gmina.Text = "";
+                cmb_kraj.SelectedIndex = -1;
+                return;
+            }
+            string dom = adres["nrdom"].ToString() + (adres["nrlokal"].ToString() == "" ? "" : "/" + adres["nrlokal"]);
+            txt_adres.Text = string.Join(", ", new[] { (adres["ulica"] + " " + dom).Trim(), (adres["kodpocz"] + " " + adres["poczta"]).Trim() }
+                .Where(t => t != ""));
+            cmb_gmina.Text = adres["gmina"].ToString();
+            cmb_kraj.SelectedValue = adres["kraj_id"];
         }
 
         protected override void OnLoad(EventArgs e)
@@ -67,6 +92,7 @@ namespace RapidsBiznes.Classes
             base.OnLoad(e);
             Zaladuj(cmb_gmina, GminaDataSourceNeaded);
             Zaladuj(cmb_kraj, KrajDataSourceNeaded);
+            Pokaz(_adres);
         }
 
         private void Zaladuj(ComboBox cmb, EventHandler<DataSourceEventArgs> zadanie)
