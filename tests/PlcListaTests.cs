@@ -215,7 +215,7 @@ namespace Personel.Tests
         public void Przelicz_PotraceniaIZwrot()
         {
             long a = TestDb.NowyPracownik("Potrącany");
-            Skladnik(a, 9104, 5000m, "2024-01-01");
+            Skladnik(a, 1, 5000m, "2024-01-01");
             TestDb.Sql("INSERT INTO dbo.PrcAbsZasilek (pracownik_id, data_wys, data_wpl, rodzaj_id, data_od, data_do, zasilek_od, zasilek_do) VALUES (@p, '2024-11-04', '2024-11-04', 0, '2024-11-04', '2024-11-05', '2024-11-04', '2024-11-05')", "@p", a);
             TestDb.Sql("INSERT INTO dbo.PrcAbsZasilekRoz (zasilek_id, okres_id, zasilek_od, zasilek_do, zasilek_dni, kwota) VALUES (LAST_INSERT_ID(), 202411, '2024-11-04', '2024-11-05', 2, 300)");
             TestDb.Sql("INSERT INTO dbo.PrcEgzekucje (pracownik_id, czy_alimenty, symbol, data, wartosc, saldo, czy_stop) VALUES " +
@@ -256,7 +256,7 @@ namespace Personel.Tests
         public void Przelicz_ZasilekIKilometrowkaWPitIPodstawie()
         {
             long a = TestDb.NowyPracownik("Kilometrowy");
-            Skladnik(a, 9104, 5000m, "2024-01-01");
+            Skladnik(a, 1, 5000m, "2024-01-01");
             TestDb.Sql("INSERT INTO dbo.PrcAbsZasilek (pracownik_id, data_wys, data_wpl, rodzaj_id, data_od, data_do, zasilek_od, zasilek_do) VALUES (@p, '2024-09-02', '2024-09-02', 0, '2024-09-02', '2024-09-03', '2024-09-02', '2024-09-03')", "@p", a);
             TestDb.Sql("INSERT INTO dbo.PrcAbsZasilekRoz (zasilek_id, okres_id, zasilek_od, zasilek_do, zasilek_dni, kwota) VALUES (LAST_INSERT_ID(), 202409, '2024-09-02', '2024-09-03', 2, 300)");
             TestDb.Sql("INSERT INTO dbo.PrcSamochod (pracownik_id, okres_id, samochod, ilosc, stawka, kwota) VALUES (@p, 202409, 'WX 2', 250, 1, 250)", "@p", a);
