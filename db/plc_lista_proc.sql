@@ -367,7 +367,7 @@ BEGIN
     UNION ALL SELECT 6, 13, 'Do wypłaty' UNION ALL SELECT 6, 14, 'Gotówką' UNION ALL SELECT 6, 15, 'Przelewem'
     UNION ALL SELECT 7, 16, 'PPK podstawowa pracownika' UNION ALL SELECT 7, 17, 'PPK dodatkowa pracownika'
     UNION ALL SELECT 7, 18, 'PPK podstawowa pracodawcy' UNION ALL SELECT 7, 19, 'PPK dodatkowa pracodawcy'
-    UNION ALL SELECT 7, 20, 'PPK pracodawcy w podstawie podatku'
+    UNION ALL SELECT 7, 20, 'Podstawa PPK'
     UNION ALL SELECT 8, 21, 'Ulga podatkowa' UNION ALL SELECT 8, 22, 'Ulga dla klasy średniej' UNION ALL SELECT 8, 23, 'Przychód zwolniony'
     UNION ALL SELECT 8, 24, 'Zwolnienie z podatku'
     UNION ALL SELECT 9, 12, 'Koszty uzyskania przychodu' UNION ALL SELECT 9, 25, 'Podstawa opodatkowania'
@@ -395,7 +395,11 @@ END$$
 --   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its amount, iloscd = the
 --              days of the employee's time records (PrcRCP) in the period with hours worked (prcilgr > 0),
 --              iloscg = the hours worked in them, SUM(prcilgr));
---              a line edited by the user (czy_edit_usr) is kept and its component not added again;
+--              a line edited by the user (czy_edit_usr) is kept and its component not added again; only the
+--              components the list's kind takes (PlcListaRodz of its payout PrcSloWyplata, none: 101): a social-fund
+--              component (czy_funsocjal) when the kind has czy_prc_funcocjal, else a board one (czy_zarzad) with
+--              czy_prc_zarzad, a supervisory board one (czy_rada) with czy_prc_rada, an additional one (czy_dodatkowa)
+--              with czy_prc_dodatkowa, any other (or undefined) with czy_prc_zasadnicza;
 --   taken    = the employee's entries of the list's period (okres_id) not on a list yet get the list:
 --              benefit settlements in force (PrcAbsZasilekRoz, not corrected or cancelled; lista_id),
 --              break settlements in force (PrcAbsPrzerwaRoz; lista_id), leave settlements in force
@@ -408,28 +412,49 @@ END$$
 --   system lines (PlcListaSkl.czy_system, seeded): 101 the sickness and 102 the care benefits taken
 --              (PrcAbsZasilek.zasilek_typ 2 = care; wartosc = SUM(kwota), iloscd = their days), 103 the car
 --              mileage taken (SUM(kwota), ilosc = the km); the deductions of pPlcListaPotracenia (104 to 107);
+--              the overtime, night work and minimum wage lines of pPlcListaPozDodatki (108 to 111);
 --   brutto   = sum of the components that are not deductions (PlcListaSkl.czy_potracenie = 0,
 --              an undefined component counts as pay); potrin = sum of the deductions;
 --   przych_zwl = the lines free of tax and health contribution (103: the mileage, a refund of costs);
---   social insurance base (podeme = podren = podcho = podwyp) = brutto less the lines free of social
---              contributions (101, 102, 103); employee contributions
---              skleme 9.76 %, sklren 1.5 %, sklcho 2.45 % of it (rounded to grosze);
+--   social insurance base (podcho = podwyp) = brutto less the lines free of social
+--              contributions (101, 102, 103); the pension and disability bases (podeme, podren) the same, but
+--              within the year's limit (PlcPrmZmi parameter 3 in force at the period's end; none: no limit)
+--              less another payer's base of the year (PracownikPlc podemer_kwota of podemer_rok) and the employee's
+--              bases on his earlier lists of the year (earlier period, or the same with a lower lista_id; a list
+--              corrected for him by another does not count), not below 0; 0 once ZUS has told of the limit
+--              (zus_infoprzekrocz set) from zus_infoprzekrocz_od, in that date's year, up to the period's end;
+--              employee contributions skleme 9.76 % of podeme, sklren 1.5 % of podren, sklcho 2.45 % of podcho
+--              (rounded to grosze);
 --   health base podzdr = brutto - przych_zwl - those contributions; sklzdrz = 9 % of podzdr;
 --   koszty   = monthly tax-deductible cost of the employee's costs type (PracownikPlc.koszty_typ:
 --              0 basic 250.00, 1 raised 300.00, 2 none; at most podzdr), unless typed on the position;
---   tax base podpod = podzdr - koszty rounded to whole zloty (not below 0);
+--   PPK      = for an employee with a registration (PracownikPPK) in force in the period (the latest one),
+--              unless the list has czy_ppk_skl_nie: base ppkppod = the social base (podwyp, the pension base
+--              before the limit), the employee's basic ppkspp and additional ppkspd at the rates of his latest
+--              declaration up to the period's end (fPpkDekProcent kind 4 and 3), else the registration's
+--              sklpodprc and skldodprc, the employer's basic ppkszp and additional ppkszd at sklpodzak and
+--              skldodzak % (rounded to grosze);
+--   tax base podpod = podzdr - koszty + the employer's PPK (ppkszp + ppkszd) rounded to whole zloty (not below 0);
 --   ulgap    = podatek of the first bracket of PlcPrmPod for the latest year up to the list's year
 --              divided by the employee's ulga (12, 24 or 36), 0 without relief (czy_ulgap);
 --              no PracownikPlc row: basic costs and 1/12;
 --   podnal   = podpod * stawka % of that bracket (the employee's own podprc when czy_podprc), rounded to grosze;
---   podatek  = podnal - ulgap, rounded to whole zloty, not below 0;
---   netto    = brutto - employee contributions - sklzdrz - podatek; wyplata = netto - potrin;
---   employer contributions: skleme_zak 9.76 %, sklren_zak 6.5 %, sklwyp_zak and sklfp_zak at the
---              rates of parameters 4 and 5 (PlcPrmZmi, in force at the period's end) of the social base;
+--   podatek  = podnal - ulgap, rounded to whole zloty, not below 0; with the list's czy_ulgap no relief
+--              (ulgap 0) for a position not paid out (netto without the relief less potrin and the
+--              employee's PPK not above 0);
+--   netto    = brutto - employee contributions - sklzdrz - podatek; wyplata = netto - potrin - the
+--              employee's PPK (ppkspp + ppkspd);
+--   employer contributions: skleme_zak 9.76 % of podeme, sklren_zak 6.5 % of podren; of the social base
+--              podwyp: sklwyp_zak and sklfp_zak at the rates of parameters 4 and 5 (PlcPrmZmi, in force
+--              at the period's end), sklfgsp_zak (FGŚP) 0.10 %, sklfep_zak (FEP) 1.50 % for an employee whose
+--              special-conditions work (PracownikFEP warunki_od - warunki_do) falls in the period; FP and FGŚP
+--              none once the employee's exemption date (PracownikPlc skl_fp_brak, skl_fgsp_brak) is not after
+--              the period's end;
 --   deductions from the payout (pPlcListaPotracenia), after netto: garnishments when the list has
 --              czy_egzekucje, KZP and company loans when it has czy_kzp;
 --   overtime hours 50 % (godz_n050), 100 % (godz_n100) and night hours (godz_noc) = the sums of prcilgn50,
---              prcilgn100 and prcilgn of the time records in the period, unless set by hand (their b flag).
+--              prcilgn100 and prcilgn of the time records in the period when the list has czy_generowac
+--              (else 0), unless set by hand (their b flag).
 CREATE PROCEDURE pPlcLista_przelicz(lista_id bigint, lista_poz_id bigint, usr_ins varchar(100), OUT blad smallint, OUT info varchar(250))
 proc: BEGIN
   DECLARE v_od, v_do datetime;
@@ -450,11 +475,16 @@ proc: BEGIN
     FROM PlcListaPoz z JOIN PracownikSkl s ON s.pracownik_id = z.pracownik_id
       LEFT JOIN (SELECT c.pracownik_id, SUM(c.prcilgr > 0) AS dni, SUM(c.prcilgr) AS godz FROM PrcRCP c
         WHERE c.data BETWEEN v_od AND v_do GROUP BY c.pracownik_id) r ON r.pracownik_id = z.pracownik_id
+      LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id JOIN PlcLista l ON l.lista_id = z.lista_id
+      LEFT JOIN PrcSloWyplata w ON w.wyplata_id = l.wyplata_id JOIN PlcListaRodz t ON t.rodzaj_id = IFNULL(w.rodzaj_id, 101)
     WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
       AND s.data_od <= v_do AND IFNULL(s.data_do, v_od) >= v_od
+      AND CASE WHEN d.czy_funsocjal THEN t.czy_prc_funcocjal WHEN d.czy_zarzad THEN t.czy_prc_zarzad WHEN d.czy_rada THEN t.czy_prc_rada
+        WHEN d.czy_dodatkowa THEN t.czy_prc_dodatkowa ELSE t.czy_prc_zasadnicza END
       AND NOT EXISTS (SELECT 1 FROM PlcListaPozSkl e WHERE e.lista_poz_id = z.lista_poz_id AND e.skladnik_id = s.skladnik_id);
   UPDATE PlcListaPoz z LEFT JOIN (SELECT c.pracownik_id, SUM(c.prcilgn50) AS n050, SUM(c.prcilgn100) AS n100, SUM(c.prcilgn) AS noc
-      FROM PrcRCP c WHERE c.data BETWEEN v_od AND v_do GROUP BY c.pracownik_id) r ON r.pracownik_id = z.pracownik_id
+      FROM PrcRCP c WHERE c.data BETWEEN v_od AND v_do AND (SELECT l.czy_generowac FROM PlcLista l WHERE l.lista_id = lista_id)
+      GROUP BY c.pracownik_id) r ON r.pracownik_id = z.pracownik_id
   SET z.godz_n050 = IF(z.godz_n050b, z.godz_n050, IFNULL(r.n050, 0)), z.godz_n100 = IF(z.godz_n100b, z.godz_n100, IFNULL(r.n100, 0)),
     z.godz_noc = IF(z.godz_nocb, z.godz_noc, IFNULL(r.noc, 0))
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
@@ -509,14 +539,19 @@ END$$
 -- The amounts of the positions of a list (lista_poz_id 0 = all of them) from their lines, by the rule above.
 CREATE PROCEDURE pPlcListaPozOblicz(lista_id bigint, lista_poz_id bigint)
 BEGIN
-  DECLARE v_do datetime;
+  DECLARE v_od, v_do datetime;
   DECLARE v_rok int;
-  DECLARE v_stawka, v_kwota, v_wyp, v_fp decimal(18,4);
-  SELECT o.okres_do, o.rok INTO v_do, v_rok FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
+  DECLARE v_okres bigint;
+  DECLARE v_ppk_nie, v_ulgap boolean;
+  DECLARE v_stawka, v_kwota, v_wyp, v_fp, v_limit decimal(18,4);
+  SELECT o.okres_od, o.okres_do, o.rok, o.okres_id, l.czy_ppk_skl_nie, l.czy_ulgap INTO v_od, v_do, v_rok, v_okres, v_ppk_nie, v_ulgap
+    FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
   SELECT p.stawka, p.podatek INTO v_stawka, v_kwota FROM PlcPrmPod p
     WHERE p.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= v_rok) ORDER BY p.dochod_od LIMIT 1;
   SET v_wyp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 4 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
   SET v_fp = IFNULL((SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 5 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1), 0);
+  SET v_limit = (SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 3 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1);
+  CALL pPlcListaPozDodatki(lista_id, lista_poz_id);
 
   UPDATE PlcListaPoz z
     LEFT JOIN (SELECT k.lista_poz_id,
@@ -527,14 +562,41 @@ BEGIN
                FROM PlcListaPozSkl k LEFT JOIN PlcListaSkl d ON d.skladnik_id = k.skladnik_id
                WHERE k.lista_id = lista_id GROUP BY k.lista_poz_id) k ON k.lista_poz_id = z.lista_poz_id
   SET z.brutto = IFNULL(k.brutto, 0), z.potrin = IFNULL(k.potrin, 0), z.przych_zwl = IFNULL(k.bez_pod, 0),
-    z.podeme = IFNULL(k.brutto - k.bez_spol, 0)
+    z.podeme = IFNULL(k.brutto - k.bez_spol, 0), z.podwyp = IFNULL(k.brutto - k.bez_spol, 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
+  -- The pension and disability bases within what is left of the year's limit.
+  UPDATE PlcListaPoz z JOIN (
+      SELECT x.lista_poz_id, IF(p.zus_infoprzekrocz <> '' AND YEAR(p.zus_infoprzekrocz_od) = v_rok AND p.zus_infoprzekrocz_od <= v_do, 0,
+          v_limit - IF(p.podemer_rok = v_rok, IFNULL(p.podemer_kwota, 0), 0)) AS reszta, IFNULL(e.eme, 0) AS eme, IFNULL(e.ren, 0) AS ren
+      FROM PlcListaPoz x LEFT JOIN PracownikPlc p ON p.pracownik_id = x.pracownik_id
+        LEFT JOIN (SELECT y.pracownik_id, SUM(y.podeme) AS eme, SUM(y.podren) AS ren FROM PlcListaPoz y
+            JOIN PlcLista l ON l.lista_id = y.lista_id JOIN Okres o ON o.okres_id = l.okres_id
+          WHERE o.rok = v_rok AND (l.okres_id < v_okres OR l.okres_id = v_okres AND l.lista_id < lista_id)
+            AND NOT EXISTS (SELECT 1 FROM PlcLista k JOIN PlcListaPoz kz ON kz.lista_id = k.lista_id WHERE k.lista_id_kor = l.lista_id AND kz.pracownik_id = y.pracownik_id)
+          GROUP BY y.pracownik_id) e ON e.pracownik_id = x.pracownik_id
+      WHERE x.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR x.lista_poz_id = lista_poz_id)) r ON r.lista_poz_id = z.lista_poz_id
+  SET z.podeme = LEAST(z.podwyp, GREATEST(IFNULL(r.reszta - r.eme, z.podwyp), 0)), z.podren = LEAST(z.podwyp, GREATEST(IFNULL(r.reszta - r.ren, z.podwyp), 0));
+
   UPDATE PlcListaPoz z
-  SET z.podren = z.podeme, z.podcho = z.podeme, z.podwyp = z.podeme,
-    z.skleme = ROUND(z.podeme * 0.0976, 2), z.sklren = ROUND(z.podeme * 0.015, 2), z.sklcho = ROUND(z.podeme * 0.0245, 2),
-    z.skleme_zak = ROUND(z.podeme * 0.0976, 2), z.sklren_zak = ROUND(z.podeme * 0.065, 2),
-    z.sklwyp_zak = ROUND(z.podeme * v_wyp / 100, 2), z.sklfp_zak = ROUND(z.podeme * v_fp / 100, 2)
+  SET z.podcho = z.podwyp,
+    z.skleme = ROUND(z.podeme * 0.0976, 2), z.sklren = ROUND(z.podren * 0.015, 2), z.sklcho = ROUND(z.podcho * 0.0245, 2),
+    z.skleme_zak = ROUND(z.podeme * 0.0976, 2), z.sklren_zak = ROUND(z.podren * 0.065, 2),
+    z.sklwyp_zak = ROUND(z.podwyp * v_wyp / 100, 2),
+    z.sklfp_zak = IF(EXISTS (SELECT 1 FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id AND p.skl_fp_brak <= v_do), 0, ROUND(z.podwyp * v_fp / 100, 2)),
+    z.sklfgsp_zak = IF(EXISTS (SELECT 1 FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id AND p.skl_fgsp_brak <= v_do), 0, ROUND(z.podwyp * 0.001, 2)),
+    z.sklfep_zak = IF(EXISTS (SELECT 1 FROM PracownikFEP f WHERE f.pracownik_id = z.pracownik_id AND f.warunki_od <= v_do AND f.warunki_do >= v_od),
+      ROUND(z.podwyp * 0.015, 2), 0)
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
+  -- PPK of the registration in force in the period.
+  UPDATE PlcListaPoz z LEFT JOIN (SELECT k.pracownik_id, IFNULL(fPpkDekProcent(k.pracownik_id, 4, v_do), k.sklpodprc) AS spp,
+        IFNULL(fPpkDekProcent(k.pracownik_id, 3, v_do), k.skldodprc) AS spd, k.sklpodzak AS szp, k.skldodzak AS szd
+      FROM PracownikPPK k WHERE NOT v_ppk_nie AND k.ppk_id = (SELECT n.ppk_id FROM PracownikPPK n WHERE n.pracownik_id = k.pracownik_id
+        AND n.data_od <= v_do AND (n.data_do IS NULL OR n.data_do >= v_od) ORDER BY n.data_od DESC, n.ppk_id DESC LIMIT 1)) r ON r.pracownik_id = z.pracownik_id
+  SET z.ppkppod = IF(r.pracownik_id IS NULL, 0, z.podwyp), z.ppkspp = IFNULL(ROUND(z.podwyp * r.spp / 100, 2), 0),
+    z.ppkspd = IFNULL(ROUND(z.podwyp * r.spd / 100, 2), 0), z.ppkszp = IFNULL(ROUND(z.podwyp * r.szp / 100, 2), 0),
+    z.ppkszd = IFNULL(ROUND(z.podwyp * r.szd / 100, 2), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
@@ -544,7 +606,7 @@ BEGIN
   UPDATE PlcListaPoz z
   SET z.sklzdrz = ROUND(z.podzdr * 0.09, 2), z.koszty = IF(z.czy_edit_koszty, z.koszty, LEAST(IFNULL((SELECT CASE p.koszty_typ
       WHEN 1 THEN 300.00 WHEN 2 THEN 0 ELSE 250.00 END FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id), 250.00), GREATEST(z.podzdr, 0))),
-    z.podpod = GREATEST(ROUND(z.podzdr - z.koszty, 0), 0)
+    z.podpod = GREATEST(ROUND(z.podzdr - z.koszty + z.ppkszp + z.ppkszd, 0), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
@@ -554,13 +616,53 @@ BEGIN
     z.podatek = GREATEST(ROUND(z.podnal - z.ulgap, 0), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
+  -- With czy_ulgap the relief only for a position paid out.
+  UPDATE PlcListaPoz z SET z.ulgap = 0, z.podatek = GREATEST(ROUND(z.podnal, 0), 0)
+  WHERE v_ulgap AND z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)
+    AND z.brutto - z.skleme - z.sklren - z.sklcho - z.sklzdrz - GREATEST(ROUND(z.podnal, 0), 0) - z.potrin - z.ppkspp - z.ppkspd <= 0;
+
   UPDATE PlcListaPoz z
   SET z.netto = z.brutto - z.skleme - z.sklren - z.sklcho - z.sklzdrz - z.podatek
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
-  SET z.wyplata = z.netto - z.potrin, z.wyplatap = z.netto - z.potrin - z.wyplatag
+  SET z.wyplata = z.netto - z.potrin - z.ppkspp - z.ppkspd, z.wyplatap = z.netto - z.potrin - z.ppkspp - z.ppkspd - z.wyplatag
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+END$$
+
+-- The lines of the positions of list lista_id (lista_poz_id 0 = all of them) made from their hours and base
+-- pay by the list's options, made again each time their amounts are computed (pPlcListaPozOblicz). The hourly
+-- rate = the base pay (the amounts, wartosc_nom, of the lines of components marked czy_zasadnicza) over the
+-- month's nominal hours (PrcRCPKalendarzNom, else fPlcGodzRob of the period); the minimum wage = PlcPrmZmi
+-- parameter 1 in force at the period's end. Rule (amounts rounded to grosze, a line only when above 0):
+--   czy_wypgnadl: 108 = godz_n050 x the hourly rate x 1.5, 109 = godz_n100 x the hourly rate x 2;
+--   czy_wypgnoc:  110 = godz_noc x 20 % of the minimum wage over the month's nominal hours;
+--   czy_wypgrown: 111 = the minimum wage less the base pay, when above it, in the part of the base pay the
+--                 position pays (wartosc over wartosc_nom of those lines: benefit days and breaks less).
+CREATE PROCEDURE pPlcListaPozDodatki(lista_id bigint, lista_poz_id bigint)
+BEGIN
+  DECLARE v_od, v_do datetime;
+  DECLARE v_nadl, v_noc, v_rown boolean;
+  DECLARE v_nom, v_min decimal(18,4);
+  SELECT o.okres_od, o.okres_do, l.czy_wypgnadl, l.czy_wypgnoc, l.czy_wypgrown INTO v_od, v_do, v_nadl, v_noc, v_rown
+    FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
+  SET v_nom = NULLIF(IFNULL((SELECT n.godz FROM PrcRCPKalendarzNom n WHERE n.rok = YEAR(v_od) AND n.msc = MONTH(v_od)), fPlcGodzRob(v_od, v_do)), 0);
+  SET v_min = (SELECT z.wartosc FROM PlcPrmZmi z WHERE z.numer = 1 AND z.data_od <= v_do ORDER BY z.data_od DESC LIMIT 1);
+  DELETE k FROM PlcListaPozSkl k WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id)
+    AND k.skladnik_id IN (108, 109, 110, 111);
+  INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, iloscg, ilosc, wartosc_nom, wartosc)
+    SELECT t.lista_id, t.lista_poz_id, t.pracownik_id, t.skladnik_id, t.godz, 1, t.kwota, t.kwota FROM (
+      SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, n.skladnik_id,
+        CASE n.skladnik_id WHEN 108 THEN z.godz_n050 WHEN 109 THEN z.godz_n100 WHEN 110 THEN z.godz_noc ELSE 0 END AS godz,
+        ROUND(CASE n.skladnik_id WHEN 108 THEN z.godz_n050 * b.nom * 1.5 / v_nom WHEN 109 THEN z.godz_n100 * b.nom * 2 / v_nom
+          WHEN 110 THEN z.godz_noc * v_min * 0.2 / v_nom ELSE (v_min - b.nom) * b.wyn / NULLIF(b.nom, 0) END, 2) AS kwota
+      FROM PlcListaPoz z JOIN (SELECT 108 AS skladnik_id UNION ALL SELECT 109 UNION ALL SELECT 110 UNION ALL SELECT 111) n
+          ON n.skladnik_id IN (IF(v_nadl, 108, 0), IF(v_nadl, 109, 0), IF(v_noc, 110, 0), IF(v_rown, 111, 0))
+        LEFT JOIN (SELECT k.lista_poz_id, SUM(k.wartosc_nom) AS nom, SUM(k.wartosc) AS wyn FROM PlcListaPozSkl k
+            JOIN PlcListaSkl s ON s.skladnik_id = k.skladnik_id AND s.czy_zasadnicza AND NOT s.czy_potracenie
+          WHERE k.lista_id = lista_id GROUP BY k.lista_poz_id) b ON b.lista_poz_id = z.lista_poz_id
+      WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id)) t
+    WHERE t.kwota > 0;
 END$$
 
 -- The working hours of the days d_od..d_do: 8 for each Monday to Friday that is not a public holiday
@@ -803,6 +905,11 @@ INSERT INTO PlcListaSkl (skladnik_id, skladnik_grp_id, nazwa, czy_potracenie, cz
   (103, 0, 'Zwrot kosztów używania samochodu', 0, 0, 1, 103), (104, 901, 'Egzekucja komornicza', 1, 0, 1, 104),
   (105, 901, 'Wkład KZP', 1, 0, 1, 105), (106, 901, 'Rata pożyczki KZP', 1, 0, 1, 106),
   (107, 901, 'Rata pożyczki zakładowej', 1, 0, 1, 107);
+
+-- The system components of the lines made from a position's hours and base pay (pPlcListaPozDodatki): pay as any other.
+INSERT INTO PlcListaSkl (skladnik_id, skladnik_grp_id, nazwa, czy_potracenie, czy_ubzdro, czy_system, sort) VALUES
+  (108, 0, 'Wynagrodzenie za godziny nadliczbowe 50 %', 0, 1, 1, 108), (109, 0, 'Wynagrodzenie za godziny nadliczbowe 100 %', 0, 1, 1, 109),
+  (110, 0, 'Dodatek za pracę w porze nocnej', 0, 1, 1, 110), (111, 0, 'Wyrównanie do minimalnego wynagrodzenia', 0, 1, 1, 111);
 
 INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_plc_listaplac_edit', 'cmb_okres', 'SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY o.okres_id'),

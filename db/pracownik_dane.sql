@@ -656,3 +656,7 @@ INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_pracownik_kal_edit', 'cmb_kalendarz', 'SELECT k.kalendarz_id, k.nazwa FROM PrcRCPKalendarz k ORDER BY k.nazwa'),
   ('frm_pracownik_okr_edit', 'cmb_rcpokr', 'SELECT o.rcpokr_id, o.nazwa FROM PrcRCPOkres o ORDER BY o.nazwa'),
   ('frm_pracownik_pod_zwl_edit', 'cmb_podzwl', 'SELECT z.podzwl_id, z.nazwa FROM (SELECT fPrcLong(1) AS podzwl_id, ''Ulga dla młodych'' AS nazwa UNION ALL SELECT fPrcLong(2), ''Ulga na powrót'' UNION ALL SELECT fPrcLong(3), ''Ulga dla rodzin 4+'' UNION ALL SELECT fPrcLong(4), ''Ulga dla pracujących seniorów'') z');
+
+-- The pay settings' RCP nominal code (PrcRCPKod; 0 = none).
+INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
+  ('frm_pracownik_plc_edit', 'cmb_nomkod', 'SELECT fPrcLong(0) AS kod_id, '''' AS nazwa UNION ALL SELECT k.kod_id, CONCAT(k.kod, '' - '', k.nazwa) FROM PrcRCPKod k WHERE k.aktywny = 1');

@@ -144,6 +144,7 @@ CREATE TABLE PlcPrmZmi (
 INSERT INTO PlcPrmZmi (numer, data_od, wartosc, usr_ins) VALUES
   (1, '2024-01-01', 4242, 'system'), (1, '2024-07-01', 4300, 'system'),
   (4, '2024-01-01', 1.67, 'system'), (5, '2024-01-01', 2.45, 'system');
+INSERT INTO PlcPrmZmi (numer, data_od, wartosc, usr_ins) VALUES (3, '2024-01-01', 234720, 'system');
 
 -- Code dictionaries and their entries.
 CREATE TABLE PrcSloKod (

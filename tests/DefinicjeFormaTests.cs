@@ -342,7 +342,7 @@ namespace Personel.Tests
                 Akcja(f, "dtg_ogolne_poz", "DellItemClick", "wartosc", 300000m);
                 Assert.False(Jest(Pole<DataGridView>(f, "dtg_ogolne_poz"), "wartosc", 300000m));
             });
-            Assert.Empty(PlcPrmZmi.pPlcPrmZmi_lst(App.SQLConnection, null, 3, 0).Rows);
+            Assert.Empty(PlcPrmZmi.pPlcPrmZmi_lst(App.SQLConnection, null, 3, 0).Select("wartosc = 300000"));
         }
 
         [Fact]

@@ -126,14 +126,17 @@ namespace Personel.Tests
             TestDb.Sql("INSERT INTO dbo.PrcPodZwl (pracownik_id, podzwl_id, data_od, data_do, wartosc) VALUES (@p, 1, '2025-01-01', '2025-12-31', 85528), " +
                 "(@p, 2, '2026-01-01', '2026-12-31', 1)", "@p", a);
             short kod = -255; string info = "";
-            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref kod, ref info);
+            // the employees' list takes the social fund components with its "Fundusz socjalny" set
+            PlcListaRodz.pPlcListaRodz(App.SQLConnection, null, 101, true, "test", ref kod, ref info);
+            try { PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref kod, ref info); }
+            finally { PlcListaRodz.pPlcListaRodz(App.SQLConnection, null, 101, false, "test", ref kod, ref info); }
             using (var f = P.Forma(lista))
             {
                 Assert.Equal(300m.ToString("N2"), Pole<TextBox>(f, "txt_kwolfss").Text);
                 f.GetType().GetMethod("btn_ppkppod_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
                 Assert.True(Pole<Panel>(f, "pan_szczegoly").Visible);
                 Assert.Equal(new object[] { "PPK podstawowa pracownika", "PPK dodatkowa pracownika", "PPK podstawowa pracodawcy", "PPK dodatkowa pracodawcy",
-                    "PPK pracodawcy w podstawie podatku" }, P.Linie(f).Select(r => P.Pole(r, "nazwa")).ToArray());
+                    "Podstawa PPK" }, P.Linie(f).Select(r => P.Pole(r, "nazwa")).ToArray());
                 f.GetType().GetMethod("btn_ulgazwl_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(f, new object[] { f, EventArgs.Empty });
                 DataGridViewRow ulga = P.Linie(f).Single();
                 Assert.Equal("Ulga dla młodych 2025-01-01 - 2025-12-31", P.Pole(ulga, "nazwa"));
@@ -149,13 +152,14 @@ namespace Personel.Tests
             long a, lista = Lista("Nadliczbowy", 202511, out a);
             TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, prcilgr, prcilgp, prcilgn, prcilgn50, prcilgn100, prcrozlp, prcrozlm) VALUES " +
                 "(202511, '2025-11-03', @p, 10, 1.5, 3, 2, 1, 2, 0), (202511, '2025-11-04', @p, 8, 0, 0, 1.5, 0, 0, 0.5)", "@p", a);
+            TestDb.Sql("UPDATE dbo.PlcLista SET czy_generowac = 1 WHERE lista_id = @l", "@l", lista);
             short kod = -255; string info = "";
             PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lista, 0, "test", ref kod, ref info);
             using (var f = P.Forma(lista))
             {
                 // 5000 gross: 4065 * 12 % before the relief of 300; contributions 488.00 + 75.00 + 122.50, the employer's
-                // 488.00 + 325.00 + 83.50 and with the Labour Fund's 122.50.
-                Assert.Equal(new[] { 487.80m, 685.50m, 896.50m, 1019.00m, 3.5m, 1m, 3m, 1.5m, 2m, 0.5m }.Select(k => k.ToString("N2")),
+                // 488.00 + 325.00 + 83.50 and with the Labour Fund's 122.50 and FGŚP's 5.00; the hours taken from the records.
+                Assert.Equal(new[] { 487.80m, 685.50m, 896.50m, 1024.00m, 3.5m, 1m, 3m, 1.5m, 2m, 0.5m }.Select(k => k.ToString("N2")),
                     new[] { "podnal", "suma_skl", "suma_skl_zak", "suma_sklfp_zak", "godz_n050", "godz_n100", "godz_noc", "godz_pos", "godz_rozl", "godz_rozl_n" }
                     .Select(n => Pole<TextBox>(f, "txt_" + n).Text));
                 Assert.Equal("12%", Pole<Label>(f, "lbl_podprc").Text);

@@ -153,7 +153,7 @@ namespace Personel.Tests
                 ZasilekTests.Pole<Button>(f, "btn_brutto").PerformClick();
                 Assert.Equal(5000m, (decimal)Pole(Linie(f).Single(), "wartosc"));
                 ZasilekTests.Pole<Button>(f, "btn_narzuty").PerformClick();
-                Assert.Equal(new[] { p["skleme_zak"], p["sklren_zak"], p["sklwyp_zak"], p["sklfp_zak"], 0m, 0m }, Linie(f).Select(r => Pole(r, "wartosc")).ToArray());
+                Assert.Equal(new[] { p["skleme_zak"], p["sklren_zak"], p["sklwyp_zak"], p["sklfp_zak"], 5.00m, 0.00m }, Linie(f).Select(r => Pole(r, "wartosc")).ToArray());
                 ZasilekTests.Pole<Button>(f, "btn_netto").PerformClick();
                 DataGridViewRow[] netto = Linie(f);
                 Assert.Equal("Netto", Pole(netto.Last(), "nazwa"));

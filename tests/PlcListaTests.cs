@@ -250,6 +250,134 @@ namespace Personel.Tests
             Assert.Equal(0L, PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, 0, 0, a).Rows[0]["lista_id"]);
         }
 
+        static string Linie(long lista, long prc)
+        {
+            return string.Join(" ", PlcListaPoz.pPlcListaPozSkl_lst(App.SQLConnection, null, (long)Pozycja(lista, prc)["lista_poz_id"], 0, 1).Tables[0].Rows
+                .Cast<DataRow>().Where(r => (long)r["lista_skl_id"] != 0).Select(r => r["skladnik_id"] + ":" + ((decimal)r["wartosc"]).ToString(System.Globalization.CultureInfo.InvariantCulture)));
+        }
+
+        // The employer's funds, March 2024, 5000 gross: FGŚP 0.10 % (5.00), FEP 1.50 % (75.00) for work in special conditions
+        // in the month; none of FEP for a period ended before it, no FGŚP from the exemption date.
+        [Fact]
+        public void Przelicz_FgspIFep()
+        {
+            long a = TestDb.NowyPracownik("Funduszowy"), b = TestDb.NowyPracownik("Zwolniony z FGŚP");
+            Skladnik(a, 9104, 5000m, "2024-01-01");
+            Skladnik(b, 9104, 5000m, "2024-01-01");
+            TestDb.Sql("INSERT INTO dbo.PracownikFEP (pracownik_id, warunki, warunki_od, warunki_do) VALUES (@a, '1', '2024-03-10', '2024-12-31'), " +
+                "(@b, '1', '2023-01-01', '2024-02-29')", "@a", a, "@b", b);
+            TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, skl_fgsp_brak) VALUES (@b, '2024-03-01')", "@b", b);
+            long lista = NowaLista("Lista fundusze", 202403);
+            Dodaj(lista, a, b);
+            DataRow pa = Pozycja(lista, a), pb = Pozycja(lista, b);
+            Assert.Equal(new object[] { 122.50m, 5.00m, 75.00m, 1099.00m }, new[] { pa["sklfp_zak"], pa["sklfgsp_zak"], pa["sklfep_zak"], pa["suma_sklfp_zak"] });
+            Assert.Equal(new object[] { 122.50m, 0m, 0m }, new[] { pb["sklfp_zak"], pb["sklfgsp_zak"], pb["sklfep_zak"] });
+        }
+
+        // The yearly limit of the pension and disability base, 234720 in 2024: 100000 a month reaches it in March (34720 left after
+        // January and February; sickness base and FP from the whole); another payer's 150000 leaves 84720 in January, and after ZUS's
+        // notice (from 15 March) none is charged. Computed again, January keeps its whole base.
+        [Fact]
+        public void Przelicz_RocznyLimitPodstawy()
+        {
+            long a = TestDb.NowyPracownik("Limitowy"), b = TestDb.NowyPracownik("Dwuetatowy");
+            Skladnik(a, 9104, 100000m, "2024-01-01");
+            Skladnik(b, 9104, 100000m, "2024-01-01");
+            TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, podemer_rok, podemer_kwota, zus_infoprzekrocz, zus_infoprzekrocz_od) VALUES (@b, 2024, 150000, '1', '2024-03-15')", "@b", b);
+            long sty = NowaLista("Lista limit styczeń", 202401), lut = NowaLista("Lista limit luty", 202402), mar = NowaLista("Lista limit marzec", 202403);
+            Dodaj(sty, a, b);
+            Dodaj(lut, a);
+            Dodaj(mar, a, b);
+            DataRow p = Pozycja(mar, a);
+            Assert.Equal(new object[] { 34720m, 34720m, 100000m, 3388.67m, 2256.80m, 2450.00m },
+                new[] { p["podem"], p["podre"], p["podch"], p["skleme"], p["sklren_zak"], p["sklfp_zak"] });
+            Assert.Equal(new object[] { 84720m, 0m }, new[] { Pozycja(sty, b)["podem"], Pozycja(mar, b)["podem"] });
+            short blad = -255; string info = "";
+            PlcLista.pPlcLista_przelicz(App.SQLConnection, null, sty, 0, "test", ref blad, ref info);
+            Assert.Equal(100000m, Pozycja(sty, a)["podem"]);
+        }
+
+        // PPK, May 2024, 5000 gross, enrolled with 2 % + 0 % of his own (1 % additional declared in April, a lowered basic declared
+        // only in June) and 1.5 % + 0.5 % of the employer's: 100 + 50 and 75 + 25; the employer's 100 raises the tax base to 4165
+        // (tax 200), his own 150 is taken off the payout. An enrolment ended before the month, or a list without PPK, takes none.
+        [Fact]
+        public void Przelicz_Ppk()
+        {
+            long a = TestDb.NowyPracownik("Oszczędzający"), b = TestDb.NowyPracownik("Wypisany z PPK");
+            Skladnik(a, 9104, 5000m, "2024-01-01");
+            Skladnik(b, 9104, 5000m, "2024-01-01");
+            TestDb.Sql("INSERT INTO dbo.PracownikPPK (pracownik_id, tfi_id, data_od, data_do, sklpodprc, skldodprc, sklpodzak, skldodzak) VALUES " +
+                "(@a, 1, '2024-01-01', NULL, 2, 0, 1.5, 0.5), (@b, 1, '2023-01-01', '2024-04-30', 2, 0, 1.5, 0)", "@a", a, "@b", b);
+            TestDb.Sql("INSERT INTO dbo.PrcPPKDekPrc (pracownik_id, data, typdek_id, procent) VALUES (@a, '2024-04-01', 3, 1), (@a, '2024-06-01', 4, 0.5)", "@a", a);
+            long lista = NowaLista("Lista PPK maj", 202405), bez = NowaLista("Lista bez PPK", 202405);
+            TestDb.Sql("UPDATE dbo.PlcLista SET czy_ppk_skl_nie = 1 WHERE lista_id = @l", "@l", bez);
+            Dodaj(lista, a, b);
+            Dodaj(bez, a);
+            DataRow p = Pozycja(lista, a);
+            Assert.Equal(new object[] { 5000m, 100m, 50m, 75m, 25m, 4165m, 200m, 3726.19m, 3576.19m },
+                new[] { p["ppkppod"], p["ppkspp"], p["ppkspd"], p["ppkszp"], p["ppkszd"], p["podpod"], p["podatek"], p["netto"], p["wyplata"] });
+            DataRow pb = Pozycja(lista, b), pz = Pozycja(bez, a);
+            Assert.Equal(new object[] { 0m, 0m, 3738.19m, 0m, 0m, 3738.19m }, new[] { pb["ppkspp"], pb["ppkszp"], pb["wyplata"], pz["ppkppod"], pz["ppkspp"], pz["wyplata"] });
+        }
+
+        // The list's options from its editor, February 2049 (160 nominal hours, minimum wage 4300): base pay 4000 (25.00 an hour), its
+        // overtime from the records paid 4 h x 1.5 = 150.00 and 2 h x 2 = 100.00, night hours 5 h x 20 % of 4300 / 160 = 26.88, the
+        // base made up to the minimum wage (300.00); the relief only for a position paid out. A list without the options takes
+        // no hours, makes none of those lines and gives the relief to both.
+        [Fact]
+        public void Przelicz_OpcjeListyZEdytora()
+        {
+            long placa = Definicja("Płaca opcje", false), a = TestDb.NowyPracownik("Nadliczbowy"), b = TestDb.NowyPracownik("Niewypłacany");
+            TestDb.Sql("UPDATE dbo.PlcListaSkl SET czy_zasadnicza = 1 WHERE skladnik_id = @s", "@s", placa);
+            Skladnik(a, placa, 4000m, "2049-01-01");
+            TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, prcilgr, prcilgn, prcilgn50, prcilgn100) VALUES (204902, '2049-02-01', @p, 8, 5, 4, 2)", "@p", a);
+            long lista;
+            using (var f = new frm_plc_listaplac_edit(0, false))
+            {
+                ZasilekTests.Pokaz(f);
+                ZasilekTests.Pole<TextBox>(f, "txt_nazwa").Text = "Lista opcje";
+                ZasilekTests.Pole<ComboBox>(f, "cmb_okres").SelectedValue = 204902L;
+                foreach (string o in new[] { "generowac", "wypgnadl", "wypgnoc", "wypgrown", "ulgap" })
+                    ZasilekTests.Pole<CheckBox>(f, "chb_czy_" + o).Checked = true;
+                ZasilekTests.Pole<Button>(f, "btn_ok").PerformClick();
+                Assert.Equal(DialogResult.OK, f.DialogResult);
+                lista = f.Lista_id;
+            }
+            long bez = NowaLista("Lista bez opcji", 204902);
+            Dodaj(lista, a, b);
+            Dodaj(bez, a, b);
+            Assert.Equal("108:150.00 109:100.00 110:26.88 111:300.00 " + placa + ":4000.00", Linie(lista, a));
+            Assert.Equal(new object[] { 4576.88m, 4m, 300m, 0m }, new[] { Pozycja(lista, a)["brutto"], Pozycja(lista, a)["godz_n050"], Pozycja(lista, a)["ulgap"], Pozycja(lista, b)["ulgap"] });
+            Assert.Equal(placa + ":4000.00", Linie(bez, a));
+            Assert.Equal(new object[] { 0m, 300m }, new[] { Pozycja(bez, a)["godz_n050"], Pozycja(bez, b)["ulgap"] });
+        }
+
+        // The list's kind (of its payout) chooses the components: the employees' list takes the base pay and a social-fund
+        // component only while its "Fundusz socjalny" is set, the board's list only the board component.
+        [Fact]
+        public void Przelicz_RodzajListy()
+        {
+            long placa = Definicja("Płaca rodzaj", false), fs = Definicja("Zapomoga rodzaj", false), zarz = Definicja("Wynagrodzenie zarządu rodzaj", false);
+            TestDb.Sql("UPDATE dbo.PlcListaSkl SET czy_funsocjal = (skladnik_id = @f), czy_zarzad = (skladnik_id = @z) WHERE skladnik_id IN (@f, @z)", "@f", fs, "@z", zarz);
+            long a = TestDb.NowyPracownik("Rodzajowy");
+            Skladnik(a, placa, 4000m, "2024-01-01");
+            Skladnik(a, fs, 500m, "2024-01-01");
+            Skladnik(a, zarz, 3000m, "2024-01-01");
+            long lp = NowaLista("Lista rodzaj LP", 202407), za = NowaLista("Lista rodzaj ZA", 202407);
+            TestDb.Sql("INSERT INTO dbo.PrcSloWyplata (symbol, rodzaj_id) VALUES ('LP rodzaj', 101), ('ZA rodzaj', 103)");
+            TestDb.Sql("UPDATE dbo.PlcLista l JOIN dbo.PrcSloWyplata w ON w.symbol = IF(l.lista_id = @lp, 'LP rodzaj', 'ZA rodzaj') SET l.wyplata_id = w.wyplata_id " +
+                "WHERE l.lista_id IN (@lp, @za)", "@lp", lp, "@za", za);
+            Dodaj(lp, a);
+            Dodaj(za, a);
+            Assert.Equal(placa + ":4000.00", Linie(lp, a));
+            Assert.Equal(zarz + ":3000.00", Linie(za, a));
+            short blad = -255; string info = "";
+            PlcListaRodz.pPlcListaRodz(App.SQLConnection, null, 101, true, "test", ref blad, ref info);
+            try { PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lp, 0, "test", ref blad, ref info); }
+            finally { PlcListaRodz.pPlcListaRodz(App.SQLConnection, null, 101, false, "test", ref blad, ref info); }
+            Assert.Equal(placa + ":4000.00 " + fs + ":500.00", Linie(lp, a));
+        }
+
         // C14: the correction list of an approved list, made in frm_plc_lista_korekta for one of its two employees.
         [Fact]
         public void C14_ListaKorygujaca()

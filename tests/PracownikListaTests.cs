@@ -300,6 +300,43 @@ namespace Personel.Tests
             Assert.Equal(300m, r["koszty"]); Assert.Equal(150m, r["ulgap"]); Assert.Equal(332m, r["podatek"]);
         }
 
+        /// <summary>
+        /// The ZUS fields of the pay settings: exemption dates, another payer's base, the employer's sick days, the RCP nominal code and
+        /// ZUS's notice of the limit are saved and shown on the tab; a list of March 2024 (5000) then charges no FP (exempt from 1 March)
+        /// but FGŚP (exempt from April), and the pension base only up to the year's limit less the other payer's 230000 (4720).
+        /// </summary>
+        [Fact]
+        public void B11_UstawieniaZus()
+        {
+            long p = TestDb.NowyPracownik("Zusowy", "Listowy");
+            long kod = Id("INSERT INTO dbo.PrcRCPKod (kod, nazwa) VALUES ('B11', 'Nominał B11')");
+            Na(p, "btn_plc_edit");
+            Edytuj<frm_pracownik_plc_edit>(() => Kliknij("btn_plc_edit"), e =>
+            {
+                Data(e, "dtp_skl_fp_brak", new DateTime(2024, 3, 1));
+                Data(e, "dtp_skl_fgsp_brak", new DateTime(2024, 4, 1));
+                K<NumericUpDown>(e, "num_podemer_rok").Value = 2024;
+                K<NumericUpDown>(e, "num_podemer_kwota").Value = 230000;
+                K<NumericUpDown>(e, "num_zus_chor_zak_rok").Value = 2024;
+                K<NumericUpDown>(e, "num_zus_chor_zak_dni").Value = 12;
+                K<ComboBox>(e, "cmb_nomkod").SelectedValue = kod;
+                K<TextBox>(e, "txt_zus_infoprzekrocz").Text = "1";
+                Data(e, "dtp_zus_infoprzekrocz_od", new DateTime(2024, 11, 1));
+            });
+            Assert.Equal(new DateTime(2024, 3, 1), Pole<RapidsBiznes.Controls.DataPickerHiden>(_f, "dtp_skl_fp_brak").Value);
+            Assert.Equal(new DateTime(2024, 4, 1), Pole<RapidsBiznes.Controls.DataPickerHiden>(_f, "dtp_skl_fgsp_brak").Value);
+            Assert.Equal(new[] { "2024", 230000m.ToString("N2"), "2024", "12", "1" },
+                new[] { "txt_plc_podemer_rok", "txt_plc_podemer_kwota", "txt_plc_zus_chor_zak_rok", "txt_plc_zus_chor_zak_dni", "txt_plc_zus_infoprzekrocz" }.Select(Tekst));
+            DataRow u = PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, p).Rows[0];
+            Assert.Equal(new object[] { kod, new DateTime(2024, 11, 1) }, new[] { u["nomkod_id"], u["zus_infoprzekrocz_od"] });
+
+            PlcListaTests.Skladnik(p, 9104, 5000m, "2024-01-01");
+            long lista = PlcListaTests.NowaLista("Lista B11 ZUS", 202403);
+            PlcListaTests.Dodaj(lista, p);
+            DataRow r = PlcListaTests.Pozycja(lista, p);
+            Assert.Equal(new object[] { 0m, 5.00m, 4720m, 5000m }, new[] { r["sklfp_zak"], r["sklfgsp_zak"], r["podem"], r["podch"] });
+        }
+
         /// <summary>An addition added, edited and deleted in its grid; then changed in the fast editor the hotkey opens.</summary>
         [Fact]
         public void B12_SkladnikiIEdytorSzybki()

@@ -50,17 +50,12 @@ namespace RapidsBiznesPersonelModule.Forms
             this.lbl_wyplata = new System.Windows.Forms.Label();
             this.cmb_wyplata = new SoftinControls.SoftinCombo();
             this.chb_czy_generowac = new RapidsBiznes.Controls.BiznesCheckBox();
-            this.chb_czy_rozliczenie = new RapidsBiznes.Controls.BiznesCheckBox();
             this.chb_czy_wypgnadl = new RapidsBiznes.Controls.BiznesCheckBox();
             this.chb_czy_wypgnoc = new RapidsBiznes.Controls.BiznesCheckBox();
             this.chb_czy_wypgrown = new RapidsBiznes.Controls.BiznesCheckBox();
-            this.chb_czy_rozlokr = new RapidsBiznes.Controls.BiznesCheckBox();
-            this.chb_czy_wypsam = new RapidsBiznes.Controls.BiznesCheckBox();
             this.chb_czy_kzp = new RapidsBiznes.Controls.BiznesCheckBox();
             this.chb_czy_egzekucje = new RapidsBiznes.Controls.BiznesCheckBox();
-            this.chb_czy_ppk_podpod = new RapidsBiznes.Controls.BiznesCheckBox();
             this.chb_czy_ppk_skl_nie = new RapidsBiznes.Controls.BiznesCheckBox();
-            this.chb_czy_lpkor_zus_dwyp = new RapidsBiznes.Controls.BiznesCheckBox();
             this.chb_czy_ulgap = new RapidsBiznes.Controls.BiznesCheckBox();
             this.btn_ok = new SoftinControls.SoftinPanelButton();
             this.btn_anuluj = new SoftinControls.SoftinPanelButton();
@@ -235,17 +230,9 @@ namespace RapidsBiznesPersonelModule.Forms
             this.chb_czy_generowac.TabIndex = 13;
             this.chb_czy_generowac.Text = "Generuj nadliczbowe";
             //
-            // chb_czy_rozliczenie
-            //
-            this.chb_czy_rozliczenie.Location = new System.Drawing.Point(250, 226);
-            this.chb_czy_rozliczenie.Name = "chb_czy_rozliczenie";
-            this.chb_czy_rozliczenie.Size = new System.Drawing.Size(225, 20);
-            this.chb_czy_rozliczenie.TabIndex = 14;
-            this.chb_czy_rozliczenie.Text = "Dołącz rozliczenie";
-            //
             // chb_czy_wypgnadl
             //
-            this.chb_czy_wypgnadl.Location = new System.Drawing.Point(12, 248);
+            this.chb_czy_wypgnadl.Location = new System.Drawing.Point(250, 226);
             this.chb_czy_wypgnadl.Name = "chb_czy_wypgnadl";
             this.chb_czy_wypgnadl.Size = new System.Drawing.Size(225, 20);
             this.chb_czy_wypgnadl.TabIndex = 15;
@@ -253,7 +240,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // chb_czy_wypgnoc
             //
-            this.chb_czy_wypgnoc.Location = new System.Drawing.Point(250, 248);
+            this.chb_czy_wypgnoc.Location = new System.Drawing.Point(12, 248);
             this.chb_czy_wypgnoc.Name = "chb_czy_wypgnoc";
             this.chb_czy_wypgnoc.Size = new System.Drawing.Size(225, 20);
             this.chb_czy_wypgnoc.TabIndex = 16;
@@ -261,31 +248,15 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // chb_czy_wypgrown
             //
-            this.chb_czy_wypgrown.Location = new System.Drawing.Point(12, 270);
+            this.chb_czy_wypgrown.Location = new System.Drawing.Point(250, 248);
             this.chb_czy_wypgrown.Name = "chb_czy_wypgrown";
             this.chb_czy_wypgrown.Size = new System.Drawing.Size(225, 20);
             this.chb_czy_wypgrown.TabIndex = 17;
             this.chb_czy_wypgrown.Text = "Wyrównania";
             //
-            // chb_czy_rozlokr
-            //
-            this.chb_czy_rozlokr.Location = new System.Drawing.Point(250, 270);
-            this.chb_czy_rozlokr.Name = "chb_czy_rozlokr";
-            this.chb_czy_rozlokr.Size = new System.Drawing.Size(225, 20);
-            this.chb_czy_rozlokr.TabIndex = 18;
-            this.chb_czy_rozlokr.Text = "Rozlicz okres";
-            //
-            // chb_czy_wypsam
-            //
-            this.chb_czy_wypsam.Location = new System.Drawing.Point(12, 292);
-            this.chb_czy_wypsam.Name = "chb_czy_wypsam";
-            this.chb_czy_wypsam.Size = new System.Drawing.Size(225, 20);
-            this.chb_czy_wypsam.TabIndex = 19;
-            this.chb_czy_wypsam.Text = "Wypłata samego zróżnicowania";
-            //
             // chb_czy_kzp
             //
-            this.chb_czy_kzp.Location = new System.Drawing.Point(250, 292);
+            this.chb_czy_kzp.Location = new System.Drawing.Point(12, 270);
             this.chb_czy_kzp.Name = "chb_czy_kzp";
             this.chb_czy_kzp.Size = new System.Drawing.Size(225, 20);
             this.chb_czy_kzp.TabIndex = 20;
@@ -293,39 +264,23 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // chb_czy_egzekucje
             //
-            this.chb_czy_egzekucje.Location = new System.Drawing.Point(12, 314);
+            this.chb_czy_egzekucje.Location = new System.Drawing.Point(250, 270);
             this.chb_czy_egzekucje.Name = "chb_czy_egzekucje";
             this.chb_czy_egzekucje.Size = new System.Drawing.Size(225, 20);
             this.chb_czy_egzekucje.TabIndex = 21;
             this.chb_czy_egzekucje.Text = "Uwzględnij egzekucje";
             //
-            // chb_czy_ppk_podpod
-            //
-            this.chb_czy_ppk_podpod.Location = new System.Drawing.Point(250, 314);
-            this.chb_czy_ppk_podpod.Name = "chb_czy_ppk_podpod";
-            this.chb_czy_ppk_podpod.Size = new System.Drawing.Size(225, 20);
-            this.chb_czy_ppk_podpod.TabIndex = 22;
-            this.chb_czy_ppk_podpod.Text = "PPK z podstawy wymiaru składek";
-            //
             // chb_czy_ppk_skl_nie
             //
-            this.chb_czy_ppk_skl_nie.Location = new System.Drawing.Point(12, 336);
+            this.chb_czy_ppk_skl_nie.Location = new System.Drawing.Point(12, 292);
             this.chb_czy_ppk_skl_nie.Name = "chb_czy_ppk_skl_nie";
             this.chb_czy_ppk_skl_nie.Size = new System.Drawing.Size(225, 20);
             this.chb_czy_ppk_skl_nie.TabIndex = 23;
             this.chb_czy_ppk_skl_nie.Text = "Bez składek PPK";
             //
-            // chb_czy_lpkor_zus_dwyp
-            //
-            this.chb_czy_lpkor_zus_dwyp.Location = new System.Drawing.Point(250, 336);
-            this.chb_czy_lpkor_zus_dwyp.Name = "chb_czy_lpkor_zus_dwyp";
-            this.chb_czy_lpkor_zus_dwyp.Size = new System.Drawing.Size(225, 20);
-            this.chb_czy_lpkor_zus_dwyp.TabIndex = 24;
-            this.chb_czy_lpkor_zus_dwyp.Text = "Korekta dat ZUS wg daty wypłaty";
-            //
             // chb_czy_ulgap
             //
-            this.chb_czy_ulgap.Location = new System.Drawing.Point(12, 358);
+            this.chb_czy_ulgap.Location = new System.Drawing.Point(250, 292);
             this.chb_czy_ulgap.Name = "chb_czy_ulgap";
             this.chb_czy_ulgap.Size = new System.Drawing.Size(225, 20);
             this.chb_czy_ulgap.TabIndex = 25;
@@ -333,7 +288,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_ok
             //
-            this.btn_ok.Location = new System.Drawing.Point(276, 384);
+            this.btn_ok.Location = new System.Drawing.Point(276, 318);
             this.btn_ok.Name = "btn_ok";
             this.btn_ok.Size = new System.Drawing.Size(120, 30);
             this.btn_ok.TabIndex = 30;
@@ -342,7 +297,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // btn_anuluj
             //
-            this.btn_anuluj.Location = new System.Drawing.Point(402, 384);
+            this.btn_anuluj.Location = new System.Drawing.Point(402, 318);
             this.btn_anuluj.Name = "btn_anuluj";
             this.btn_anuluj.Size = new System.Drawing.Size(120, 30);
             this.btn_anuluj.TabIndex = 31;
@@ -351,7 +306,7 @@ namespace RapidsBiznesPersonelModule.Forms
             //
             // frm_plc_listaplac_edit
             //
-            this.ClientSize = new System.Drawing.Size(534, 426);
+            this.ClientSize = new System.Drawing.Size(534, 360);
             this.Controls.Add(this.lbl_symbol);
             this.Controls.Add(this.txt_symbol);
             this.Controls.Add(this.lbl_nazwa);
@@ -374,17 +329,12 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.lbl_wyplata);
             this.Controls.Add(this.cmb_wyplata);
             this.Controls.Add(this.chb_czy_generowac);
-            this.Controls.Add(this.chb_czy_rozliczenie);
             this.Controls.Add(this.chb_czy_wypgnadl);
             this.Controls.Add(this.chb_czy_wypgnoc);
             this.Controls.Add(this.chb_czy_wypgrown);
-            this.Controls.Add(this.chb_czy_rozlokr);
-            this.Controls.Add(this.chb_czy_wypsam);
             this.Controls.Add(this.chb_czy_kzp);
             this.Controls.Add(this.chb_czy_egzekucje);
-            this.Controls.Add(this.chb_czy_ppk_podpod);
             this.Controls.Add(this.chb_czy_ppk_skl_nie);
-            this.Controls.Add(this.chb_czy_lpkor_zus_dwyp);
             this.Controls.Add(this.chb_czy_ulgap);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_anuluj);
@@ -418,17 +368,12 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.Label lbl_wyplata;
         private SoftinControls.SoftinCombo cmb_wyplata;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_generowac;
-        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_rozliczenie;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypgnadl;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypgnoc;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypgrown;
-        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_rozlokr;
-        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_wypsam;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_kzp;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_egzekucje;
-        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_ppk_podpod;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_ppk_skl_nie;
-        private RapidsBiznes.Controls.BiznesCheckBox chb_czy_lpkor_zus_dwyp;
         private RapidsBiznes.Controls.BiznesCheckBox chb_czy_ulgap;
         private SoftinControls.SoftinPanelButton btn_ok;
         private SoftinControls.SoftinPanelButton btn_anuluj;

@@ -12,6 +12,9 @@ namespace RapidsBiznesPersonelModule.Forms
     {
         private Int64 _lista_id;
         private bool _czy_podglad;
+        // The options the editor does not show (czy_rozliczenie, czy_rozlokr, czy_wypsam, czy_ppk_podpod,
+        // czy_lpkor_zus_dwyp: no rule computes them) go back as they were read; a new list has none.
+        private DataRow _lista;
 
         public Int64 Lista_id { get { return _lista_id; } }
 
@@ -86,7 +89,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 if (dt.Rows.Count != 1)
                     throw new ArgumentOutOfRangeException("Procedura pPlcLista_lst zwróciła nieprawidłową liczbę wierszy (" + dt.Rows.Count.ToString() + ")");
 
-                DataRow r = dt.Rows[0];
+                DataRow r = _lista = dt.Rows[0];
                 txt_symbol.Text = r["symbol"].ToString();
                 txt_nazwa.Text = r["nazwa"].ToString();
                 txt_opis.Text = r["opis"].ToString();
@@ -145,9 +148,9 @@ namespace RapidsBiznesPersonelModule.Forms
 
                 RapidsBiznesPersonelModule.SQL.PlcLista.pPlcLista(RapidsBiznes.App.SQLConnection, transaction, 0, ref lista_id, cmb_wyplata.SelectedValue is Int64 ? (Int64)cmb_wyplata.SelectedValue : 0,
                     okres_id, okres_id_wyp, data_wyp, dtp_data_ksi.Value, dtp_data_zus.Value, dtp_data_ppk.Value, txt_symbol.Text, txt_nazwa.Text.Trim(),
-                    chb_czy_prywatna.Checked, txt_opis.Text, chb_czy_generowac.Checked, chb_czy_rozliczenie.Checked, chb_czy_wypgnadl.Checked,
-                    chb_czy_wypgnoc.Checked, chb_czy_wypgrown.Checked, chb_czy_rozlokr.Checked, chb_czy_wypsam.Checked, chb_czy_kzp.Checked,
-                    chb_czy_egzekucje.Checked, chb_czy_ppk_podpod.Checked, chb_czy_ppk_skl_nie.Checked, chb_czy_lpkor_zus_dwyp.Checked, chb_czy_ulgap.Checked,
+                    chb_czy_prywatna.Checked, txt_opis.Text, chb_czy_generowac.Checked, Opcja("czy_rozliczenie"), chb_czy_wypgnadl.Checked,
+                    chb_czy_wypgnoc.Checked, chb_czy_wypgrown.Checked, Opcja("czy_rozlokr"), Opcja("czy_wypsam"), chb_czy_kzp.Checked,
+                    chb_czy_egzekucje.Checked, Opcja("czy_ppk_podpod"), chb_czy_ppk_skl_nie.Checked, Opcja("czy_lpkor_zus_dwyp"), chb_czy_ulgap.Checked,
                     RapidsBiznes.PS_Usr.UsrId, RapidsBiznes.PS_Usr.Nazwa, ref blad_wynik, ref komunikat);
 
                 if (blad_wynik <= -100)
@@ -176,6 +179,11 @@ namespace RapidsBiznesPersonelModule.Forms
                 catch { }
                 RapidsBiznes.App.OnError(this, "zapisu danych", ex);
             }
+        }
+
+        private bool Opcja(string kolumna)
+        {
+            return _lista != null && (bool)_lista[kolumna];
         }
 
         private void btn_anuluj_Click(object sender, EventArgs e)

@@ -53,6 +53,21 @@ namespace RapidsBiznesPersonelModule.Forms
             this.label9 = new System.Windows.Forms.Label();
             this.num_pitzero_rok = new System.Windows.Forms.NumericUpDown();
             this.num_pitzero_przychod = new System.Windows.Forms.NumericUpDown();
+            this.label10 = new System.Windows.Forms.Label();
+            this.dtp_skl_fp_brak = new System.Windows.Forms.DateTimePicker();
+            this.label11 = new System.Windows.Forms.Label();
+            this.dtp_skl_fgsp_brak = new System.Windows.Forms.DateTimePicker();
+            this.label12 = new System.Windows.Forms.Label();
+            this.num_podemer_rok = new System.Windows.Forms.NumericUpDown();
+            this.num_podemer_kwota = new System.Windows.Forms.NumericUpDown();
+            this.label13 = new System.Windows.Forms.Label();
+            this.num_zus_chor_zak_rok = new System.Windows.Forms.NumericUpDown();
+            this.num_zus_chor_zak_dni = new System.Windows.Forms.NumericUpDown();
+            this.label14 = new System.Windows.Forms.Label();
+            this.cmb_nomkod = new System.Windows.Forms.ComboBox();
+            this.label15 = new System.Windows.Forms.Label();
+            this.txt_zus_infoprzekrocz = new System.Windows.Forms.TextBox();
+            this.dtp_zus_infoprzekrocz_od = new System.Windows.Forms.DateTimePicker();
             this.btn_ok = new System.Windows.Forms.Button();
             this.btn_anuluj = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -321,6 +336,118 @@ namespace RapidsBiznesPersonelModule.Forms
             this.num_pitzero_przychod.DecimalPlaces = 2;
             this.num_pitzero_przychod.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
             // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Location = new System.Drawing.Point(12, 267);
+            this.label10.Name = "label10";
+            this.label10.Text = "Bez składki FP od";
+            // 
+            // dtp_skl_fp_brak
+            // 
+            this.dtp_skl_fp_brak.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_skl_fp_brak.Location = new System.Drawing.Point(160, 264);
+            this.dtp_skl_fp_brak.Name = "dtp_skl_fp_brak";
+            this.dtp_skl_fp_brak.ShowCheckBox = true;
+            this.dtp_skl_fp_brak.Size = new System.Drawing.Size(130, 21);
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Location = new System.Drawing.Point(12, 295);
+            this.label11.Name = "label11";
+            this.label11.Text = "Bez składki FGŚP od";
+            // 
+            // dtp_skl_fgsp_brak
+            // 
+            this.dtp_skl_fgsp_brak.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_skl_fgsp_brak.Location = new System.Drawing.Point(160, 292);
+            this.dtp_skl_fgsp_brak.Name = "dtp_skl_fgsp_brak";
+            this.dtp_skl_fgsp_brak.ShowCheckBox = true;
+            this.dtp_skl_fgsp_brak.Size = new System.Drawing.Size(130, 21);
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Location = new System.Drawing.Point(12, 323);
+            this.label12.Name = "label12";
+            this.label12.Text = "Inny płatnik: rok, podstawa";
+            // 
+            // num_podemer_rok
+            // 
+            this.num_podemer_rok.Location = new System.Drawing.Point(160, 320);
+            this.num_podemer_rok.Name = "num_podemer_rok";
+            this.num_podemer_rok.Size = new System.Drawing.Size(60, 21);
+            this.num_podemer_rok.DecimalPlaces = 0;
+            this.num_podemer_rok.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
+            // 
+            // num_podemer_kwota
+            // 
+            this.num_podemer_kwota.Location = new System.Drawing.Point(230, 320);
+            this.num_podemer_kwota.Name = "num_podemer_kwota";
+            this.num_podemer_kwota.Size = new System.Drawing.Size(130, 21);
+            this.num_podemer_kwota.DecimalPlaces = 2;
+            this.num_podemer_kwota.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
+            // 
+            // label13
+            // 
+            this.label13.AutoSize = true;
+            this.label13.Location = new System.Drawing.Point(12, 351);
+            this.label13.Name = "label13";
+            this.label13.Text = "Dni chorobowego: rok, dni";
+            // 
+            // num_zus_chor_zak_rok
+            // 
+            this.num_zus_chor_zak_rok.Location = new System.Drawing.Point(160, 348);
+            this.num_zus_chor_zak_rok.Name = "num_zus_chor_zak_rok";
+            this.num_zus_chor_zak_rok.Size = new System.Drawing.Size(60, 21);
+            this.num_zus_chor_zak_rok.DecimalPlaces = 0;
+            this.num_zus_chor_zak_rok.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
+            // 
+            // num_zus_chor_zak_dni
+            // 
+            this.num_zus_chor_zak_dni.Location = new System.Drawing.Point(230, 348);
+            this.num_zus_chor_zak_dni.Name = "num_zus_chor_zak_dni";
+            this.num_zus_chor_zak_dni.Size = new System.Drawing.Size(60, 21);
+            this.num_zus_chor_zak_dni.DecimalPlaces = 0;
+            this.num_zus_chor_zak_dni.Maximum = new decimal(new int[] { 366, 0, 0, 0 });
+            // 
+            // label14
+            // 
+            this.label14.AutoSize = true;
+            this.label14.Location = new System.Drawing.Point(12, 379);
+            this.label14.Name = "label14";
+            this.label14.Text = "Kod nominalny RCP";
+            // 
+            // cmb_nomkod
+            // 
+            this.cmb_nomkod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_nomkod.Location = new System.Drawing.Point(160, 376);
+            this.cmb_nomkod.Name = "cmb_nomkod";
+            this.cmb_nomkod.Size = new System.Drawing.Size(240, 21);
+            // 
+            // label15
+            // 
+            this.label15.AutoSize = true;
+            this.label15.Location = new System.Drawing.Point(12, 407);
+            this.label15.Name = "label15";
+            this.label15.Text = "Info ZUS o przekroczeniu";
+            // 
+            // txt_zus_infoprzekrocz
+            // 
+            this.txt_zus_infoprzekrocz.Location = new System.Drawing.Point(160, 404);
+            this.txt_zus_infoprzekrocz.MaxLength = 10;
+            this.txt_zus_infoprzekrocz.Name = "txt_zus_infoprzekrocz";
+            this.txt_zus_infoprzekrocz.Size = new System.Drawing.Size(60, 21);
+            // 
+            // dtp_zus_infoprzekrocz_od
+            // 
+            this.dtp_zus_infoprzekrocz_od.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtp_zus_infoprzekrocz_od.Location = new System.Drawing.Point(230, 404);
+            this.dtp_zus_infoprzekrocz_od.Name = "dtp_zus_infoprzekrocz_od";
+            this.dtp_zus_infoprzekrocz_od.ShowCheckBox = true;
+            this.dtp_zus_infoprzekrocz_od.Size = new System.Drawing.Size(130, 21);
+            // 
             // btn_ok
             // 
             this.btn_ok.Location = new System.Drawing.Point(660, 500);
@@ -378,6 +505,21 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.label9);
             this.Controls.Add(this.num_pitzero_rok);
             this.Controls.Add(this.num_pitzero_przychod);
+            this.Controls.Add(this.label10);
+            this.Controls.Add(this.dtp_skl_fp_brak);
+            this.Controls.Add(this.label11);
+            this.Controls.Add(this.dtp_skl_fgsp_brak);
+            this.Controls.Add(this.label12);
+            this.Controls.Add(this.num_podemer_rok);
+            this.Controls.Add(this.num_podemer_kwota);
+            this.Controls.Add(this.label13);
+            this.Controls.Add(this.num_zus_chor_zak_rok);
+            this.Controls.Add(this.num_zus_chor_zak_dni);
+            this.Controls.Add(this.label14);
+            this.Controls.Add(this.cmb_nomkod);
+            this.Controls.Add(this.label15);
+            this.Controls.Add(this.txt_zus_infoprzekrocz);
+            this.Controls.Add(this.dtp_zus_infoprzekrocz_od);
             this.Controls.Add(this.btn_ok);
             this.Controls.Add(this.btn_anuluj);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -427,6 +569,21 @@ namespace RapidsBiznesPersonelModule.Forms
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.NumericUpDown num_pitzero_rok;
         private System.Windows.Forms.NumericUpDown num_pitzero_przychod;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.DateTimePicker dtp_skl_fp_brak;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.DateTimePicker dtp_skl_fgsp_brak;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.NumericUpDown num_podemer_rok;
+        private System.Windows.Forms.NumericUpDown num_podemer_kwota;
+        private System.Windows.Forms.Label label13;
+        private System.Windows.Forms.NumericUpDown num_zus_chor_zak_rok;
+        private System.Windows.Forms.NumericUpDown num_zus_chor_zak_dni;
+        private System.Windows.Forms.Label label14;
+        private System.Windows.Forms.ComboBox cmb_nomkod;
+        private System.Windows.Forms.Label label15;
+        private System.Windows.Forms.TextBox txt_zus_infoprzekrocz;
+        private System.Windows.Forms.DateTimePicker dtp_zus_infoprzekrocz_od;
         private System.Windows.Forms.Button btn_ok;
         private System.Windows.Forms.Button btn_anuluj;
     }

@@ -8,7 +8,6 @@ namespace RapidsBiznesPersonelModule.Forms
     public partial class frm_pracownik_plc_edit : RapidsBiznes.Controls.BaseForm
     {
         private long _pracownik_id;
-        // The settings this dialog does not show go back to the procedure as they were read.
         private DataRow _dr;
 
         public long Pracownik_id { get { return _pracownik_id; } }
@@ -27,6 +26,7 @@ namespace RapidsBiznesPersonelModule.Forms
             try
             {
                 RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_ulga);
+                RapidsBiznes.App.ComboLoad(RapidsBiznes.App.SQLConnection, null, cmb_nomkod);
                 DataTable dt = RapidsBiznesPersonelModule.SQL.PracownikPlc.pPracownikPlc_lst(RapidsBiznes.App.SQLConnection, null, _pracownik_id);
                 if (dt.Rows.Count != 1)
                     throw new ArgumentOutOfRangeException("Procedura pPracownikPlc_lst zwróciła nieprawidłową liczbę wierszy (" + dt.Rows.Count.ToString() + ")");
@@ -50,6 +50,18 @@ namespace RapidsBiznesPersonelModule.Forms
                 if (dtp_pitzero_data.Checked) dtp_pitzero_data.Value = (DateTime)_dr["pitzero_data"];
                 num_pitzero_rok.Value = Wart<int>(_dr, "pitzero_rok") ?? 0;
                 num_pitzero_przychod.Value = Wart<decimal>(_dr, "pitzero_przychod") ?? 0;
+                // ZUS: the exemption dates and the notice's date are unset when unchecked, a year 0 is none.
+                foreach (DateTimePicker dtp in new[] { dtp_skl_fp_brak, dtp_skl_fgsp_brak, dtp_zus_infoprzekrocz_od })
+                {
+                    dtp.Checked = _dr[dtp.Name.Substring(4)] is DateTime;
+                    if (dtp.Checked) dtp.Value = (DateTime)_dr[dtp.Name.Substring(4)];
+                }
+                num_podemer_rok.Value = Wart<int>(_dr, "podemer_rok") ?? 0;
+                num_podemer_kwota.Value = Wart<decimal>(_dr, "podemer_kwota") ?? 0;
+                num_zus_chor_zak_rok.Value = Wart<int>(_dr, "zus_chor_zak_rok") ?? 0;
+                num_zus_chor_zak_dni.Value = Wart<int>(_dr, "zus_chor_zak_dni") ?? 0;
+                cmb_nomkod.SelectedValue = _dr["nomkod_id"];
+                txt_zus_infoprzekrocz.Text = _dr["zus_infoprzekrocz"].ToString();
             }
             catch (Exception ex)
             {
@@ -73,11 +85,14 @@ namespace RapidsBiznesPersonelModule.Forms
                 transaction = RapidsBiznes.App.SQLConnection.BeginTransaction();
                 RapidsBiznesPersonelModule.SQL.PracownikPlc.pPracownikPlc(RapidsBiznes.App.SQLConnection, transaction, _pracownik_id,
                     num_kwolfsc.Value, num_kwolzap.Value, chb_czy_skl_fp_minwyn.Checked,
-                    Wart<DateTime>(_dr, "skl_fp_brak"), Wart<DateTime>(_dr, "skl_fgsp_brak"), Wart<int>(_dr, "podemer_rok"), Wart<decimal>(_dr, "podemer_kwota"),
-                    (short)num_il_msc_dop_zmn_url.Value, Wart<int>(_dr, "zus_chor_zak_rok"), Wart<int>(_dr, "zus_chor_zak_dni"),
-                    Wart<long>(_dr, "nomkod_id") ?? 0, chb_czy_rozl_godz.Checked, chb_czy_rozl_godz_wyp_msc.Checked,
+                    dtp_skl_fp_brak.Checked ? dtp_skl_fp_brak.Value.Date : (DateTime?)null,
+                    dtp_skl_fgsp_brak.Checked ? dtp_skl_fgsp_brak.Value.Date : (DateTime?)null,
+                    num_podemer_rok.Value > 0 ? (int)num_podemer_rok.Value : (int?)null, num_podemer_rok.Value > 0 ? num_podemer_kwota.Value : (decimal?)null,
+                    (short)num_il_msc_dop_zmn_url.Value, num_zus_chor_zak_rok.Value > 0 ? (int)num_zus_chor_zak_rok.Value : (int?)null,
+                    num_zus_chor_zak_rok.Value > 0 ? (int)num_zus_chor_zak_dni.Value : (int?)null,
+                    cmb_nomkod.SelectedValue is long ? (long)cmb_nomkod.SelectedValue : 0, chb_czy_rozl_godz.Checked, chb_czy_rozl_godz_wyp_msc.Checked,
                     (int)num_godz_nadl_rok.Value, (short)num_termin_wyplaty.Value,
-                    _dr != null ? _dr["zus_infoprzekrocz"].ToString() : "", Wart<DateTime>(_dr, "zus_infoprzekrocz_od"),
+                    txt_zus_infoprzekrocz.Text.Trim(), dtp_zus_infoprzekrocz_od.Checked ? dtp_zus_infoprzekrocz_od.Value.Date : (DateTime?)null,
                     ref blad_wynik, ref komunikat);
                 if (blad_wynik > -100)
                     RapidsBiznesPersonelModule.SQL.PracownikPlc.pPracownikPlcPod(RapidsBiznes.App.SQLConnection, transaction, _pracownik_id,
