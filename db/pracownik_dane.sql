@@ -696,3 +696,7 @@ INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
   ('frm_pracownik_edit', 'cmb_grupa', 'SELECT x.grupa_id, x.nazwa FROM (SELECT fPrcLong(0) AS grupa_id, '''' AS nazwa UNION ALL SELECT g.grupa_id, CONCAT(g.symbol, '' '', g.nazwa) FROM PrcSloGrupa g) x ORDER BY x.nazwa'),
   ('frm_pracownik_edit', 'cmb_uskarbowy', 'SELECT x.uskarbowy_id, x.nazwa FROM (SELECT fPrcLong(0) AS uskarbowy_id, '''' AS nazwa UNION ALL SELECT u.uskarbowy_id, CONCAT(u.symbol, '' '', u.nazwa) FROM USkarbowy u) x ORDER BY x.nazwa'),
   ('frm_pracownik_edit', 'cmb_kraj', 'SELECT k.kraj_id, k.nazwa FROM Kraj k ORDER BY k.kraj_id');
+
+-- The pay settings' RCP nominal code (PrcRCPKod; 0 = none).
+INSERT INTO AppCombo (form_name, combo_name, sql_text) VALUES
+  ('frm_pracownik_plc_edit', 'cmb_nomkod', 'SELECT fPrcLong(0) AS kod_id, '''' AS nazwa UNION ALL SELECT k.kod_id, CONCAT(k.kod, '' - '', k.nazwa) FROM PrcRCPKod k WHERE k.aktywny = 1');
