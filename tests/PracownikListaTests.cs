@@ -392,7 +392,7 @@ namespace Personel.Tests
             DataRow u = PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, p).Rows[0];
             Assert.Equal(new object[] { kod, new DateTime(2024, 11, 1) }, new[] { u["nomkod_id"], u["zus_infoprzekrocz_od"] });
 
-            PlcListaTests.Skladnik(p, 9104, 5000m, "2024-01-01");
+            PlcListaTests.Skladnik(p, 1, 5000m, "2024-01-01");
             long lista = PlcListaTests.NowaLista("Lista B11 ZUS", 202403);
             PlcListaTests.Dodaj(lista, p);
             DataRow r = PlcListaTests.Pozycja(lista, p);
