@@ -170,7 +170,7 @@ END$$
 -- (PlcPrmZmi parameter 4 in force at the month's end) of that base.
 -- RCA for persons with a social base (podeme, podcho or podwyp): bases podemr = podeme, podcho,
 --   podwyp, podzdr; the insured's skleme/sklren/sklcho, the payer's skleme_zak/sklren_zak/
---   sklwyp_zak, PPK of the payer ppkspp + ppkspd, health sklzdrz, labour funds sklf*_zak;
+--   sklwyp_zak, PPK of the payer ppkszp + ppkszd, health sklzdrz, labour funds sklf*_zak;
 -- RZA for persons with a health base only: podzdr and sklzdrz.
 -- RCA and RZA take the insurance title (tytub, tytubp, tytubn) of the person's ZUS registration in
 --   force at the month's end (fZusZgloszenie; none: 0110 0 0 in RCA, 0411 0 0 in RZA) and the RCA the
@@ -198,10 +198,10 @@ BEGIN
     SELECT p.pracownik_id, SUM(p.podeme) AS podemr, SUM(p.podcho) AS podcho, SUM(p.podwyp) AS podwyp, SUM(p.podzdr) AS podzdr,
       SUM(p.skleme) AS skleme, SUM(p.sklren) AS sklren, SUM(p.sklcho) AS sklcho,
       SUM(p.skleme_zak) AS skleme_zak, SUM(p.sklren_zak) AS sklren_zak, SUM(p.sklwyp_zak) AS sklwyp_zak,
-      SUM(p.ppkspp + p.ppkspd) AS ppkzak, SUM(p.sklzdrz) AS sklzdr,
+      SUM(p.ppkszp + p.ppkszd) AS ppkzak, SUM(p.sklzdrz) AS sklzdr,
       SUM(p.sklfp_zak) AS kw_fp, SUM(p.sklfgsp_zak) AS kw_fgsp, SUM(p.sklfep_zak) AS kw_fep
     FROM (SELECT p.pracownik_id, p.podeme, p.podcho, p.podwyp, p.podzdr, p.skleme, p.sklren, p.sklcho, p.skleme_zak, p.sklren_zak,
-            p.sklwyp_zak, p.ppkspp, p.ppkspd, p.sklzdrz, p.sklfp_zak, p.sklfgsp_zak, p.sklfep_zak
+            p.sklwyp_zak, p.ppkszp, p.ppkszd, p.sklzdrz, p.sklfp_zak, p.sklfgsp_zak, p.sklfep_zak
           FROM PlcListaPoz p JOIN PlcLista l ON l.lista_id = p.lista_id WHERE l.czy_zamknieta = 1 AND l.okres_id_wyp = v_okres
           UNION ALL
           SELECT u.pracownik_id, IF(r.podeme <> 0, r.brutto, 0), IF(r.podcho <> 0, r.brutto, 0), IF(r.podeme <> 0, r.brutto, 0),

@@ -26,7 +26,7 @@ namespace Personel.Tests
             {
                 decimal pod = (decimal)p[1];
                 TestDb.Sql("INSERT INTO dbo.PlcListaPoz (lista_id, pracownik_id, podeme, podren, podcho, podwyp, skleme, sklren, sklcho, " +
-                    "skleme_zak, sklren_zak, sklwyp_zak, podzdr, sklzdrz, sklfp_zak, sklfgsp_zak, ppkspp) VALUES (@l, @p, @b, @b, @b, @b, " +
+                    "skleme_zak, sklren_zak, sklwyp_zak, podzdr, sklzdrz, sklfp_zak, sklfgsp_zak, ppkszp) VALUES (@l, @p, @b, @b, @b, @b, " +
                     "@b * 0.0976, @b * 0.015, @b * 0.0245, @b * 0.0976, @b * 0.065, @b * 0.0167, @z / 0.09, @z, @b * 0.0245, @b * 0.001, @b * 0.015)",
                     "@l", lista, "@p", p[0], "@b", pod, "@z", (decimal)p[2]);
             }
