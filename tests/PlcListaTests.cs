@@ -366,8 +366,10 @@ namespace Personel.Tests
                 lista = f.Lista_id;
             }
             long bez = NowaLista("Lista bez opcji", 204902);
-            Dodaj(lista, a, b);
-            Dodaj(bez, a, b);
+            // The relief of 2049 (300 a month) of its own: other tests change the earlier years' scales.
+            TestDb.Sql("INSERT INTO dbo.PlcPrmPod (rok, dochod_od, dochod_do, stawka, podatek) VALUES (2049, 0, NULL, 12, 3600)");
+            try { Dodaj(lista, a, b); Dodaj(bez, a, b); }
+            finally { TestDb.Sql("DELETE FROM dbo.PlcPrmPod WHERE rok = 2049"); }
             Assert.Equal("108:150.00 109:100.00 110:26.88 111:300.00 " + placa + ":4000.00", Linie(lista, a));
             Assert.Equal(new object[] { 4576.88m, 4m, 300m, 0m }, new[] { Pozycja(lista, a)["brutto"], Pozycja(lista, a)["godz_n050"], Pozycja(lista, a)["ulgap"], Pozycja(lista, b)["ulgap"] });
             Assert.Equal(placa + ":4000.00", Linie(bez, a));
