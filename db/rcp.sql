@@ -29,7 +29,8 @@ CREATE TABLE PrcRCPAbs (
 
 -- One absence code for each leave type (PrcUrlopTyp 1-10, in this order): it counts as leave of its type (czy_urlop),
 -- as paid where the employer pays the days (annual, on demand, childcare, force majeure) and as a break in the
--- contributions (czy_przerwa) for unpaid and childcare leave. The sickness codes come with the benefits (zasilek.sql).
+-- contributions (czy_przerwa) for unpaid and childcare leave. The sickness codes come with the benefits, the unjustified
+-- absence code with the breaks (zasilek.sql).
 INSERT INTO PrcRCPAbs (kod, nazwa) VALUES
   ('UW', 'Urlop wypoczynkowy'), ('UŻ', 'Urlop na żądanie'), ('OD', 'Opieka nad dzieckiem'), ('UO', 'Urlop opiekuńczy'),
   ('SW', 'Zwolnienie z powodu siły wyższej'), ('UB', 'Urlop bezpłatny'), ('UM', 'Urlop macierzyński'),

@@ -140,13 +140,13 @@ BEGIN
 END$$
 
 -- Leave used in a year = the working days of the employee's settlements in force that start in
--- that year, of leaves whose absence code counts as annual leave (its leave type czy_wypoczynkowy);
--- it is stored in the year's balance row (wykild).
+-- that year, of leaves whose absence code counts as annual leave (its leave type czy_wypoczynkowy, or
+-- on-demand leave, type 2, which is part of the annual leave); it is stored in the year's balance row (wykild).
 CREATE PROCEDURE pPrcUrlopWykorzystany(p_pracownik_id bigint, p_rok int)
 BEGIN
   UPDATE PrcUrlop s SET s.wykild = (
     SELECT IFNULL(SUM(r.urlop_dni_rob), 0) FROM PrcAbsUrlopRoz r JOIN PrcAbsUrlop u ON u.urlop_id = r.urlop_id
-      JOIN PrcRCPAbsPrm a ON a.abs_id = u.abs_id JOIN PrcUrlopTyp t ON t.urlop_typ_id = a.urlop_typ_id AND t.czy_wypoczynkowy
+      JOIN PrcRCPAbsPrm a ON a.abs_id = u.abs_id JOIN PrcUrlopTyp t ON t.urlop_typ_id = a.urlop_typ_id AND (t.czy_wypoczynkowy OR t.urlop_typ_id = 2)
     WHERE u.pracownik_id = p_pracownik_id AND YEAR(r.urlop_od) = p_rok AND r.czy_skoryg = 0 AND r.czy_anuluj = 0)
   WHERE s.pracownik_id = p_pracownik_id AND s.rok = p_rok;
 END$$
@@ -415,7 +415,7 @@ END$$
 
 -- Leave card: each settlement in force of the chosen employees (dPracownik) that overlaps
 -- data_od..data_do, with the year's leave (entitlement + carried over) and what is left of it
--- after that settlement (the year's settlements of annual leave codes counted in date order).
+-- after that settlement (the year's settlements of annual leave codes, on-demand leave included, counted in date order).
 CREATE PROCEDURE rPrcUrlopKarta(data_od datetime, data_do datetime)
 BEGIN
   SELECT k.pracownik_id, k.pracownik, k.nrewid, k.rok, k.wymiar, k.symbol, k.abs_kod, k.abs_nazwa,
@@ -424,7 +424,7 @@ BEGIN
     SELECT u.pracownik_id, CONCAT(p.nazwisko, ' ', p.imie) AS pracownik, p.nrewid, CAST(YEAR(r.urlop_od) AS SIGNED) AS rok,
       CAST(IFNULL(s.rokild + s.zalild, 0) AS SIGNED) AS wymiar, u.symbol, a.kod AS abs_kod, a.nazwa AS abs_nazwa,
       r.urlop_od, r.urlop_do, r.urlop_dni, r.urlop_dni_rob, r.urlop_godz_rob,
-      SUM(IF(t.czy_wypoczynkowy, r.urlop_dni_rob, 0)) OVER (PARTITION BY u.pracownik_id, YEAR(r.urlop_od) ORDER BY r.urlop_od, r.urlop_roz_id) AS narastajaco
+      SUM(IF(t.czy_wypoczynkowy OR t.urlop_typ_id = 2, r.urlop_dni_rob, 0)) OVER (PARTITION BY u.pracownik_id, YEAR(r.urlop_od) ORDER BY r.urlop_od, r.urlop_roz_id) AS narastajaco
     FROM PrcAbsUrlopRoz r
       JOIN PrcAbsUrlop u ON u.urlop_id = r.urlop_id
       JOIN Pracownik p ON p.pracownik_id = u.pracownik_id

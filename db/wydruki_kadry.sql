@@ -126,7 +126,8 @@ END$$
 -- Leave balances in year rok of the employees in dPracownik (opis = organisational unit), one row
 -- per leave type (czy_wypoczynkowy: annual leave types only). Entitlement: for annual leave the
 -- year's balance (entitlement + carried over), else the type's days a year; used: the days of the
--- year (up to na_dzien when given) whose absence code counts as the type; left = the difference.
+-- year (up to na_dzien when given) whose absence code counts as the type (for annual leave also the
+-- on-demand leave, type 2, which is part of it); left = the difference.
 CREATE PROCEDURE rPrcUrlopWypSaldoLista(rok int, czy_wypoczynkowy boolean, na_dzien datetime)
 BEGIN
   CREATE TEMPORARY TABLE IF NOT EXISTS dPracownik (dane_id bigint, opis varchar(250));
@@ -136,7 +137,7 @@ BEGIN
           rok AS rok, t.nazwa AS urlop_typ,
           CAST(IF(t.czy_wypoczynkowy, IFNULL(u.rokild + u.zalild, 0), t.dni_w_roku) AS SIGNED) AS wymiar,
           (SELECT COUNT(*) FROM PrcRCP c JOIN PrcRCPAbsPrm a ON a.abs_id = c.abs_id
-           WHERE c.pracownik_id = p.pracownik_id AND a.urlop_typ_id = t.urlop_typ_id AND YEAR(c.data) = rok
+           WHERE c.pracownik_id = p.pracownik_id AND (a.urlop_typ_id = t.urlop_typ_id OR (t.czy_wypoczynkowy AND a.urlop_typ_id = 2)) AND YEAR(c.data) = rok
              AND (na_dzien IS NULL OR c.data <= na_dzien)) AS wykorzystano
         FROM dPracownik d JOIN Pracownik p ON p.pracownik_id = d.dane_id
           CROSS JOIN PrcUrlopTyp t

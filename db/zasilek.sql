@@ -11,7 +11,7 @@ CREATE TABLE PrcAbsZasilekKod (
 
 -- Kinds of contribution breaks (przerwa_typ 2 = childcare leave, which has a contribution base).
 -- urlop_typ_id: the leave type (PrcUrlopTyp) whose break absence code (PrcRCPAbsPrm.czy_przerwa)
--- the break's days get in the time records (0 = none).
+-- the break's days get in the time records; abs_id: the absence code of a kind without a leave type.
 CREATE TABLE PrcAbsPrzerwaRodzaj (
   rodzaj_id bigint NOT NULL PRIMARY KEY,
   rodzaj_id_nad bigint NULL,
@@ -19,7 +19,8 @@ CREATE TABLE PrcAbsPrzerwaRodzaj (
   przerwa_typ int NOT NULL DEFAULT 1,
   czy_pokrew int NOT NULL DEFAULT 0,
   kodrsa varchar(10) NOT NULL DEFAULT '',
-  urlop_typ_id bigint NOT NULL DEFAULT 0
+  urlop_typ_id bigint NOT NULL DEFAULT 0,
+  abs_id bigint NOT NULL DEFAULT 0
 );
 
 -- RSA codes of benefits and breaks.
@@ -170,17 +171,22 @@ INSERT INTO PrcAbsZasilekKod (abs_id, procent, zasilek_typ, kodrsa)
     CASE kod WHEN 'ZC' THEN '313' WHEN 'ZS' THEN '314' WHEN 'ZO' THEN '321' ELSE '350' END
   FROM PrcRCPAbs WHERE kod IN ('ZC', 'ZS', 'ZO', 'ZP');
 INSERT INTO PrcRCPAbsPrm (abs_id, czy_zasilek) SELECT abs_id, 1 FROM PrcRCPAbs WHERE kod IN ('ZC', 'ZS', 'ZO', 'ZP');
+-- Unjustified absence: an unpaid break in the contributions without a leave type.
+INSERT INTO PrcRCPAbs (kod, nazwa) VALUES ('NN', 'Nieobecność nieusprawiedliwiona');
+INSERT INTO PrcRCPAbsPrm (abs_id, czy_przerwa) SELECT abs_id, 1 FROM PrcRCPAbs WHERE kod = 'NN';
 
-INSERT INTO PrcAbsPrzerwaRodzaj (rodzaj_id, rodzaj_id_nad, nazwa, przerwa_typ, czy_pokrew, kodrsa, urlop_typ_id) VALUES
-  (1, NULL, 'Przerwy w opłacaniu składek', 0, 0, '', 0),
-  (2, 1, 'Urlop bezpłatny', 1, 0, '111', 6),
-  (3, 1, 'Urlop wychowawczy', 2, 1, '121', 10),
-  (4, 1, 'Nieobecność nieusprawiedliwiona', 1, 0, '151', 0);
+INSERT INTO PrcAbsPrzerwaRodzaj (rodzaj_id, rodzaj_id_nad, nazwa, przerwa_typ, czy_pokrew, kodrsa, urlop_typ_id, abs_id) VALUES
+  (1, NULL, 'Przerwy w opłacaniu składek', 0, 0, '', 0, 0),
+  (2, 1, 'Urlop bezpłatny', 1, 0, '111', 6, 0),
+  (3, 1, 'Urlop wychowawczy', 2, 1, '121', 10, 0),
+  (4, 1, 'Nieobecność nieusprawiedliwiona', 1, 0, '151', 0, (SELECT a.abs_id FROM PrcRCPAbs a WHERE a.kod = 'NN'));
 
 INSERT INTO AppCombo VALUES
   ('frm_prc_abs_przerwa_edit', 'cmb_rodzaj', 'SELECT r.rodzaj_id, r.nazwa, r.rodzaj_id_nad, r.czy_pokrew, r.przerwa_typ FROM PrcAbsPrzerwaRodzaj r ORDER BY r.rodzaj_id'),
   ('frm_prc_abs_przerwa_edit', 'cmb_kod_pokrewienstwa', 'SELECT 0 AS kod, '''' AS nazwa UNION ALL SELECT 11, ''11 - syn, córka'' UNION ALL SELECT 24, ''24 - małżonek'''),
-  ('frm_prc_abs_zasilek_edit', 'cmb_rodzaj', 'SELECT a.abs_id, a.nazwa, k.procent FROM PrcRCPAbs a JOIN PrcAbsZasilekKod k ON k.abs_id = a.abs_id ORDER BY a.kod');
+  ('frm_prc_abs_zasilek_edit', 'cmb_rodzaj', 'SELECT a.abs_id, a.nazwa, k.procent FROM PrcRCPAbs a JOIN PrcAbsZasilekKod k ON k.abs_id = a.abs_id ORDER BY a.kod'),
+  ('frm_prc_abs_zasilek_przerwa', 'cmb_okres', 'SELECT fPrcLong(0) AS okres_id, ''(wszystkie)'' AS nazwa UNION ALL SELECT o.okres_id, o.nazwa FROM Okres o WHERE o.msc > 0 ORDER BY 1'),
+  ('frm_prc_abs_zasilek_przerwa', 'cmb_lista_osob', 'SELECT fPrcLong(0) AS lista_id, ''Wszystkie osoby'' AS nazwa UNION ALL SELECT l.lista_id, l.nazwa FROM PrcUsrLista l WHERE l.usr_id = @usr_id OR f_prc_usr_lista_usr(l.lista_id, @usr_id)');
 
 DELIMITER $$
 
@@ -224,14 +230,14 @@ END$$
 
 -- Time records of break p_przerwa_id: its days are cleared, then each day of its settlements in
 -- force gets przerwa_id and the absence code of its kind (the lowest code flagged czy_przerwa for
--- the kind's leave type; none when there is no such code).
+-- the kind's leave type, or the kind's own code when it has no leave type).
 CREATE PROCEDURE pPrcAbsPrzerwaRCP(p_przerwa_id bigint, p_usr varchar(100))
 BEGIN
   DECLARE v_dzien, v_do datetime;
   DECLARE v_prc, v_abs bigint;
   UPDATE PrcRCP c SET c.abs_id = 0, c.absilg = 0, c.absinf = '', c.przerwa_id = NULL WHERE c.przerwa_id = p_przerwa_id;
-  SELECT p.pracownik_id, (SELECT MIN(m.abs_id) FROM PrcAbsPrzerwaRodzaj d JOIN PrcRCPAbsPrm m ON m.urlop_typ_id = d.urlop_typ_id
-      AND m.czy_przerwa WHERE d.rodzaj_id = p.rodzaj_id AND d.urlop_typ_id <> 0), MIN(r.przerwa_od), MAX(r.przerwa_do)
+  SELECT p.pracownik_id, (SELECT IF(d.urlop_typ_id <> 0, (SELECT MIN(m.abs_id) FROM PrcRCPAbsPrm m WHERE m.urlop_typ_id = d.urlop_typ_id
+      AND m.czy_przerwa), d.abs_id) FROM PrcAbsPrzerwaRodzaj d WHERE d.rodzaj_id = p.rodzaj_id), MIN(r.przerwa_od), MAX(r.przerwa_do)
     INTO v_prc, v_abs, v_dzien, v_do
   FROM PrcAbsPrzerwa p JOIN PrcAbsPrzerwaRoz r ON r.przerwa_id = p.przerwa_id AND NOT r.czy_skoryg AND NOT r.czy_anuluj
   WHERE p.przerwa_id = p_przerwa_id;
@@ -759,13 +765,15 @@ proc: BEGIN
   CALL pPrcAbsPrzerwaRCP(v_przerwa_id, usr_del);
 END$$
 
+-- Break settlements; a settlement's working days and hours are counted as the payroll list counts
+-- a break's working hours (fPlcGodzRob: 8 h each Monday to Friday that is not a holiday).
 CREATE PROCEDURE pPrcAbsPrzerwaRoz_lst(IN przerwa_roz_id bigint, IN przerwa_id bigint, IN pracownik_id bigint,
   IN okres_id bigint)
 BEGIN
   SELECT fPrcAbsBool(r.lista_id = 0 AND NOT r.czy_skoryg AND NOT r.czy_anuluj) AS czy_edit,
     r.przerwa_roz_id, r.przerwa_id, d.przerwa_typ, p.rodzaj_id, p.pracownik_id, r.okres_id, o.nazwa AS okres,
     r.przerwa_od, r.przerwa_do, r.przerwa_dni,
-    fPrcAbsSmallint(0) AS przerwa_dni_rob, CAST(0 AS decimal(9,2)) AS przerwa_godz_rob,
+    fPrcAbsSmallint(fPlcGodzRob(r.przerwa_od, r.przerwa_do) / 8) AS przerwa_dni_rob, fPlcGodzRob(r.przerwa_od, r.przerwa_do) AS przerwa_godz_rob,
     r.kodrsa, k.opis AS kodrsa_opis, r.czy_skoryg, fPrcAbsBool(r.przerwa_roz_id_kor <> 0) AS czy_korekta, r.czy_anuluj,
     r.lista_id, CAST(0 AS SIGNED) AS lista_poz_id, l.nazwa AS lista, l.data_wyp, r.usr_ins, r.data_ins
   FROM PrcAbsPrzerwaRoz r

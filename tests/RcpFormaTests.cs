@@ -386,6 +386,41 @@ namespace Personel.Tests
             });
         }
 
+        /// <summary>An unjustified absence settled in the break editor writes its days under the code db/ ships; the day editor saves such a day.</summary>
+        [Fact]
+        public void D2_UnjustifiedAbsenceDaysCarryTheirCodeAndTheDayEditorSavesThem()
+        {
+            long prc = TestDb.NowyPracownik("RcpFormaD2n");
+            using (var przerwa = new frm_prc_abs_przerwa_edit(0, prc))
+            {
+                ZasilekTests.Pokaz(przerwa);
+                Pole<ComboBox>(przerwa, "cmb_rodzaj").SelectedValue = 4L; // nieobecność nieusprawiedliwiona
+                Pole<System.Windows.Forms.DateTimePicker>(przerwa, "dtp_data_do").Value = new DateTime(2035, 9, 7);
+                Pole<System.Windows.Forms.DateTimePicker>(przerwa, "dtp_data_od").Value = new DateTime(2035, 9, 3);
+                Pole<Button>(przerwa, "btn_rozlicz").PerformClick();
+                przerwa.Close();
+            }
+            DialogResult wynik = DialogResult.None;
+            Rcp(9, f =>
+            {
+                DataGridView dni = Pracownik(f, prc);
+                Assert.Equal(Enumerable.Repeat("NN", 5), dni.Rows.Cast<DataGridViewRow>().Select(r => (string)Komorka(dni, r, "abskod")));
+                Wybierz(dni, dni.Rows[0]);
+                Skupienie(f, dni);
+                TestDb.Odpowiedz<frm_rcp_edit>(e =>
+                {
+                    if (Pole<DataRow>(e, "_rcp") == null) return; // answered again once the day is loaded
+                    Pole<Button>(e, "btn_ok").PerformClick();
+                    wynik = e.DialogResult;
+                    if (wynik != DialogResult.OK) e.Close();
+                }, () => f.EditItemClick(f, EventArgs.Empty));
+            });
+            Assert.Equal(DialogResult.OK, wynik);
+            DataRow dzien = TestDb.Sql("SELECT a.kod, c.absilg FROM dbo.PrcRCP c JOIN dbo.PrcRCPAbs a ON a.abs_id = c.abs_id WHERE c.pracownik_id = @p AND c.data = '2035-09-03'", "@p", prc).Rows[0];
+            Assert.Equal("NN", dzien["kod"]);
+            Assert.Equal(8m, dzien["absilg"]);
+        }
+
         [Fact]
         public void D10_PrintoutsShowTheEmployeesPeriod()
         {

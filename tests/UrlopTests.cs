@@ -321,11 +321,14 @@ namespace Personel.Tests
             lista.Close();
         }
 
+        /// <summary>The card's balance after each settlement; a day of on-demand leave (part of the annual leave) counts as annual leave used.</summary>
         [Fact]
         public void ListPrintsLeaveCardWithWhatIsLeft()
         {
             long abs_id, prc = Pracownik("Drukowany", out abs_id);
             long urlop_id = NowyRozliczony(prc, abs_id).Urlop_id;
+            Rozlicz(Pokaz(new frm_prc_abs_urlop_edit(0, 0)), prc, Kod(2), new DateTime(2030, 2, 11), new DateTime(2030, 2, 11), "UŻ/1/2030").Close();
+            Assert.Equal(11, Wykorzystany(prc));
             frm_prc_abs_urlop_lista lista = Lista();
             DataGridView grid = K<DataGridView>(lista, "dtg_lista");
             grid.ClearSelection();
@@ -334,7 +337,7 @@ namespace Personel.Tests
                 () => lista.PrintItemClick(lista, EventArgs.Empty));
 
             DataTable karta = Okno<RapidsBiznes.Controls.RaportPodglad>().DataSet.Tables["UrlopKarta"];
-            Assert.Equal(new long[] { 22, 16 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
+            Assert.Equal(new long[] { 22, 16, 15 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
             Assert.All(karta.Rows.Cast<DataRow>(), r => Assert.Equal(26L, (long)r["wymiar"]));
             lista.Close();
         }

@@ -175,7 +175,7 @@ namespace Personel.Tests
 
         /// <summary>
         /// Leave balances per leave type (annual leave: the year's balance; others: the type's days) less the days of
-        /// its absence codes up to the chosen day; the yearly absence card adds the absence days and hours per month.
+        /// its absence codes up to the chosen day (annual leave also those of on-demand leave); the yearly absence card adds the absence days and hours per month.
         /// </summary>
         [Fact]
         public void SaldaUrlopowIKartotekaAbsencji()
@@ -184,9 +184,9 @@ namespace Personel.Tests
             long p = TestDb.NowyPracownik("Urlopowy", "Ulryk");
             TestDb.Sql("INSERT INTO dbo.PrcUrlopTyp (nazwa, dni_w_roku, czy_wypoczynkowy) VALUES ('Opieka K', 2, 0)");
             TestDb.Sql("INSERT INTO dbo.PrcUrlop (pracownik_id, rok, rokild, zalild) VALUES (@id, @r, 26, 4)", "@id", p, "@r", rok);
-            // Two days under the annual leave code that db/ ships.
-            TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, abs_id, absilg) VALUES (@o, @d1, @id, @a, 8), (@o, @d2, @id, @a, 6)",
-                "@o", rok * 100 + 3, "@d1", new DateTime(rok, 3, 4), "@d2", new DateTime(rok, 3, 5), "@id", p, "@a", UrlopTests.Kod(1));
+            // Two days under the annual leave code that db/ ships, one under the on-demand code (part of the annual leave).
+            TestDb.Sql("INSERT INTO dbo.PrcRCP (okres_id, data, pracownik_id, abs_id, absilg) VALUES (@o, @d1, @id, @a, 8), (@o, @d2, @id, @a, 6), (@o, @d3, @id, @z, 8)",
+                "@o", rok * 100 + 3, "@d1", new DateTime(rok, 3, 4), "@d2", new DateTime(rok, 3, 5), "@d3", new DateTime(rok, 3, 6), "@id", p, "@a", UrlopTests.Kod(1), "@z", UrlopTests.Kod(2));
 
             DateTime? naDzien = null;
             using (var f = new frm_urlop_saldo_data_select("Salda urlopów", new DateTime(rok, 12, 31)))
@@ -212,13 +212,13 @@ namespace Personel.Tests
                 var wszystkie = new WdrPrcUrlopWypSaldoLista(okno, false, null) { Pracownik_id = new DDane(p, "Biuro") };
                 wszystkie.PrepareRaport();
                 Assert.Equal(2L, Wiersze(((ds_zasilek)wszystkie.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Opieka K")["pozostalo"]);
-                Assert.Equal(28L, Wiersze(((ds_zasilek)wszystkie.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy")["pozostalo"]);
+                Assert.Equal(27L, Wiersze(((ds_zasilek)wszystkie.DataSet).urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy")["pozostalo"]);
 
                 var karta = new WdrPrcKartotekaRocznaAbs(okno) { Pracownik_id = new DDane(p, "Biuro") };
                 karta.PrepareRaport();
                 var ds = (ds_zasilek)karta.DataSet;
-                Assert.Equal(28L, Wiersze(ds.urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy")["pozostalo"]);
-                DataRow abs = Wiersze(ds.absencja_podsum, p).Single();
+                Assert.Equal(27L, Wiersze(ds.urlop, p).Single(r => (string)r["urlop_typ"] == "Wypoczynkowy")["pozostalo"]);
+                DataRow abs = Wiersze(ds.absencja_podsum, p).Single(r => (string)r["abs_kod"] == "UW");
                 Assert.Equal(3, abs["msc"]);
                 Assert.Equal(2L, abs["dni"]);
                 Assert.Equal(14m, abs["godz"]);

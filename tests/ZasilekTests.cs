@@ -205,6 +205,10 @@ namespace Personel.Tests
             DataTable roz = PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null, 0, przerwa, 0, 0);
             Assert.Equal(new[] { (short)22, (short)5 }, roz.Rows.Cast<DataRow>().Select(r => (short)r["przerwa_dni"]));
             Assert.All(roz.Rows.Cast<DataRow>(), r => Assert.Equal("111", r["kodrsa"]));
+            // The editor's grid: each settlement's working days and hours (Monday to Friday, 8 h a day).
+            DataGridView grid = Pole<DataGridView>(frm, "dtg_lista");
+            Assert.Equal(new[] { 15, 5 }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["dtg_lista_przerwa_dni_rob"].Value)));
+            Assert.Equal(new[] { 120m, 40m }, grid.Rows.Cast<DataGridViewRow>().Select(r => (decimal)r.Cells["dtg_lista_przerwa_godz_rob"].Value));
             DataTable dni = DniDokumentow(prc);
             Assert.Equal(27, dni.Rows.Count);
             Assert.All(dni.Rows.Cast<DataRow>(), r => { Assert.Equal(przerwa, r["przerwa_id"]); Assert.Equal(kod, r["abs_id"]); });
@@ -295,23 +299,34 @@ namespace Personel.Tests
         }
 
         [Fact]
-        public void ListaZasilkowZbioruOsobIOkresu()
+        public void ListaZasilkowIPrzerwZbioruOsobIOkresu()
         {
             long w = TestDb.NowyPracownik("Zbiorowy"), poza = TestDb.NowyPracownik("Pozazbiorowy");
+            DateTime od = new DateTime(2025, 3, 10), @do = new DateTime(2025, 3, 20);
             foreach (long prc in new[] { w, poza })
             {
-                long zas = 0; short blad = 0; string info = "";
-                DateTime od = new DateTime(2025, 3, 10), @do = new DateTime(2025, 3, 20);
+                long zas = 0, przerwa = 0; short blad = 0; string info = "";
                 PrcAbsZasilek.pPrcAbsZasilek(App.SQLConnection, null, 0, ref zas, prc, 1, "", od, od, KodAbs("ZC"), false, false, od, @do, od, @do,
                     0, 0, 0, null, null, 0, "", null, "", 0, 0, "", "test", ref blad, ref info);
+                PrcAbsPrzerwa.pPrcAbsPrzerwa(App.SQLConnection, null, 0, ref przerwa, prc, "P1", od, od, 2, od, @do, "", null, "", 0m, false, "", "test", ref blad, ref info);
             }
             TestDb.Sql("INSERT INTO dbo.PrcUsrLista (nazwa, usr_id) VALUES ('Zbiór zasiłków', @u)", "@u", PS_Usr.UsrId);
             long zbior = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
             TestDb.Sql("INSERT INTO dbo.PrcUsrListaPoz (lista_id, pracownik_id) VALUES (@l, @p)", "@l", zbior, "@p", w);
-            Func<long, long[]> lista = okres => PrcAbsZasilek.pPrcAbsZasilek_lst(App.SQLConnection, null, 0, 0, 0, 0, null, null, okres, zbior, PS_Usr.UsrId)
-                .Rows.Cast<DataRow>().Select(r => (long)r["pracownik_id"]).ToArray();
-            Assert.Equal(new[] { w }, lista(202503));
-            Assert.Empty(lista(202504));
+
+            var lista = new frm_prc_abs_zasilek_przerwa();
+            Pokaz(lista);
+            Pole<DateTimePicker>(lista, "dtp_filtr_data_od").Value = new DateTime(2025, 1, 1);
+            Pole<DateTimePicker>(lista, "dtp_filtr_data_do").Value = new DateTime(2025, 12, 31);
+            Pole<ComboBox>(lista, "cmb_lista_osob").SelectedValue = zbior;
+            Func<string, long[]> osoby = grid => Pole<DataGridView>(lista, grid).Rows.Cast<DataGridViewRow>().Select(r => (long)r.Cells[1].Value).ToArray();
+            Pole<ComboBox>(lista, "cmb_okres").SelectedValue = 202503L;
+            Assert.Equal(new[] { w }, osoby("dtg_zasilki"));
+            Assert.Equal(new[] { w }, osoby("dtg_przerwy"));
+            Pole<ComboBox>(lista, "cmb_okres").SelectedValue = 202504L;
+            Assert.Empty(osoby("dtg_zasilki"));
+            Assert.Empty(osoby("dtg_przerwy"));
+            lista.Close();
         }
 
         [Fact]

@@ -22,6 +22,10 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtp_filtr_data_od = new RapidsBiznes.Controls.DateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
             this.dtp_filtr_data_do = new RapidsBiznes.Controls.DateTimePicker();
+            this.lbl_okres = new System.Windows.Forms.Label();
+            this.cmb_okres = new SoftinControls.SoftinCombo();
+            this.lbl_lista_osob = new System.Windows.Forms.Label();
+            this.cmb_lista_osob = new SoftinControls.SoftinCombo();
             this.tab_lista = new System.Windows.Forms.TabControl();
             this.tp_zasilki = new System.Windows.Forms.TabPage();
             this.tp_przerwy = new System.Windows.Forms.TabPage();
@@ -86,6 +90,36 @@ namespace RapidsBiznesPersonelModule.Forms
             this.dtp_filtr_data_do.TabIndex = 1;
             this.dtp_filtr_data_do.Name = "dtp_filtr_data_do";
             // 
+            // lbl_okres
+            // 
+            this.lbl_okres.AutoSize = true;
+            this.lbl_okres.Location = new System.Drawing.Point(312, 12);
+            this.lbl_okres.Text = "Okres płacowy";
+            this.lbl_okres.Name = "lbl_okres";
+            // 
+            // cmb_okres
+            // 
+            this.cmb_okres.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_okres.Location = new System.Drawing.Point(396, 8);
+            this.cmb_okres.Size = new System.Drawing.Size(110, 21);
+            this.cmb_okres.TabIndex = 2;
+            this.cmb_okres.Name = "cmb_okres";
+            // 
+            // lbl_lista_osob
+            // 
+            this.lbl_lista_osob.AutoSize = true;
+            this.lbl_lista_osob.Location = new System.Drawing.Point(522, 12);
+            this.lbl_lista_osob.Text = "Zbiór osób";
+            this.lbl_lista_osob.Name = "lbl_lista_osob";
+            // 
+            // cmb_lista_osob
+            // 
+            this.cmb_lista_osob.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cmb_lista_osob.Location = new System.Drawing.Point(590, 8);
+            this.cmb_lista_osob.Size = new System.Drawing.Size(220, 21);
+            this.cmb_lista_osob.TabIndex = 3;
+            this.cmb_lista_osob.Name = "cmb_lista_osob";
+            // 
             // tab_lista
             // 
             this.tab_lista.Controls.Add(this.tp_zasilki);
@@ -94,7 +128,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.tab_lista.Location = new System.Drawing.Point(4, 36);
             this.tab_lista.SelectedIndex = 0;
             this.tab_lista.Size = new System.Drawing.Size(892, 460);
-            this.tab_lista.TabIndex = 2;
+            this.tab_lista.TabIndex = 4;
             this.tab_lista.Name = "tab_lista";
             // 
             // tp_zasilki
@@ -346,6 +380,10 @@ namespace RapidsBiznesPersonelModule.Forms
             this.Controls.Add(this.dtp_filtr_data_od);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.dtp_filtr_data_do);
+            this.Controls.Add(this.lbl_okres);
+            this.Controls.Add(this.cmb_okres);
+            this.Controls.Add(this.lbl_lista_osob);
+            this.Controls.Add(this.cmb_lista_osob);
             this.Controls.Add(this.tab_lista);
             this.Name = "frm_prc_abs_zasilek_przerwa";
             this.Text = "Lista zasiłków i przerw RSA";
@@ -364,6 +402,10 @@ namespace RapidsBiznesPersonelModule.Forms
         private RapidsBiznes.Controls.DateTimePicker dtp_filtr_data_od;
         private System.Windows.Forms.Label label2;
         private RapidsBiznes.Controls.DateTimePicker dtp_filtr_data_do;
+        private System.Windows.Forms.Label lbl_okres;
+        private SoftinControls.SoftinCombo cmb_okres;
+        private System.Windows.Forms.Label lbl_lista_osob;
+        private SoftinControls.SoftinCombo cmb_lista_osob;
         private System.Windows.Forms.TabControl tab_lista;
         private System.Windows.Forms.TabPage tp_zasilki;
         private System.Windows.Forms.TabPage tp_przerwy;

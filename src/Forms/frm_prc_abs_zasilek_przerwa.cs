@@ -32,10 +32,14 @@ namespace RapidsBiznesPersonelModule.Forms
             base.OnShown(e);
             Application.DoEvents();
 
+            App.ComboLoad(App.SQLConnection, null, cmb_okres);
+            App.ComboLoad(App.SQLConnection, null, cmb_lista_osob);
             dtg_zasilki_load();
             dtg_przerwy_load();
             dtp_filtr_data_od.ValueChanged += filtr_Changed;
             dtp_filtr_data_do.ValueChanged += filtr_Changed;
+            cmb_okres.SelectedIndexChanged += filtr_Changed;
+            cmb_lista_osob.SelectedIndexChanged += filtr_Changed;
         }
 
         #endregion
@@ -106,7 +110,8 @@ namespace RapidsBiznesPersonelModule.Forms
             try
             {
                 dtg_zasilki.DataSource = PrcAbsZasilek.pPrcAbsZasilek_lst(App.SQLConnection, null, 0, 0, 0, 0,
-                    dtp_filtr_data_od.Value.Date, dtp_filtr_data_do.Value.Date, 0, 0, PS_Usr.UsrId);
+                    dtp_filtr_data_od.Value.Date, dtp_filtr_data_do.Value.Date, Convert.ToInt64(cmb_okres.SelectedValue ?? 0L),
+                    Convert.ToInt64(cmb_lista_osob.SelectedValue ?? 0L), PS_Usr.UsrId);
             }
             catch (Exception err) { this.Cursor = Cursors.Default; App.OnError(this, "pobierania zasiłków", err); }
             this.Cursor = Cursors.Default;
@@ -118,7 +123,8 @@ namespace RapidsBiznesPersonelModule.Forms
             try
             {
                 dtg_przerwy.DataSource = PrcAbsPrzerwa.pPrcAbsPrzerwa_lst(App.SQLConnection, null, 0, 0, 0, 0,
-                    dtp_filtr_data_od.Value.Date, dtp_filtr_data_do.Value.Date, 0, 0, PS_Usr.UsrId);
+                    dtp_filtr_data_od.Value.Date, dtp_filtr_data_do.Value.Date, Convert.ToInt64(cmb_okres.SelectedValue ?? 0L),
+                    Convert.ToInt64(cmb_lista_osob.SelectedValue ?? 0L), PS_Usr.UsrId);
             }
             catch (Exception err) { this.Cursor = Cursors.Default; App.OnError(this, "pobierania przerw", err); }
             this.Cursor = Cursors.Default;
