@@ -775,7 +775,8 @@ BEGIN
     r.przerwa_od, r.przerwa_do, r.przerwa_dni,
     fPrcAbsSmallint(fPlcGodzRob(r.przerwa_od, r.przerwa_do) / 8) AS przerwa_dni_rob, fPlcGodzRob(r.przerwa_od, r.przerwa_do) AS przerwa_godz_rob,
     r.kodrsa, k.opis AS kodrsa_opis, r.czy_skoryg, fPrcAbsBool(r.przerwa_roz_id_kor <> 0) AS czy_korekta, r.czy_anuluj,
-    r.lista_id, CAST(0 AS SIGNED) AS lista_poz_id, l.nazwa AS lista, l.data_wyp, r.usr_ins, r.data_ins
+    r.lista_id, IFNULL((SELECT MIN(q.lista_poz_id) FROM PlcListaPoz q WHERE q.lista_id = r.lista_id
+      AND q.pracownik_id = p.pracownik_id), 0) AS lista_poz_id, l.nazwa AS lista, l.data_wyp, r.usr_ins, r.data_ins
   FROM PrcAbsPrzerwaRoz r
     JOIN PrcAbsPrzerwa p ON p.przerwa_id = r.przerwa_id
     LEFT JOIN PrcAbsPrzerwaRodzaj d ON d.rodzaj_id = p.rodzaj_id
