@@ -395,18 +395,18 @@ BEGIN
 END$$
 
 -- The income-tax summary of a payout period (WdrPIT4): naglowek = the period; pobrany1 = per
--- closed list paid in the period, the tax advances of its entries with costs (persons, income less its tax-free part,
--- tax); pobrany2 = the same for the flat-rate tax of entries without costs. Lists without such
+-- closed list paid in the period, the tax advances of its entries with costs (persons, income less its tax-free parts
+-- przych_zwl and kwolfsc, tax); pobrany2 = the same for the flat-rate tax of entries without costs. Lists without such
 -- entries are left out.
 CREATE PROCEDURE rPlcDekPodatek(IN okres_id bigint)
 BEGIN
   SELECT o.okres_id, o.rok, o.msc, o.nazwa FROM Okres o WHERE o.okres_id = okres_id;
   SELECT l.lista_id, l.symbol, l.nazwa, CAST(COUNT(DISTINCT z.pracownik_id) AS int) AS osob,
-    SUM(z.brutto - z.przych_zwl) AS przychod, SUM(z.podatek) AS podatek
+    SUM(z.brutto - z.przych_zwl - z.kwolfsc) AS przychod, SUM(z.podatek) AS podatek
   FROM PlcLista l JOIN PlcListaPoz z ON z.lista_id = l.lista_id AND z.koszty <> 0
   WHERE l.czy_zamknieta AND l.okres_id_wyp = okres_id GROUP BY l.lista_id ORDER BY l.lista_id;
   SELECT l.lista_id, l.symbol, l.nazwa, CAST(COUNT(DISTINCT z.pracownik_id) AS int) AS osob,
-    SUM(z.brutto - z.przych_zwl) AS przychod, SUM(z.podatek) AS podatek
+    SUM(z.brutto - z.przych_zwl - z.kwolfsc) AS przychod, SUM(z.podatek) AS podatek
   FROM PlcLista l JOIN PlcListaPoz z ON z.lista_id = l.lista_id AND z.koszty = 0
   WHERE l.czy_zamknieta AND l.okres_id_wyp = okres_id GROUP BY l.lista_id ORDER BY l.lista_id;
 END$$

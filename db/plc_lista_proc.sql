@@ -402,8 +402,10 @@ END$$
 -- components (PracownikSkl) in force in the list's period and what the module settles for that
 -- period; refused on an approved list. First it gives back what the positions took before
 -- (pPlcListaZwolnij), so a computation replaces it. Rule:
---   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its amount, iloscd = the
---              days of the employee's time records (PrcRCP) in the period with hours worked (prcilgr > 0),
+--   lines    = one PlcListaPozSkl row per component in force (ilosc 1, wartosc = its value as the employee's
+--              components show it, fPracownikSklWartosc: with a component amount that amount times his value,
+--              a percentage of it for a percent component; iloscd = the days of the employee's time records
+--              (PrcRCP) in the period with hours worked (prcilgr > 0),
 --              iloscg = the hours worked in them, SUM(prcilgr));
 --              a line edited by the user (czy_edit_usr) is kept and its component not added again; only the
 --              components the list's kind takes (PlcListaRodz of its payout PrcSloWyplata, none: 101): a social-fund
@@ -436,15 +438,20 @@ END$$
 --              employee contributions skleme 9.76 % of podeme, sklren 1.5 % of podren, sklcho 2.45 % of podcho
 --              (rounded to grosze);
 --   health base podzdr = brutto - przych_zwl - those contributions; sklzdrz = 9 % of podzdr;
+--   kwolfsc  = the social-fund free amount used: the lines the position's panel counts as "Kwota wolna FS"
+--              (components czy_funsocjal and not czy_funsocjal_kwota) free of tax up to what is left of the
+--              employee's yearly PracownikPlc.kwolfsc less the kwolfsc of his positions on the earlier lists of
+--              the payout year (okres_id_wyp: an earlier payout period, or the same with a lower lista_id);
+--              not in przych_zwl (it stays in the health base), income the tax forms do not count (vPlcPitPoz);
 --   koszty   = monthly tax-deductible cost of the employee's costs type (PracownikPlc.koszty_typ:
---              0 basic 250.00, 1 raised 300.00, 2 none; at most podzdr), unless typed on the position;
+--              0 basic 250.00, 1 raised 300.00, 2 none; at most podzdr - kwolfsc), unless typed on the position;
 --   PPK      = for an employee with a registration (PracownikPPK) in force in the period (the latest one),
 --              unless the list has czy_ppk_skl_nie: base ppkppod = the social base (podwyp, the pension base
 --              before the limit), the employee's basic ppkspp and additional ppkspd at the rates of his latest
 --              declaration up to the period's end (fPpkDekProcent kind 4 and 3), else the registration's
 --              sklpodprc and skldodprc, the employer's basic ppkszp and additional ppkszd at sklpodzak and
 --              skldodzak % (rounded to grosze);
---   tax base podpod = podzdr - koszty + the employer's PPK (ppkszp + ppkszd) rounded to whole zloty (not below 0);
+--   tax base podpod = podzdr - kwolfsc - koszty + the employer's PPK (ppkszp + ppkszd) rounded to whole zloty (not below 0);
 --   ulgap    = podatek of the first bracket of PlcPrmPod for the latest year up to the list's year
 --              divided by the employee's ulga (12, 24 or 36), 0 without relief (czy_ulgap);
 --              no PracownikPlc row: basic costs and 1/12;
@@ -454,12 +461,12 @@ END$$
 --              employee's PPK not above 0);
 --   netto    = brutto - employee contributions - sklzdrz - podatek; wyplata = netto - potrin - the
 --              employee's PPK (ppkspp + ppkspd);
---   employer contributions: skleme_zak 9.76 % of podeme, sklren_zak 6.5 % of podren; of the social base
---              podwyp: sklwyp_zak and sklfp_zak at the rates of parameters 4 and 5 (PlcPrmZmi, in force
---              at the period's end), sklfgsp_zak (FGŚP) 0.10 %, sklfep_zak (FEP) 1.50 % for an employee whose
---              special-conditions work (PracownikFEP warunki_od - warunki_do) falls in the period; FP and FGŚP
---              none once the employee's exemption date (PracownikPlc skl_fp_brak, skl_fgsp_brak) is not after
---              the period's end;
+--   employer contributions: skleme_zak 9.76 % of podeme, sklren_zak 6.5 % of podren; sklwyp_zak of the social
+--              base podwyp at the rate of parameter 4 (PlcPrmZmi, in force at the period's end); of the pension
+--              base podeme (after the yearly limit): sklfp_zak at the rate of parameter 5, sklfgsp_zak (FGŚP)
+--              0.10 %, sklfep_zak (FEP) 1.50 % for an employee whose special-conditions work (PracownikFEP
+--              warunki_od - warunki_do) falls in the period; FP and FGŚP none once the employee's exemption
+--              date (PracownikPlc skl_fp_brak, skl_fgsp_brak) is not after the period's end;
 --   deductions from the payout (pPlcListaPotracenia), after netto: garnishments when the list has
 --              czy_egzekucje, KZP and company loans when it has czy_kzp;
 --   overtime hours 50 % (godz_n050), 100 % (godz_n100) and night hours (godz_noc) = the sums of prcilgn50,
@@ -481,7 +488,8 @@ proc: BEGIN
   CALL pPlcListaZwolnij(lista_id, lista_poz_id);
   DELETE k FROM PlcListaPozSkl k WHERE k.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR k.lista_poz_id = lista_poz_id) AND NOT k.czy_edit_usr;
   INSERT INTO PlcListaPozSkl (lista_id, lista_poz_id, pracownik_id, skladnik_id, iloscd, iloscg, ilosc, wartosc_nom, wartosc, usr_ins)
-    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, s.skladnik_id, IFNULL(r.dni, 0), IFNULL(r.godz, 0), 1, s.wartosc, s.wartosc, IFNULL(usr_ins, '')
+    SELECT z.lista_id, z.lista_poz_id, z.pracownik_id, s.skladnik_id, IFNULL(r.dni, 0), IFNULL(r.godz, 0), 1,
+      fPracownikSklWartosc(s.skladnik_id, s.wartosc), fPracownikSklWartosc(s.skladnik_id, s.wartosc), IFNULL(usr_ins, '')
     FROM PlcListaPoz z JOIN PracownikSkl s ON s.pracownik_id = z.pracownik_id
       LEFT JOIN (SELECT c.pracownik_id, SUM(c.prcilgr > 0) AS dni, SUM(c.prcilgr) AS godz FROM PrcRCP c
         WHERE c.data BETWEEN v_od AND v_do GROUP BY c.pracownik_id) r ON r.pracownik_id = z.pracownik_id
@@ -551,10 +559,11 @@ CREATE PROCEDURE pPlcListaPozOblicz(lista_id bigint, lista_poz_id bigint)
 BEGIN
   DECLARE v_od, v_do datetime;
   DECLARE v_rok int;
-  DECLARE v_okres bigint;
+  DECLARE v_okres, v_okres_wyp bigint;
   DECLARE v_ppk_nie, v_ulgap boolean;
   DECLARE v_stawka, v_kwota, v_wyp, v_fp, v_limit decimal(18,4);
-  SELECT o.okres_od, o.okres_do, o.rok, o.okres_id, l.czy_ppk_skl_nie, l.czy_ulgap INTO v_od, v_do, v_rok, v_okres, v_ppk_nie, v_ulgap
+  SELECT o.okres_od, o.okres_do, o.rok, o.okres_id, l.okres_id_wyp, l.czy_ppk_skl_nie, l.czy_ulgap
+    INTO v_od, v_do, v_rok, v_okres, v_okres_wyp, v_ppk_nie, v_ulgap
     FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id WHERE l.lista_id = lista_id;
   SELECT p.stawka, p.podatek INTO v_stawka, v_kwota FROM PlcPrmPod p
     WHERE p.rok = (SELECT MAX(x.rok) FROM PlcPrmPod x WHERE x.rok <= v_rok) ORDER BY p.dochod_od LIMIT 1;
@@ -593,10 +602,10 @@ BEGIN
     z.skleme = ROUND(z.podeme * 0.0976, 2), z.sklren = ROUND(z.podren * 0.015, 2), z.sklcho = ROUND(z.podcho * 0.0245, 2),
     z.skleme_zak = ROUND(z.podeme * 0.0976, 2), z.sklren_zak = ROUND(z.podren * 0.065, 2),
     z.sklwyp_zak = ROUND(z.podwyp * v_wyp / 100, 2),
-    z.sklfp_zak = IF(EXISTS (SELECT 1 FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id AND p.skl_fp_brak <= v_do), 0, ROUND(z.podwyp * v_fp / 100, 2)),
-    z.sklfgsp_zak = IF(EXISTS (SELECT 1 FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id AND p.skl_fgsp_brak <= v_do), 0, ROUND(z.podwyp * 0.001, 2)),
+    z.sklfp_zak = IF(EXISTS (SELECT 1 FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id AND p.skl_fp_brak <= v_do), 0, ROUND(z.podeme * v_fp / 100, 2)),
+    z.sklfgsp_zak = IF(EXISTS (SELECT 1 FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id AND p.skl_fgsp_brak <= v_do), 0, ROUND(z.podeme * 0.001, 2)),
     z.sklfep_zak = IF(EXISTS (SELECT 1 FROM PracownikFEP f WHERE f.pracownik_id = z.pracownik_id AND f.warunki_od <= v_do AND f.warunki_do >= v_od),
-      ROUND(z.podwyp * 0.015, 2), 0)
+      ROUND(z.podeme * 0.015, 2), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   -- PPK of the registration in force in the period.
@@ -613,10 +622,19 @@ BEGIN
   SET z.podzdr = z.brutto - z.przych_zwl - z.skleme - z.sklren - z.sklcho
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
+  -- The social-fund lines free of tax within what is left of the employee's yearly free amount.
+  UPDATE PlcListaPoz z LEFT JOIN PracownikPlc p ON p.pracownik_id = z.pracownik_id
+    LEFT JOIN (SELECT y.pracownik_id, SUM(y.kwolfsc) AS kwolfsc FROM PlcListaPoz y JOIN PlcLista l ON l.lista_id = y.lista_id
+        WHERE l.okres_id_wyp DIV 100 = v_okres_wyp DIV 100 AND (l.okres_id_wyp < v_okres_wyp OR l.okres_id_wyp = v_okres_wyp AND l.lista_id < lista_id)
+        GROUP BY y.pracownik_id) e ON e.pracownik_id = z.pracownik_id
+  SET z.kwolfsc = LEAST(GREATEST(IFNULL(p.kwolfsc, 0) - IFNULL(e.kwolfsc, 0), 0), GREATEST(IFNULL((SELECT SUM(k.wartosc) FROM PlcListaPozSkl k
+      JOIN PlcListaSkl d ON d.skladnik_id = k.skladnik_id WHERE k.lista_poz_id = z.lista_poz_id AND d.czy_funsocjal AND NOT d.czy_funsocjal_kwota), 0), 0))
+  WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
+
   UPDATE PlcListaPoz z
   SET z.sklzdrz = ROUND(z.podzdr * 0.09, 2), z.koszty = IF(z.czy_edit_koszty, z.koszty, LEAST(IFNULL((SELECT CASE p.koszty_typ
-      WHEN 1 THEN 300.00 WHEN 2 THEN 0 ELSE 250.00 END FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id), 250.00), GREATEST(z.podzdr, 0))),
-    z.podpod = GREATEST(ROUND(z.podzdr - z.koszty + z.ppkszp + z.ppkszd, 0), 0)
+      WHEN 1 THEN 300.00 WHEN 2 THEN 0 ELSE 250.00 END FROM PracownikPlc p WHERE p.pracownik_id = z.pracownik_id), 250.00), GREATEST(z.podzdr - z.kwolfsc, 0))),
+    z.podpod = GREATEST(ROUND(z.podzdr - z.kwolfsc - z.koszty + z.ppkszp + z.ppkszd, 0), 0)
   WHERE z.lista_id = lista_id AND (IFNULL(lista_poz_id, 0) = 0 OR z.lista_poz_id = lista_poz_id);
 
   UPDATE PlcListaPoz z
@@ -717,8 +735,8 @@ END$$
 --   czy_egzekucje: every garnishment of the employee not stopped (czy_stop) with a balance left (saldo
 --              less the amounts collected, PrcEgzekucjePoz), alimony (czy_alimenty) first, then by date:
 --              each takes at most its balance and what is left, after the garnishments taken before it
---              on the position, of 3/5 of netto for alimony, 1/2 of netto for the others (rounded to
---              grosze); a PrcEgzekucjePoz row each;
+--              on the position, of its limits (of netto, rounded to grosze): alimony at most 3/5, the other
+--              garnishments together at most 1/2, all of them together at most 3/5; a PrcEgzekucjePoz row each;
 --   czy_kzp:   a KZP member (PrcKZPPrc.czy_kzp) pays his deposit wrt_skladka (a czy_skladka operation,
 --              kzp_id 0); each KZP loan not stopped (czy_rata_stop) its rata, at most its balance (wartosc
 --              less its czy_rata operations; a czy_rata operation); each company loan (PrcPozyczka) not
@@ -731,7 +749,7 @@ BEGIN
   DECLARE v_okres, v_poz, v_poz_pop, v_egz_id bigint;
   DECLARE v_data datetime;
   DECLARE v_kzp, v_egz, v_alim boolean;
-  DECLARE v_netto, v_saldo, v_kwota, v_suma decimal(12,2);
+  DECLARE v_netto, v_saldo, v_kwota, v_suma, v_inne decimal(12,2);
   DECLARE v_koniec boolean DEFAULT FALSE;
   DECLARE c CURSOR FOR
     SELECT z.lista_poz_id, e.egzekucje_id, e.czy_alimenty, z.netto,
@@ -749,11 +767,11 @@ BEGIN
     egz: LOOP
       FETCH c INTO v_poz, v_egz_id, v_alim, v_netto, v_saldo;
       IF v_koniec THEN LEAVE egz; END IF;
-      IF v_poz <> v_poz_pop THEN SET v_suma = 0, v_poz_pop = v_poz; END IF;
-      SET v_kwota = LEAST(v_saldo, GREATEST(ROUND(v_netto * IF(v_alim, 0.6, 0.5), 2) - v_suma, 0));
+      IF v_poz <> v_poz_pop THEN SET v_suma = 0, v_inne = 0, v_poz_pop = v_poz; END IF;
+      SET v_kwota = LEAST(v_saldo, GREATEST(LEAST(ROUND(v_netto * 0.6, 2) - v_suma, IF(v_alim, v_saldo, ROUND(v_netto * 0.5, 2) - v_inne)), 0));
       IF v_kwota > 0 THEN
         INSERT INTO PrcEgzekucjePoz (egzekucje_id, lista_id, data, kwota) VALUES (v_egz_id, lista_id, v_data, v_kwota);
-        SET v_suma = v_suma + v_kwota;
+        SET v_suma = v_suma + v_kwota, v_inne = v_inne + IF(v_alim, 0, v_kwota);
       END IF;
     END LOOP;
     CLOSE c;

@@ -496,16 +496,21 @@ BEGIN
   SET blad = 0, info = '';
 END$$
 
+-- The value of an employee's component: with a component amount (PlcListaSklKwo) of its definition that
+-- amount times the employee's value wartosc (a percentage of it for a percent component), else wartosc itself.
+CREATE FUNCTION fPracownikSklWartosc(skladnik_id bigint, wartosc decimal(12,2)) RETURNS decimal(12,2) READS SQL DATA
+  RETURN IFNULL((SELECT CAST(k.wartosc * wartosc / IF(d.skladnik_typ = 3, 100, 1) AS decimal(12,2))
+    FROM PlcListaSkl d JOIN PlcListaSklKwo k ON k.skladnik_kwo_id = d.skladnik_kwo_id WHERE d.skladnik_id = skladnik_id), wartosc)$$
+
 -- Components of an employee; okres_id 0 = all, otherwise those in force in the period.
 -- skladnik_grp_id and nazwa from the definition (PlcListaSkl): 901 deductions, 902 additions, 0 the base ones.
--- skladnik_typ names the definition's type; with a component amount (PlcListaSklKwo) the value is that
--- amount times the employee's value (a percentage of it for a percent component), else the value itself.
+-- skladnik_typ names the definition's type; wartosc_nal is the component's value (fPracownikSklWartosc).
 CREATE PROCEDURE pPracownikSkl_lst(prcskladnik_id bigint, pracownik_id bigint, okres_id bigint)
 BEGIN
   SELECT s.prcskladnik_id, s.pracownik_id, s.skladnik_id, fPrcLong(IFNULL(d.skladnik_grp_id, 0)) AS skladnik_grp_id,
     fPrcBool(0) AS czy_system, IFNULL(d.nazwa, CONCAT('Składnik ', s.skladnik_id)) AS nazwa, s.prcskladnik_id AS dane_id, fPrcLong(0) AS dane_id_nad,
     s.wartosc, s.wartosc AS wartosc_jedn, s.data_od, s.data_do, IFNULL(k.nazwa, '') AS skladnik_kwo, fPrcLong(IFNULL(k.skladnik_kwo_id, 0)) AS skladnik_kwo_id,
-    CAST(IFNULL(k.wartosc * s.wartosc / IF(d.skladnik_typ = 3, 100, 1), s.wartosc) AS decimal(12,2)) AS wartosc_nal,
+    fPracownikSklWartosc(s.skladnik_id, s.wartosc) AS wartosc_nal,
     CASE d.skladnik_typ WHEN 1 THEN 'Kwota' WHEN 2 THEN 'Stawka' WHEN 3 THEN 'Procent' ELSE '' END AS skladnik_typ
   FROM PracownikSkl s LEFT JOIN PlcListaSkl d ON d.skladnik_id = s.skladnik_id LEFT JOIN PlcListaSklKwo k ON k.skladnik_kwo_id = d.skladnik_kwo_id
   WHERE (prcskladnik_id = 0 OR s.prcskladnik_id = prcskladnik_id) AND (pracownik_id = 0 OR s.pracownik_id = pracownik_id)

@@ -89,9 +89,10 @@ INSERT INTO PrcUmowaUCPTyp VALUES (201, 'Umowa zlecenie'), (202, 'Umowa o dzieł
 
 -- The entries the tax forms and ledger count (db/pit.sql): the positions of the closed payroll lists
 -- and the closed bills (czy_roboczy 0) of civil contracts, each by its payout period (okres_id_wyp),
--- with its income (brutto; of a position less its tax-free part przych_zwl), costs, social (sklspol) and health (sklzdrz) contributions and tax.
+-- with its income (brutto; of a position less its tax-free parts: przych_zwl and the social-fund free amount kwolfsc), costs,
+-- social (sklspol) and health (sklzdrz) contributions and tax.
 CREATE VIEW vPlcPitPoz AS
-  SELECT z.lista_poz_id, l.lista_id, l.symbol, l.nazwa, l.okres_id_wyp, z.pracownik_id, z.brutto - z.przych_zwl AS brutto, z.koszty,
+  SELECT z.lista_poz_id, l.lista_id, l.symbol, l.nazwa, l.okres_id_wyp, z.pracownik_id, z.brutto - z.przych_zwl - z.kwolfsc AS brutto, z.koszty,
     z.skleme + z.sklren + z.sklcho AS sklspol, z.sklzdrz, z.podatek
   FROM PlcListaPoz z JOIN PlcLista l ON l.lista_id = z.lista_id WHERE l.czy_zamknieta
   UNION ALL

@@ -207,35 +207,39 @@ namespace Personel.Tests
         }
 
         // Deductions (November 2024, 5000 pay and a 300.00 benefit: netto 3975.19): alimony first, 1000 of its 3/5 limit 2385.11;
-        // the older other garnishment what is left of half netto (1987.60 - 1000); the later one nothing, the stopped one nothing.
+        // the older other garnishment what is left of 3/5 of netto for all (2385.11 - 1000, within half netto 1987.60); the later
+        // one nothing, the stopped one nothing. With 5000 pay (netto 3738.19) and alimony of 100 the other takes half netto 1869.10.
         // A loan takes no more than its balance (50 of the installment 100); a loan not yet due (okres1), a stopped KZP loan and a
         // member without czy_kzp take none. Another list of the month takes nothing the first took, and without czy_egzekucje and
         // czy_kzp deducts nothing. A system line is not deleted by hand; the position removed gives everything back.
         [Fact]
         public void Przelicz_PotraceniaIZwrot()
         {
-            long a = TestDb.NowyPracownik("Potrącany");
+            long a = TestDb.NowyPracownik("Potrącany"), b = TestDb.NowyPracownik("Potrącany", "Adam");
             Skladnik(a, 1, 5000m, "2024-01-01");
+            Skladnik(b, 1, 5000m, "2024-01-01");
             TestDb.Sql("INSERT INTO dbo.PrcAbsZasilek (pracownik_id, data_wys, data_wpl, rodzaj_id, data_od, data_do, zasilek_od, zasilek_do) VALUES (@p, '2024-11-04', '2024-11-04', 0, '2024-11-04', '2024-11-05', '2024-11-04', '2024-11-05')", "@p", a);
             TestDb.Sql("INSERT INTO dbo.PrcAbsZasilekRoz (zasilek_id, okres_id, zasilek_od, zasilek_do, zasilek_dni, kwota) VALUES (LAST_INSERT_ID(), 202411, '2024-11-04', '2024-11-05', 2, 300)");
             TestDb.Sql("INSERT INTO dbo.PrcEgzekucje (pracownik_id, czy_alimenty, symbol, data, wartosc, saldo, czy_stop) VALUES " +
-                "(@p, 0, 'G1', '2024-01-01', 5000, 5000, 0), (@p, 1, 'G2', '2024-06-01', 1000, 1000, 0), (@p, 0, 'G3', '2024-03-01', 5000, 5000, 0), (@p, 1, 'G4', '2024-01-01', 500, 500, 1)", "@p", a);
+                "(@p, 0, 'G1', '2024-01-01', 5000, 5000, 0), (@p, 1, 'G2', '2024-06-01', 1000, 1000, 0), (@p, 0, 'G3', '2024-03-01', 5000, 5000, 0), (@p, 1, 'G4', '2024-01-01', 500, 500, 1), " +
+                "(@b, 1, 'H1', '2024-01-01', 100, 100, 0), (@b, 0, 'H2', '2024-01-01', 5000, 5000, 0)", "@p", a, "@b", b);
             TestDb.Sql("INSERT INTO dbo.PrcPozyczka (pracownik_id, symbol, data_od, data_do, wartosc, rata, okres1) VALUES (@p, 'P1', '2024-01-01', '2024-12-31', 1000, 100, NULL), (@p, 'P2', '2024-10-01', '2025-12-31', 1000, 100, '2025-01-01')", "@p", a);
             TestDb.Sql("INSERT INTO dbo.PrcPozyczkaOpe (pozyczka_id, pracownik_id, kwota, data) SELECT pozyczka_id, pracownik_id, 950, '2024-10-31' FROM dbo.PrcPozyczka WHERE pracownik_id = @p AND symbol = 'P1'", "@p", a);
             TestDb.Sql("INSERT INTO dbo.PrcKZP (pracownik_id, data_od, data_do, wartosc, rata, czy_rata_stop) VALUES (@p, '2024-01-01', '2024-12-31', 1000, 100, 1)", "@p", a);
             TestDb.Sql("INSERT INTO dbo.PrcKZPPrc (pracownik_id, czy_kzp, wrt_skladka) VALUES (@p, 0, 50)", "@p", a);
-            Func<string> pobrane = () => string.Join(" ", TestDb.Sql("SELECT CONCAT(e.symbol, ':', IFNULL(SUM(p.kwota), 0)) FROM dbo.PrcEgzekucje e LEFT JOIN dbo.PrcEgzekucjePoz p ON p.egzekucje_id = e.egzekucje_id " +
-                "WHERE e.pracownik_id = @p GROUP BY e.egzekucje_id, e.symbol ORDER BY e.symbol", "@p", a).Rows.Cast<DataRow>().Select(r => r[0])) + " " +
-                TestDb.Sql("SELECT COUNT(*) FROM dbo.PrcPozyczkaOpe o WHERE o.pracownik_id = @p AND o.lista_id IS NOT NULL", "@p", a).Rows[0][0] + " " +
-                TestDb.Sql("SELECT COUNT(*) FROM dbo.PrcKZPOpe o WHERE o.pracownik_id = @p", "@p", a).Rows[0][0];
+            Func<long, string> pobrane = prc => string.Join(" ", TestDb.Sql("SELECT CONCAT(e.symbol, ':', IFNULL(SUM(p.kwota), 0)) FROM dbo.PrcEgzekucje e LEFT JOIN dbo.PrcEgzekucjePoz p ON p.egzekucje_id = e.egzekucje_id " +
+                "WHERE e.pracownik_id = @p GROUP BY e.egzekucje_id, e.symbol ORDER BY e.symbol", "@p", prc).Rows.Cast<DataRow>().Select(r => r[0])) + " " +
+                TestDb.Sql("SELECT COUNT(*) FROM dbo.PrcPozyczkaOpe o WHERE o.pracownik_id = @p AND o.lista_id IS NOT NULL", "@p", prc).Rows[0][0] + " " +
+                TestDb.Sql("SELECT COUNT(*) FROM dbo.PrcKZPOpe o WHERE o.pracownik_id = @p", "@p", prc).Rows[0][0];
 
             long lista = NowaLista("Lista potrącenia", 202411), druga = NowaLista("Lista druga", 202411);
             TestDb.Sql("UPDATE dbo.PlcLista SET czy_kzp = 1, czy_egzekucje = 1 WHERE lista_id = @l", "@l", lista);
-            Dodaj(lista, a);
+            Dodaj(lista, a, b);
             Dodaj(druga, a);
             DataRow p1 = Pozycja(lista, a);
-            Assert.Equal(new object[] { 5300m, 3975.19m, 2037.60m, 1937.59m }, new[] { p1["brutto"], p1["netto"], p1["potrin"], p1["wyplata"] });
-            Assert.Equal("G1:987.60 G2:1000.00 G3:0.00 G4:0.00 1 0", pobrane());
+            Assert.Equal(new object[] { 5300m, 3975.19m, 2435.11m, 1540.08m }, new[] { p1["brutto"], p1["netto"], p1["potrin"], p1["wyplata"] });
+            Assert.Equal("G1:1385.11 G2:1000.00 G3:0.00 G4:0.00 1 0", pobrane(a));
+            Assert.Equal("H1:100.00 H2:1869.10 0 0", pobrane(b));
             DataRow p2 = Pozycja(druga, a);
             Assert.Equal(new object[] { 5000m, 0m, 3738.19m }, new[] { p2["brutto"], p2["potrin"], p2["wyplata"] });
 
@@ -246,7 +250,7 @@ namespace Personel.Tests
             Assert.Equal(-100, kod);
             PlcListaPoz.pPlcListaPoz_del(App.SQLConnection, null, 0, lista, poz, 1, "test", ref kod, ref info);
             Assert.Equal(0, kod);
-            Assert.Equal("G1:0.00 G2:0.00 G3:0.00 G4:0.00 0 0", pobrane());
+            Assert.Equal("G1:0.00 G2:0.00 G3:0.00 G4:0.00 0 0", pobrane(a));
             Assert.Equal(0L, PrcAbsZasilek.pPrcAbsZasilekRoz_lst(App.SQLConnection, null, 0, 0, 0, a).Rows[0]["lista_id"]);
         }
 
@@ -297,8 +301,9 @@ namespace Personel.Tests
         }
 
         // The yearly limit of the pension and disability base, 234720 in 2024: 100000 a month reaches it in March (34720 left after
-        // January and February; sickness base and FP from the whole); another payer's 150000 leaves 84720 in January, and after ZUS's
-        // notice (from 15 March) none is charged. Computed again, January keeps its whole base.
+        // January and February; sickness base from the whole, FP 2.45 % and FGŚP 0.10 % from the 34720); another payer's 150000 leaves
+        // 84720 in January, and after ZUS's notice (from 15 March) none is charged, neither FP nor FGŚP. Computed again, January keeps
+        // its whole base.
         [Fact]
         public void Przelicz_RocznyLimitPodstawy()
         {
@@ -311,9 +316,10 @@ namespace Personel.Tests
             Dodaj(lut, a);
             Dodaj(mar, a, b);
             DataRow p = Pozycja(mar, a);
-            Assert.Equal(new object[] { 34720m, 34720m, 100000m, 3388.67m, 2256.80m, 2450.00m },
-                new[] { p["podem"], p["podre"], p["podch"], p["skleme"], p["sklren_zak"], p["sklfp_zak"] });
-            Assert.Equal(new object[] { 84720m, 0m }, new[] { Pozycja(sty, b)["podem"], Pozycja(mar, b)["podem"] });
+            Assert.Equal(new object[] { 34720m, 34720m, 100000m, 3388.67m, 2256.80m, 850.64m, 34.72m },
+                new[] { p["podem"], p["podre"], p["podch"], p["skleme"], p["sklren_zak"], p["sklfp_zak"], p["sklfgsp_zak"] });
+            DataRow pb = Pozycja(mar, b);
+            Assert.Equal(new object[] { 84720m, 0m, 0m, 0m }, new[] { Pozycja(sty, b)["podem"], pb["podem"], pb["sklfp_zak"], pb["sklfgsp_zak"] });
             short blad = -255; string info = "";
             PlcLista.pPlcLista_przelicz(App.SQLConnection, null, sty, 0, "test", ref blad, ref info);
             Assert.Equal(100000m, Pozycja(sty, a)["podem"]);
@@ -400,6 +406,49 @@ namespace Personel.Tests
             try { PlcLista.pPlcLista_przelicz(App.SQLConnection, null, lp, 0, "test", ref blad, ref info); }
             finally { PlcListaRodz.pPlcListaRodz(App.SQLConnection, null, 101, false, "test", ref blad, ref info); }
             Assert.Equal(placa + ":4000.00 " + fs + ":500.00", Linie(lp, a));
+        }
+
+        // A percent component with a component amount (5200), the employee's value 15: the list pays 780.00, as his Components tab shows.
+        [Fact]
+        public void Przelicz_SkladnikZKwotaSkladnika()
+        {
+            TestDb.Sql("INSERT INTO dbo.PlcListaSklKwo (nazwa, wartosc) VALUES ('Kwota procentowa L', 5200)");
+            long kwo = Convert.ToInt64(TestDb.Sql("SELECT LAST_INSERT_ID()").Rows[0][0]);
+            long proc = Definicja("Dodatek procentowy L", false), a = TestDb.NowyPracownik("Procentowy");
+            TestDb.Sql("UPDATE dbo.PlcListaSkl SET skladnik_typ = 3, skladnik_kwo_id = @k WHERE skladnik_id = @s", "@k", kwo, "@s", proc);
+            Skladnik(a, proc, 15m, "2024-01-01");
+            long lista = NowaLista("Lista kwota składnika", 202408);
+            Dodaj(lista, a);
+            Assert.Equal(proc + ":780.00", Linie(lista, a));
+            Assert.Equal(new object[] { 780m, 780m }, new[] { Pozycja(lista, a)["brutto"],
+                PracownikSkl.pPracownikSkl_lst(App.SQLConnection, null, 0, a, 202408).Rows[0]["wartosc_nal"] });
+        }
+
+        // The social-fund free amount, 1000 a year (Kwota wolna FSC): a social-fund line of 700 on the March list is free of tax
+        // within it, on the April list only the 300 left; a social-fund line the panel does not count (czy_funsocjal_kwota) is
+        // taxed. 4000 + 700 + 200 gross, health base 4228.21: tax base 4228.21 - 700 - 250 -> 3278, then 4228.21 - 300 - 250 -> 3678.
+        // The payroll tab shows the 1000 used; the tax ledger counts the income less the free part.
+        [Fact]
+        public void Przelicz_KwotaWolnaFsc()
+        {
+            long fs = Definicja("Zapomoga FSC L", false), bon = Definicja("Bon FSC L", false), a = TestDb.NowyPracownik("Socjalny");
+            TestDb.Sql("UPDATE dbo.PlcListaSkl SET czy_funsocjal = 1, czy_funsocjal_kwota = (skladnik_id = @b) WHERE skladnik_id IN (@f, @b)", "@f", fs, "@b", bon);
+            Skladnik(a, 1, 4000m, "2000-01-01");
+            Skladnik(a, fs, 700m, "2000-01-01");
+            Skladnik(a, bon, 200m, "2000-01-01");
+            TestDb.Sql("INSERT INTO dbo.PracownikPlc (pracownik_id, kwolfsc) VALUES (@p, 1000)", "@p", a);
+            // In the current year, whose payout months the payroll tab sums.
+            int rok = App.OkresBierzacy.Rok;
+            long mar = NowaLista("Lista FSC marzec", rok * 100 + 3), kwi = NowaLista("Lista FSC kwiecień", rok * 100 + 4);
+            short blad = -255; string info = "";
+            PlcListaRodz.pPlcListaRodz(App.SQLConnection, null, 101, true, "test", ref blad, ref info);
+            try { Dodaj(kwi, a); Dodaj(mar, a); PlcLista.pPlcLista_przelicz(App.SQLConnection, null, kwi, 0, "test", ref blad, ref info); }
+            finally { PlcListaRodz.pPlcListaRodz(App.SQLConnection, null, 101, false, "test", ref blad, ref info); }
+            DataRow pm = Pozycja(mar, a), pk = Pozycja(kwi, a);
+            Assert.Equal(new object[] { 4900m, 700m, 3278m, 300m, 3678m }, new[] { pm["brutto"], pm["kwolfsc"], pm["podpod"], pk["kwolfsc"], pk["podpod"] });
+            Assert.Equal(1000m, PracownikPlc.pPracownikPlc_lst(App.SQLConnection, null, a).Rows[0]["kwolfscw"]);
+            TestDb.Sql("UPDATE dbo.PlcLista SET czy_zamknieta = 1 WHERE lista_id IN (@m, @k)", "@m", mar, "@k", kwi);
+            Assert.Equal(new[] { 4200m, 4600m }, PlcPit.pPlcPitKartoteka_lst(App.SQLConnection, null, a, rok).Tables[0].Rows.Cast<DataRow>().Select(r => (decimal)r["przychod"]));
         }
 
         // C14: the correction list of an approved list, made in frm_plc_lista_korekta for one of its two employees.

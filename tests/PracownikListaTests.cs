@@ -365,7 +365,7 @@ namespace Personel.Tests
         /// <summary>
         /// The ZUS fields of the pay settings: exemption dates, another payer's base, the employer's sick days, the RCP nominal code and
         /// ZUS's notice of the limit are saved and shown on the tab; a list of March 2024 (5000) then charges no FP (exempt from 1 March)
-        /// but FGŚP (exempt from April), and the pension base only up to the year's limit less the other payer's 230000 (4720).
+        /// but FGŚP (exempt from April), and the pension base only up to the year's limit less the other payer's 230000 (4720), FGŚP from it.
         /// </summary>
         [Fact]
         public void B11_UstawieniaZus()
@@ -396,7 +396,7 @@ namespace Personel.Tests
             long lista = PlcListaTests.NowaLista("Lista B11 ZUS", 202403);
             PlcListaTests.Dodaj(lista, p);
             DataRow r = PlcListaTests.Pozycja(lista, p);
-            Assert.Equal(new object[] { 0m, 5.00m, 4720m, 5000m }, new[] { r["sklfp_zak"], r["sklfgsp_zak"], r["podem"], r["podch"] });
+            Assert.Equal(new object[] { 0m, 4.72m, 4720m, 5000m }, new[] { r["sklfp_zak"], r["sklfgsp_zak"], r["podem"], r["podch"] });
         }
 
         /// <summary>An addition added, edited and deleted in its grid; then changed in the fast editor the hotkey opens.</summary>
