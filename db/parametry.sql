@@ -360,4 +360,17 @@ CREATE FUNCTION fPrcMaska(maska varchar(250), numer int, data datetime, umowa va
     '{numer}', IF(IFNULL(numer_zn, '') = '', numer, LPAD(numer, GREATEST(IFNULL(numer_dl, 0), CHAR_LENGTH(numer)), numer_zn))),
     '{rok}', YEAR(data)), '{miesiac}', LPAD(MONTH(data), 2, '0')), '{umowa}', IFNULL(umowa, ''))$$
 
+-- The number a symbol carries under a mask: the n for which fPrcMaska makes exactly this symbol
+-- from the same date, contract and padding; 0 when the symbol was not made from the mask. New
+-- symbols take the highest number that stands + 1, so that none repeats one left after a delete.
+CREATE FUNCTION fPrcMaskaNumer(maska varchar(250), symbol varchar(250), data datetime, umowa varchar(50),
+  numer_dl smallint, numer_zn varchar(1)) RETURNS int DETERMINISTIC
+BEGIN
+  DECLARE przed int DEFAULT CHAR_LENGTH(fPrcMaska(SUBSTRING_INDEX(maska, '{numer}', 1), 0, data, umowa, 0, ''));
+  DECLARE numer varchar(250) DEFAULT SUBSTRING(symbol, przed + 1,
+    CHAR_LENGTH(symbol) - przed - CHAR_LENGTH(fPrcMaska(SUBSTRING_INDEX(maska, '{numer}', -1), 0, data, umowa, 0, '')));
+  IF IFNULL(numer_zn, '') <> '' THEN SET numer = TRIM(LEADING numer_zn FROM numer); END IF;
+  RETURN IF(numer REGEXP '^[0-9]{1,9}$' AND fPrcMaska(maska, numer, data, umowa, numer_dl, numer_zn) = symbol, numer, 0);
+END$$
+
 DELIMITER ;

@@ -35,7 +35,7 @@ DELIMITER $$
 
 -- Saves the list header: lista_id 0 adds a list, otherwise the list is rewritten (refused once
 -- approved). A new list without a symbol is numbered from the mask of its payout definition
--- (fPrcMaska: the number of the definition's lists in the year of the list's period, padded to
+-- (fPrcMaska: the highest number of the definition's lists in the year of the list's period + 1, padded to
 -- numer_dl with numer_zn; {rok} and {miesiac} of the period). Returns the saved row.
 CREATE PROCEDURE pPlcLista(tryb smallint, INOUT lista_id bigint, wyplata_id bigint, okres_id bigint, okres_id_wyp bigint,
   data_wyp_ datetime, data_ksi datetime, data_zus datetime, data_ppk datetime, symbol varchar(50), nazwa varchar(250),
@@ -53,7 +53,7 @@ proc: BEGIN
   END IF;
   IF lista_id = 0 THEN
     IF IFNULL(symbol, '') = '' THEN
-      SET symbol = (SELECT fPrcMaska(w.maska, (SELECT COUNT(*) + 1 FROM PlcLista x JOIN Okres xo ON xo.okres_id = x.okres_id
+      SET symbol = (SELECT fPrcMaska(w.maska, (SELECT IFNULL(MAX(fPrcMaskaNumer(w.maska, x.symbol, xo.okres_od, '', w.numer_dl, w.numer_zn)), 0) + 1 FROM PlcLista x JOIN Okres xo ON xo.okres_id = x.okres_id
           WHERE x.wyplata_id = w.wyplata_id AND xo.rok = o.rok), o.okres_od, '', w.numer_dl, w.numer_zn)
         FROM PrcSloWyplata w JOIN Okres o ON o.okres_id = okres_id WHERE w.wyplata_id = wyplata_id);
     END IF;
@@ -807,7 +807,7 @@ END$$
 -- = the corrected list) of the same periods, with a position for each chosen employee of the
 -- corrected list (dPracownik), computed from the components in force now (pPlcLista_przelicz).
 -- Its symbol is the parameters' correction-list symbol (plc_symbol_korekty; a mask as fPrcMaska,
--- {numer} the number of correction lists in the year of the period), the corrected list's own
+-- {numer} the highest number of correction lists in the year of the period + 1), the corrected list's own
 -- when that is empty.
 CREATE PROCEDURE pPlcLista_kor(tryb smallint, lista_id_kor bigint, nazwa varchar(250), czy_prywatna boolean, opis varchar(250),
   usr_id bigint, usr_ins varchar(100), OUT lista_id bigint, OUT blad smallint, OUT info varchar(250))
@@ -825,7 +825,7 @@ proc: BEGIN
   END IF;
   INSERT INTO PlcLista (tryb, lista_id_kor, wyplata_id, okres_id, okres_id_wyp, symbol, nazwa, czy_prywatna, opis, usr_ins)
     SELECT 2, l.lista_id, l.wyplata_id, l.okres_id, l.okres_id_wyp, IF(IFNULL(k.plc_symbol_korekty, '') = '', l.symbol, fPrcMaska(k.plc_symbol_korekty,
-        (SELECT COUNT(*) + 1 FROM PlcLista x JOIN Okres xo ON xo.okres_id = x.okres_id WHERE x.lista_id_kor <> 0 AND xo.rok = o.rok), o.okres_od, '', 0, '')),
+        (SELECT IFNULL(MAX(fPrcMaskaNumer(k.plc_symbol_korekty, x.symbol, xo.okres_od, '', 0, '')), 0) + 1 FROM PlcLista x JOIN Okres xo ON xo.okres_id = x.okres_id WHERE x.lista_id_kor <> 0 AND xo.rok = o.rok), o.okres_od, '', 0, '')),
       TRIM(nazwa), IFNULL(czy_prywatna, 0), IFNULL(opis, ''), IFNULL(usr_ins, '')
     FROM PlcLista l JOIN Okres o ON o.okres_id = l.okres_id LEFT JOIN PrcParametry k ON TRUE WHERE l.lista_id = lista_id_kor;
   SET lista_id = LAST_INSERT_ID();

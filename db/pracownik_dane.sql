@@ -526,7 +526,7 @@ END$$
 -- Contracts: tryb is the answer to a warning; none of these warns. An annex (umowa_id_nad <> 0)
 -- holds from data_od; the contract it amends then ends the day before. An empty symbol is made
 -- from the parameters' mask of contracts or of annexes (fPrcMaska, {umowa} the amended contract's
--- symbol) with the number of the contract, or of the annex, in the year of its date.
+-- symbol) with the highest number of the contracts, or of the annexes, in the year of its date + 1.
 CREATE PROCEDURE pPrcUmowaUPR_add(tryb smallint, INOUT umowa_id bigint, umowa_id_nad bigint, pracownik_id bigint,
   umowa_typ_id bigint, symbol varchar(30), data datetime, data_od datetime, umowa_od datetime, umowa_do datetime,
   umowa_next varchar(100), data_wdr datetime, miejsce_wdr varchar(100), podpisal varchar(100), miejsce varchar(100),
@@ -541,7 +541,8 @@ proc: BEGIN
   END IF;
   IF IFNULL(symbol, '') = '' THEN
     SELECT fPrcMaska(IF(IFNULL(umowa_id_nad, 0) = 0, r.umowa_prc_symbol, r.aneks_prc_symbol),
-      (SELECT COUNT(*) + 1 FROM PrcUmowaUPR u WHERE YEAR(u.data) = YEAR(data) AND (u.umowa_id_nad = 0) = (IFNULL(umowa_id_nad, 0) = 0)),
+      (SELECT IFNULL(MAX(fPrcMaskaNumer(IF(IFNULL(umowa_id_nad, 0) = 0, r.umowa_prc_symbol, r.aneks_prc_symbol), u.symbol, u.data, n.symbol, 0, '')), 0) + 1
+        FROM PrcUmowaUPR u LEFT JOIN PrcUmowaUPR n ON n.umowa_id = u.umowa_id_nad WHERE YEAR(u.data) = YEAR(data) AND (u.umowa_id_nad = 0) = (IFNULL(umowa_id_nad, 0) = 0)),
       data, (SELECT n.symbol FROM PrcUmowaUPR n WHERE n.umowa_id = umowa_id_nad), 0, '') INTO symbol FROM PrcParametry r LIMIT 1;
   END IF;
   INSERT INTO PrcUmowaUPR (umowa_id_nad, pracownik_id, umowa_typ_id, symbol, data, data_od, umowa_od, umowa_do, umowa_next,

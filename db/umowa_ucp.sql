@@ -129,7 +129,7 @@ BEGIN
 END$$
 
 -- Adds a contract; an empty symbol is made from the parameters' mask of civil contracts (fPrcMaska;
--- UCP/{numer}/{rok} when it is empty) with the number of the contract in its year.
+-- UCP/{numer}/{rok} when it is empty) with the highest number of the contracts in its year + 1.
 CREATE PROCEDURE pPrcUmowaUCP_add(tryb smallint, INOUT umowa_id bigint, pracownik_typ_id bigint, pracownik_id bigint,
   umowa_typ_id bigint, symbol varchar(50), data datetime, umowa_od datetime, umowa_do datetime, data_od datetime,
   data_zak datetime, data_wdr datetime, podpisal varchar(100), typroz_id bigint, czy_ubspol boolean, ubspol_nie varchar(250),
@@ -140,8 +140,9 @@ BEGIN
   CALL pPrcUmowaUCPSprawdz(pracownik_id, umowa_od, umowa_do, blad, info);
   IF blad = 0 THEN
     IF IFNULL(symbol, '') = '' THEN
-      SELECT fPrcMaska(IFNULL(NULLIF((SELECT r.umowa_ucp_symbol FROM PrcParametry r LIMIT 1), ''), 'UCP/{numer}/{rok}'), COUNT(*) + 1, data, '', 0, '')
-      INTO symbol FROM PrcUmowaUCP u WHERE YEAR(u.data) = YEAR(data);
+      SELECT fPrcMaska(m.maska, (SELECT IFNULL(MAX(fPrcMaskaNumer(m.maska, u.symbol, u.data, '', 0, '')), 0) + 1
+        FROM PrcUmowaUCP u WHERE YEAR(u.data) = YEAR(data)), data, '', 0, '')
+      INTO symbol FROM (SELECT IFNULL(NULLIF((SELECT r.umowa_ucp_symbol FROM PrcParametry r LIMIT 1), ''), 'UCP/{numer}/{rok}') AS maska) m;
     END IF;
     INSERT INTO PrcUmowaUCP (pracownik_typ_id, pracownik_id, umowa_typ_id, symbol, data, umowa_od, umowa_do, data_od, data_zak,
       data_wdr, podpisal, typroz_id, czy_ubspol, ubspol_nie, platnosc_dni, stawka_typ_id, stawka, liczba, kwota, kwota_roz,

@@ -155,7 +155,7 @@ END$$
 -- gives its days in the time records the new kind of absence. Refused (blad -100) without an
 -- employee, with the dates reversed, when another leave of the employee covers one of its days,
 -- or when a settlement in force falls outside the new dates. A new document without a symbol
--- gets one from the parameters' leave-card mask (fPrcMaska) with its number in the year of its date.
+-- gets one from the parameters' leave-card mask (fPrcMaska) with the highest number in the year of its date + 1.
 CREATE PROCEDURE pPrcAbsUrlop(tryb smallint, INOUT urlop_id bigint, pracownik_id bigint, symbol varchar(30),
   data datetime, abs_id bigint, urlop_od datetime, urlop_do datetime, opis varchar(250), usr_ins varchar(100),
   OUT blad smallint, OUT info varchar(250))
@@ -181,7 +181,7 @@ proc: BEGIN
   END IF;
   IF urlop_id = 0 THEN
     IF IFNULL(symbol, '') = '' THEN
-      SELECT fPrcMaska(r.urlop_karta_symbol, (SELECT COUNT(*) + 1 FROM PrcAbsUrlop u WHERE YEAR(u.data) = YEAR(data)), data, '', 0, '')
+      SELECT fPrcMaska(r.urlop_karta_symbol, (SELECT IFNULL(MAX(fPrcMaskaNumer(r.urlop_karta_symbol, u.symbol, u.data, '', 0, '')), 0) + 1 FROM PrcAbsUrlop u WHERE YEAR(u.data) = YEAR(data)), data, '', 0, '')
       INTO symbol FROM PrcParametry r LIMIT 1;
     END IF;
     INSERT INTO PrcAbsUrlop (pracownik_id, symbol, data, abs_id, urlop_od, urlop_do, opis, usr_ins)

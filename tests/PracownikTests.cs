@@ -163,13 +163,12 @@ namespace Personel.Tests
             Assert.Equal(-100, blad);
         }
 
-        // A contract and its annex saved without a symbol are numbered from the parameters' masks (number in the year of the date).
+        // A contract and its annex saved without a symbol are numbered from the parameters' masks (the highest number of the
+        // year's symbols made from the mask + 1: none yet from these masks).
         [Fact]
         public void B4_UmowaIAneksNumerowaneZMasek()
         {
             long p = TestDb.NowyPracownik("Maskowy");
-            Func<string, int> nastepny = w => Convert.ToInt32(TestDb.Sql("SELECT COUNT(*) + 1 FROM dbo.PrcUmowaUPR WHERE YEAR(data) = 2030 AND " + w).Rows[0][0]);
-            int numer = nastepny("umowa_id_nad = 0"), aneks = nastepny("umowa_id_nad <> 0");
             TestDb.ZParametrem("umowa_prc_symbol", "UP/{numer}/{miesiac}/{rok}", () => TestDb.ZParametrem("aneks_prc_symbol", "A{numer}-{umowa}", () =>
             {
                 frm_prc_umowa_upr_edit umowa = Pokaz(new frm_prc_umowa_upr_edit(0, 0, p, "Maskowy Jan"));
@@ -182,8 +181,8 @@ namespace Personel.Tests
                 K<DateTimePicker>(nowy, "dtp_data_od").Value = D(6, 1);
                 Ok(nowy);
                 DataTable dt = PrcUmowaUPR.pPrcUmowaUPR_lst(App.SQLConnection, null, p, 0);
-                Assert.Equal("UP/" + numer + "/05/2030", dt.Select("umowa_id = " + umowa.Umowa_id).Single()["symbol"]);
-                Assert.Equal("A" + aneks + "-UP/" + numer + "/05/2030", dt.Select("umowa_id = " + nowy.Umowa_id).Single()["symbol"]);
+                Assert.Equal("UP/1/05/2030", dt.Select("umowa_id = " + umowa.Umowa_id).Single()["symbol"]);
+                Assert.Equal("A1-UP/1/05/2030", dt.Select("umowa_id = " + nowy.Umowa_id).Single()["symbol"]);
             }));
         }
 

@@ -233,29 +233,39 @@ namespace Personel.Tests
             f.Close();
         }
 
+        // The contract symbol takes the year's highest number + 1: a contract made after an earlier one was deleted
+        // does not repeat the symbol that stands.
         [Fact]
         public void ContractAndBillNumberedFromTheirMasks()
         {
-            long p = TestDb.NowyPracownik("Maskowany");
+            long p = TestDb.NowyPracownik("Maskowany"), q = TestDb.NowyPracownik("Skreślony");
             TestDb.ZParametrem("umowa_ucp_symbol", "UZ/{rok}/{numer}", () => TestDb.ZParametrem("umowa_ucp_rachunek", "R/{numer}/{miesiac}/{umowa}", () =>
             {
                 var f = Lista();
-                Pole<DataGridView>(f, "dtg_ucp").Focus();
-                f.AddItemClick(f, EventArgs.Empty);
-                var e = Application.OpenForms.OfType<frm_umowa_ucp_edit>().Single();
-                Pole<ComboBox>(e, "cmb_pracownik").SelectedValue = p;
-                Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_data").Value = new DateTime(2038, 11, 5);
-                Pole<NumericUpDown>(e, "num_kwota").Value = 2000m;
-                Pole<Button>(e, "btn_ok").PerformClick();
-                DataRow u = PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, 0, p, 0, 0).Rows.Cast<DataRow>().Single();
-                Assert.Equal("UZ/2038/1", u["symbol"]);
+                Func<long, DataRow> umowa = osoba =>
+                {
+                    Pole<DataGridView>(f, "dtg_ucp").Focus();
+                    f.AddItemClick(f, EventArgs.Empty);
+                    var e = Application.OpenForms.OfType<frm_umowa_ucp_edit>().Single();
+                    Pole<ComboBox>(e, "cmb_pracownik").SelectedValue = osoba;
+                    Pole<System.Windows.Forms.DateTimePicker>(e, "dtp_data").Value = new DateTime(2038, 11, 5);
+                    Pole<NumericUpDown>(e, "num_kwota").Value = 2000m;
+                    Pole<Button>(e, "btn_ok").PerformClick();
+                    return PrcUmowaUcp.pPrcUmowaUCP_lst(App.SQLConnection, null, 0, osoba, 0, 0).Rows.Cast<DataRow>().Single();
+                };
+                DataRow skreslona = umowa(q), u = umowa(p);
+                Assert.Equal("UZ/2038/1", skreslona["symbol"]);
+                Assert.Equal("UZ/2038/2", u["symbol"]);
+                Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", (long)skreslona["umowa_id"]);
+                Komunikat("Usuń", DialogResult.Yes, () => f.DellItemClick(f, EventArgs.Empty));
+                Assert.Equal("UZ/2038/3", umowa(q)["symbol"]);
 
                 // The bill saved by the editor without a mask is numbered from the parameters' one when its period is closed.
                 long r = Rozliczenie((long)u["umowa_id"], 203811, 2000, 0);
                 Pole<ComboBox>(f, "cmb_okres").SelectedValue = 203811L;
                 Wybierz(f, "dtg_ucp", "dtg_ucp_umowa_id", (long)u["umowa_id"]);
                 Komunikat("Zamknięcie rozliczeń", DialogResult.Yes, () => Komunikat("Info", DialogResult.OK, () => f.CloseItemClick(f, EventArgs.Empty)));
-                Assert.Equal("R/1/11/UZ/2038/1", Roz(r)["rachunek"]);
+                Assert.Equal("R/1/11/UZ/2038/2", Roz(r)["rachunek"]);
                 f.Close();
             }));
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using RapidsBiznes;
 using RapidsBiznesPersonelModule.Forms;
@@ -196,18 +197,37 @@ namespace Personel.Tests
             lista.Close();
         }
 
+        // Cards saved without a symbol take the year's highest number + 1: one made after an earlier card was
+        // deleted from the list does not repeat the symbol of the card that stands.
         [Fact]
         public void LeaveWithoutSymbolNumberedFromTheCardMask()
         {
             long abs_id, prc = Pracownik("Numerowany", out abs_id);
-            object numer = TestDb.Sql("SELECT COUNT(*) + 1 FROM dbo.PrcAbsUrlop WHERE YEAR(data) = 2030").Rows[0][0];
             TestDb.ZParametrem("urlop_karta_symbol", "KU/{numer}/{rok}", () =>
             {
-                frm_prc_abs_urlop_edit edycja = Pokaz(new frm_prc_abs_urlop_edit(0, 0));
-                K<DateTimePicker>(edycja, "dtp_data").Value = new DateTime(2030, 1, 20);
-                Rozlicz(edycja, prc, abs_id, symbol: "");
-                Assert.Equal("KU/" + numer + "/2030", PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, edycja.Urlop_id, 0, 0, null, null, 0).Rows[0]["symbol"]);
-                edycja.Close();
+                Func<int, long> karta = msc =>
+                {
+                    frm_prc_abs_urlop_edit edycja = Pokaz(new frm_prc_abs_urlop_edit(0, 0));
+                    K<DateTimePicker>(edycja, "dtp_data").Value = new DateTime(2030, 1, 20);
+                    Rozlicz(edycja, prc, abs_id, new DateTime(2030, msc, 4), new DateTime(2030, msc, 5), symbol: "");
+                    edycja.Close();
+                    return edycja.Urlop_id;
+                };
+                Func<long, string> symbol = id => (string)PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, id, 0, 0, null, null, 0).Rows[0]["symbol"];
+                long pierwsza = karta(3), druga = karta(4);
+                Match m = Regex.Match(symbol(pierwsza), "^KU/([0-9]+)/2030$");
+                Assert.True(m.Success, symbol(pierwsza));
+                int numer = int.Parse(m.Groups[1].Value);
+                Assert.Equal("KU/" + (numer + 1) + "/2030", symbol(druga));
+
+                frm_prc_abs_urlop_lista lista = Lista();
+                DataGridView grid = K<DataGridView>(lista, "dtg_lista");
+                grid.ClearSelection();
+                Wiersz(grid, "dtg_lista_urlop_id", pierwsza).Selected = true;
+                Odpowiedz(() => lista.DellItemClick(lista, EventArgs.Empty));
+                lista.Close();
+                Assert.Equal(0, PrcAbsUrlop.pPrcAbsUrlop_lst(App.SQLConnection, null, pierwsza, 0, 0, null, null, 0).Rows.Count);
+                Assert.Equal("KU/" + (numer + 2) + "/2030", symbol(karta(5)));
             });
         }
 
