@@ -311,9 +311,12 @@ namespace Personel.Tests
                 Assert.Equal(new[] { styczen }, listy());
                 okres.SelectedValue = 2012L;
                 Assert.Equal(new[] { styczen, luty }, listy().OrderBy(x => x).ToArray());
+                Func<int, string> liczba = n => "( liczba dokumentów : " + ZasilekTests.Pole<DataGridView>(f, "dtg_lista").SelectedRows.Count + " / " + n + " )";
+                Assert.Equal(liczba(2), ZasilekTests.Pole<Label>(f, "lbl_liczba").Text);
 
                 Komorka(f, komorka, "Dział filtrowany");
                 Assert.Equal(new[] { styczen }, listy());
+                Assert.Equal(liczba(1), ZasilekTests.Pole<Label>(f, "lbl_liczba").Text);
 
                 ZasilekTests.Pole<CheckBox>(f, "filtr_czy_korekta").CheckState = CheckState.Checked;
                 Assert.Empty(listy());

@@ -277,6 +277,7 @@ namespace Personel.Tests
 
                 DataGridView poz = Pole<DataGridView>(f, "dtg_pliki_poz");
                 Assert.Equal(new[] { a, b }, poz.Rows.Cast<DataGridViewRow>().Select(r => (long)Komorka(poz, r, "pracownik_id")).OrderBy(x => x));
+                Assert.Equal("( liczba pracowników : " + poz.SelectedRows.Count + " / 2 )", Pole<Label>(f, "lbl_uczestnicy").Text);
                 Assert.Equal(string.Format("{0:0.00}", 30m), Pole<TextBox>(f, "txt_sklpodprc").Text);
                 Assert.Equal(string.Format("{0:0.00}", 22.5m), Pole<TextBox>(f, "txt_sklpodzak").Text);
             }

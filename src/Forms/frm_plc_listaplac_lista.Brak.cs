@@ -27,6 +27,7 @@ namespace RapidsBiznesPersonelModule.Forms
             dtg_poz.AutoGenerateColumns = false;
             dtg_szczegoly.AutoGenerateColumns = false;
             dtg_szczegoly_poz.AutoGenerateColumns = false;
+            LinkLabelToDatagridview(dtg_lista, lbl_liczba, "dokumentów");
         }
 
         protected override void Dispose(bool disposing)
@@ -102,7 +103,6 @@ namespace RapidsBiznesPersonelModule.Forms
                 dtg_lista_FilterChange(null, EventArgs.Empty);
                 if (lista_id != 0)
                     AppUtils.SelectDataGridViewRowById(dtg_lista, dtg_lista_lista_id, lista_id);
-                lbl_liczba.Text = dtg_lista.Rows.Count.ToString();
                 this.Cursor = Cursors.Default;
             }
             catch (Exception ex)
@@ -123,7 +123,6 @@ namespace RapidsBiznesPersonelModule.Forms
                 bs.Filter = GridFiltrTextBox.ComputeFilter(filtr_nazwa, filtr_symbol, filtr_data_wyp, filtr_okres, filtr_usr_ins, filtr_korekta, filtr_lista_status, filtr_data_ins);
             }
             catch { }
-            lbl_liczba.Text = dtg_lista.Rows.Count.ToString();
         }
 
         private void dtg_lista_SelectionChanged(object sender, EventArgs e)

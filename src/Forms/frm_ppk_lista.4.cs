@@ -30,6 +30,7 @@ namespace RapidsBiznesPersonelModule.Forms
             dtg_pliki_poz.AutoGenerateColumns = false;
 
             LinkLabelToDatagridview(dtg_lista, lbl_liczba, "pracowników");
+            LinkLabelToDatagridview(dtg_pliki_poz, lbl_uczestnicy, "pracowników");
 
             // The ledger's months: one row per month of the year chosen in num_poz_rok.
             DataTable okresy = new DataTable();
