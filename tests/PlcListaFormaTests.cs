@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -324,6 +325,43 @@ namespace Personel.Tests
             }
         }
     
+        // C1: four lists selected, then the name filter keeps one: no error box; several lists show no positions, the one
+        // selected afterwards its own.
+        [Fact]
+        public void C1_FiltrNazwyPrzyKilkuListach()
+        {
+            long[] listy = new long[4], prc = new long[4];
+            for (int i = 0; i < 4; i++)
+            {
+                prc[i] = TestDb.NowyPracownik("Wielolistowy" + i);
+                listy[i] = L.NowaLista((i == 3 ? "Korekta wielu list " : "Lista wielu list ") + i, 201303);
+                L.Dodaj(listy[i], prc[i]);
+            }
+            var bledy = new List<string>();
+            using (var czas = new Timer { Interval = 100 })
+            using (var f = Forma(listy[0]))
+            {
+                czas.Tick += (s, e) =>
+                {
+                    Form m = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm");
+                    if (m != null) { bledy.Add(ModulTests.Tekst(m)); m.DialogResult = DialogResult.OK; }
+                };
+                czas.Start();
+                DataGridView dtg_lista = ZasilekTests.Pole<DataGridView>(f, "dtg_lista"), dtg_poz = ZasilekTests.Pole<DataGridView>(f, "dtg_poz");
+                dtg_lista.ClearSelection();
+                foreach (DataGridViewRow r in dtg_lista.Rows)
+                    r.Selected = listy.Contains((long)P.Pole(r, "lista_id"));
+                DefinicjeFormaTests.Pompuj();
+                Assert.Equal(0, dtg_poz.Rows.Count);
+                ZasilekTests.Pole<TextBox>(f, "filtr_nazwa").Text = "Korekta wielu list";
+                DefinicjeFormaTests.Pompuj();
+                Assert.Empty(bledy);
+                L.WierszListy(f, listy[3]);
+                Assert.Equal(new[] { prc[3] }, dtg_poz.Rows.Cast<DataGridViewRow>().Select(r => (long)P.Pole(r, "pracownik_id")));
+                f.Close();
+            }
+        }
+
         // C9 from the toolbar with a unit chosen in the filter, "only the chosen units" answered Yes: the printout holds that unit's positions.
         [Fact]
         public void C9_WydrukWybranejKomorki()

@@ -261,9 +261,10 @@ namespace RapidsBiznesPersonelModule.Forms
         #endregion
 
         #region Pozycje
+        /// <summary>The list selected alone (0 = none, several, or a row the filter is taking away).</summary>
         private long wybrana_lista_id()
         {
-            return dtg_lista.SelectedRows.Count > 0 ? (long)dtg_lista.SelectedRows[0].Cells[dtg_lista_lista_id.Index].Value : 0;
+            return dtg_lista.SelectedRows.Count == 1 ? dtg_lista.SelectedRows[0].Cells[dtg_lista_lista_id.Index].Value as long? ?? 0 : 0;
         }
 
         private void dtg_poz_load()
@@ -271,8 +272,9 @@ namespace RapidsBiznesPersonelModule.Forms
             pokaz_sumy();
             try
             {
-                DataTable dt = PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, wybrana_lista_id(), 0, 0, false, false, false, PS_Usr.UsrId);
-                dtg_poz.DataSource = new BindingSource(dt, null);
+                long lista_id = wybrana_lista_id();
+                dtg_poz.DataSource = lista_id == 0 ? null
+                    : new BindingSource(PlcListaPoz.pPlcListaPoz_lst(App.SQLConnection, null, 0, lista_id, 0, 0, false, false, false, PS_Usr.UsrId), null);
             }
             catch (Exception ex)
             {
