@@ -622,8 +622,10 @@ BEGIN
 END$$
 
 -- Leave balances: 1) the employee's years, 2) the balances of every year (one row per year and
--- type), 3) the balance rows of the latest year (or of urlop_id) by leave type. Only the annual
--- leave (urlop_typ_id 1) is kept: left = entitlement + carried over - used (dowild: none added).
+-- type), 3) the balance rows of the latest year by leave type (of urlop_id: its annual row, which the editor edits).
+-- Annual leave (urlop_typ_id 1): left = entitlement + carried over - used (dowild: none added).
+-- On-demand, childcare and care leave (2-4) share the year's urlop_id: entitlement = the type's days a year, used = the
+-- working days of the settlements in force of the type's absence codes that start in the year (as pPrcUrlopWykorzystany).
 -- Without saved hours a day counts 8 hours; the period is the calendar year.
 CREATE PROCEDURE pPrcUrlop_lst(pracownik_id bigint, urlop_id bigint)
 BEGIN
@@ -642,11 +644,21 @@ BEGIN
     IFNULL(d.okres_od, MAKEDATE(u.rok, 1)), IFNULL(d.okres_do, MAKEDATE(u.rok + 1, 1) - INTERVAL 1 DAY)
   FROM PrcUrlop u LEFT JOIN PrcUrlopDane d ON d.urlop_id = u.urlop_id
   WHERE u.pracownik_id = pracownik_id;
-  SELECT t.urlop_id, t.rok FROM tUrlop t ORDER BY t.rok DESC;
+  INSERT INTO tUrlop
+  SELECT a.urlop_id, a.pracownik_id, a.rok, t.urlop_typ_id, t.nazwa, a.urlop_okres, t.dni_w_roku, t.dni_w_roku * 8, 0, 0, 0, 0,
+    IFNULL(w.dni, 0), IFNULL(w.dni, 0) * 8, t.dni_w_roku - IFNULL(w.dni, 0), (t.dni_w_roku - IFNULL(w.dni, 0)) * 8,
+    a.czy_naliczaj, a.czy_ponad_info, '', a.okres_od, a.okres_do
+  FROM tUrlop a JOIN PrcUrlopTyp t ON t.urlop_typ_id IN (2, 3, 4)
+    LEFT JOIN (SELECT p.urlop_typ_id, YEAR(r.urlop_od) AS rok, SUM(r.urlop_dni_rob) AS dni
+               FROM PrcAbsUrlopRoz r JOIN PrcAbsUrlop u ON u.urlop_id = r.urlop_id JOIN PrcRCPAbsPrm p ON p.abs_id = u.abs_id
+               WHERE u.pracownik_id = pracownik_id AND r.czy_skoryg = 0 AND r.czy_anuluj = 0
+               GROUP BY p.urlop_typ_id, YEAR(r.urlop_od)) w ON w.urlop_typ_id = t.urlop_typ_id AND w.rok = a.rok;
+  SELECT t.urlop_id, t.rok FROM tUrlop t WHERE t.urlop_typ_id = 1 ORDER BY t.rok DESC;
   SELECT t.urlop_id, t.pracownik_id, t.rok, t.urlop_typ_id, t.urlop_typ, t.urlop_okres, t.rokild, t.rokilg, t.zalild, t.zalilg, t.ekwiwalent
-  FROM tUrlop t ORDER BY t.rok DESC;
+  FROM tUrlop t ORDER BY t.rok DESC, t.urlop_typ_id;
   SELECT t.* FROM tUrlop t
-  WHERE t.urlop_id = urlop_id OR (urlop_id = 0 AND t.rok = (SELECT MAX(m.rok) FROM PrcUrlop m WHERE m.pracownik_id = pracownik_id));
+  WHERE (t.urlop_id = urlop_id AND t.urlop_typ_id = 1) OR (urlop_id = 0 AND t.rok = (SELECT MAX(m.rok) FROM PrcUrlop m WHERE m.pracownik_id = pracownik_id))
+  ORDER BY t.urlop_typ_id;
   DROP TEMPORARY TABLE tUrlop;
 END$$
 

@@ -518,5 +518,46 @@ namespace Personel.Tests
             Assert.Equal(2, G("dtg_urlop_rok").Rows.Count);
             Assert.Equal("2042", Tekst("txt_rok"));
         }
+
+        /// <summary>
+        /// The on-demand, childcare and care leave panels: the type's days a year, the working days of the year's settlements
+        /// in force (a corrected one left out), what is left; the editor opened from the on-demand tab edits the annual balance.
+        /// </summary>
+        [Fact]
+        public void B13_SaldaUrlopowNaZadanieIOpiekunczego()
+        {
+            long p = TestDb.NowyPracownik("Urlopowy", "Żądający");
+            TestDb.Sql("INSERT INTO dbo.PrcUrlop (pracownik_id, rok, rokild, zalild) VALUES (@p, 2043, 26, 0)", "@p", p);
+            foreach (var u in new[] { Tuple.Create("UŻ", "2043-03-02", 2, false), Tuple.Create("UŻ", "2043-03-09", 1, true), Tuple.Create("UO", "2043-05-04", 3, false) })
+            {
+                DateTime od = DateTime.Parse(u.Item2), @do = od.AddDays(u.Item3 - 1);
+                TestDb.Sql("INSERT INTO dbo.PrcAbsUrlop (pracownik_id, data, abs_id, urlop_od, urlop_do) VALUES (@p, @od, @a, @od, @do)",
+                    "@p", p, "@od", od, "@do", @do, "@a", ZasilekTests.KodAbs(u.Item1));
+                TestDb.Sql("INSERT INTO dbo.PrcAbsUrlopRoz (urlop_id, okres_id, urlop_od, urlop_do, urlop_dni, urlop_dni_rob, urlop_godz_rob, czy_skoryg) " +
+                    "SELECT LAST_INSERT_ID(), @o, @od, @do, @d, @d, @d * 8, @k", "@o", od.Year * 100 + od.Month, "@od", od, "@do", @do, "@d", u.Item3, "@k", u.Item4);
+            }
+            Na(p, "dtg_urlop_rok");
+            Assert.Equal(4, G("dtg_urlop_salda").Rows.Count);
+            // Each panel: entitlement, used and left, in days and hours; the types' days a year as the definitions keep them.
+            Func<string, string[]> panel = n => new[] { "_p_d", "_p_g", "_w_d", "_w_g", "_po_d", "_po_g" }.Select(k => Tekst(n + k)).ToArray();
+            Func<long, int, string[]> saldo = (typ, wyk) =>
+            {
+                int dni = Convert.ToInt32(TestDb.Sql("SELECT dni_w_roku FROM dbo.PrcUrlopTyp WHERE urlop_typ_id = @t", "@t", typ).Rows[0][0]);
+                return new[] { dni, dni * 8, wyk, wyk * 8, dni - wyk, (dni - wyk) * 8 }.Select(x => x == 0 ? "" : x.ToString()).ToArray();
+            };
+            Assert.Equal(saldo(2, 2), panel("o"));
+            Assert.Equal(saldo(3, 0), panel("s"));
+            Assert.Equal(saldo(4, 3), panel("z"));
+
+            Pole<TabControl>(_f, "tabc_urlop").SelectedTab = Pole<TabPage>(_f, "tab_urlop_o");
+            Edytuj<frm_prc_urlop_edit>(() => Kliknij("btn_urlop_edit"), e =>
+            {
+                Assert.Equal(26, K<NumericUpDown>(e, "num_rokild").Value);
+                K<NumericUpDown>(e, "num_rokild").Value = 24;
+            });
+            Assert.Empty(_komunikaty);
+            Assert.Equal("24", Tekst("w_p_d"));
+            Assert.Equal(saldo(2, 2), panel("o"));
+        }
     }
 }
