@@ -147,7 +147,7 @@ namespace Personel.Tests
                 Wywolaj(okno, "pit_generuj_roczna", false);
                 Wywolaj(okno, "pit_generuj_roczna", true);
                 Assert.Equal(2, Pole<DataGridView>(okno, "dtg_pit").Rows.Count);
-                Assert.Contains("już", Komunikat(DialogResult.OK, () => Wywolaj(okno, "pit_generuj_roczna", false)));
+                Assert.StartsWith("PIT-4R za rok 2043 już jest. ", Komunikat(DialogResult.OK, () => Wywolaj(okno, "pit_generuj_roczna", false)));
             }
             DataRow[] pity = Deklaracje(0, 2043);
             DataRow pit4 = pity.Single(x => (string)x["symbol"] == "PIT-4R"), pit8 = pity.Single(x => (string)x["symbol"] == "PIT-8AR");

@@ -387,7 +387,7 @@ namespace Personel.Tests
         [Fact]
         public void E10_PrintoutsFilledFromTheDatabase()
         {
-            long a = TestDb.NowyPracownik("PpkE10");
+            long a = TestDb.NowyPracownik("Ppk E10");
             TestDb.Sql("INSERT INTO dbo.PracownikPPK (pracownik_id, tfi_id, identyfikator, data_od) VALUES (@p, 3, 'E10-ID', '2034-01-01')", "@p", a);
             ListaPlac(203401, true, a, 20m, 15m);
             long plik = Plik(203401);
@@ -421,7 +421,7 @@ namespace Personel.Tests
                 Wybierz(pliki, Wiersz(pliki, "plik_id", plik));
                 ds = Drukuj(f, "Raport pliku składkowego", null);
                 DataRow p = ds.Tables["ppk_plik"].Rows.Cast<DataRow>().Single();
-                Assert.Equal("PpkE10", p["nazwisko"]);
+                Assert.Equal("Ppk E10", p["nazwisko"]);
                 Assert.Equal("01-2034", p["okres"]);
                 Assert.Equal(20m, p["ucz_war_pod"]);
                 Assert.Equal(15m, p["fir_war_pod"]);

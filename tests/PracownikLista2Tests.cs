@@ -529,12 +529,12 @@ namespace Personel.Tests
         [Fact]
         public void B35_WyksztalcenieZapisaneNaZakladce()
         {
-            long p = TestDb.NowyPracownik("ListaWyksztalcony");
+            long p = TestDb.NowyPracownik("ListaWyksztalcony"), bez = TestDb.NowyPracownik("ListaBezWyksztalcenia");
             frm_pracownik_lista f = Lista(p, "tabp_hip");
             Button edytuj = Pole<Button>(f, "btn_pracownik_wyk_edit");
             edytuj.PerformClick();
             Assert.True(Pole<GroupBox>(f, "grb_pracownik_wyk").Enabled);
-            Ustaw(f, "cmb_wyksztalcenie_kod", "SZ", "txt_wyksztalcenie_szkola", "Technikum");
+            Ustaw(f, "cmb_wyksztalcenie_kod", "SZ", "txt_wyksztalcenie_szkola", "Technikum", "txt_wyksztalcenie_rok", 2008);
             edytuj.PerformClick();
             Pompuj();
             Assert.False(Pole<GroupBox>(f, "grb_pracownik_wyk").Enabled);
@@ -542,6 +542,17 @@ namespace Personel.Tests
             Assert.Equal("SZ", r["kod"]);
             Assert.Equal((short)5, (short)r["uw_lata"]);
             Assert.Equal("Technikum", r["szkola"]);
+            Assert.Equal(2008, r["rok"]);
+            // A code the pick list doesn't hold: its year and years shown, then cleared for an employee without a record.
+            TestDb.Sql("UPDATE dbo.PracownikWyk SET kod = 'XX' WHERE pracownik_id = @p", "@p", p);
+            DataGridView lista = G(f, "dtg_lista");
+            Wybierz(lista, "pracownik_id", bez);
+            Wybierz(lista, "pracownik_id", p);
+            RapidsBiznes.Controls.NumericUpDownNullable rok = Pole<RapidsBiznes.Controls.NumericUpDownNullable>(f, "txt_wyksztalcenie_rok");
+            NumericUpDown lata = Pole<NumericUpDown>(f, "num_wyksztalcenie_uw_lata");
+            Assert.Equal(new object[] { 2008, 5m }, new object[] { rok.Value, lata.Value });
+            Wybierz(lista, "pracownik_id", bez);
+            Assert.Equal(new object[] { null, 0m }, new object[] { rok.Value, lata.Value });
         }
 
         /// <summary>The address panels offer the municipalities and countries and show the address and country saved in the employee editor.</summary>

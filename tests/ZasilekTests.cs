@@ -337,6 +337,10 @@ namespace Personel.Tests
             Pole<Button>(frm, "btn_rozlicz").PerformClick();
             long zas = frm.Zasilek_id;
             frm.Close();
+            frm = Zasilek(PracownikZPlacami("Współdrukowany"), new DateTime(2024, 1, 15), new DateTime(2024, 2, 10));
+            Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            long zas2 = frm.Zasilek_id;
+            frm.Close();
             long przerwa = 0; short blad = 0; string info = "";
             PrcAbsPrzerwa.pPrcAbsPrzerwa(App.SQLConnection, null, 0, ref przerwa, prc, "P1", new DateTime(2024, 7, 1), new DateTime(2024, 7, 1), 2,
                 new DateTime(2024, 7, 1), new DateTime(2024, 7, 10), "", null, "", 0m, false, "", "test", ref blad, ref info);
@@ -361,6 +365,14 @@ namespace Personel.Tests
             ds_kartoteka karta = (ds_kartoteka)Drukuj(lista, "mi_drukuj_karta");
             Assert.Equal(prc, karta.naglowek_karty.Rows[0]["pracownik_id"]);
             Assert.Equal(kwota, karta.pozycje_karty.Rows.Cast<DataRow>().Single()["kwota"]);
+
+            // Two benefits printed together: every settlement row (1 + 2) and basis month (12 + 12) of each.
+            DataGridView zasilki = Pole<DataGridView>(lista, "dtg_zasilki");
+            Zaznacz(zasilki, zas2);
+            zasilki.Rows.Cast<DataGridViewRow>().Single(r => (long)r.Cells[0].Value == zas).Selected = true;
+            ds = (ds_zasilek)Drukuj(lista, "mi_drukuj_dokument");
+            Assert.Equal(3, ds.rozliczenie.Rows.Count);
+            Assert.Equal(24, ds.podstawa.Rows.Count);
 
             Pole<TabControl>(lista, "tab_lista").SelectedIndex = 1;
             Zaznacz(Pole<DataGridView>(lista, "dtg_przerwy"), przerwa);

@@ -418,8 +418,7 @@ namespace RapidsBiznesPersonelModule.Forms
                     dtg_pracownik_urlop_load();
                 }
             };
-            // The Width-based expression is used for both X and Y of the editor's position.
-            RapidsBiznes.App.OknoGlowne.UstawForme(oknoEdit, PointToScreen(new Point((Width - oknoEdit.Width) / 2, (Width - oknoEdit.Width) / 2)));
+            RapidsBiznes.App.OknoGlowne.UstawForme(oknoEdit, PointToScreen(new Point((Width - oknoEdit.Width) / 2, (Height - oknoEdit.Height) / 2)));
             Enabled = false;
         }
 

@@ -630,10 +630,6 @@ namespace RapidsBiznesPersonelModule.Forms
             }
         }
 
-        /// <summary>
-        /// uw_lata is not reset here, so an employee without an education record keeps the previous
-        /// employee's value in that field.
-        /// </summary>
         private void pracownik_wyk_clear()
         {
             cmb_wyksztalcenie_kod.SelectedItem = null;
@@ -642,6 +638,7 @@ namespace RapidsBiznesPersonelModule.Forms
             txt_wyksztalcenie_zawod.Text = "";
             cmb_wyksztalcenie_zawod_kod.SelectedItem = null;
             lbl_wyksztalcenie_zawod_kod_nazwa.Text = "";
+            num_wyksztalcenie_uw_lata.Value = 0;
         }
 
         /// <summary>

@@ -3905,6 +3905,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.grb_pracownik_wyk.Controls.Add(this.label98);
             this.txt_wyksztalcenie_rok.Location = new System.Drawing.Point(160, 72);
             this.txt_wyksztalcenie_rok.Size = new System.Drawing.Size(80, 20);
+            this.txt_wyksztalcenie_rok.Maximum = new decimal(new int[] { 9999, 0, 0, 0 });
             this.txt_wyksztalcenie_rok.Name = "txt_wyksztalcenie_rok";
             this.grb_pracownik_wyk.Controls.Add(this.txt_wyksztalcenie_rok);
             this.label97.Location = new System.Drawing.Point(8, 101);

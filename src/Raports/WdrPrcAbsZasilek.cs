@@ -90,7 +90,7 @@ namespace RapidsBiznesPersonelModule.Raports
         foreach (long id in _zasilek_id)
         {
           // The first record is loaded straight into the typed dataset so its schema is used;
-          // later ones go into a scratch set and only their first row of each table is imported.
+          // later ones go into a scratch set and every row of each table is imported.
           if (i == 0)
           {
             PrcAbsZasilek.rPrcAbsZasilek(App.SQLConnection, null, id, DataSet);
@@ -100,14 +100,12 @@ namespace RapidsBiznesPersonelModule.Raports
           {
             DataSet _dsTmp = new DataSet();
             PrcAbsZasilek.rPrcAbsZasilek(App.SQLConnection, null, id, _dsTmp);
-            // Each table is checked separately, because a record may return no row for one of
-            // them.
-            if (_dsTmp.Tables[0].Rows.Count > 0)
-              ((ds_zasilek)_dataSet).naglowek.ImportRow(_dsTmp.Tables[0].Rows[0]);
-            if (_dsTmp.Tables[1].Rows.Count > 0)
-              ((ds_zasilek)_dataSet).rozliczenie.ImportRow(_dsTmp.Tables[1].Rows[0]);
-            if (_dsTmp.Tables[2].Rows.Count > 0)
-              ((ds_zasilek)_dataSet).podstawa.ImportRow(_dsTmp.Tables[2].Rows[0]);
+            foreach (DataRow _row in _dsTmp.Tables[0].Rows)
+              ((ds_zasilek)_dataSet).naglowek.ImportRow(_row);
+            foreach (DataRow _row in _dsTmp.Tables[1].Rows)
+              ((ds_zasilek)_dataSet).rozliczenie.ImportRow(_row);
+            foreach (DataRow _row in _dsTmp.Tables[2].Rows)
+              ((ds_zasilek)_dataSet).podstawa.ImportRow(_row);
           }
         }
         _okno.Cursor = Cursors.Default;

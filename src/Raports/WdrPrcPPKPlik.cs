@@ -65,10 +65,9 @@ namespace RapidsBiznesPersonelModule.Raports
 				foreach (XmlNode sekcja in pracownik)
 				foreach (XmlNode skladka in sekcja)
 				{
-					// File names are trimmed but inner spaces are kept, so a two-part surname with
-					// a space never matches the space-free key.
+					// File names lose their spaces as the keys do.
 					if (skladka.Name == "SKLADKA"
-						&& lista_id_pracownikow.Any(x => x == skladka.ParentNode["NAZWISKO"].InnerText.ToUpper().Trim() + skladka.ParentNode["IMIE"].InnerText.ToUpper().Trim()))
+						&& lista_id_pracownikow.Any(x => x == (skladka.ParentNode["NAZWISKO"].InnerText.ToUpper().Trim() + skladka.ParentNode["IMIE"].InnerText.ToUpper().Trim()).Replace(" ", "")))
 					{
 						// SKL_ZA_OKRES is read as year first, e.g. "2023-05" prints "05-2023".
 						// Amounts have a "." as the decimal separator, whatever the current

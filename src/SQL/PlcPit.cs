@@ -289,9 +289,7 @@ namespace RapidsBiznesPersonelModule.SQL
                 command.Parameters.Add("@pit", SqlDbType.VarChar, 12).Direction = ParameterDirection.Output;
                 command.Parameters.Add("@wersja_schemy", SqlDbType.VarChar, 10).Direction = ParameterDirection.Output;
                 command.Parameters.Add("@blad", SqlDbType.SmallInt).Direction = ParameterDirection.Output;
-                // This info output is declared with size 25, so longer messages reach the caller
-                // cut to 25 characters. The per-form methods use 250.
-                command.Parameters.Add("@info", SqlDbType.VarChar, 25).Direction = ParameterDirection.Output;
+                command.Parameters.Add("@info", SqlDbType.VarChar, 250).Direction = ParameterDirection.Output;
                 using (SqlDataAdapter adapter = new SqlDataAdapter(command))
                 {
                     adapter.Fill(result);
@@ -305,8 +303,7 @@ namespace RapidsBiznesPersonelModule.SQL
         }
 
         /// <summary>
-        /// Same call shape as the method above, for the other yearly summary procedure. It uses the
-        /// same 25-character info size.
+        /// Same call shape as the method above, for the other yearly summary procedure.
         /// </summary>
         public static DataTable pPlcPitGenerujPIT4R(RalberiaSQLConnection connection, SqlTransaction transakcja, Int64 rok, Boolean czy_korekta, String przyczyna, ref String pit, ref String wersja_schemy, string usr_ins, ref Int16 blad, ref String info)
         {
@@ -323,7 +320,7 @@ namespace RapidsBiznesPersonelModule.SQL
                 command.Parameters.Add("@pit", SqlDbType.VarChar, 12).Direction = ParameterDirection.Output;
                 command.Parameters.Add("@wersja_schemy", SqlDbType.VarChar, 10).Direction = ParameterDirection.Output;
                 command.Parameters.Add("@blad", SqlDbType.SmallInt).Direction = ParameterDirection.Output;
-                command.Parameters.Add("@info", SqlDbType.VarChar, 25).Direction = ParameterDirection.Output;
+                command.Parameters.Add("@info", SqlDbType.VarChar, 250).Direction = ParameterDirection.Output;
                 using (SqlDataAdapter adapter = new SqlDataAdapter(command))
                 {
                     adapter.Fill(result);

@@ -109,10 +109,14 @@ namespace RapidsBiznes.Controls
             get { return string.IsNullOrEmpty(Text) ? (int?)null : (int)base.Value; }
             set
             {
+                // Mono's box puts its number back when its own Text is emptied, so the inner text box is emptied.
                 if (value == null)
-                    Text = "";
+                    Controls[1].Text = "";
                 else
+                {
                     base.Value = value.Value;
+                    UpdateEditText();
+                }
             }
         }
     }
