@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace RalberiaControls
@@ -83,7 +84,7 @@ namespace RapidsBiznes
         public void UstawForme(Form form, Point punkt)
         {
             form.StartPosition = FormStartPosition.Manual;
-            form.Location = form.MdiParent == this ? PointToClient(punkt) : punkt;
+            form.Location = form.MdiParent == this ? Controls.OfType<MdiClient>().First().PointToClient(punkt) : punkt;
         }
 
         /// <summary>Shows the form as an MDI child of this window at a screen point and returns it.</summary>
