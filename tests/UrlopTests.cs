@@ -136,6 +136,20 @@ namespace Personel.Tests
             return lista;
         }
 
+        /// <summary>The leave card of one leave, printed from the list with that leave selected.</summary>
+        static DataTable Karta(long urlop_id)
+        {
+            using (frm_prc_abs_urlop_lista lista = Lista())
+            {
+                DataGridView grid = K<DataGridView>(lista, "dtg_lista");
+                grid.ClearSelection();
+                Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Selected = true;
+                TestDb.Odpowiedz<RapidsBiznesPersonelModule.Raports.frm_rcp_urlop_karta_print>(f => K<Button>(f, "btn_ok").PerformClick(),
+                    () => lista.PrintItemClick(lista, EventArgs.Empty));
+                return Okno<RapidsBiznes.Controls.RaportPodglad>().DataSet.Tables["UrlopKarta"];
+            }
+        }
+
         static frm_prc_abs_urlop_edit NowyRozliczony(long pracownik_id, long abs_id)
         {
             return Rozlicz(Pokaz(new frm_prc_abs_urlop_edit(0, 0)), pracownik_id, abs_id);
@@ -349,17 +363,9 @@ namespace Personel.Tests
             long urlop_id = NowyRozliczony(prc, abs_id).Urlop_id;
             Rozlicz(Pokaz(new frm_prc_abs_urlop_edit(0, 0)), prc, Kod(2), new DateTime(2030, 2, 11), new DateTime(2030, 2, 11), "UŻ/1/2030").Close();
             Assert.Equal(11, Wykorzystany(prc));
-            frm_prc_abs_urlop_lista lista = Lista();
-            DataGridView grid = K<DataGridView>(lista, "dtg_lista");
-            grid.ClearSelection();
-            Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Selected = true;
-            TestDb.Odpowiedz<RapidsBiznesPersonelModule.Raports.frm_rcp_urlop_karta_print>(f => K<Button>(f, "btn_ok").PerformClick(),
-                () => lista.PrintItemClick(lista, EventArgs.Empty));
-
-            DataTable karta = Okno<RapidsBiznes.Controls.RaportPodglad>().DataSet.Tables["UrlopKarta"];
+            DataTable karta = Karta(urlop_id);
             Assert.Equal(new long[] { 22, 16, 15 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
             Assert.All(karta.Rows.Cast<DataRow>(), r => Assert.Equal(26L, (long)r["wymiar"]));
-            lista.Close();
         }
 
         /// <summary>Unpaid leave goes into the time records under its own code, but neither the balance nor the leave card counts it as annual leave used.</summary>
@@ -370,15 +376,8 @@ namespace Personel.Tests
             long urlop_id = NowyRozliczony(prc, Kod(6)).Urlop_id;
             Assert.Equal(10, Dni(prc).Rows.Cast<DataRow>().Count(r => (long)r["abs_id"] == Kod(6)));
             Assert.Equal(0, Wykorzystany(prc));
-            frm_prc_abs_urlop_lista lista = Lista();
-            DataGridView grid = K<DataGridView>(lista, "dtg_lista");
-            grid.ClearSelection();
-            Wiersz(grid, "dtg_lista_urlop_id", urlop_id).Selected = true;
-            TestDb.Odpowiedz<RapidsBiznesPersonelModule.Raports.frm_rcp_urlop_karta_print>(f => K<Button>(f, "btn_ok").PerformClick(),
-                () => lista.PrintItemClick(lista, EventArgs.Empty));
-            DataTable karta = Okno<RapidsBiznes.Controls.RaportPodglad>().DataSet.Tables["UrlopKarta"];
+            DataTable karta = Karta(urlop_id);
             Assert.Equal(new long[] { 26, 26 }, karta.Rows.Cast<DataRow>().Select(r => (long)r["pozostalo"]));
-            lista.Close();
         }
 
         /// <summary>The payroll position of the month shows the annual leave's days and hours as leave, a day under a sickness code as benefit.</summary>
