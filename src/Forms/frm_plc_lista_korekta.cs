@@ -57,6 +57,7 @@ namespace RapidsBiznesPersonelModule.Forms
             InitializeComponent();
 
             ((DataGridView)dtg_lista).AutoGenerateColumns = false;
+            ((DataGridView)dtg_lista).DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dtg_lista_DataBindingComplete);
 
             _lista_id = lista_id;
             lbl_lista.Text = lista;
@@ -183,6 +184,21 @@ namespace RapidsBiznesPersonelModule.Forms
             this.OnTopMenuItemsChanged();
         }
 
+        private void dtg_lista_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            // Rows are rebuilt after filtering or sorting, so read-only state and styling are reapplied.
+            foreach (DataGridViewRow r in ((DataGridView)dtg_lista).Rows)
+            {
+                r.ReadOnly = !(bool)r.Cells[dtg_lista_czy_wybor.Index].Value;
+
+                if (r.ReadOnly)
+                {
+                    r.DefaultCellStyle.BackColor = SystemColors.Control;
+                    r.DefaultCellStyle.SelectionBackColor = SystemColors.ControlDark;
+                }
+            }
+        }
+
         private void dtg_lista_KeyDown(object sender, KeyEventArgs e)
         {
             // Swallows Enter in the grid so it does not move the current row down.
@@ -290,6 +306,8 @@ namespace RapidsBiznesPersonelModule.Forms
                                 tran.Rollback();
                                 if (MessageBox.Show(this, odp, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                     q = 1;
+                                else
+                                    q = 0;
                             }
                             else
                             {
