@@ -394,9 +394,11 @@ namespace RapidsBiznesPersonelModule.Forms
                             // If the user accepts the warning, the warning code goes back as
                             // wyslij. The loop then repeats the call in a new transaction, and the
                             // procedure can skip the check the user already accepted. Answering No
-                            // leaves wyslij at 0 and ends the loop.
+                            // sets wyslij back to 0 and ends the loop.
                             if (MessageBox.Show(this, komunikat, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                                 wyslij = fLog;
+                            else
+                                wyslij = 0;
                         }
                         else if (fLog <= -100)
                         {
@@ -483,6 +485,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
                             if (MessageBox.Show(this, komunikat, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                                 wyslij = fLog;
+                            else
+                                wyslij = 0;
                         }
                         else if (fLog <= -100)
                         {
@@ -560,6 +564,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
                             if (MessageBox.Show(this, komunikat, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                                 wyslij = fLog;
+                            else
+                                wyslij = 0;
                         }
                         else if (fLog <= -100)
                         {
@@ -652,6 +658,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
                             if (MessageBox.Show(this, komunikat, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                                 wyslij = fLog;
+                            else
+                                wyslij = 0;
                         }
                         else if (fLog <= -100)
                         {
