@@ -283,12 +283,18 @@ namespace RapidsBiznesPersonelModule.Forms
         {
             if (e.RowIndex >= 0)
             {
+                if ((e.ColumnIndex == dtg_podatek_przychod_od.Index || e.ColumnIndex == dtg_podatek_przychod_do.Index) && (e.Value == null || e.Value.ToString().Trim() == ""))
+                {
+                    e.Value = DBNull.Value;
+                    e.ParsingApplied = true;
+                    return;
+                }
                 decimal val;
                 val = 0;
                 if (e.Value != null)
                 {
-                    // Text that cannot be parsed becomes 0, so committed cells always hold a
-                    // decimal. Parsing uses the current culture, which matches the comma typed by
+                    // Text that cannot be parsed becomes 0, while an empty "from" or "to" stays empty. Parsing
+                    // uses the current culture, which matches the comma typed by
                     // the user.
                     decimal.TryParse(e.Value.ToString(), out val);
                 }
