@@ -177,6 +177,7 @@ namespace RapidsBiznesPersonelModule.Forms
                     else
                     {
                         txt_plc_koszt_typ.Text = "";
+                        chb_plc_czy_ulga_ucp_nie.Checked = false;
                         chb_plc_czy_obniz_podatek.Checked = false;
                         chb_plc_czy_ulgap.Checked = false;
                         chb_plc_czy_ulga_podwojna.Checked = false;
@@ -189,7 +190,9 @@ namespace RapidsBiznesPersonelModule.Forms
                         chb_plc_czy_skl_fp_minwyn.Checked = false;
                         txt_plc_podprc.Text = "";
                         txt_plc_kwolfsc.Text = "";
+                        txt_plc_kwolfscw.Text = "";
                         txt_plc_kwolzap.Text = "";
+                        txt_plc_kwolzapw.Text = "";
                         dtp_skl_fp_brak.Value = null;
                         dtp_skl_fgsp_brak.Value = null;
                         txt_plc_podemer_rok.Text = "";
@@ -201,6 +204,8 @@ namespace RapidsBiznesPersonelModule.Forms
                         chb_plc_czy_rozl_godz_wyp_msc.Checked = false;
                         txt_godz_nadl_rok.Text = "";
                         chb_plc_czy_pitzero_nie.Checked = false;
+                        chb_plc_czy_podatek_ucp_nie.Checked = false;
+                        chb_plc_czy_przes_zal_nie.Checked = false;
                         dtp_plc_pitzero_data.Value = null;
                         txt_plc_pitzero_rok.Text = "";
                         txt_plc_pitzero_przychod.Text = "";
