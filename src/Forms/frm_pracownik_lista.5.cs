@@ -438,9 +438,10 @@ namespace RapidsBiznesPersonelModule.Forms
                 }
                 else if (dtg_rozliczenia.Focused)
                 {
-                    // The menu is offered when either a single contract or a single settlement is
-                    // selected. The handler then reads the contract from dtg_ucp.
-                    if (dtg_ucp.SelectedRows.Count == 1 || dtg_rozliczenia.SelectedRows.Count == 1)
+                    // The menu is offered when a contract row is selected and either a single
+                    // contract or a single settlement is selected. The handler then reads the
+                    // contract from dtg_ucp.
+                    if (dtg_ucp.SelectedRows.Count > 0 && (dtg_ucp.SelectedRows.Count == 1 || dtg_rozliczenia.SelectedRows.Count == 1))
                     {
                         return (sender, e) =>
                         {
