@@ -728,7 +728,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Przerwa";
-            this.TransparencyKey = System.Drawing.SystemColors.Control;
+            this.TransparencyKey = System.Drawing.Color.Empty;
             this.glassPanel1.ResumeLayout(false);
             this.gb_pokrewienstwo.ResumeLayout(false);
             this.gb_pokrewienstwo.PerformLayout();
