@@ -281,6 +281,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 dtp_data_od.Value = (DateTime)tabela.Rows[0].ItemArray[tabela.Columns["przerwa_od"].Ordinal];
                 dtp_data_do.Value = (DateTime)tabela.Rows[0].ItemArray[tabela.Columns["przerwa_do"].Ordinal];
                 txt_symbol.Text = tabela.Rows[0].ItemArray[tabela.Columns["symbol"].Ordinal].ToString();
+                txt_uwagi.Text = tabela.Rows[0].ItemArray[tabela.Columns["opis"].Ordinal].ToString();
                 dtp_data_wys.Value = (DateTime)tabela.Rows[0].ItemArray[tabela.Columns["data_wys"].Ordinal];
                 dtp_data_wply.Value = (DateTime)tabela.Rows[0].ItemArray[tabela.Columns["data_wpl"].Ordinal];
             }
@@ -471,7 +472,7 @@ namespace RapidsBiznesPersonelModule.Forms
                                 this.Cursor = Cursors.Default;
 
                                 if (komunikat_nr <= -255) { trans.Rollback(); MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas tworzenia korekty !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); ignoruj_komunikaty = 0; }
-                                else if (komunikat_nr <= -200) { trans.Rollback(); if (MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes) { DialogResult wybor = MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); if (wybor == System.Windows.Forms.DialogResult.Yes) ignoruj_komunikaty = komunikat_nr; else if (wybor == System.Windows.Forms.DialogResult.No) ignoruj_komunikaty = (short)(komunikat_nr * -1); else ignoruj_komunikaty = 0; } }
+                                else if (komunikat_nr <= -200) { trans.Rollback(); if (MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes) { DialogResult wybor = MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); if (wybor == System.Windows.Forms.DialogResult.Yes) ignoruj_komunikaty = komunikat_nr; else if (wybor == System.Windows.Forms.DialogResult.No) ignoruj_komunikaty = (short)(komunikat_nr * -1); else ignoruj_komunikaty = 0; } else ignoruj_komunikaty = 0; }
                                 else if (komunikat_nr <= -100) { trans.Rollback(); if (string.IsNullOrEmpty(komunikat_opis)) MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas tworzenia korekty !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); else MessageBox.Show(this, komunikat_opis, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); ignoruj_komunikaty = 0; }
                                 else
                                 {
@@ -516,7 +517,7 @@ namespace RapidsBiznesPersonelModule.Forms
                                 this.Cursor = Cursors.Default;
 
                                 if (komunikat_nr <= -255) { trans.Rollback(); MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas anulowania rozliczenia przerwy !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); ignoruj_komunikaty = 0; }
-                                else if (komunikat_nr <= -200) { trans.Rollback(); if (MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes) { DialogResult wybor = MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); if (wybor == System.Windows.Forms.DialogResult.Yes) ignoruj_komunikaty = komunikat_nr; else if (wybor == System.Windows.Forms.DialogResult.No) ignoruj_komunikaty = (short)(komunikat_nr * -1); else ignoruj_komunikaty = 0; } }
+                                else if (komunikat_nr <= -200) { trans.Rollback(); if (MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes) { DialogResult wybor = MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); if (wybor == System.Windows.Forms.DialogResult.Yes) ignoruj_komunikaty = komunikat_nr; else if (wybor == System.Windows.Forms.DialogResult.No) ignoruj_komunikaty = (short)(komunikat_nr * -1); else ignoruj_komunikaty = 0; } else ignoruj_komunikaty = 0; }
                                 else if (komunikat_nr <= -100) { trans.Rollback(); if (string.IsNullOrEmpty(komunikat_opis)) MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas anulowania rozliczenia przerwy !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); else MessageBox.Show(this, komunikat_opis, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); ignoruj_komunikaty = 0; }
                                 else
                                 {
@@ -559,7 +560,7 @@ namespace RapidsBiznesPersonelModule.Forms
                                 this.Cursor = Cursors.Default;
 
                                 if (komunikat_nr <= -255) { trans.Rollback(); MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas anulowania rozliczenia przerwy !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); ignoruj_komunikaty = 0; }
-                                else if (komunikat_nr <= -200) { trans.Rollback(); if (MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes) { DialogResult wybor = MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); if (wybor == System.Windows.Forms.DialogResult.Yes) ignoruj_komunikaty = komunikat_nr; else if (wybor == System.Windows.Forms.DialogResult.No) ignoruj_komunikaty = (short)(komunikat_nr * -1); else ignoruj_komunikaty = 0; } }
+                                else if (komunikat_nr <= -200) { trans.Rollback(); if (MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes) { DialogResult wybor = MessageBox.Show(this, komunikat_opis, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning); if (wybor == System.Windows.Forms.DialogResult.Yes) ignoruj_komunikaty = komunikat_nr; else if (wybor == System.Windows.Forms.DialogResult.No) ignoruj_komunikaty = (short)(komunikat_nr * -1); else ignoruj_komunikaty = 0; } else ignoruj_komunikaty = 0; }
                                 else if (komunikat_nr <= -100) { trans.Rollback(); if (string.IsNullOrEmpty(komunikat_opis)) MessageBox.Show(this, "Wystąpił nieoczekiwany błąd podczas anulowania rozliczenia przerwy !", "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); else MessageBox.Show(this, komunikat_opis, "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error); ignoruj_komunikaty = 0; }
                                 else
                                 {
