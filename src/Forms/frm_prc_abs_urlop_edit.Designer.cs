@@ -562,7 +562,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Urlop";
-            this.TransparencyKey = System.Drawing.SystemColors.Control;
+            this.TransparencyKey = System.Drawing.Color.Empty;
             this.glassPanel1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
