@@ -437,7 +437,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Podstawa zasiłkowa";
-            this.TransparencyKey = System.Drawing.SystemColors.Control;
+            this.TransparencyKey = System.Drawing.Color.Empty;
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_lista)).EndInit();
