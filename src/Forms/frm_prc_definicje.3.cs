@@ -495,6 +495,10 @@ namespace RapidsBiznesPersonelModule.Forms
                                 // warunek.
                                 czy_powtorzyc_zap = warunek;
                             }
+                            else
+                            {
+                                czy_powtorzyc_zap = 0;
+                            }
                         }
 
                         else if (warunek <= -100)
@@ -575,6 +579,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             {
                                 czy_powtorzyc_zap = warunek;
                             }
+                            else
+                            {
+                                czy_powtorzyc_zap = 0;
+                            }
                         }
 
                         else if (warunek <= -100)
@@ -654,6 +662,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             {
                                 czy_powtorzyc_zap = warunek;
                             }
+                            else
+                            {
+                                czy_powtorzyc_zap = 0;
+                            }
                         }
 
                         else if (warunek <= -100)
@@ -730,6 +742,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             if (MessageBox.Show(this, komunikat, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 czy_powtorzyc_zap = warunek;
+                            }
+                            else
+                            {
+                                czy_powtorzyc_zap = 0;
                             }
                         }
 
