@@ -65,8 +65,9 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_grupy_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // Assumes at least one selected row. With none, SelectedRows[0] throws.
-            Dodaj_grupe(dtg_grupy.SelectedRows[0]);
+            // Acts only when at least one row is selected.
+            if (dtg_grupy.SelectedRows.Count > 0)
+                Dodaj_grupe(dtg_grupy.SelectedRows[0]);
         }
         #endregion grupy
         #region konta_kosztowe
@@ -266,7 +267,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_wyplaty_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Dodaj_wyplate(dtg_wyplaty.SelectedRows[0]);
+            if (dtg_wyplaty.SelectedRows.Count > 0)
+                Dodaj_wyplate(dtg_wyplaty.SelectedRows[0]);
         }
         #endregion wyplaty
         #region lista_rodz
@@ -436,7 +438,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_gmina_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Dodaj_gmine(dtg_gmina.SelectedRows[0]);
+            if (dtg_gmina.SelectedRows.Count > 0)
+                Dodaj_gmine(dtg_gmina.SelectedRows[0]);
         }
         #endregion gminy
         #region komórki
@@ -490,7 +493,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void tgv_komorka_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Dodaj_komorke(tgv_komorka.SelectedRows[0],false,false);
+            if (tgv_komorka.SelectedRows.Count > 0)
+                Dodaj_komorke(tgv_komorka.SelectedRows[0],false,false);
         }
         #endregion komórki
         #region zawody
@@ -572,7 +576,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void tgv_zawody_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Dodaj_zawod(tgv_zawody.SelectedRows[0],false,false);
+            if (tgv_zawody.SelectedRows.Count > 0)
+                Dodaj_zawod(tgv_zawody.SelectedRows[0],false,false);
         }
         #endregion zawody
         #region skale plac_pit_podatek
@@ -699,7 +704,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void tgv_skala_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            tgv_skala_edit(tgv_skala.SelectedRows[0]);
+            if (tgv_skala.SelectedRows.Count > 0)
+                tgv_skala_edit(tgv_skala.SelectedRows[0]);
         }
         #endregion skale plac_pit_podatek
         #region wyn_platnika
