@@ -28,7 +28,7 @@ namespace RapidsBiznesPersonelModule.Forms
         {
           // FormattingApplied is set here, so the grid skips its own formatting and uses this
           // string as it is.
-          e.Value = ((IFormattable)e.Value).ToString(e.CellStyle.Format, e.CellStyle.FormatProvider);
+          e.Value = e.Value is IFormattable ? ((IFormattable)e.Value).ToString(e.CellStyle.Format, e.CellStyle.FormatProvider) : "";
           e.CellStyle.Font = new Font(e.CellStyle.Font, FontStyle.Bold);
           e.FormattingApplied = true;
         }
@@ -46,7 +46,7 @@ namespace RapidsBiznesPersonelModule.Forms
       {
         if (tgv_wyn_plat[tgv_wyn_plat_czy_closez.Index, e.RowIndex].Value is bool && (bool)tgv_wyn_plat[tgv_wyn_plat_czy_closez.Index, e.RowIndex].Value)
         {
-          e.Value = ((IFormattable)e.Value).ToString(e.CellStyle.Format, e.CellStyle.FormatProvider);
+          e.Value = e.Value is IFormattable ? ((IFormattable)e.Value).ToString(e.CellStyle.Format, e.CellStyle.FormatProvider) : "";
           e.CellStyle.Font = new Font(e.CellStyle.Font, FontStyle.Bold);
           e.FormattingApplied = true;
         }
