@@ -304,7 +304,8 @@ namespace RapidsBiznesPersonelModule.Forms
         }
         private void dtg_urlop_typ_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Dodaj_urlop((dtg_urlop_typ.SelectedRows[0]));
+            if (dtg_urlop_typ.SelectedRows.Count > 0)
+                Dodaj_urlop((dtg_urlop_typ.SelectedRows[0]));
         }
         private void dtg_urlop_typ_MouseClick(object sender, MouseEventArgs e)
         {
@@ -387,7 +388,8 @@ namespace RapidsBiznesPersonelModule.Forms
         }
         private void dtg_kody_rsa_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            Dodaj_kod_rsa((dtg_kody_rsa.SelectedRows[0]));
+            if (dtg_kody_rsa.SelectedRows.Count > 0)
+                Dodaj_kod_rsa((dtg_kody_rsa.SelectedRows[0]));
         }
         private void dtg_kody_rsa_MouseClick(object sender, MouseEventArgs e)
         {
@@ -542,7 +544,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 }
                 flp_kalendarz_nom.ResumeLayout();
             }
-            catch (Exception ex) { App.OnError(this, "ładowania nominałów", ex); }
+            catch (Exception ex) { flp_kalendarz_nom.ResumeLayout(); App.OnError(this, "ładowania nominałów", ex); }
         }
         private KalendarzNomPanel addKalendarzNomPanel(long nominal_id, int rok, int kw, int msc, int godz, int dni)
         {
