@@ -401,6 +401,7 @@ namespace RapidsBiznesPersonelModule.Forms
                         else if (_Error <= -200)
                         {
                             SQLTransact.Rollback();
+                            _ErrorBreak = 0;
                             if (MessageBox.Show(this, l_komunikat_txt, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
                                 _ErrorBreak = _Error;
@@ -671,7 +672,8 @@ namespace RapidsBiznesPersonelModule.Forms
         #region private void dtgObce_MouseDoubleClick(object sender, MouseEventArgs e)
         private void tgv_poduks_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            tgv_poduks_edit(tgv_poduks.SelectedRows[0] as TreeGridNode);
+            if (tgv_poduks.SelectedRows.Count > 0)
+                tgv_poduks_edit(tgv_poduks.SelectedRows[0] as TreeGridNode);
         }
         #endregion
         #endregion
@@ -742,6 +744,7 @@ namespace RapidsBiznesPersonelModule.Forms
                         else if (_Error <= -200)
                         {
                             SQLTransact.Rollback();
+                            _ErrorBreak = 0;
                             if (MessageBox.Show(this, l_komunikat_txt, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                             {
                                 _ErrorBreak = _Error;
