@@ -33,9 +33,8 @@ namespace RapidsBiznesPersonelModule.Forms
             #region Methods
 
             /// <summary>
-            /// A recipient can be sent when it has no send date and no block, or when it has both a
-            /// send date and a block. Any other mix (sent but not blocked, or blocked but not sent)
-            /// returns false.
+            /// A recipient can be sent only when it has no send date and no block. Any other mix
+            /// (sent, blocked, or both) returns false.
             /// </summary>
             public Boolean CanSend()
             {
@@ -46,7 +45,7 @@ namespace RapidsBiznesPersonelModule.Forms
 
                 if (DataWys.HasValue && Blokada)
                 {
-                    return true;
+                    return false;
                 }
 
                 return false;
@@ -742,8 +741,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
                     // The sender is created and prepared only for the first item that gets this
                     // far and is then shared by the rest of the batch. After a failed setup it is
-                    // reset to null, so the next item tries again; the item that failed returns
-                    // without Opis or CzyBlad being set.
+                    // reset to null, so the next item tries again; the item that failed is marked
+                    // with the error.
                     if (send == null)
                     {
                         try
@@ -755,6 +754,9 @@ namespace RapidsBiznesPersonelModule.Forms
                         {
                             send = null;
                             App.OnError(this, "pobierania parametrów wysyłki", ex);
+                            obj.Exception = ex;
+                            obj.Opis = ex.Message;
+                            obj.CzyBlad = true;
                             return;
                         }
                     }
