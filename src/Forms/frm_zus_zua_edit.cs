@@ -517,7 +517,12 @@ namespace RapidsBiznesPersonelModule.Forms {
 					}
 					// This is set after the health date, whose ValueChanged copies into the NFZ
 					// date, so the stored NFZ date is the one that stays.
-					this.dtp_nfz_od.Value = (DateTime)pZUA_lst.Rows[0].ItemArray[pZUA_lst.Columns["nfz_od"].Ordinal];
+					if (pZUA_lst.Rows[0].ItemArray[pZUA_lst.Columns["nfz_od"].Ordinal] is DateTime) {
+						this.dtp_nfz_od.Value =
+							(DateTime)pZUA_lst.Rows[0].ItemArray[pZUA_lst.Columns["nfz_od"].Ordinal];
+					} else {
+						this.dtp_nfz_od.Value = null;
+					}
 
 					// Tytuł ubezpieczeń
 					foreach (System.Data.DataRowView row2 in this.cmb_tytub.Items) {
