@@ -149,7 +149,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_slowniki_poz_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-          Dodaj_slownik_poz(dtg_slowniki_poz.SelectedRows[0]);
+          if (dtg_slowniki_poz.SelectedRows.Count > 0)
+            Dodaj_slownik_poz(dtg_slowniki_poz.SelectedRows[0]);
         }
         #endregion
 
@@ -279,6 +280,7 @@ namespace RapidsBiznesPersonelModule.Forms
                         else if (res <= -200)
                         {
                             t.Rollback();
+                            res2 = 0;
                             // Answering Yes makes res2 non-zero, so the loop opens a new
                             // transaction and calls again. Answering No leaves res2 at 0 and the
                             // loop ends with nothing changed.
@@ -501,7 +503,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
         private void dtg_rcp_kod_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            EdytujRcpKod(dtg_rcp_kod.SelectedRows[0]);
+            if (dtg_rcp_kod.SelectedRows.Count > 0 && dtg_rcp_kod.HitTest(e.X, e.Y).Type != DataGridViewHitTestType.Cell)
+                EdytujRcpKod(dtg_rcp_kod.SelectedRows[0]);
         }
 
         #endregion
