@@ -52,6 +52,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             {
                                 pokazuj_komunikaty = wynik;
                             }
+                            else
+                            {
+                                pokazuj_komunikaty = 0;
+                            }
                         }
                         else if (wynik <= -100)
                         {
@@ -146,6 +150,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             if (System.Windows.Forms.MessageBox.Show(this, wynik_opis, "Ostrzeżenie", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 pokazuj_komunikaty = wynik;
+                            }
+                            else
+                            {
+                                pokazuj_komunikaty = 0;
                             }
                         }
                         else if (wynik <= -100)
@@ -363,6 +371,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             {
                                 pokazuj_komunikaty = wynik;
                             }
+                            else
+                            {
+                                pokazuj_komunikaty = 0;
+                            }
                         }
                         else if (wynik <= -100)
                         {
@@ -445,6 +457,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             if (System.Windows.Forms.MessageBox.Show(this, wynik_opis, "Ostrzeżenie", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 pokazuj_komunikaty = wynik;
+                            }
+                            else
+                            {
+                                pokazuj_komunikaty = 0;
                             }
                         }
                         else if (wynik <= -100)
@@ -624,6 +640,10 @@ namespace RapidsBiznesPersonelModule.Forms
                             if (System.Windows.Forms.MessageBox.Show(this, wynik_opis, "Ostrzeżenie", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 pokazuj_komunikaty = wynik;
+                            }
+                            else
+                            {
+                                pokazuj_komunikaty = 0;
                             }
                         }
                         else if (wynik <= -100)
