@@ -70,8 +70,9 @@ namespace RapidsBiznesPersonelModule.Raports
 				}
 				_okno.Cursor = Cursors.WaitCursor;
 
-				// Merging into the existing table means a second call appends rows to the ones
-				// already loaded.
+				// The table is emptied before merging, so a second call holds only the rows of the
+				// newly chosen range.
+				_dataSet.kartotekaPPK.Clear();
 				_dataSet.kartotekaPPK.Merge(SQL.PlcPPK.rPlcKartotekaPPK(App.SQLConnection, null, okres_od, okres_do, _pracownicy), false, MissingSchemaAction.Ignore);
 
 				//parametry
