@@ -11,9 +11,9 @@ namespace RapidsBiznesPersonelModule.SQL
     public class PracownikPlc
     {
         /// <summary>
-        /// Saves an employee's pay settings in one call. Nullable arguments are sent as SQL NULL
-        /// when they have no value. Non-nullable ones, including the zus_infoprzekrocz string, are
-        /// passed as given.
+        /// Saves an employee's pay settings in one call. Nullable arguments and a null
+        /// zus_infoprzekrocz string are sent as SQL NULL when they have no value. Other
+        /// non-nullable ones are passed as given.
         /// </summary>
         public static void pPracownikPlc(RalberiaSQLConnection connection,
             SqlTransaction transakcja,
@@ -108,10 +108,10 @@ namespace RapidsBiznesPersonelModule.SQL
                 comm.Parameters.AddWithValue("@czy_rozl_godz_wyp_msc", czy_rozl_godz_wyp_msc);
                 comm.Parameters.AddWithValue("@godz_nadl_rok", godz_nadl_rok);
                 comm.Parameters.AddWithValue("@termin_wyplaty", termin_wyplaty);
-                // This string is added without a null check. A null reference here leaves the
-                // parameter with no value, which SqlClient treats as not supplied rather than as
+                // A null reference is sent as DBNull.Value, since a parameter left with no value
+                // is treated by SqlClient as not supplied rather than as
                 // NULL.
-                comm.Parameters.AddWithValue("@zus_infoprzekrocz", zus_infoprzekrocz);
+                comm.Parameters.AddWithValue("@zus_infoprzekrocz", (object)zus_infoprzekrocz ?? DBNull.Value);
                 if (zus_infoprzekrocz_od != null)
                 {
                     comm.Parameters.AddWithValue("@zus_infoprzekrocz_od", zus_infoprzekrocz_od);
