@@ -29,7 +29,7 @@ namespace RapidsBiznesPersonelModule.SQL
                 // The reader is disposed first so that mail_id, blad and info hold their returned
                 // values.
                 using (SqlDataReader dr = cmd.ExecuteReader()) { dr.Read(); dr.Close(); }
-                mail_id = (long)cmd.Parameters["@mail_id"].Value;
+                if (cmd.Parameters["@mail_id"].Value != DBNull.Value) { mail_id = (long)cmd.Parameters["@mail_id"].Value; }
                 blad = (Int16)cmd.Parameters["@blad"].Value;
                 info = (string)cmd.Parameters["@info"].Value;
             }
@@ -83,10 +83,11 @@ namespace RapidsBiznesPersonelModule.SQL
                     da.Fill(wykaz);
                 }
                 // Fill returns without error when the procedure reports failure through blad. A
-                // DBNull mail_id would then make this cast throw, so check blad as well.
-                mail_id = (long)cmd.Parameters["@mail_id"].Value;
+                // DBNull mail_id would then make this cast throw, so blad and info are read first
+                // and mail_id only when it holds a value.
                 blad    = (Int16)cmd.Parameters["@blad"].Value;
                 info    = (string)cmd.Parameters["@info"].Value;
+                if (cmd.Parameters["@mail_id"].Value != DBNull.Value) { mail_id = (long)cmd.Parameters["@mail_id"].Value; }
                 return wykaz;
             }
         }
@@ -120,7 +121,7 @@ namespace RapidsBiznesPersonelModule.SQL
                 {
                     da.Fill(wykaz);
                 }
-                mail_id = (long)cmd.Parameters["@mail_id"].Value;
+                if (cmd.Parameters["@mail_id"].Value != DBNull.Value) { mail_id = (long)cmd.Parameters["@mail_id"].Value; }
                 blad = (Int16)cmd.Parameters["@blad"].Value;
                 info = (string)cmd.Parameters["@info"].Value;
                 return wykaz;
@@ -152,7 +153,7 @@ namespace RapidsBiznesPersonelModule.SQL
                 {
                     da.Fill(wykaz);
                 }
-                mail_id = (long)cmd.Parameters["@mail_id"].Value;
+                if (cmd.Parameters["@mail_id"].Value != DBNull.Value) { mail_id = (long)cmd.Parameters["@mail_id"].Value; }
                 blad = (Int16)cmd.Parameters["@blad"].Value;
                 info = (string)cmd.Parameters["@info"].Value;
                 return wykaz;
