@@ -293,6 +293,7 @@ namespace RapidsBiznesPersonelModule.SQL
             {
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.CommandText = "f_prc_umowa_upr_symbol";
+                cmd.Transaction = transakcja;
                 cmd.Parameters.AddWithValue("@pracownik_id", pracownik_id);
                 cmd.Parameters.AddWithValue("@umowa_id_nad", umowa_id_nad);
                 cmd.Parameters.AddWithValue("@data", data);
