@@ -125,10 +125,13 @@ namespace RapidsBiznesPersonelModule.Forms
                                         // pSysRodoUndo, so the retry repeats the identical call.
                                         if (MessageBox.Show(this, msgOut, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                                         {
-                                            // Answering No leaves ignorujBlad at its previous
-                                            // value. On the first pass that is 0, which ends the
-                                            // loop.
                                             ignorujBlad = retval;
+                                        }
+                                        else
+                                        {
+                                            // Answering No sets ignorujBlad to 0, which ends the
+                                            // loop.
+                                            ignorujBlad = 0;
                                         }
                                     }
                                     else if (retval <= -100)

@@ -226,10 +226,12 @@ namespace RapidsBiznesPersonelModule.Forms
 
               DialogResult question = MessageBox.Show(this, error_msg, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 
-              // Only Yes changes step. Otherwise step keeps its current value, which is 0 on the
-              // first pass, so the loop ends there.
+              // Yes sends the warning code back as a positive step; any other answer sets step to
+              // 0, so the loop ends there.
               if (question == DialogResult.Yes)
                 step = (short)(-1 * error_num);
+              else
+                step = 0;
             }
             else if (error_num <= -100)
             {
@@ -310,6 +312,8 @@ namespace RapidsBiznesPersonelModule.Forms
 
               if (question == DialogResult.Yes)
                 step = (short)(-1 * error_num);
+              else
+                step = 0;
             }
             else if (error_num <= -100)
             {

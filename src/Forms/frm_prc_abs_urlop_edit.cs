@@ -514,6 +514,8 @@ namespace RapidsBiznesPersonelModule.Forms
                                         else
                                             reperkusja = 0;
                                     }
+                                    else
+                                        reperkusja = 0;
                                 }
                                 else if (lp <= -100)
                                 {
@@ -607,6 +609,8 @@ namespace RapidsBiznesPersonelModule.Forms
                                         else
                                             reperkusja = 0;
                                     }
+                                    else
+                                        reperkusja = 0;
                                 }
                                 else if (lp <= -100)
                                 {
@@ -698,6 +702,8 @@ namespace RapidsBiznesPersonelModule.Forms
                                         else
                                             reperkusja = 0;
                                     }
+                                    else
+                                        reperkusja = 0;
                                 }
                                 else if (lp <= -100)
                                 {
