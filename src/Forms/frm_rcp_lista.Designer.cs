@@ -1908,7 +1908,7 @@ namespace RapidsBiznesPersonelModule.Forms
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.Text = "Ewidencja czasu pracy";
-            this.TransparencyKey = System.Drawing.SystemColors.Control;
+            this.TransparencyKey = System.Drawing.Color.Empty;
             this.groupBox2.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.dtg_pracownicy)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dtg_pracownicy_filtr)).EndInit();
