@@ -251,6 +251,7 @@ namespace Personel.Tests
             Pole<ComboBox>(frm, "cmb_rodzaj").SelectedValue = 3L; // urlop wychowawczy
             Pole<ComboBox>(frm, "cmb_kod_pokrewienstwa").SelectedIndex = 1; // 11 - syn, córka
             Pole<TextBox>(frm, "txt_pokrew_nazwa").Text = "Ola";
+            Pole<TextBox>(frm, "txt_uwagi").Text = "Uwagi";
             Pole<DateTimePicker>(frm, "dtp_data_od").Value = new DateTime(2024, 5, 1);
             Pole<DateTimePicker>(frm, "dtp_data_do").Value = new DateTime(2024, 5, 31);
             Pole<Button>(frm, "btn_ok").PerformClick();
@@ -267,6 +268,7 @@ namespace Personel.Tests
             DataRow r = PrcAbsPrzerwa.pPrcAbsPrzerwa_lst(App.SQLConnection, null, frm.Przerwa_id, 0, 0, 0, null, null, 0, 0, PS_Usr.UsrId).Rows[0];
             Assert.Equal("11", r["pokrew"]);
             Assert.Equal("Ola Kowalska", r["pokrew_nazwa"]);
+            Assert.Equal("Uwagi", r["opis"]);
             frm.Dispose();
         }
 
