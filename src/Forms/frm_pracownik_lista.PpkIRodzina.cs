@@ -270,7 +270,7 @@ namespace RapidsBiznesPersonelModule.Forms
 
                 // Returns before building the menu when the user has permission 12101, so no
                 // ZUS-ZCNA items are shown in that case.
-                if (PS_Usr.Prawo((RapidsBiznes.SQL.User.UsrPrawa.Uprawnienie)12101)) return;
+                if (PS_Usr.Prawo(RapidsBiznes.SQL.User.UsrPrawa.Uprawnienie.UPR12101)) return;
 
                 ContextMenuStrip menu = base.PrepareContextMenu();
                 menu.Items.Add(new ToolStripSeparator());

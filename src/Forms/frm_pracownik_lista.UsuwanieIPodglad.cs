@@ -32,7 +32,7 @@ namespace RapidsBiznesPersonelModule.Forms
                 // type checks run before the cast, so a null cell simply skips the branch, and
                 // system components are never removed here. The trainings and qualifications grids
                 // share UsunBadanie with the exams grid.
-                if (PS_Usr.Prawo((RapidsBiznes.SQL.User.UsrPrawa.Uprawnienie)12101)) return base.DellItemClick;
+                if (PS_Usr.Prawo(RapidsBiznes.SQL.User.UsrPrawa.Uprawnienie.UPR12101)) return base.DellItemClick;
 
                 else if (dtg_lista.Focused && dtg_lista.SelectedRows.Count == 1)
                     return delegate { Usun(dtg_lista.SelectedRows[0]); };
