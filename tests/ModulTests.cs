@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Personel.Tests
 {
-    /// <summary>The module as the program's start joins it (#23), and each list form its menu opens.</summary>
+    /// <summary>The module as the program's start joins it, and each list form its menu opens.</summary>
     public class ModulTests
     {
         internal static string Tekst(Form m) { return Convert.ToString(m.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(m)); }
