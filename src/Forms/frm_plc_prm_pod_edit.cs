@@ -311,9 +311,9 @@ namespace RapidsBiznesPersonelModule.Forms
         private void dtg_podatek_CellParsing(object sender, DataGridViewCellParsingEventArgs e)
         {
             // Every edited cell value is stored as a decimal, except a cleared "from" cell, which
-            // is stored as DBNull so CellEndEdit can delete the bracket. Text that cannot be parsed, or a
-            // null value, becomes 0 instead of raising a grid data error. This is why the save
-            // code can cast the "from" value directly to decimal.
+            // is stored as DBNull so CellEndEdit can delete the bracket. Text that cannot be
+            // parsed, or a null value, becomes 0 instead of raising a grid data error. This is why
+            // the save code can cast the "from" value directly to decimal.
             if (e.RowIndex >= 0)
             { 
                 if (e.ColumnIndex == dtg_podatek_dochod_od.Index && (e.Value == null || e.Value.ToString().Trim() == ""))

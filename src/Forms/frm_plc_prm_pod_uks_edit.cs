@@ -293,8 +293,8 @@ namespace RapidsBiznesPersonelModule.Forms
                 val = 0;
                 if (e.Value != null)
                 {
-                    // Text that cannot be parsed becomes 0, while an empty "from" or "to" stays empty. Parsing
-                    // uses the current culture, which matches the comma typed by
+                    // Text that cannot be parsed becomes 0; an empty "from" or "to" stays empty
+                    // (above). Parsing uses the current culture, which matches the comma typed by
                     // the user.
                     decimal.TryParse(e.Value.ToString(), out val);
                 }
