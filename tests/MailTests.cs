@@ -407,5 +407,35 @@ namespace Personel.Tests
             Assert.Equal(1, PdfReader.Open(plik, "tajne", PdfDocumentOpenMode.Import).PageCount);
             File.Delete(plik);
         }
+
+        /// <summary>HTML under Polish settings: a size with a decimal point, a br without a namespace, an entity, an inline
+        /// tag and a background colour, then lines enough to fill the first page, none of them on the footer's line.</summary>
+        [Fact]
+        public void PdfZHtmlAkapityTekstemNadStopka()
+        {
+            System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            MemoryStream ms = new MemoryStream();
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pl-PL");
+                sBiznes.PDFfile pdf = new sBiznes.PDFfile("Nagłówek", "Stopka", "wlasciciel", null);
+                pdf.CreateFile("<html><body><p style=\"font-size:10.5px\">A &amp; B<br>C <b>x</b></p><p style=\"background-color:#FFFF00\">Druga</p>"
+                    + string.Concat(Enumerable.Repeat("<p>Wiersz</p>", 80)) + "</body></html>");
+                pdf.Save(ms, false);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultura; }
+            // Each text operator of the first page with its baseline (moved by Td) and the fill colour (rg) in force.
+            double y = 0; string kolor = "";
+            List<Tuple<double, string, string>> linie = new List<Tuple<double, string, string>>();
+            foreach (COperator o in ContentReader.ReadContent(PdfReader.Open(ms, PdfDocumentOpenMode.Import).Pages[0]).OfType<COperator>())
+                if (o.OpCode.Name == "Td") y += o.Operands[1] is CReal ? ((CReal)o.Operands[1]).Value : ((CInteger)o.Operands[1]).Value;
+                else if (o.OpCode.Name == "rg") kolor = string.Join(" ", o.Operands.Select(x => x.ToString()));
+                else if (o.OpCode.Name == "Tj") linie.Add(Tuple.Create(y, ((CString)o.Operands[0]).Value, kolor));
+            // The footer is drawn first, then the header, then the content.
+            List<Tuple<double, string, string>> tresc = linie.Skip(2).ToList();
+            Assert.Equal(new[] { "A & B", "C x", "Druga" }, tresc.Take(3).Select(l => l.Item2));
+            Assert.Equal("0 0 0", tresc[2].Item3);
+            Assert.All(tresc, l => Assert.True(l.Item1 >= linie[0].Item1 + 10.5 - 0.001, l.Item1.ToString()));
+        }
     }
 }

@@ -179,7 +179,7 @@ namespace sBiznes
             // zawartość rozpoczyna się za nagłówkiem
             XPoint zawartoscPoczatek = new XPoint(margines, dokument.Pages[0].Height * NaglowekProcent / 100 + (string.IsNullOrEmpty(naglowekString) ? 0 : 1.05 * _czcionka.Size));
             // koniec obszaru zawartości
-            XPoint zawartoscKoniec = new XPoint(margines, (dokument.Pages[0].Height - (dokument.Pages[0].Height * StopkaProcent / 100)));
+            XPoint zawartoscKoniec = new XPoint(margines, (dokument.Pages[0].Height - (dokument.Pages[0].Height * StopkaProcent / 100)) - (string.IsNullOrEmpty(stopkaString) ? 0 : 1.05 * _czcionka.Size));
 
             #region Wypełnienie PDF treścią (HTML).
 
@@ -235,12 +235,13 @@ namespace sBiznes
                                     }
                                     if (s.ToLower().Contains("font-size"))
                                     {
-                                        // The size is parsed with the current culture, and a value
-                                        // that cannot be parsed throws. That exception ends the
-                                        // HTML path and sends the content to the plain-text path.
-                                        size = Convert.ToDouble(s.Replace("px", "").Substring(s.IndexOf("font-size") + 10).Trim());
+                                        // The size is parsed with a decimal point, as CSS writes
+                                        // it, whatever the current culture. A value that cannot be
+                                        // parsed throws. That exception ends the HTML path and
+                                        // sends the content to the plain-text path.
+                                        size = Convert.ToDouble(s.Replace("px", "").Substring(s.IndexOf("font-size") + 10).Trim(), System.Globalization.CultureInfo.InvariantCulture);
                                     }
-                                    if (s.ToLower().Contains("color"))
+                                    if (s.ToLower().Contains("color") && !s.ToLower().Contains("background-color"))
                                     {
                                         System.Drawing.Color c = System.Drawing.ColorTranslator.FromHtml(s.Substring(s.IndexOf("color") + 6).Trim());
                                         kolor = new XSolidBrush(PdfSharp.Drawing.XColor.FromArgb(c.ToArgb()));
@@ -253,14 +254,15 @@ namespace sBiznes
                             }
 
                             // Each paragraph's inner XML is cut at the serialized form of a br
-                            // element, so every br starts a new line. An empty piece draws nothing
-                            // but still advances one line, so consecutive br elements leave blank
-                            // lines.
-                            foreach (string z in xn.InnerXml.Split(new string[] { "<br xmlns=\"" + xn.NamespaceURI + "\" />" }, StringSplitOptions.None))
+                            // element (with or without a namespace), so every br starts a new
+                            // line, and each piece is drawn as its text, without inline tags or
+                            // entities. An empty piece draws nothing but still advances one line,
+                            // so consecutive br elements leave blank lines.
+                            foreach (string z in xn.InnerXml.Split(new string[] { "<br xmlns=\"" + xn.NamespaceURI + "\" />", "<br />" }, StringSplitOptions.None))
                             {
                                 if (!string.IsNullOrEmpty(z))
                                 {
-                                    graphics.DrawString(z, czcionka, kolor, position);
+                                    graphics.DrawString(System.Net.WebUtility.HtmlDecode(Regex.Replace(z, "<[^>]*>", "")), czcionka, kolor, position);
                                 }
                                 // Line height is 1.05 times the font size: a 10 pt font advances
                                 // 10.5 pt.
