@@ -286,7 +286,7 @@ namespace RapidsBiznesPersonelModule.Forms
 
             if (row != null)
             {
-                kalendarz_poz_id = (Int64)row.Cells[dtg_kalendarz_kalendarz_id.Index].Value;
+                kalendarz_poz_id = (Int64)row.Cells[dtg_kalendarz_poz_kalendarz_poz_id.Index].Value;
             }
             else
             {
