@@ -242,6 +242,39 @@ namespace Personel.Tests
             lista.Close();
         }
 
+        /// <summary>A paid break's settlement corrected, another cancelled and the cancellation undone, through the editor's menu.</summary>
+        [Fact]
+        public void PrzerwaKorygowanaAnulowanaICofnietaZMenu()
+        {
+            long prc = TestDb.NowyPracownik("Korygowana");
+            var frm = new frm_prc_abs_przerwa_edit(0, prc);
+            Pokaz(frm);
+            Pole<ComboBox>(frm, "cmb_rodzaj").SelectedValue = 2L; // urlop bezpłatny
+            Pole<DateTimePicker>(frm, "dtp_data_od").Value = new DateTime(2024, 6, 10);
+            Pole<DateTimePicker>(frm, "dtp_data_do").Value = new DateTime(2024, 7, 5);
+            Pole<Button>(frm, "btn_rozlicz").PerformClick();
+            long przerwa = frm.Przerwa_id;
+            frm.Close();
+            TestDb.Sql("UPDATE dbo.PrcAbsPrzerwaRoz SET lista_id = 1 WHERE przerwa_id = @p", "@p", przerwa);
+            frm = new frm_prc_abs_przerwa_edit(przerwa, prc);
+            Pokaz(frm);
+            DataGridView dtg = Pole<DataGridView>(frm, "dtg_lista");
+            Func<string, int> wiersz = warunek => dtg.Rows.Cast<DataGridViewRow>().Single(r => PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null,
+                (long)r.Cells["dtg_lista_przerwa_roz_id"].Value, przerwa, 0, 0).Select(warunek).Length == 1).Index;
+            foreach (var krok in new[] { Tuple.Create("okres_id = 202406", "Korekta przerwy", "Korekta"), Tuple.Create("okres_id = 202407 AND czy_skoryg = 0", "Anulowanie przerwy", "Anulowanie"),
+                Tuple.Create("czy_anuluj = 1", "Cofnij anulowanie", "Cofnięcie anulowania") })
+            {
+                RcpFormaTests.Klik(frm, "dtg_lista", wiersz(krok.Item1), dtg.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, MouseButtons.Right);
+                TestDb.Odpowiedz<Form>(mb => mb.DialogResult = DialogResult.Yes, () => RcpFormaTests.Pozycja(krok.Item2).PerformClick(), f => f.Text == krok.Item3);
+                Application.DoEvents();
+            }
+            DataTable roz = PrcAbsPrzerwa.pPrcAbsPrzerwaRoz_lst(App.SQLConnection, null, 0, przerwa, 0, 0);
+            Assert.Equal(new[] { "202406 0 1 0", "202406 1 0 0", "202407 0 0 0" }, roz.Rows.Cast<DataRow>().Select(r => r["okres_id"] + " " + Convert.ToInt32(r["czy_skoryg"]) + " " + Convert.ToInt32(r["czy_korekta"]) + " " + Convert.ToInt32(r["czy_anuluj"])).OrderBy(x => x));
+            Assert.Equal(3, dtg.Rows.Count);
+            Assert.Equal(26, DniDokumentow(prc).Rows.Count);
+            frm.Close();
+        }
+
         [Fact]
         public void PrzerwaWychowawczaZCzlonkiemRodzinyEdytowanaIZapisanaDwaRazy()
         {

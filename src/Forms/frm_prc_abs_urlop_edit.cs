@@ -504,16 +504,11 @@ namespace RapidsBiznesPersonelModule.Forms
                                 {
                                     t.Rollback();
                                     // reperkusja na ostrzeżenia
-                                    if (MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
-                                    {
-                                        DialogResult result = MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                                        if (result == System.Windows.Forms.DialogResult.Yes)
-                                            reperkusja = lp;
-                                        else if (result == System.Windows.Forms.DialogResult.No)
-                                            reperkusja = (short)(lp * -1);
-                                        else
-                                            reperkusja = 0;
-                                    }
+                                    DialogResult result = MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                                    if (result == System.Windows.Forms.DialogResult.Yes)
+                                        reperkusja = lp;
+                                    else if (result == System.Windows.Forms.DialogResult.No)
+                                        reperkusja = (short)(lp * -1);
                                     else
                                         reperkusja = 0;
                                 }
@@ -599,16 +594,11 @@ namespace RapidsBiznesPersonelModule.Forms
                                 {
                                     t.Rollback();
                                     // reperkusja na ostrzeżenia
-                                    if (MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
-                                    {
-                                        DialogResult result = MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                                        if (result == System.Windows.Forms.DialogResult.Yes)
-                                            reperkusja = lp;
-                                        else if (result == System.Windows.Forms.DialogResult.No)
-                                            reperkusja = (short)(lp * -1);
-                                        else
-                                            reperkusja = 0;
-                                    }
+                                    DialogResult result = MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                                    if (result == System.Windows.Forms.DialogResult.Yes)
+                                        reperkusja = lp;
+                                    else if (result == System.Windows.Forms.DialogResult.No)
+                                        reperkusja = (short)(lp * -1);
                                     else
                                         reperkusja = 0;
                                 }
@@ -692,16 +682,11 @@ namespace RapidsBiznesPersonelModule.Forms
                                 {
                                     t.Rollback();
                                     // reperkusja na ostrzeżenia
-                                    if (MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)
-                                    {
-                                        DialogResult result = MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                                        if (result == System.Windows.Forms.DialogResult.Yes)
-                                            reperkusja = lp;
-                                        else if (result == System.Windows.Forms.DialogResult.No)
-                                            reperkusja = (short)(lp * -1);
-                                        else
-                                            reperkusja = 0;
-                                    }
+                                    DialogResult result = MessageBox.Show(this, kw, "Ostrzeżenie", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                                    if (result == System.Windows.Forms.DialogResult.Yes)
+                                        reperkusja = lp;
+                                    else if (result == System.Windows.Forms.DialogResult.No)
+                                        reperkusja = (short)(lp * -1);
                                     else
                                         reperkusja = 0;
                                 }
